@@ -1,0 +1,814 @@
+namespace FenbeNor.Graph.UI
+{
+	using DevExpress.XtraBars;
+	using DevExpress.XtraBars.Docking;
+	using DevExpress.XtraEditors;
+	using FenbeNor.CacheManager;
+	using FenbeNor.DataLayer;
+	using FenbeNor.Graph.Utilities;
+	using FenbeNor.Interfaces;
+	using FenbeNor.Utilities;
+	using Microsoft.VisualBasic;
+	using System;
+	using System.Collections;
+	using System.Drawing;
+	using System.Web;
+	using System.Windows.Forms;
+
+	public partial class AxStreamGraph : DevExpress.XtraEditors.XtraUserControl, FenbeNor.Interfaces.IPersistentWidget
+	{
+		private void mnuPanelSeperators_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.HorizontalSeparatorColor = Color.Gray;
+			AxStockChartX.HorizontalSeparators = !AxStockChartX.HorizontalSeparators;
+		}
+
+		private void mnuPanelBorders_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.DisplayTitleBorder = !AxStockChartX.DisplayTitleBorder;
+		}
+
+		private void mnuDisplayTiles_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.DisplayTitles = !AxStockChartX.DisplayTitles;
+		}
+
+		private void mnuZoomIn_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.ZoomIn(_ZoomUnits);
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuZoomIn! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuZoomOut_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.ZoomOut(_ZoomUnits);
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuZoomOut! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuCustomZoom_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				// This flag is set before the user-defined zoom starts; code that reads it later
+				// treats the next selection as a custom zoom.
+				FenbeNor.Graph.Utilities.Commons.blnCustomZoomSelected = true;
+
+				AxStockChartX.Select();
+				AxStockChartX.ZoomUserDefined();
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuCustomZoom! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuResetZoom_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.LastVisibleRecord = Preferences.Metrics.VisibleRecordsMax;
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuResetZoom! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuFitWholeChart_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.ResetZoom();
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuFitWholeChart! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuScrollBeginning_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				// Scrolls left by the number of records not shown. For example, 500 records with
+				// 80 visible scrolls left by 420.
+				var count = Math.Abs(AxStockChartX.RecordCount - AxStockChartX.VisibleRecordCount);
+				AxStockChartX.ScrollLeft(count); // Jump to the Left End Of The Chart
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuScrollBeginning! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuScrollLeft_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.ScrollLeft(1); /// Move One Record Left
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuScrollLeft! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuScrollRight_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.ScrollRight(1);
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuScrollRight! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuScrollEnd_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				// For example, 500 records with 470 as the last visible record scrolls right by
+				// 30, up to the newest record.
+				var count = Math.Abs(AxStockChartX.RecordCount - AxStockChartX.LastVisibleRecord);
+				AxStockChartX.ScrollRight(count);
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuScrollEnd! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuShowXgrid_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.XGrid = !AxStockChartX.XGrid;
+		}
+
+		private void mnuShowYgrid_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.YGrid = !AxStockChartX.YGrid;
+		}
+
+		private void mnuShowRecordsForXlables_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			// Record-number labels can be switched only while real-time labels are off. Otherwise
+			// only a notice is shown.
+			if (AxStockChartX.RealTimeXLabels)
+			{
+				FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Please Disable Realtime Mode feature.", "Records for X-Labels", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			else
+			{
+				AxStockChartX.ShowRecordsForXLabels = !AxStockChartX.ShowRecordsForXLabels;
+			}
+		}
+
+		private void mnuRealtimeMode_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.RealTimeXLabels = !AxStockChartX.RealTimeXLabels;
+
+			if (AxStockChartX.RealTimeXLabels)
+			{
+				// Both the shared status bar and this chart's own _dicStatusbar are updated;
+				// "NULL" appears to leave the other fields unchanged.
+				Commons.UpdateStatusbar("NULL", "NULL", "Realtime: ON", "NULL");
+				Commons.UpdateStatusbar(_dicStatusbar, "NULL", "NULL", "Realtime: ON", "NULL");
+			}
+			else
+			{
+				Commons.UpdateStatusbar("NULL", "NULL", "Realtime: OFF", "NULL");
+				Commons.UpdateStatusbar(_dicStatusbar, "NULL", "NULL", "Realtime: OFF", "NULL");
+			}
+		}
+
+		private void mnuEnableLeftClickBox_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.DisplayInfoText = !AxStockChartX.DisplayInfoText;
+		}
+
+		private void mnuShowCrossHair_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.CrossHairs = true;
+		}
+
+		private void mnuTrendLine_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			// Drawing is refused while scroll-on-drag is on, since both features use mouse drags.
+			if (Preferences.StartUp.ChartScrollOnDrag)
+			{
+				MessageFeatureDraw(e.Item.Caption, "Drawing");
+				return;
+			}
+
+			try
+			{
+				// The current time is passed as the line's name, which keeps each drawn line's
+				// name distinct.
+				AxStockChartX.AddUserTrendLine(DateTime.Now.ToString()); // allow the user to draw own trend line
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuTrendLine! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuAddHorizontalLine_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				int line = 0;
+				string lineStr = Interaction.InputBox("Horizontal Line", "Set at value:", "", -1, -1);
+				// An empty entry, a cancelled box or a non-integer value becomes 0, so a line at 0
+				// is added or removed instead of raising an error.
+				if (lineStr == "")
+				{
+					lineStr = "0";
+				}
+				try
+				{
+					line = int.Parse(lineStr);
+				}
+				catch
+				{
+					line = 0;
+				}
+
+				// The line goes on the panel holding the symbol's close series. If that series is
+				// missing, -1 is returned and nothing is drawn.
+				int value = AxStockChartX.GetPanelBySeriesName(AxStockChartX.Symbol + ".close");
+				if (value != -1)
+				{
+					AxStockChartX.AddHorizontalLine(value, line);
+					AxStockChartX.Update();
+				}
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuAddHorizontalLine! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuRemoveHorizontalLine_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				int line = 0;
+				string lineStr = Interaction.InputBox("Horizontal Line", "Unset at value:", "", -1, -1);
+				if (lineStr == "")
+				{
+					lineStr = "0";
+				}
+				try
+				{
+					line = int.Parse(lineStr);
+				}
+				catch
+				{
+					line = 0;
+				}
+
+				int value = AxStockChartX.GetPanelBySeriesName(AxStockChartX.Symbol + ".close");
+				if (value != -1)
+				{
+					AxStockChartX.RemoveHorizontalLine(value, line);
+					AxStockChartX.Update();
+				}
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuRemoveHorizontalLine! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuAddFileBMPSymbols_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				// Adds the bitmaps at records 25 and 40, at each record's low price. The files are
+				// read from the current working directory.
+				AxStockChartX.AddSymbolObjectFromFile(0, AxStockChartX.GetValue(AxStockChartX.Symbol + ".low", 25), 25, Environment.CurrentDirectory + "\\smiley.bmp", "Smile", "This smiley is " + '\n' + '\r' + Environment.CurrentDirectory + "\\Smiley.bmp");
+				AxStockChartX.AddSymbolObjectFromFile(0, AxStockChartX.GetValue(AxStockChartX.Symbol + ".low", 40), 40, Environment.CurrentDirectory + "\\Pin.bmp", "Pin", "");
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuAddFileBMPSymbols! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuAddTextObjects_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				AxStockChartX.AddUserDefinedText("My Text");
+				AxStockChartX.Focus();
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuAddTextObjects! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuClearDrawings_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			AxStockChartX.ClearDrawings();
+		}
+
+		private void MessageFeatureVoid(string strFeature, string strSubject, string strTitle)
+		{
+			var strMsg = "The feature " + strFeature + " is not applicable to " + strSubject + ".";
+			// Menu captions use "&&" to show one literal '&', so the caption is turned back into
+			// plain text for the message.
+			strMsg = strMsg.Replace("&&", "&");
+			FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, strMsg, strTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		private void MessageFeatureDraw(string strSubject, string strTitle)
+		{
+			var strMsg = "Please Disable chart's Scroll on Drag feature to draw " + strSubject + ".";
+			strMsg = strMsg.Replace("&&", "&");
+			FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, strMsg, strTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+		}
+
+		public bool UnSubscribeRequest()
+		{
+			bool result = false;
+			FenbeNor.Graph.Utilities.Commons.ServerRequest.Complete = true;
+			FenbeNor.Graph.Utilities.Commons.ServerRequest.Info = null;
+			FenbeNor.Graph.Utilities.Commons.ServerRequest.Type = null;
+
+			// REMOVE is sent only after RequestStreamData has sent ADD. Clearing the flag first
+			// means a second close, or an exception below, never sends a second REMOVE.
+			if (blnDoStreamUnSubscribe)
+			{
+				blnDoStreamUnSubscribe = false;
+				try
+				{
+					string[] Params = this.strStreamHeadder.Split(',');
+					string Field = "1";
+					string RateType = "1";
+					string Exchange = _Exchange;
+					string Product = _Product;
+					string Symbol = _UniqueSymbol;
+					// The stream protocol expects the code "5" in place of the text EQUITY,
+					// compared without regard to case. Any other product value is passed through
+					// as it is.
+					if (Product.ToLower() == "EQUITY".ToLower())
+					{
+						Product = "5";
+					}
+
+					// The fields must match the ADD request in RequestStreamData exactly so the
+					// server can drop the same subscription. The only difference is the leading
+					// REMOVE verb.
+					string strRequestString = "REMOVE" + "," + Exchange + "," + Field + "," + Product + "," + RateType + "," + Symbol;
+					FenbeNor.DataLayer.StreamHandler.ClientStreamCallback callback = StreamResponse;
+					StreamHandler.SendStreamRequest(strRequestString, callback, "PRICQRYP");
+					Log4FenbeNor.LogInformation("UnSubscribeRequest: Streaming Unsubscribed request=" + strRequestString);
+					result = true;
+				}
+				catch (Exception ex)
+				{
+					FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Streaming unsubscribe exception occured!\n" + ex.Message, "Closing: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+					Log4FenbeNor.LogInformation(string.Format("frmStreamingChart_FormClosing: Exception={0}, chart={1}", ex.Message + ex.StackTrace, GetCaptionText()));
+					result = false;
+				}
+			}
+			else
+			{
+				Log4FenbeNor.LogInformation(string.Format("UnSubscribeRequest: blnDoStreamUnSubscribe={0}, chart={1}", blnDoStreamUnSubscribe, GetCaptionText()));
+				result = false;
+			}
+
+			return result;
+		}
+
+		public bool RequestDataBaseFile(AxSTOCKCHARTXLib.AxStockChartX AxChart)
+		{
+			Commons.DoProgressPanel(this, MyProgressPanel, true);
+
+			Log4FenbeNor.LogInformation("Start <stream> RequestDataBaseFile...");
+			bool retVal = false;
+			try
+			{
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Complete = false;
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Info = "Stream Chart";
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Type = "RATE";
+
+				FenbeNor.DataLayer.RequestHandler.ClientCallback callback = DllResponse;
+				// The Tag must hold at least 11 '|'-separated fields, or the indexing throws and
+				// this method returns false. Field 9 is never read, and lastDate (7) is sent after
+				// lastExchTime (8).
+				string[] tagInfo = AxChart.Tag.ToString().Split('|');
+				// Only the symbol is URL-encoded, so characters such as '&' in a symbol cannot
+				// break the query string. The other fields are sent as they stand.
+				tagInfo[3] = HttpUtility.UrlEncode(tagInfo[3]);
+
+				string strParams = "reqType=" + tagInfo[0] + "&exchange=" + tagInfo[1] + "&product=" + tagInfo[2] + "&symbol=" + tagInfo[3] + "&rateType=" + tagInfo[4] + "&noOfRec=" + tagInfo[5] + "&noOfDays=" + tagInfo[6] + "&lastExchTime=" + tagInfo[8] + "&lastDate=" + tagInfo[7] + "&deviceType=" + tagInfo[10];
+				retVal = RequestHandler.MTASRequest(strParams, "RATE", callback, "");
+				if (retVal)
+				{
+					// Stays true until DllResponse has loaded the history. It is cleared there or
+					// on an error response.
+					_RequestInProgress = true;
+					Log4FenbeNor.LogInformation("Sent web-params to MTASHandler.RequestHandler: " + strParams);
+				}
+				else
+				{
+					FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Error in sending request to server! Please retry with valid connection.", "RequestDataBaseFile: " + tagInfo[3] + " (" + tagInfo[1] + ")", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strParams);
+				}
+			}
+			catch (Exception e)
+			{
+				Log4FenbeNor.LogError("RequestDataBaseFile: " + e.Message);
+			}
+			return retVal;
+		}
+
+		private void DllResponse(object Data, short Len, string ReqType, bool Valid, int DataType)
+		{
+			var AxChart = AxStockChartX;
+
+			try
+			{
+				if (AxChart != null)
+				{
+					// Only DataType 1 with Valid set counts as data. Anything else goes to the
+					// error branch, which also turns off unsubscribe, since no stream was started.
+					if (DataType == 1 && Valid != false)
+					{
+						if (ReqType.ToLower() == "RATE".ToLower())
+						{
+							ArrayList tempList = (ArrayList)Data;
+							// A list of one item or fewer counts as no data: the chart shows a
+							// warning and then closes itself.
+							if (tempList.Count > 1)
+							{
+								if (FetchDataBase(tempList))
+								{
+									Log4FenbeNor.LogInformation("End FetchDataBase.");
+									// The history is loaded first, and only then is the live
+									// stream subscribed. This order keeps streamed records from
+									// arriving before the base data.
+									LoadChartData(AxChart, false, false);
+									_RequestInProgress = false;
+									RequestStreamData();
+								}
+								else
+								{
+									Log4FenbeNor.LogInformation("ERROR in FetchDataBase.");
+								}
+							}
+							else
+							{
+								// NO data found for the request.
+								if (this.InvokeRequired)
+								{
+									this.Invoke((MethodInvoker)delegate
+									{
+										FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Requested data not available!", "Stream Response: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+									});
+								}
+								else
+								{
+									FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Requested data not available!", "Stream graph Response: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+								}
+								Log4FenbeNor.LogError("Stream graph - Requested data not available!");
+								CloseChart();
+							}
+						}
+					}
+					else
+					{
+						_RequestInProgress = false;
+						blnDoStreamUnSubscribe = false;
+						Commons.GetBinaryErrDesc(this, DataType, "Stream graph Response: " + GetCaptionText());
+					}
+				}
+				else
+				{
+					Log4FenbeNor.LogInformation(string.Format("Stream DllResponse - [ AxChart == null ]: blnRequestInProgress={0}, chart={1}", _RequestInProgress, GetCaptionText()));
+				}
+
+				// Code 1001 closes the chart whatever the other flags say. This check runs even
+				// when AxChart is null.
+				if (DataType == 1001)
+				{
+					CloseChart();
+				}
+			}
+			catch (Exception e)
+			{
+				Log4FenbeNor.LogError(e.ToString());
+			}
+			finally
+			{
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Complete = true;
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Info = null;
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Type = null;
+				Log4FenbeNor.LogInformation(string.Format("Stream DllResponse received web-params: {0}, Len={1}, ReqType={2}, Valid={3}, DataType={4}", Data, Len, ReqType, Valid, DataType));
+				Commons.DoProgressPanel(this, MyProgressPanel, false);
+			}
+		}
+
+		private void RequestStreamData(ArrayList a_List = null)
+		{
+			try
+			{
+				string Field = "1";
+				string RateType = "1";
+				string Exchange = _Exchange;
+				string Product = _Product;
+				string Symbol = _UniqueSymbol;
+				if (Product.ToLower() == "EQUITY".ToLower())
+				{
+					Product = "5";
+				}
+				string strRequestString = "ADD" + "," + Exchange + "," + Field + "," + Product + "," + RateType + "," + Symbol;
+
+				FenbeNor.DataLayer.StreamHandler.ClientStreamCallback callback = StreamResponse;
+				StreamHandler.SendStreamRequest(strRequestString, callback, "PRICQRYP");
+				Log4FenbeNor.LogInformation(string.Format("Stream DllResponse - Subscribed to Streaming with request={0}", strRequestString));
+
+				// Set only after the ADD request was sent without throwing. UnSubscribeRequest
+				// relies on this flag to send REMOVE.
+				blnDoStreamUnSubscribe = true;
+			}
+			catch (Exception ex)
+			{
+				// The message box is shown only when a window handle exists, because Invoke would
+				// throw without one. The error is logged either way.
+				if (this.IsHandleCreated)
+				{
+					if (this.InvokeRequired)
+					{
+						this.Invoke((MethodInvoker)delegate
+						{
+							FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, ex.Message, "Stream Response: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+						});
+					}
+					else
+					{
+						FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, ex.Message, "Stream graph Response: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					}
+				}
+				Log4FenbeNor.LogError(string.Format("Exception in {0} DllResponse Stream Subscription: {1}", GetCaptionText(), ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void CloseChart()
+		{
+			// A floating chart closes its parent Form, while a docked chart closes the DockPanel
+			// two levels up. Either way the close is marshalled to the UI thread when needed.
+			if (this.Parent != null && this.Parent is Form)
+			{
+				if (this.IsHandleCreated)
+				{
+					if (this.Parent.InvokeRequired)
+					{
+						this.Parent.Invoke((MethodInvoker)delegate { (this.Parent as Form).Close(); });
+					}
+					else
+					{
+						(this.Parent as Form).Close();
+					}
+				}
+			}
+			else if (this.Parent != null && this.Parent.Parent != null && this.Parent.Parent is DockPanel && this.IsHandleCreated)
+			{
+				if (this.Parent.Parent.InvokeRequired)
+				{
+					this.Parent.Parent.Invoke((MethodInvoker)delegate { (this.Parent.Parent as DockPanel).Close(); });
+				}
+				else
+				{
+					(this.Parent.Parent as DockPanel).Close();
+				}
+			}
+			Log4FenbeNor.LogInformation("Stream Chart Closing..." + this.GetType().ToString());
+		}
+
+		/// <summary>
+		/// Runs for each streamed update. It loads new records with the streaming flag set and then
+		/// keeps the view pinned to the latest record.
+		/// </summary>
+		private void StreamResponse(object Data, int RespCode, string ReqType, bool Valid, short DataType)
+		{
+			var AxChart = AxStockChartX;
+
+			try
+			{
+				if (AxChart != null)
+				{
+					if (DataType == 1 && Valid != false)
+					{
+						ArrayList tempList = (ArrayList)Data;
+						Log4FenbeNor.LogInformation("StreamResponse: start read.");
+						if (FetchDataBase(tempList))
+						{
+							Log4FenbeNor.LogInformation("End FetchDataBase.");
+							LoadChartData(AxChart, true, false); // Load data through streaming
+							_RequestInProgress = false;
+							UpdateLegendValue();
+							// Scrolls by the gap between the total record count and the last
+							// visible record, so the newest bar stays in view. For example, 120
+							// records with 115 as the last visible record scrolls right by 5.
+							AxChart.ScrollRight(Math.Abs(AxChart.RecordCount - AxChart.LastVisibleRecord));
+							Log4FenbeNor.LogInformation("StreamResponse: end read.");
+						}
+						else
+						{
+							Log4FenbeNor.LogInformation("ERROR in FetchDataBase.");
+						}
+					}
+					else if (DataType != 1)
+					{
+						if (this.IsHandleCreated)
+						{
+							if (this.InvokeRequired)
+							{
+								this.Invoke((MethodInvoker)delegate
+								{
+									FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "An attempt to get data from server failed with error: " + DataType + "\nPlease reopen/reload this Chart!", "StreamResponse: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+								});
+							}
+							else
+							{
+								FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "An attempt to get data from server failed with error: " + DataType + "\nPlease reopen/reload this Chart!", "StreamResponse: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+							}
+							Log4FenbeNor.LogInformation(string.Format("StreamResponse - An attempt to get data from server failed with error: {0}", DataType));
+						}
+
+						// After an error the request is marked finished only if the chart already
+						// has records. With an empty chart it stays in progress.
+						if (AxChart.RecordCount > 0)
+						{
+							_RequestInProgress = false;
+						}
+					}
+					else
+					{
+						if (this.IsHandleCreated)
+						{
+							if (this.InvokeRequired)
+							{
+								this.Invoke((MethodInvoker)delegate
+								{
+									FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "An error occured while attempting to get data from server!", "StreamResponse: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+								});
+							}
+							else
+							{
+								FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "An error occured while attempting to get data from server!", "StreamResponse: " + GetCaptionText(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+							}
+						}
+						Log4FenbeNor.LogInformation("Unknown error ??");
+					}
+				}
+				else
+				{
+					Log4FenbeNor.LogInformation(string.Format("StreamResponse - [ AxChart == null ]: blnRequestInProgress={0}, chart={1}", _RequestInProgress, GetCaptionText()));
+				}
+
+				Log4FenbeNor.LogInformation(string.Format("StreamResponse received web-params: {0}, RespCode={1}, ReqType={2}, Valid={3}, DataType={4}", Data, RespCode, ReqType, Valid, DataType));
+			}
+			catch (Exception e)
+			{
+				Log4FenbeNor.LogError(e.ToString());
+			}
+		}
+	}
+}

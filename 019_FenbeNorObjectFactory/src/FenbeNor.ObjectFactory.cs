@@ -1,0 +1,641 @@
+namespace FenbeNor.ObjectFactory{
+using System;
+using System.Windows.Forms;
+using FenbeNor.CacheManager;
+using FenbeNor.ObjectFactory;
+using System.Collections.Generic;
+using System.ComponentModel.Design;
+using System.ComponentModel.Design.Serialization;
+using System.Web.Script.Serialization;
+using Config1 = DevExpress.XtraEditors.Repository;
+
+    /// <summary>
+    /// The numbers are not a dense range: 1 to 17 are real sides and None is 402, a value outside
+    /// the range that stands for no side. Code that loops from the first to the last value, or
+    /// sizes an array by the largest value, must handle that gap.
+    /// </summary>
+    public enum Side
+    {
+        /// <summary>
+        /// Buy, IncrementalBuyforMF, Redeem and Cancel all carry the label "Requested", so the
+        /// label cannot be turned back into a single Side. Convert by the numeric value instead.
+        /// </summary>
+        [FenbeNor.StringValue("Requested")]
+        Buy = 1,
+        [FenbeNor.StringValue("Requested")]
+        IncrementalBuyforMF = 2,
+        [FenbeNor.StringValue("Switch")]
+        Switch = 3,
+        [FenbeNor.StringValue("Requested")]
+        Redeem = 4,
+        [FenbeNor.StringValue("Modification Requested")]
+        IPOModify = 5,
+        [FenbeNor.StringValue("Requested")]
+        Cancel = 6,
+        [FenbeNor.StringValue("ReSubmit")]
+        ReSubmit = 7,
+        [FenbeNor.StringValue("AddCheck")]
+        AddCheck = 8,
+        [FenbeNor.StringValue("ModifyCheck")]
+        ModifyCheck = 9,
+        /// <summary>
+        /// Members L to C use one-letter names, and their StringValue labels are their only
+        /// readable text.
+        /// </summary>
+        [FenbeNor.StringValue("OrdApproval")]
+        L = 10,
+        [FenbeNor.StringValue("BankApproval")]
+        O = 11,
+        [FenbeNor.StringValue("SysInv")]
+        N = 12,
+        [FenbeNor.StringValue("SysWdr")]
+        X = 13,
+        [FenbeNor.StringValue("SysTrn")]
+        Y = 14,
+        [FenbeNor.StringValue("DivTrn")]
+        Z = 15,
+        [FenbeNor.StringValue("OnlineRePayment")]
+        F = 16,
+        [FenbeNor.StringValue("Cancel Requested")]
+        C=17,
+        [FenbeNor.StringValue("None")]
+        None = 402
+    }
+    
+    /// <summary>
+    /// NONE is 402 rather than the next number, which matches the no-selection value in Side,
+    /// TimeInForce and TransactionType.
+    /// </summary>
+    public enum StatsType
+    {
+        [FenbeNor.StringValue("ALL")]
+        ALL = 0,
+        [FenbeNor.StringValue("GAINERS")]
+        GAINERS = 1,
+        [FenbeNor.StringValue("LOSERS")]
+        LOSERS = 2,
+        [FenbeNor.StringValue("VOLUMETOPPERS")]
+        VOLUMETOPPERS = 3,
+        [FenbeNor.StringValue("TOTAL BY VALUE")]
+        TOTALBYVALUE = 4,
+        [FenbeNor.StringValue("TOTAL NO OF TRADES")]
+        TOTALNOOFTRADES = 5,
+        [FenbeNor.StringValue("NONE")]
+        NONE = 402,
+    }
+    
+    public enum StatusType
+    {
+        market = 0,
+        Board = 1,
+        instrument = 2,
+    }
+    
+    public enum StockTransactionType
+    {
+        stkbentopoa = 0,
+        stkpoatobntr = 1,
+        Withdrawben = 2,
+        Withdrawpoa = 3,
+        Incrementben = 4,
+        Incrementpoa = 5,
+    }
+    
+    public enum StorageType
+    {
+        Enum = 0,
+        Menu = 1,
+    }
+    
+    public enum StrategyExpiryDate
+    {
+        [FenbeNor.StringValue("All")]
+        All = 0,
+        [FenbeNor.StringValue("Current Month")]
+        CM = 1,
+        [FenbeNor.StringValue("Near Month")]
+        NM = 2,
+        [FenbeNor.StringValue("Far Month")]
+        FM = 3,
+    }
+    
+    public enum StrategyMarketTrend
+    {
+        [FenbeNor.StringValue("All")]
+        AL = 0,
+        [FenbeNor.StringValue("Bullish")]
+        BU = 1,
+        [FenbeNor.StringValue("Bearish")]
+        BE = 2,
+        [FenbeNor.StringValue("Neutral")]
+        NE = 3,
+    }
+    
+    public enum StrategyPotentials
+    {
+        [FenbeNor.StringValue("All")]
+        AL = 0,
+        [FenbeNor.StringValue("Unlimited")]
+        UL = 1,
+        [FenbeNor.StringValue("Substantial")]
+        SB = 2,
+        [FenbeNor.StringValue("Limited")]
+        LM = 3,
+        /// <summary>
+        /// SU repeats the "Substantial" label of SB and LI repeats the "Limited" label of LM, but
+        /// the numbers differ, so a lookup by label is ambiguous while a lookup by value is not.
+        /// </summary>
+        [FenbeNor.StringValue("Substantial")]
+        SU = 4,
+        [FenbeNor.StringValue("Limited")]
+        LI = 5,
+    }
+    
+    /// <summary>
+    /// The numbers run from 0 to 169 with no gaps. Adding a subject in the middle would shift every
+    /// later value, so any stored or sent number would point at a different subject. Add new ones
+    /// only at the end.
+    /// </summary>
+    public enum SubjectID
+    {
+        EQORADRQ = 0,
+        EQORADRP = 1,
+        EQORMORQ = 2,
+        EQORMORP = 3,
+        EQORMONO = 4,
+        EQORRJRP = 5,
+        EQORRJNO = 6,
+        EQORCARQ = 7,
+        EQORCARP = 8,
+        EQORCANO = 9,
+        OROWCHNO = 10,
+        TRDEXCNO = 11,
+        BULKDLRQ = 12,
+        DRSPADRQ = 13,
+        CUSPADRQ = 14,
+        DRORADRQ = 15,
+        CUORADRQ = 16,
+        CMORADRQ = 17,
+        DRSPMORQ = 18,
+        CUSPMORQ = 19,
+        DRORMORQ = 20,
+        CUORMORQ = 21,
+        CMORMORQ = 22,
+        DRSPCARQ = 23,
+        CUSPCARQ = 24,
+        DRORCARQ = 25,
+        CUORCARQ = 26,
+        CMORCARQ = 27,
+        DRSPADRP = 28,
+        CUSPADRP = 29,
+        DRORADRP = 30,
+        CUORADRP = 31,
+        CMORADRP = 32,
+        SPORADNO = 33,
+        DRORADNO = 34,
+        DRSPRJRP = 35,
+        SPORADRO = 36,
+        CUORREJ = 37,
+        DRORARNO = 38,
+        DRSPMORP = 39,
+        CUSPMORP = 40,
+        SPORMOAO = 41,
+        DRORMORP = 42,
+        CUORMORP = 43,
+        CMORMORP = 44,
+        DRORMOACPNO = 45,
+        SPORCAAO = 46,
+        DRORCAACPNO = 47,
+        DRSPCARP = 48,
+        CUSPCARP = 49,
+        DRORCARP = 50,
+        CUORCARP = 51,
+        CMORCARP = 52,
+        CUSMRJRP = 53,
+        SPORMORO = 54,
+        DRORRJRP = 55,
+        CUOMRJRP = 56,
+        CMOMRJRP = 57,
+        DRORMOREJNO = 58,
+        CUSPRJRP = 59,
+        SPORCARO = 60,
+        CUORRJRP = 61,
+        CMORRJRP = 62,
+        DRORCAREJRP = 63,
+        DRORCAREJNO = 64,
+        NOTIFREP = 65,
+        EQORADNO = 66,
+        CTODACRQ = 67,
+        CTODACRP = 68,
+        CTODACNO = 69,
+        EQORARNO = 70,
+        EQORTGNO = 71,
+        TOPTENRQ = 72,
+        TOPTENRP = 73,
+        CTODACNOREJ = 74,
+        IPOORDQ = 75,
+        IPOORDP = 76,
+        IPOORDNO = 77,
+        CRORADNO = 78,
+        CRORADRP = 79,
+        CRORADRQ = 80,
+        CRORMONO = 81,
+        CRORMORP = 82,
+        CRORMORQ = 83,
+        CRORRJNO = 84,
+        CRORRJRP = 85,
+        CRORARNO = 86,
+        CRORCANO = 87,
+        OTPASSRQ = 88,
+        OTPGENP = 89,
+        SOORARQ = 90,
+        SOORARP = 91,
+        DTORADRQ = 92,
+        DTORADRP = 93,
+        DTORADNO = 94,
+        DTORARNO = 95,
+        DTORMORQ = 96,
+        DTORMORP = 97,
+        DTORMONO = 98,
+        DTORRJNO = 99,
+        DTORCANO = 100,
+        DTORRJRP = 101,
+        DTORCARQ = 102,
+        DTORCARP = 103,
+        DTORTGNO = 104,
+        CRDORDAQ = 105,
+        CRDORDAP = 106,
+        CRDORDNO = 107,
+        CRDRADNO = 108,
+        CRDORDMQ = 109,
+        CRDORDMP = 110,
+        CRDRMONO = 111,
+        CRDOARNO = 112,
+        CRDOMONO = 113,
+        CRDORJNO = 114,
+        CRDOADNO = 115,
+        CRDOCANO = 116,
+        CMPYLDRQ = 117,
+        CMPYLDRP = 118,
+        PMORADRQ = 119,
+        PMORADRP = 120,
+        PMORADNO = 121,
+        PMORARNO = 122,
+        PMORMORQ = 123,
+        PMORMORP = 124,
+        PMORMONO = 125,
+        PMORRJRP = 126,
+        PMORRJNO = 127,
+        PMORCARQ = 128,
+        PMORCARP = 129,
+        PMORCANO = 130,
+        SLVLOTPQ = 131,
+        SLVLOTPP = 132,
+        SLVLOTPC = 133,
+        SLVLOTCP = 134,
+        SORORDRQ = 135,
+        SORORDRP = 136,
+        SORORDNO = 137,
+        SORORDCQ = 138,
+        SORORDCP = 139,
+        SORPOCNO = 140,
+        SORPORNO = 141,
+        SORPOXNO = 142,
+        SORORCRP = 143,
+        ALGOPORQ = 144,
+        ALGOPORP = 145,
+        ALGOCORQ = 146,
+        ALGOCORP = 147,
+        ALMKTSSQ = 148,
+        ALMKTSSP = 149,
+        ALGOPTRQ = 150,
+        ALGOPTRP = 151,
+        POWNCHNO = 152,
+        CHORGENO = 153,
+        CHORGENO_ACTIVE = 154,
+        CHORGENO_PARTIALLYFILLED = 155,
+        CHORGENO_FILLED = 156,
+        CHORGENO_CANCELED = 157,
+        CHORGENO_REJECTED = 158,
+        CHORGENO_PENDINGNEW = 159,
+        CHORGENO_EXPIRED = 160,
+        CHORGENO_PENDINGNEWSTOPLOSS = 161,
+        CHORGENO_INACTIVE = 162,
+        MOD_EQORMORP = 163,
+        MOD_EQORMORP_ORDQTY = 164,
+	    MMORQRYQ=165,
+	    MMTRQRYQ=166,
+        QTEORDRQ=167,
+        QTEORDRQ_BUY=168,
+        QTEORDRQ_SELL=169,
+    }
+    
+    public enum SubscriptionMode
+    {
+        Subscribe = 0,
+        Unsubscribe = 1,
+    }
+    
+    public enum SysOrdstatus
+    {
+        [FenbeNor.StringValue("Active")]
+        Active = 1,
+        [FenbeNor.StringValue("Cancelled")]
+        Cancelled = 2,
+        [FenbeNor.StringValue("Completed")]
+        Completed = 3,
+    }
+    
+    public enum SysQueryType
+    {
+        SIPTxns = 0,
+        SWPTxns = 1,
+        STPTXns = 2,
+        None = 3,
+    }
+    
+    public enum TSettleType
+    {
+        Phsal = 0,
+        Dmart = 1,
+        None = 2,
+    }
+
+    /// <summary>
+    /// This is the only enum here marked Serializable. Enums can already be serialized, so the
+    /// attribute does not change how its values are written.
+    /// </summary>
+    [Serializable()]
+    public enum TextDirection
+    {
+        LeftToRight = 0,
+        RightToLeft = 1,
+    }
+    
+    /// <summary>
+    /// The delegate gets the whole menu dictionary at once. Its name suggests it is meant to be
+    /// passed to Control.Invoke so the ribbon is built on the UI thread.
+    /// </summary>
+    public delegate void ThreadSafeLoadRibbonMenu(System.Collections.Generic.Dictionary<string, FenbeNorMenuMaster> MenuItem);
+    
+    /// <summary>
+    /// This has the same purpose as the ribbon delegate: the splash form and its caption are passed
+    /// in so that the call can be sent to the form's own thread.
+    /// </summary>
+    public delegate void ThreadSafeSetSplashFormCaption(FenbeNor.BaseControls.Controls.TxSplashScreenManager SplashForm, string caption);
+
+    public enum TickerType
+    {
+        Normal = 0,
+        Rolling = 1,
+    }
+    
+    /// <summary>
+    /// The values skip 2 and 5 and stop at 12 before NONE = 402, so they cannot serve as list
+    /// indexes. The FOK label belongs to FILLORKILL, whose name is different.
+    /// </summary>
+    public enum TimeInForce
+    {
+        [FenbeNor.StringValue("DAY")]
+        DAY = 0,
+        [FenbeNor.StringValue("GTC")]
+        GTC = 1,
+        [FenbeNor.StringValue("IOC")]
+        IOC = 3,
+        [FenbeNor.StringValue("FOK")]
+        FILLORKILL = 4,
+        [FenbeNor.StringValue("GTD")]
+        GTD = 6,
+        [FenbeNor.StringValue("GTS")]
+        GTS = 7,
+        [FenbeNor.StringValue("ATO")]
+        ATOPEN = 8,
+        [FenbeNor.StringValue("VTC")]
+        VTC = 9,
+        [FenbeNor.StringValue("PFK")]
+        A = 10,
+        [FenbeNor.StringValue("PFRC")]
+        B = 11,
+        [FenbeNor.StringValue("MFL")]
+        C = 12,
+        [FenbeNor.StringValue("NONE")]
+        NONE = 402,
+    }
+    
+    /// <summary>
+    /// This list shares some names with TimeInForce but not its numbers from 7 upward. For example,
+    /// 7 is ATC here but GTS there, so a value must not be cast from one enum to the other.
+    /// </summary>
+    public enum TimeInForceDALVEVIK
+    {
+        [FenbeNor.StringValue("GFD")]
+        GFD = 0,
+        [FenbeNor.StringValue("GTC")]
+        GTC = 1,
+        [FenbeNor.StringValue("FOK")]
+        FOK = 4,
+        [FenbeNor.StringValue("GTD")]
+        GTD = 6,
+        [FenbeNor.StringValue("ATC")]
+        ATC = 7,
+        [FenbeNor.StringValue("ATO")]
+        ATO = 8,
+        [FenbeNor.StringValue("PFRK")]
+        A = 9,
+        [FenbeNor.StringValue("PFRC")]
+        B = 10,
+        [FenbeNor.StringValue("MFL")]
+        C = 11,
+        [FenbeNor.StringValue("NONE")]
+        NONE = 402,
+    }
+    
+    /// <summary>
+    /// Some numbers are shared with TimeInForce and some are not: A is 9 here but 10 there. Convert
+    /// by name or label, never by casting the integer.
+    /// </summary>
+    public enum TimeInForceSL
+    {
+        [FenbeNor.StringValue("DAY")]
+        DAY = 0,
+        [FenbeNor.StringValue("GTC")]
+        GTC = 1,
+        [FenbeNor.StringValue("IOC")]
+        IOC = 3,
+        [FenbeNor.StringValue("FOK")]
+        FOK = 4,
+        [FenbeNor.StringValue("GTD")]
+        GTD = 6,
+        [FenbeNor.StringValue("GTS")]
+        GTS = 7,
+        /// <summary>
+        /// UNITATCLOSE has the same value as GTS (7), so a 7 read back as TimeInForceSL cannot tell
+        /// the two apart, and Enum.ToString may return either name.
+        /// </summary>
+        [FenbeNor.StringValue("ATC")]
+        UNITATCLOSE = 7,
+        [FenbeNor.StringValue("OPG")]
+        OPG = 8,
+        [FenbeNor.StringValue("PFK")]
+        A = 9,
+        [FenbeNor.StringValue("PFRC")]
+        B = 10,
+        [FenbeNor.StringValue("MFL")]
+        C = 11,
+        [FenbeNor.StringValue("NONE")]
+        NONE = 402,
+    }
+    
+    /// <summary>
+    /// The values are not in order and are not unique, so they do not work as indexes or as unique
+    /// keys.
+    /// </summary>
+    public enum TopTenProduct
+    {
+        [FenbeNor.StringValue("EQUITY")]
+        EQUITY = 5,
+        [FenbeNor.StringValue("FUTOPT")]
+        FUTOPT = 13,
+        [FenbeNor.StringValue("CURFUT")]
+        CURFUT = 4,
+        /// <summary>
+        /// OPTCUR has the same value as CURFUT (4), so casting 4 to TopTenProduct gives one value
+        /// for both, and a lookup by value returns only one of the two labels.
+        /// </summary>
+        [FenbeNor.StringValue("OPTCUR")]
+        OPTCUR = 4,
+        [FenbeNor.StringValue("FUTCOM")]
+        FUTCOM = 2,
+        [FenbeNor.StringValue("DEBT")]
+        DEBT = 9,
+    }
+    
+    public enum TradeReportType
+    {
+        Cumlative = 0,
+        Normal = 1,
+        Multiple = 2,
+        None = 3,
+    }
+    
+    public enum TradeType
+    {
+        Delivery = 0,
+        IntraDay = 1,
+        CarryForward = 2,
+        None = 3,
+    }
+    
+    /// <summary>
+    /// The numbers do not follow the declaration order: U (Switch) is 3 but comes after X = 7. Any
+    /// code that relies on declaration order and code that relies on value order will sort these
+    /// differently.
+    /// </summary>
+    public enum TransactionType
+    {
+        [FenbeNor.StringValue("Purchase")]
+        B = 1,
+        [FenbeNor.StringValue("Purchase Addition")]
+        I = 2,
+        [FenbeNor.StringValue("Redeem")]
+        R = 4,
+        [FenbeNor.StringValue("SIP")]
+        N = 5,
+        [FenbeNor.StringValue("STP")]
+        Y = 6,
+        [FenbeNor.StringValue("SWP")]
+        X = 7,
+        [FenbeNor.StringValue("Switch")]
+        U = 3,
+        [FenbeNor.StringValue("None")]
+        None = 402,
+    }
+    
+    public delegate void TxEditValueChanged(object sender, System.EventArgs e);
+    
+    public delegate void UIControlCreated(object Item, string Type, object sender);
+    
+    /// <summary>
+    /// The value passed in is the net change. Its sign is what an indicator image would usually
+    /// reflect.
+    /// </summary>
+    public delegate void UpdateIndicatorImage(double dblNetChangeValue);
+    
+    public enum UserDeviceType
+    {
+        tudtBrowser = 0,
+        tudtGUI = 1,
+        tudtNone = 2,
+    }
+    
+    public enum UserType
+    {
+        Investor = 0,
+        Employee = 1,
+        Subbroker = 2,
+        None = 3,
+    }
+    
+    public enum ViewType
+    {
+        Summary = 0,
+        Detailed = 1,
+        None = 2,
+    }
+    
+    /// <summary>
+    /// Values is a params array, so a caller can pass any number of values, including none. The
+    /// order of the values has to match what the page set up for URLKey expects.
+    /// </summary>
+    public delegate void WebPageRequested(string URLKey, params object[] Values);
+    
+    /// <summary>
+    /// These numbers may be used as positions for the Values array passed to WebPageRequested. If
+    /// so, changing the order would mix up the parameters sent to the pages.
+    /// </summary>
+    public enum WebPageURLParams
+    {
+        INVESTORID = 0,
+        SYMBOL = 1,
+        MARGINGROUP = 2,
+        EXCHANGE = 3,
+        PRODUCT = 4,
+        PARTID = 5,
+        HOSTIP = 6,
+        SESSION = 7,
+        LOGGEDINUSERID = 8,
+        OFFICEID = 9,
+        PORT = 10,
+        RECS = 11,
+        DPNAME = 12,
+        DPID = 13,
+        DPACCNO = 14,
+        PANID = 15,
+        STARTDATE = 16,
+        ENDDATE = 17,
+    }
+    
+    public enum WebPageWindowMode
+    {
+        ApplicationIntegrated = 0,
+        ApplicationUnIntegrated = 1,
+    }
+    
+    public enum WebURLType
+    {
+        None = 0,
+        Static = 1,
+        Dynamic = 2,
+    }
+    
+    /// <summary>
+    /// M is 0, so a YearEnd field that was never set reads as March.
+    /// </summary>
+    public enum YearEnd
+    {
+        [FenbeNor.StringValue("March")]
+        M = 0,
+        [FenbeNor.StringValue("December")]
+        D = 1,
+    }
+}

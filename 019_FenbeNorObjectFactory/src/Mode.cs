@@ -1,0 +1,12 @@
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// Values follow declaration order from zero, and None comes last.
+    /// </summary>
+    public enum Mode
+    {
+        Snapshot,
+        Recovery,
+        None
+    }
+}

@@ -1,0 +1,11 @@
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// Subscribe is zero.
+    /// </summary>
+    public enum OddRequestType
+    {
+        Subscribe,
+        UnSubscribe
+    }
+}

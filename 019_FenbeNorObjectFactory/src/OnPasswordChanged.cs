@@ -1,0 +1,9 @@
+using System;
+
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// This has the standard event handler shape.
+    /// </summary>
+    public delegate  void OnPasswordChanged(object sender,EventArgs e);
+}

@@ -1,0 +1,37 @@
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// OrderType Definition
+    /// </summary>
+    public enum OrderType
+    {
+        /// <summary>
+        /// Mkt OrderType
+        /// </summary>
+        [StringValue("MKT")]
+        MKT = 1,
+        /// <summary>
+        /// Lmt OrderType
+        /// </summary>
+        [StringValue("LMT")]
+        LMT = 2,
+
+        /// <summary>
+        /// StopMKT OrderType
+        /// </summary>
+        [StringValue("STOPMKT")]
+        STOPMKT = 3,
+
+        /// <summary>
+        /// StopLMT OrderType
+        /// </summary>
+        [StringValue("STOPLMT")]
+        STOPLMT = 4,
+
+        /// <summary>
+        /// Default none
+        /// </summary>
+        [StringValue("NONE")]
+        NONE = 402
+    }
+}

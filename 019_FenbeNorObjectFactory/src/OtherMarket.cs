@@ -1,0 +1,14 @@
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// The values 2 to 6 match RecoverySubjectId.
+    /// </summary>
+    public enum OtherMarket
+    {
+        Oddlot=2,
+        Ticker=3,
+        Auction=4,
+        Bulk=5,
+        FRNEG=6
+    }
+}

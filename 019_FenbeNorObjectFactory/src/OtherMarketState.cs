@@ -1,0 +1,11 @@
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// Requested is zero.
+    /// </summary>
+    public enum OtherMarketState
+    {
+        Requested,
+        None
+    }
+}

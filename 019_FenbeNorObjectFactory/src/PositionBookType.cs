@@ -1,0 +1,14 @@
+using System;
+
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// Marked Serializable.
+    /// </summary>
+    [Serializable]
+    public enum PositionBookType
+    {
+        EquityPosition,
+        EquityDerivativePosition
+    }
+}

@@ -1,0 +1,12 @@
+namespace FenbeNor.ObjectFactory
+{
+    /// <summary>
+    /// None comes last.
+    /// </summary>
+    public enum SegmentType
+    {
+        CarryForward,
+        IntraDay,
+        None
+    }
+}

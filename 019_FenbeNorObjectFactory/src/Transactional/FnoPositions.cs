@@ -1,0 +1,60 @@
+namespace FenbeNor.ObjectFactory.Transactional
+{
+	/// <summary>
+	/// Futures-and-options positions container.
+	/// </summary>
+	public class FnoPositions : BaseObject
+	{
+
+		short m_shNoOfRecords;
+		string m_sCashMargin;
+		PositionDetailInfo m_PositionDetailInfo;
+
+		System.ComponentModel.BindingList<BaseObject> m_IntradayPositionsList;
+
+		public PositionDetailInfo PositionDetailInfo
+		{
+			get { return m_PositionDetailInfo; }
+			set { m_PositionDetailInfo = value; }
+		}
+		public short NoOfRecords
+		{
+			get { return m_shNoOfRecords; }
+			set { m_shNoOfRecords = value; }
+		}
+
+		public string CashMargin
+		{
+			get { return m_sCashMargin; }
+			set { m_sCashMargin = value; }
+		}
+
+
+
+		public FnoPositions()
+		{
+			// This list is created but never read or filled by any member here.
+			m_IntradayPositionsList = new System.ComponentModel.BindingList<BaseObject>();
+		}
+
+		public void AddIntradayPositionsList(BaseObject lIntradayPositions)
+		{
+			// Adds to Positions.m_PositionQueryInfoList, a member of another type, and not to this
+			// instance's list.
+			Positions.m_PositionQueryInfoList.Add(lIntradayPositions);
+		}
+
+		public void ClearIntradayPositionsList()
+		{
+		}
+
+		public void AddFnoCarryFwdList(BaseObject lFnoCarryFwd)
+		{
+		}
+
+		public void ClearFnoCarryFwdList()
+		{
+		}
+
+	}
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Timers;
+
+namespace FenbeNor.ThreadSafeQueue
+{
+    public class ThreadSafeQueue : INotifyPropertyChanged
+    {
+        System.Timers.Timer tmrDispatch;
+
+        public event Dispatch DataDispatched;
+        /// <summary>
+        /// Set only by the constructor, and true only when tmrDispatch was created.
+        /// </summary>
+        private readonly bool bTmrEnabled;
+
+        public delegate void Dispatch(object item);
+
+        readonly object lockObject = new object();
+        ConcurrentQueue<object> ObjQueue = new ConcurrentQueue<object>();
+
+        private double m_DispatchInterval = 5; //ms Default is 5ms.
+        public ThreadSafeQueue()
+        {
+            bTmrEnabled = false;
+        }
+
+        public ThreadSafeQueue(double DispatchInterval)
+        {
+            m_DispatchInterval = DispatchInterval;
+
+            tmrDispatch = new System.Timers.Timer();
+            tmrDispatch.Interval = m_DispatchInterval;
+            tmrDispatch.Elapsed += new ElapsedEventHandler(tmrDispatch_Elapsed);
+            tmrDispatch.Enabled = true;
+            bTmrEnabled = true;
+        }
+
+        public double DispatchInterval
+        {
+            get { return m_DispatchInterval; }
+            set
+            {
+                m_DispatchInterval = value;
+                tmrDispatch.Interval = m_DispatchInterval;
+            }
+        }
+
+        public bool EnableAutoDispatch
+        {
+            get { return this.tmrDispatch.Enabled; }
+            set { tmrDispatch.Enabled = value; }
+        }
+        /// <summary>
+        /// Enqueue an Item to the queue.
+        /// </summary>
+        /// <param name="item"></param>
+        public void Push(Object item)
+        {
+            try
+            {
+                ObjQueue.Enqueue(item);
+                if (bTmrEnabled)
+                    if (!tmrDispatch.Enabled)
+                    {
+                        tmrDispatch.Enabled = true;
+                        tmrDispatch.Start();
+                    }
+
+                Notify(QueueProperties.ObjectAdded.ToString());
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        public Object Pop()
+        {
+            Object temp = null;
+            try
+            {
+                if (ObjQueue.Count > 0)
+                {
+                    // Another thread may take the item between the Count check and this call,
+                    // which leaves temp null.
+                    ObjQueue.TryDequeue(out temp);
+                }
+                else
+                {
+                    // An empty queue stops the timer so ticks do not fire while idle; Push starts
+                    // it again.
+                    if (bTmrEnabled)
+                        if (tmrDispatch.Enabled)
+                        {
+                            tmrDispatch.Enabled = false;
+                            tmrDispatch.Stop();
+                        }
+                }
+            }
+            catch { }
+            // A null return means nothing was taken, so a queued null item is removed without an
+            // ObjectRemoved notification.
+            if (temp != null)
+            {
+                Notify(QueueProperties.ObjectRemoved.ToString());
+            }
+            return temp;
+        }
+
+        /// <summary>
+        /// Returns the Number of items in the Queue
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                return ObjQueue.Count;
+            }
+        }
+
+        /// <summary>
+        /// Clears the entire Queue 
+        /// </summary>
+        public void Clear()
+        {
+            // Swaps in a new instance rather than draining the existing one.
+            ObjQueue = new ConcurrentQueue<Object>();
+            Notify(QueueProperties.QueueItemsCleared.ToString());
+        }
+
+        /// <summary>
+        /// Runs on a thread-pool thread at each interval and hands over at most one item per tick;
+        /// at the 5 ms default that is up to about 200 items a second.
+        /// </summary>
+        private void tmrDispatch_Elapsed(object sender, ElapsedEventArgs e)
+        {
+            try
+            {
+                Object o = Pop();
+                if (DataDispatched != null)
+                {
+                    if (o != null)
+                    {
+                        DataDispatched(o);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+            }
+
+        }
+
+        #region INotifyPropertyChanged Members
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        private void Notify(string property)
+        {
+            if (PropertyChanged != null)
+            {
+                // The property name is the QueueProperties member name, such as "ObjectAdded".
+                PropertyChanged(this, new PropertyChangedEventArgs(property));
+            }
+        }
+
+        #endregion INotifyPropertyChanged Members
+
+    }
+
+    public enum QueueProperties
+    {
+        ObjectAdded,
+        ObjectRemoved,
+        QueueItemsCleared
+    }
+}
