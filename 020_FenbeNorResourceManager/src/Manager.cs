@@ -11,7 +11,25 @@ namespace FenbeNor.ResourceManager
     public enum ResourceTypes : int
     {
         Languages=1,
-        Others=2
+        Others=2,
+        GloballyDefined=3,
+        FileSystem=4,
+        FILE=5,
+        File=6,
+        TypeFile=7,
+        FileBased=8,
+        ResFile=9,
+        ResourceFile=10,
+        ResourceTable=11,
+        Language=12,
+        Image=13,
+        Images16x16=14,
+        Icons=15,
+        AllFiles=16,
+        Application=17,
+        BaseConfig=18,
+        Desktop=19,
+        XML=20
     }
 
     /// <summary>
