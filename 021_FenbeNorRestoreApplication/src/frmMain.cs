@@ -302,7 +302,7 @@ namespace FenbeNor.RestoreApplication
             {
                 // The backup folder and the restore targets are both resolved against the
                 // process's current directory.
-                _pathName = Environment.CurrentDirectory + "\\Backups";
+                _pathName = Path.Combine(Environment.CurrentDirectory, "Backups");
                 WalkDirectory(_pathName);
             }
         }
