@@ -195,7 +195,7 @@ namespace FenbeNor.BaseControls.Controls
                 // is enabled; any error from it is ignored.
                 if (e.KeyCode == Keys.Enter && m_EnableAutoFocus == true)
                 {
-                    FenbeNor.UIFocusHelper.TxProcessControlAutoFocus.ProcessSelectNextControl(this);
+                    TxProcessControlAutoFocus.ProcessSelectNextControl(this);
                 }
             }
             catch

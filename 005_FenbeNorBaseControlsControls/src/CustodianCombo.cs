@@ -14,6 +14,11 @@ using DevExpress.XtraLayout;
 namespace FenbeNor.BaseControls.Controls
 {
     /// <summary>
+    /// e1 is the selected CustodianMaster row, or null when nothing is selected.
+    /// </summary>
+    public delegate void CustodianEditValueChanged(object sender, EventArgs e, CustodianMaster e1);
+
+    /// <summary>
     /// this is control class for Custodian Combo
     /// </summary>
     [ToolboxItem(true), ToolboxBitmap(typeof(ComboBoxEdit))]

@@ -233,7 +233,7 @@ namespace FenbeNor.BaseControls.Controls
                 // auto-focus is enabled, and any error from it is ignored.
                 if (e.KeyCode == Keys.Enter && m_EnableAutoFocus == true)
                 {
-                    FenbeNor.UIFocusHelper.TxProcessControlAutoFocus.ProcessSelectNextControl(this);
+                    TxProcessControlAutoFocus.ProcessSelectNextControl(this);
                 }
             }
             catch 

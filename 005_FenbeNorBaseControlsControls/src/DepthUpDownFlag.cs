@@ -152,8 +152,7 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     if (m_EnableAutoFocus)
                     {
-                        FenbeNor.CustomEditors.EnableAutoFocus.TxProcessControlAutoFocus EnableAutoFocus = new CustomEditors.EnableAutoFocus.TxProcessControlAutoFocus();
-                        EnableAutoFocus.ProcessSelectNextControl(this);
+                        TxProcessControlAutoFocus.ProcessSelectNextControl(this);
 
                     }
                 }

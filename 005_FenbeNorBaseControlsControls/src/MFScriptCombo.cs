@@ -14,7 +14,6 @@ using FenbeNor.ObjectFactory.PortfolioManagement;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.ObjectFactory.StockOrders;
 using FenbeNor.ObjectFactory.EquityManagement;
-using FenbeNor.ObjectFactory.InstrumentMaster;
 using FenbeNor.ObjectFactory.InvestmentMaster;
 
 using Dapfor.Net.Data;

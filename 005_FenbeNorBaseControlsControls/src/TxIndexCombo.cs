@@ -82,7 +82,7 @@ namespace FenbeNor.BaseControls.Controls
             try
             {
                 base.OnKeyDown(e);
-                if (e.KeyCode == Keys.Return && m_EnableAutoFocus) { FenbeNor.UIFocusHelper.TxProcessControlAutoFocus.ProcessSelectNextControl(this); }
+                if (e.KeyCode == Keys.Return && m_EnableAutoFocus) { TxProcessControlAutoFocus.ProcessSelectNextControl(this); }
             }
             catch
             {

@@ -11,8 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.ViewInfo;
 using System.ComponentModel;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Layout.ViewInfo;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;

@@ -182,7 +182,7 @@ namespace FenbeNor.BaseControls.Controls
                 base.OnKeyDown(e);
                 // Base handling runs first so the editor deals with Enter, such as closing the
                 // popup, before focus moves on.
-                if (e.KeyCode == Keys.Return && m_EnableAutoFocus) { FenbeNor.UIFocusHelper.TxProcessControlAutoFocus.ProcessSelectNextControl(this); }
+                if (e.KeyCode == Keys.Return && m_EnableAutoFocus) { TxProcessControlAutoFocus.ProcessSelectNextControl(this); }
             }
             catch
             {

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.Utils;
-using Dapfor.Net;
 using Dapfor.Net.Data;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.ObjectFactory;

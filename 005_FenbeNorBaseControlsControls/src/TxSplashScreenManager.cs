@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Win32;
 using DevExpress.Utils.Design;
-using DevExpress.XtraPrinting.Design;
 using DevExpress.XtraSplashScreen;
  
 

@@ -439,10 +439,10 @@ namespace FenbeNor.BaseUIManager
             // The host form is padded by 15 wide and 40 high over the preference control. For
             // example, a 400 by 300 control gives a 415 by 340 form. The extra space leaves room
             // for the dialog border and caption bar.
-            XtraTickerPreference objSettings;
+            FenbeNor.BaseUI.DALVEVIK.Market.XtraTickerPreference objSettings;
             try
             {
-                objSettings = new XtraTickerPreference();
+                objSettings = new FenbeNor.BaseUI.DALVEVIK.Market.XtraTickerPreference();
                 TxForm objForm = new TxForm();
                 objForm.Size = new Size(objSettings.Width + 15, objSettings.Height + 40);
                 objForm.Text = "Ticker Settings";

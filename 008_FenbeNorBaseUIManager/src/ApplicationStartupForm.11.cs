@@ -7,7 +7,6 @@ namespace FenbeNor.BaseUIManager
     using System.Resources;
     using System.Threading;
     using System.Windows.Forms;
-    using Dapfor.Net.OHLC;
     using DevExpress.XtraEditors;
     using FenbeNor.BaseControls.Controls;
     using FenbeNor.BaseUI;

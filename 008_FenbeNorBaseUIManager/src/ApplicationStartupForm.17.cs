@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraPrinting;
 
 using System.Windows.Forms;
 using System.Drawing;
@@ -65,7 +64,6 @@ using FenbeNor.Utilities.Interfaces;
 using FenbeNor.ObjectFactory.Billing;
 
 using System.Diagnostics.CodeAnalysis;
-using Dapfor.Net;
 
 namespace FenbeNor.BaseUIManager
 {

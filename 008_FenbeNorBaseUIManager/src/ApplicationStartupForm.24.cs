@@ -18,7 +18,6 @@ using FenbeNor.Graph.UI;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.ResourceManager;
-using SLControls.Controls;
 using FenbeNor.Utilities;
 using FenbeNor.Chart.Utilities;
 using FenbeNor.BaseUI;

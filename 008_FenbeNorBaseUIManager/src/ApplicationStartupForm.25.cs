@@ -19,7 +19,6 @@ using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using Dapfor.Net;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.Utils.Frames;

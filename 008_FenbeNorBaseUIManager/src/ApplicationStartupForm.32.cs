@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.Data;
 using System.Drawing.Printing;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.LookAndFeel.Design;
 using DevExpress.XtraEditors.DXErrorProvider;

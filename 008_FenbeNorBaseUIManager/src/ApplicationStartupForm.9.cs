@@ -27,7 +27,6 @@ using System.Diagnostics;
 using Dapfor.Net.Data;
 using System.Linq;
 using System.ComponentModel;
-using Dapfor.Net;
 
 namespace FenbeNor.BaseUIManager
 {

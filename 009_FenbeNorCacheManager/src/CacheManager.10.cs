@@ -4,11 +4,9 @@ using FenbeNor.ObjectFactory;
 using Dapfor.Net.Data;
 using Dapfor.Net.Ui;
 using System.Reflection;
-using Dapfor.Net;
 using System.ComponentModel;
 using System.Diagnostics;
 using FenbeNor.ObjectFactory.MarketDetails;
-using FenbeNor.ObjectFactory.OrderDetails;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.Utilities;
 using FenbeNor.BaseControls.Controls;
@@ -132,14 +130,14 @@ namespace FenbeNor.CacheManager
                                 //Fire the event to trigger data change
                                 if (blnCaptureChange)
                                 {
-                                    if (i != null)
+                                    if (IndexChanged != null)
                                     {
                                         // A failing subscriber is logged with the key and not
                                         // rethrown, so one bad handler cannot abort the cache
                                         // update for this message.
                                         try
                                         {
-                                            i(strIndexName);
+                                            IndexChanged(strIndexName);
                                         }
                                         catch (Exception ex)
                                         {
@@ -389,12 +387,12 @@ namespace FenbeNor.CacheManager
                                 //Fire the event to trigger data change
                                 if (blnCaptureChange)
                                 {
-                                    if (i != null)
+                                    if (IndexChanged != null)
                                     {
                                         // Unlike the stats update, a subscriber exception here is
                                         // not caught locally; it goes to the outer catch, which
                                         // only logs it.
-                                        i(strIndexName);
+                                        IndexChanged(strIndexName);
                                     }
                                     if (_priceGraphInitialDataSource == "FILE")
                                         ObjIndexCache.LogGraphData();

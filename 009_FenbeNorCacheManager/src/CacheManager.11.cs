@@ -926,11 +926,11 @@ namespace FenbeNor.CacheManager
 					m_LocalTradePosition.Remove(m_ObjLocalPositionItems[fill.ClientID + fill.Product + fill.Symbol + fill.CashMargin]);
                     m_ObjLocalPositionItems.Remove(fill.ClientID + fill.Product + fill.Symbol + fill.CashMargin);
                     m_ObjLocalPositionItems.Add(fill.ClientID + fill.Product + fill.Symbol + fill.CashMargin, posUpdate);
-                    if (n != null)
+                    if (CacheManagerDataPublished != null)
                     {
                         BaseObject baseObject = new BaseObject();
                         baseObject.APITopic = fill.UniqueSymbol;
-                        n(baseObject, "MarketwatchScriptRemove", null);
+                        CacheManagerDataPublished(baseObject, "MarketwatchScriptRemove", null);
                     }
                 }
                 else
@@ -959,11 +959,11 @@ namespace FenbeNor.CacheManager
                 // logging is on.
                 if (AllTradeFacility.APITopic != "Offline DB Feed in Process")
                 {
-                    if (n != null && UIManager != null && !UIManager.LogonForm().Visible)
+                    if (CacheManagerDataPublished != null && UIManager != null && !UIManager.LogonForm().Visible)
                     {
                         BaseObject scriptObject = new BaseObject();
                         scriptObject.APITopic = fill.UniqueSymbol;
-                        n(scriptObject, "MarketwatchScriptAdd", null);
+                        CacheManagerDataPublished(scriptObject, "MarketwatchScriptAdd", null);
                     }
 				}
 				else

@@ -309,13 +309,13 @@ namespace FenbeNor.CacheManager
 
                     // The "MarketwatchScriptRemove" notification is raised only when an existing
                     // position is replaced, not when the first order for a key arrives.
-                    if (n != null)
+                    if (CacheManagerDataPublished != null)
                     {
                         BaseObject Msg = new BaseObject()
                         {
                             APITopic = _myOrder.UniqueSymbol,
                         };
-                        n(Msg, "MarketwatchScriptRemove", null);
+                        CacheManagerDataPublished(Msg, "MarketwatchScriptRemove", null);
                     }
                 }
                 else
@@ -590,13 +590,13 @@ namespace FenbeNor.CacheManager
                     m_ObjLocalPositionItemsStockWise.Remove(_myOrder.Product + _myOrder.Symbol);
                     m_ObjLocalPositionItemsStockWise.Add(_myOrder.Product + _myOrder.Symbol, _objLocalPosition);
 
-                    if (n != null)
+                    if (CacheManagerDataPublished != null)
                     {
                         BaseObject Msg = new BaseObject()
                         {
                             APITopic = _myOrder.UniqueSymbol,
                         };
-                        n(Msg, "MarketwatchScriptRemove", null);
+                        CacheManagerDataPublished(Msg, "MarketwatchScriptRemove", null);
 
                     }
                 }
@@ -866,13 +866,13 @@ namespace FenbeNor.CacheManager
                     m_ObjLocalPositionItemsSymSegmentWise.Remove(_myOrder.Product + _myOrder.Symbol + _myOrder.CashMargin);
                     m_ObjLocalPositionItemsSymSegmentWise.Add(_myOrder.Product + _myOrder.Symbol + _myOrder.CashMargin, _objLocalPosition);
 
-                    if (n != null)
+                    if (CacheManagerDataPublished != null)
                     {
                         BaseObject Msg = new BaseObject()
                         {
                             APITopic = _myOrder.UniqueSymbol,
                         };
-                        n(Msg, "MarketwatchScriptRemove", null);
+                        CacheManagerDataPublished(Msg, "MarketwatchScriptRemove", null);
                     }
                 }
                 else

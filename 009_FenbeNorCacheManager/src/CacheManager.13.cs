@@ -11,11 +11,9 @@ using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.IO;
 using System.Xml.Serialization;
-using Dapfor.Net;
 using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.Utilities;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.ResourceManager.lang;
 
 namespace FenbeNor.CacheManager
 {
@@ -493,9 +491,9 @@ namespace FenbeNor.CacheManager
                 if (objDayTradeInfo != null)
                 {
                     // Raised with an empty property name, which by PropertyChanged convention
-                    // means all properties changed. If t is null, the exception is caught and
+                    // means all properties changed. If DayTradeInfoEvent is null, the exception is caught and
                     // logged.
-                    t.Invoke(objDayTradeInfo, new PropertyChangedEventArgs(""));
+                    DayTradeInfoEvent.Invoke(objDayTradeInfo, new PropertyChangedEventArgs(""));
                 }
 
             }
@@ -509,14 +507,14 @@ namespace FenbeNor.CacheManager
         {
             try
             {
-                if (sender != null && t != null)
+                if (sender != null && DayTradeInfoEvent != null)
                 {
                     DayTradeInfo objItem = sender as DayTradeInfo;
 
                     // Updates are forwarded only for symbols present in m_ObjInsrumentMaster.
                     if (objItem != null && m_ObjInsrumentMaster.ContainsKey(objItem.UniqueSymbol))
                     {
-                        t.Invoke(sender, e);
+                        DayTradeInfoEvent.Invoke(sender, e);
                     }
 
                 }
@@ -549,14 +547,14 @@ namespace FenbeNor.CacheManager
         {
             try
             {
-                if (sender != null && r != null)
+                if (sender != null && MarketInfoEvent != null)
                 {
                     MarketInfo objItem = sender as MarketInfo;
 
                     // Same instrument-master filter as the day-trade handler.
                     if (objItem != null && m_ObjInsrumentMaster.ContainsKey(objItem.UniqueSymbol))
                     {
-                        r.Invoke(sender, e);
+                        MarketInfoEvent.Invoke(sender, e);
                     }
 
                 }
@@ -584,8 +582,8 @@ namespace FenbeNor.CacheManager
                         objItem = sender as TradeInfo;
                         // Only last-trade-time changes are forwarded, and only for instruments
                         // flagged for trade fragment notification.
-                        if (q != null && e.PropertyName == "MarketLastTradeTime" && m_ObjInsrumentMaster.ContainsKey(objItem.UniqueSymbol) && m_ObjInsrumentMaster[objItem.UniqueSymbol].MarketItemData.IsTradeFragmentNotification)
-                            q.Invoke(sender, e);
+                        if (TradeInfoEvent != null && e.PropertyName == "MarketLastTradeTime" && m_ObjInsrumentMaster.ContainsKey(objItem.UniqueSymbol) && m_ObjInsrumentMaster[objItem.UniqueSymbol].MarketItemData.IsTradeFragmentNotification)
+                            TradeInfoEvent.Invoke(sender, e);
 
                         // Graph data is written to file only when the initial source is "FILE" and
                         // the trade has a non-zero price and quantity. _fileLock serializes those
@@ -988,11 +986,11 @@ namespace FenbeNor.CacheManager
         }
 
         /// <summary>
-        /// Nothing is sent when l is null.
+        /// Nothing is sent when ServerDataRecived has no subscriber.
         /// </summary>
         public static void NewInvestorRequest(string InvID, string Exchange = "CSE", string Product = "5")
         {
-            if (l != null)
+            if (ServerDataRecived != null)
             {
                 FenbeNor.ObjectFactory.Transactional.Orders objOrder = new FenbeNor.ObjectFactory.Transactional.Orders();
                 objOrder.ClientID = InvID;
@@ -1023,7 +1021,7 @@ namespace FenbeNor.CacheManager
                     objOrder.ExDestination = Exchange;
 
                 objOrder.APITopic = "USERNAMEREQUESTED";
-                l.Invoke(objOrder, objOrder.APITopic, null);
+                ServerDataRecived.Invoke(objOrder, objOrder.APITopic, null);
 
             }
         }

@@ -181,17 +181,9 @@ namespace FenbeNor.CacheManager
         private static BindingList<FenbenorEnum> m_ObjMFFrequency = new BindingList<FenbenorEnum>();
         #endregion
 
-        #region Menu
-        /// <summary>
-        /// The outer keys are strings. SerializableDictionary lets this map be written out with XML
-        /// serialization, which a plain Dictionary does not allow.
-        /// </summary>
-        private static SerializableDictionary<string, FenbeNorMenuMaster> m_ObjMenu = new SerializableDictionary<string, FenbeNorMenuMaster>();
-        #endregion
-
         #region Menu Disposible
         /// <summary>
-        /// A plain Dictionary, so, unlike the map above, it is not written out by XML
+        /// A plain Dictionary, so, unlike m_ObjMenu, it is not written out by XML
         /// serialization.
         /// </summary>
         private static Dictionary<string, FenbeNorMenuMaster> m_ObjDMenu = new Dictionary<string, FenbeNorMenuMaster>();
@@ -616,8 +608,8 @@ namespace FenbeNor.CacheManager
 
         #region Order Verb
 
-        //Initializing order verb as New Order
-        private static OrderVerb m_OrderVerb = OrderVerb.NewOrder;
+        //Initializing order verb as BUY, the default that ClearCaches restores
+        private static OrderVerb m_OrderVerb = OrderVerb.BUY;
 
         #endregion
 

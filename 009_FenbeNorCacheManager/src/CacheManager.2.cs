@@ -6,12 +6,12 @@ using System.Collections;
 using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
-using FenbeNor.FirebirdDataAccess;
-using livewatch = FenbeNor.ObjectFactory.DB_Layers.LiveWatchColumnSetup;
+using FenbeNor.FireBirdDataAccess;
 
 using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory.MarketDetails;
+using StockMasters = FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.ObjectFactory.InvestmentMaster;
 using Dapfor.Net.Data;
@@ -55,7 +55,6 @@ namespace FenbeNor.CacheManager
             set;
         }
 
-        static List<string> m_ProductList;
         public static List<string> TopTenGLVProductList
         {
             // TopTenGLVProductList reads and writes m_ProductList, which ClearCaches does not
@@ -66,14 +65,12 @@ namespace FenbeNor.CacheManager
 
 
 
-        static int _marketwatchScriptCount;
         public static int MarketwatchScriptCount
         {
             get { return _marketwatchScriptCount; }
             set { _marketwatchScriptCount = value; }
         }
 
-        static SerializableDictionary<string, string> _indexCurrency;
 
         /// <summary>
         /// Get or Set the Index Currency
@@ -86,7 +83,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-       static DateTime _lastUserInputTime;
 
        /// <summary>
        /// Get or Set the Last User Activity
@@ -98,7 +94,6 @@ namespace FenbeNor.CacheManager
        }
 
 
-        static bool _IsProEdition;
 
         /// <summary>
         /// Get or Set the Pro Edition flag
@@ -111,7 +106,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static string[] _mtasHttpParams;
 
         public static string[] MtasHttpParams
         {
@@ -453,7 +447,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static List<SystemInfo> m_MasterFileInfo;
         /// <summary>
         /// Get the Master File Load Info.
         /// </summary>
@@ -467,7 +460,6 @@ namespace FenbeNor.CacheManager
         /// <summary>
         /// Get or Set the Alert Settings
         /// </summary>
-        static ThreadSafeBindingList<AlertEngine> _alertSettings;
         public static ThreadSafeBindingList<AlertEngine> AlertSettings
         {
             // ClearCaches replaces this list with an empty one, so alerts do not carry over into
@@ -479,7 +471,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static int _applicationIdleTime;
 
         /// <summary>
         /// Get or Set the Application Idle Time
@@ -492,7 +483,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static bool _showQueryTradeSummary;
 
         /// <summary>
         /// Get or Set the Show Summary trade query flag
@@ -503,7 +493,6 @@ namespace FenbeNor.CacheManager
             set { _showQueryTradeSummary = value; }
         }
 
-        static bool _MFSchemeSearch;
 
         /// <summary>
         /// Get or Set the MF Scheme Search flag
@@ -517,7 +506,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static bool _showTradeSummary;
 
         /// <summary>
         /// Get or Set the Show Summary trade flag
@@ -530,7 +518,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static bool _newWatchInitiated;
 
         /// <summary>
         /// Get or Set the NewWatchInitiated flag
@@ -547,7 +534,6 @@ namespace FenbeNor.CacheManager
         /// <summary>
         /// Get the Total Trade summary
         /// </summary>
-        static Dictionary<string, TotalTradeSummary> _totalMMTradeQuerySummaryCache;
         public static Dictionary<string, TotalTradeSummary> TotalMMTradeQuerySummaryCache
         {
             // ClearCaches replaces this cache and its data source below with new empty instances.
@@ -555,7 +541,6 @@ namespace FenbeNor.CacheManager
             set { CacheManager._totalMMTradeQuerySummaryCache = value; }
         }
 
-        static ThreadSafeBindingList<TotalTradeSummary> _totalMMTradeQuerySummaryDataSource;
         public static ThreadSafeBindingList<TotalTradeSummary> TotalMMTradeQuerySummaryDataSource
         {
             get { return CacheManager._totalMMTradeQuerySummaryDataSource; }
@@ -567,7 +552,6 @@ namespace FenbeNor.CacheManager
         /// <summary>
         /// Get the Total Trade summary
         /// </summary>
-        static Dictionary<string, TotalTradeSummary> _totalTradeQuerySummaryCache;
         public static Dictionary<string, TotalTradeSummary> TotalTradeQuerySummaryCache
         {
             // ClearCaches replaces this cache and its data source with new empty instances.
@@ -575,7 +559,6 @@ namespace FenbeNor.CacheManager
             set { CacheManager._totalTradeQuerySummaryCache = value; }
         }
 
-        static ThreadSafeBindingList<TotalTradeSummary> _totalTradeQuerySummaryDataSource;
         public static ThreadSafeBindingList<TotalTradeSummary> TotalTradeQuerySummaryDataSource
         {
             get { return CacheManager._totalTradeQuerySummaryDataSource; }
@@ -588,7 +571,6 @@ namespace FenbeNor.CacheManager
         /// <summary>
         /// Get the Total Trade summary
         /// </summary>
-        static Dictionary<string, TotalTradeSummary> _totalTradeSummaryCache;
         public static Dictionary<string, TotalTradeSummary> TotalTradeSummaryCache
         {
             // ClearCaches replaces this cache and its data source with new empty instances.
@@ -596,7 +578,6 @@ namespace FenbeNor.CacheManager
             set { CacheManager._totalTradeSummaryCache = value; }
         }
 
-        static ThreadSafeBindingList<TotalTradeSummary> _totalTradeSummaryDataSource;
         public static ThreadSafeBindingList<TotalTradeSummary> TotalTradeSummaryDataSource
         {
             get { return CacheManager._totalTradeSummaryDataSource; }
@@ -612,7 +593,6 @@ namespace FenbeNor.CacheManager
         /// <summary>
         /// Get the Total Trade Cance summary
         /// </summary>
-        static Dictionary<string, TotalTradeSummary> _totalTradeCancelQuerySummaryCache;
         public static Dictionary<string, TotalTradeSummary> TotalTradeCancelQuerySummaryCache
         {
             // ClearCaches replaces this cache and its data source with new empty instances.
@@ -620,7 +600,6 @@ namespace FenbeNor.CacheManager
             set { CacheManager._totalTradeCancelQuerySummaryCache = value; }
         }
 
-        static ThreadSafeBindingList<TotalTradeSummary> _totalTradeCancelQuerySummaryDataSource;
         public static ThreadSafeBindingList<TotalTradeSummary> TotalTradeCancelQuerySummaryDataSource
         {
             get { return CacheManager._totalTradeCancelQuerySummaryDataSource; }
@@ -628,7 +607,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static bool _isTradeCancelQuerySummaryRequested;
         /// <summary>
         /// Get or Set the Trade Cancel Qurey summary information
         /// </summary>
@@ -640,7 +618,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static EQInvesterDetails _retainedUser;
 
         /// <summary>
         /// Get or Set the Retained User Details
@@ -653,7 +630,6 @@ namespace FenbeNor.CacheManager
             set { _retainedUser = value; }
         }
 
-        static long _retainedQty;
 
         /// <summary>
         /// Get or Set the Quantity
@@ -666,7 +642,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static long _sorRetainedQty;
 
         /// <summary>
         /// Get or Set the Quantity
@@ -681,7 +656,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static ApplicationSettingsMaster _applicationSettings;
 
         /// <summary>
         /// Store the FenbeNor Application settings.
@@ -696,7 +670,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static SerializableDictionary<string, SerializableDictionary<string, MarketwatchDetails>> _marketWatchDetails;
 
         /// <summary>
         /// Store the FenbeNor Market Watch settings.
@@ -749,7 +722,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static IUIManager _uIManager;
 
         /// <summary>
         /// Store the reference of the Main Form.
@@ -782,7 +754,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static SerializableDictionary<string, SerializableDictionary<string, WorkspaceManager>> _workspacesManager;
 
         /// <summary>
         /// Get or Set the FenbeNor Workspace Object
@@ -795,7 +766,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static Dictionary<string, IOrderEntry> _orderEntry;
 
         /// <summary>
         /// Store the reference of the Order Entry form.
@@ -810,7 +780,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static OrderVerb m_OrderVerb;
 
         /// <summary>
         /// Get or Set the Order verb
@@ -822,7 +791,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static string _lastLogonUser;
 
         /// <summary>
         /// Get or Set the Last LogOn User
@@ -858,7 +826,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static SerializableDictionary<string, object> _mappingQty;
 
         /// <summary>
         /// Store the Quantity Mapper
@@ -871,7 +838,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static SerializableDictionary<string, WebURL> m_WebPageURL;
 
         /// <summary>
         /// Get and Set the Web URL
@@ -883,7 +849,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static TxPriceGraph m_PriceGraphConfig;
 
         /// <summary>
         /// Get and Set the Price Graph Configs.
@@ -895,7 +860,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static XtraTickerPreference m_XtraTickerConfig;
 
         /// <summary>
         /// Get and Set the Xtra Ticker Configs.
@@ -907,7 +871,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static TickerTapePreference m_TickerTapeConfig;
 
         /// <summary>
         /// Get and Set the TT Configs.
@@ -921,7 +884,6 @@ namespace FenbeNor.CacheManager
 
 
 
-        static EQInvesterDetails m_ObjLastAddedUser;
 
         /// <summary>
         /// Get or Set Last Added User Object
@@ -934,7 +896,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static MktBrdStatsInfo m_ObjMktBrdStatsInfo;
 
         /// <summary>
         /// Get or Set Market Board Stats Info Object
@@ -947,7 +908,6 @@ namespace FenbeNor.CacheManager
         }
 
 
-        static FenbeNor.Utilities.TransactionMessages m_TransactionMessages;
 
         /// <summary>
         /// Get and Set the Transaction Messages.
@@ -958,7 +918,6 @@ namespace FenbeNor.CacheManager
             set { m_TransactionMessages = value; }
         }
 
-        static BindingList<TickerSymbolList> _normalTickerSymbolList;
         /// <summary>
         /// Get and Set the symbol list for Normal ticker tape
         /// </summary>
@@ -968,7 +927,6 @@ namespace FenbeNor.CacheManager
             set { _normalTickerSymbolList = value; }
         }
 
-        static BindingList<TickerSymbolList> _rollingTickerSymbolList;
         /// <summary>
         /// Get and Set the symbol list for Rolling ticker tape
         /// </summary>
@@ -1028,9 +986,9 @@ namespace FenbeNor.CacheManager
             // Because of short-circuit evaluation, ApplicationSettings is read only when there is
             // a subscriber. With one subscribed, ApplicationSettings must be set, or this line
             // throws.
-            if ((InvCacheChanged != null) && (ApplicationSettings.DoUpdateInvCache))
+            if ((BindInvestorCache != null) && (ApplicationSettings.DoUpdateInvCache))
             {
-                InvCacheChanged();
+                BindInvestorCache();
             }
         }
 

@@ -267,7 +267,7 @@ namespace FenbeNor.CacheManager
 
                                     if (ExchangeAMCAndSchemeDictonary.ContainsKey(_sKeyNse))
                                     {
-                                        if (!ExchangeAMCAndSchemeDictonary[_sKeyNse].Contains(insMaster.MFItemData.SchemeName))
+                                        if (!ExchangeAMCAndSchemeDictonary[_sKeyNse].Any(objScheme => objScheme.SchemeName == insMaster.MFItemData.SchemeName))
                                         {
                                             ExchangeAMCAndSchemeDictonary[_sKeyNse].Add(insMaster.MFItemData);
                                         }
@@ -281,7 +281,7 @@ namespace FenbeNor.CacheManager
 
                                     if (ExchangeAMCAndNameSchemeDictonary.ContainsKey(_sKeyNse))
                                     {
-                                        if (!ExchangeAMCAndNameSchemeDictonary[_sKeyNse].Contains(insMaster.MFItemData.SchemeName)
+                                        if (!ExchangeAMCAndNameSchemeDictonary[_sKeyNse].Any(objScheme => objScheme.SchemeName == insMaster.MFItemData.SchemeName)
                                             && (!string.IsNullOrEmpty(insMaster.MFItemData.NameSearch)))
                                         {
                                             ExchangeAMCAndNameSchemeDictonary[_sKeyNse].Add(insMaster.MFItemData);
@@ -501,8 +501,6 @@ namespace FenbeNor.CacheManager
         #endregion//TxSuccess
 
         #region Holdings
-        private static BindingList<Holding> m_CurrentHoldings;
-        private static Holding m_QueryHoldings;
         public static BindingList<Holding> CurrentHoldings { get => m_CurrentHoldings; set => m_CurrentHoldings = value; }
         public static Holding QueryHoldings { get => m_QueryHoldings; set => m_QueryHoldings = value; }
 
@@ -510,15 +508,10 @@ namespace FenbeNor.CacheManager
 
         #region Market Details
 
-        private static ThreadSafeBindingList<GainerLosserVolumeValueInfo> m_TopGainers;
         public static Dapfor.Net.Data.ThreadSafeBindingList<GainerLosserVolumeValueInfo> TopGainers { get => m_TopGainers; set => m_TopGainers = value; }
-        private static ThreadSafeBindingList<GainerLosserVolumeValueInfo> m_TopLosers;
         public static ThreadSafeBindingList<GainerLosserVolumeValueInfo> TopLosers { get => m_TopLosers; set => m_TopLosers = value; }
-        private static ThreadSafeBindingList<GainerLosserVolumeValueInfo> m_TopVolume;
         public static ThreadSafeBindingList<GainerLosserVolumeValueInfo> TopVolume { get => m_TopVolume; set => m_TopVolume = value; }
-        private static ThreadSafeBindingList<GainerLosserVolumeValueInfo> m_TopValue;
         public static ThreadSafeBindingList<GainerLosserVolumeValueInfo> TopValue { get => m_TopValue; set => m_TopValue = value; }
-        private static ThreadSafeBindingList<GainerLosserVolumeValueInfo> m_TopTrade;
         public static ThreadSafeBindingList<GainerLosserVolumeValueInfo> TopTrade { get => m_TopTrade; set => m_TopTrade = value; }
         #endregion
         #region MarketWatch
@@ -540,20 +533,14 @@ namespace FenbeNor.CacheManager
         private static InstrumentMaster marketDepthSelectedItem;
         public static InstrumentMaster MarketDepthSelectedItem { get => marketDepthSelectedItem; set => marketDepthSelectedItem = value; }
 
-        private static long m_lLastIndexDate;
         public static long LLastIndexDate { get => m_lLastIndexDate; set => m_lLastIndexDate = value; }
 
-        private static long m_lLastIndexTime;
         public static long LLastIndexTime { get => m_lLastIndexTime; set => m_lLastIndexTime = value; }
 
-        private static long m_lLastNewsDate;
         public static long LLastNewsDate { get => m_lLastNewsDate; set => m_lLastNewsDate = value; }
-        private static long m_lLastNewsTime;
         public static long LLastNewsTime { get => m_lLastNewsTime; set => m_lLastNewsTime = value; }
 
-        private static long m_lLastMarketNewsDate;
         public static long LastMarketNewsDate { get => m_lLastMarketNewsDate; set => m_lLastMarketNewsDate = value; }
-        private static long m_lLastMarketNewsTime;
         public static long LastMarketNewsTime { get => m_lLastMarketNewsTime; set => m_lLastMarketNewsTime = value; }
 
         public static BidPriceInfo MarketDepthBidItem { get; set; }
@@ -565,7 +552,6 @@ namespace FenbeNor.CacheManager
         public static Orders TransactionLocalOrderBookSelectedItem { get; set; }
 
         public static OrdersDetail IPOOrderBookSelectedItem { get; set; }
-        private static string _ipoOrderBookMode;
         public static string IpoOrderBookMode { get => _ipoOrderBookMode; set => _ipoOrderBookMode = value; }
 
         public static SystematicOrders SystematicBookSelectedItem { get; set; }
@@ -585,13 +571,10 @@ namespace FenbeNor.CacheManager
         #endregion
 
         #region LocalOrder
-        private static BindingList<Orders> m_LocalOrders;
         public static BindingList<Orders> GetLocalOrderBookCache { get => m_LocalOrders; set => m_LocalOrders = value; }
 
-        private static BindingList<Orders> m_LocalSpreadOrders;
         public static BindingList<Orders> GetLocalSpreadOrderBookCache { get => m_LocalSpreadOrders; set => m_LocalSpreadOrders = value; }
 
-        private static ThreadSafeBindingList<Orders> m_LocalTrades;
         public static ThreadSafeBindingList<Orders> GetLocalTradeBookCache { get => m_LocalTrades; set => m_LocalTrades = value; }
 
         #endregion LocalOrder

@@ -1,8 +1,6 @@
 using System;
 using FenbeNor.ObjectFactory.DB_Layers;
-using FenbeNor.ObjectFactory.Communication;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.Transactional.Store;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using System.Xml;

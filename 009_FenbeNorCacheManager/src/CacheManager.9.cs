@@ -9,13 +9,10 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using Dapfor.Net.Data;
 using FenbeNor.ObjectFactory.DB_Layers;
-using FenbeNor.WebApi;
 using System.Reflection;
-using FenbeNor.ObjectFactory.BlotterMenuConfig;
 using FenbeNor.Utilities;
 using System.Data;
 using FenbeNor.ObjectFactory.StockMasters;
-using FenbeNor.ObjectFactory.AccountMasters;
 using FenbeNor.ObjectFactory.MarketDetails;
 
 namespace FenbeNor.CacheManager
@@ -925,14 +922,13 @@ namespace FenbeNor.CacheManager
                 if (ObjMktBrdStats != null)
                 {
                     m_ObjMktBrdStatsInfo = ObjMktBrdStats;
-                    if (OnMarketStatusChanged != null)
-                        OnMarketStatusChanged(ObjMktBrdStats);
+                    if (MarketStatsChanged != null)
+                        MarketStatsChanged(ObjMktBrdStats);
                 }
             }
         }
 
 
-        private static BindingList<BaseObject> m_IndexStatStringBinding;
 
         public static BindingList<BaseObject> IndexStatStringBinding
         {
@@ -946,7 +942,6 @@ namespace FenbeNor.CacheManager
             }
         }
 
-        private static ThreadSafeBindingList<IndexStatDetailInfo> m_IndexStatDetailsBinding;
         public static ThreadSafeBindingList<IndexStatDetailInfo> IndexStatDetailsBinding
         {
             get

@@ -297,7 +297,6 @@ namespace FenbeNor.CacheManager
             set { _baskerMasterFile = value; }
         }
 
-        private static InstrumentMaster marketDepthSelectedItem;
 
         public static string SlpMode
         {

@@ -1,9 +1,7 @@
 using System;
 using System.Linq;
 using FenbeNor.ObjectFactory.DB_Layers;
-using FenbeNor.ObjectFactory.Communication;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.Transactional.Store;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using System.ComponentModel;

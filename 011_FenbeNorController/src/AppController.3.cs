@@ -24,7 +24,6 @@ using FenbeNor.Strategies.ObjectFactory;
 using FenbeNor.Strategies.CacheManager;
 using FenbeNor.Strategies.API.BSEDOTEX;
 
-using Dapfor.Net.DapforClient;
 using System.Windows.Forms;   
    
 namespace FenbeNor.Controller

@@ -14,7 +14,6 @@ using FenbeNor.Utilities;
 using FenbeNor.Interfaces;
 using System.ComponentModel.Design;
 using FenbeNor.Base;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Mask;
 using FenbeNor.DataLayer;
 using FenbeNor.CacheManager;

@@ -21,7 +21,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraWaitForm;
 
-using STOCKCHARTXLib;
 
 namespace FenbeNor.Graph.UI
 {

@@ -17,7 +17,6 @@ using FenbeNor.InvestmentBaseUI.IPO;
 using FenbeNor.InvestmentBaseUI.IPO;
 using FenbeNor.InvestmentBaseUI.MF;
 using Dapfor.Net.Ui;
-using Dapfor.Net.Extensions;
 using FenbeNor.InvestmentBaseUI.Properties;
 using FenbeNor.UIFocusHelper;
 using DevExpress.XtraLayout.Utils;

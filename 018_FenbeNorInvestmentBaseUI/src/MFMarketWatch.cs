@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using Dapfor.Net;
 using FenbeNor.Interfaces;
 using Dapfor.Net.Ui;
 using DevExpress.LookAndFeel;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Views.Layout;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;

@@ -403,7 +403,12 @@ namespace FenbeNor.ObjectFactory
         NumericComparingFilter = 2,
         DateFilter = 3,
         StringFilter = 4,
-        None = 5
+        None = 5,
+        CheckBox = 6,
+        ComboBox = 7,
+        NumericComparison = 8,
+        NumericText = 9,
+        Text = 10
     }
 
     public enum ConnectionAttributesType
@@ -417,7 +422,19 @@ namespace FenbeNor.ObjectFactory
         WebURL = 6,
         Streaming = 7,
         WebClient = 8,
-        WebSocket = 9
+        WebSocket = 9,
+        Logon = 10,
+        Interactive = 11,
+        InteractiveBackup = 12,
+        PriceFeed = 13,
+        HttpStreaming = 14,
+        BroadCast = 15,
+        FtpClient = 16,
+        RMWEB = 17,
+        Web = 18,
+        Primary = 19,
+        PrimaryHost = 20,
+        HTTPUser = 21
     }
 
     public enum ControlLocation

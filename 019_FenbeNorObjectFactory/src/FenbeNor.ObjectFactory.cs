@@ -20,45 +20,45 @@ using Config1 = DevExpress.XtraEditors.Repository;
         /// Buy, IncrementalBuyforMF, Redeem and Cancel all carry the label "Requested", so the
         /// label cannot be turned back into a single Side. Convert by the numeric value instead.
         /// </summary>
-        [FenbeNor.StringValue("Requested")]
+        [StringValue("Requested")]
         Buy = 1,
-        [FenbeNor.StringValue("Requested")]
+        [StringValue("Requested")]
         IncrementalBuyforMF = 2,
-        [FenbeNor.StringValue("Switch")]
+        [StringValue("Switch")]
         Switch = 3,
-        [FenbeNor.StringValue("Requested")]
+        [StringValue("Requested")]
         Redeem = 4,
-        [FenbeNor.StringValue("Modification Requested")]
+        [StringValue("Modification Requested")]
         IPOModify = 5,
-        [FenbeNor.StringValue("Requested")]
+        [StringValue("Requested")]
         Cancel = 6,
-        [FenbeNor.StringValue("ReSubmit")]
+        [StringValue("ReSubmit")]
         ReSubmit = 7,
-        [FenbeNor.StringValue("AddCheck")]
+        [StringValue("AddCheck")]
         AddCheck = 8,
-        [FenbeNor.StringValue("ModifyCheck")]
+        [StringValue("ModifyCheck")]
         ModifyCheck = 9,
         /// <summary>
         /// Members L to C use one-letter names, and their StringValue labels are their only
         /// readable text.
         /// </summary>
-        [FenbeNor.StringValue("OrdApproval")]
+        [StringValue("OrdApproval")]
         L = 10,
-        [FenbeNor.StringValue("BankApproval")]
+        [StringValue("BankApproval")]
         O = 11,
-        [FenbeNor.StringValue("SysInv")]
+        [StringValue("SysInv")]
         N = 12,
-        [FenbeNor.StringValue("SysWdr")]
+        [StringValue("SysWdr")]
         X = 13,
-        [FenbeNor.StringValue("SysTrn")]
+        [StringValue("SysTrn")]
         Y = 14,
-        [FenbeNor.StringValue("DivTrn")]
+        [StringValue("DivTrn")]
         Z = 15,
-        [FenbeNor.StringValue("OnlineRePayment")]
+        [StringValue("OnlineRePayment")]
         F = 16,
-        [FenbeNor.StringValue("Cancel Requested")]
+        [StringValue("Cancel Requested")]
         C=17,
-        [FenbeNor.StringValue("None")]
+        [StringValue("None")]
         None = 402
     }
     
@@ -68,19 +68,19 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum StatsType
     {
-        [FenbeNor.StringValue("ALL")]
+        [StringValue("ALL")]
         ALL = 0,
-        [FenbeNor.StringValue("GAINERS")]
+        [StringValue("GAINERS")]
         GAINERS = 1,
-        [FenbeNor.StringValue("LOSERS")]
+        [StringValue("LOSERS")]
         LOSERS = 2,
-        [FenbeNor.StringValue("VOLUMETOPPERS")]
+        [StringValue("VOLUMETOPPERS")]
         VOLUMETOPPERS = 3,
-        [FenbeNor.StringValue("TOTAL BY VALUE")]
+        [StringValue("TOTAL BY VALUE")]
         TOTALBYVALUE = 4,
-        [FenbeNor.StringValue("TOTAL NO OF TRADES")]
+        [StringValue("TOTAL NO OF TRADES")]
         TOTALNOOFTRADES = 5,
-        [FenbeNor.StringValue("NONE")]
+        [StringValue("NONE")]
         NONE = 402,
     }
     
@@ -109,45 +109,45 @@ using Config1 = DevExpress.XtraEditors.Repository;
     
     public enum StrategyExpiryDate
     {
-        [FenbeNor.StringValue("All")]
+        [StringValue("All")]
         All = 0,
-        [FenbeNor.StringValue("Current Month")]
+        [StringValue("Current Month")]
         CM = 1,
-        [FenbeNor.StringValue("Near Month")]
+        [StringValue("Near Month")]
         NM = 2,
-        [FenbeNor.StringValue("Far Month")]
+        [StringValue("Far Month")]
         FM = 3,
     }
     
     public enum StrategyMarketTrend
     {
-        [FenbeNor.StringValue("All")]
+        [StringValue("All")]
         AL = 0,
-        [FenbeNor.StringValue("Bullish")]
+        [StringValue("Bullish")]
         BU = 1,
-        [FenbeNor.StringValue("Bearish")]
+        [StringValue("Bearish")]
         BE = 2,
-        [FenbeNor.StringValue("Neutral")]
+        [StringValue("Neutral")]
         NE = 3,
     }
     
     public enum StrategyPotentials
     {
-        [FenbeNor.StringValue("All")]
+        [StringValue("All")]
         AL = 0,
-        [FenbeNor.StringValue("Unlimited")]
+        [StringValue("Unlimited")]
         UL = 1,
-        [FenbeNor.StringValue("Substantial")]
+        [StringValue("Substantial")]
         SB = 2,
-        [FenbeNor.StringValue("Limited")]
+        [StringValue("Limited")]
         LM = 3,
         /// <summary>
         /// SU repeats the "Substantial" label of SB and LI repeats the "Limited" label of LM, but
         /// the numbers differ, so a lookup by label is ambiguous while a lookup by value is not.
         /// </summary>
-        [FenbeNor.StringValue("Substantial")]
+        [StringValue("Substantial")]
         SU = 4,
-        [FenbeNor.StringValue("Limited")]
+        [StringValue("Limited")]
         LI = 5,
     }
     
@@ -338,11 +338,11 @@ using Config1 = DevExpress.XtraEditors.Repository;
     
     public enum SysOrdstatus
     {
-        [FenbeNor.StringValue("Active")]
+        [StringValue("Active")]
         Active = 1,
-        [FenbeNor.StringValue("Cancelled")]
+        [StringValue("Cancelled")]
         Cancelled = 2,
-        [FenbeNor.StringValue("Completed")]
+        [StringValue("Completed")]
         Completed = 3,
     }
     
@@ -396,29 +396,29 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum TimeInForce
     {
-        [FenbeNor.StringValue("DAY")]
+        [StringValue("DAY")]
         DAY = 0,
-        [FenbeNor.StringValue("GTC")]
+        [StringValue("GTC")]
         GTC = 1,
-        [FenbeNor.StringValue("IOC")]
+        [StringValue("IOC")]
         IOC = 3,
-        [FenbeNor.StringValue("FOK")]
+        [StringValue("FOK")]
         FILLORKILL = 4,
-        [FenbeNor.StringValue("GTD")]
+        [StringValue("GTD")]
         GTD = 6,
-        [FenbeNor.StringValue("GTS")]
+        [StringValue("GTS")]
         GTS = 7,
-        [FenbeNor.StringValue("ATO")]
+        [StringValue("ATO")]
         ATOPEN = 8,
-        [FenbeNor.StringValue("VTC")]
+        [StringValue("VTC")]
         VTC = 9,
-        [FenbeNor.StringValue("PFK")]
+        [StringValue("PFK")]
         A = 10,
-        [FenbeNor.StringValue("PFRC")]
+        [StringValue("PFRC")]
         B = 11,
-        [FenbeNor.StringValue("MFL")]
+        [StringValue("MFL")]
         C = 12,
-        [FenbeNor.StringValue("NONE")]
+        [StringValue("NONE")]
         NONE = 402,
     }
     
@@ -428,25 +428,25 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum TimeInForceDALVEVIK
     {
-        [FenbeNor.StringValue("GFD")]
+        [StringValue("GFD")]
         GFD = 0,
-        [FenbeNor.StringValue("GTC")]
+        [StringValue("GTC")]
         GTC = 1,
-        [FenbeNor.StringValue("FOK")]
+        [StringValue("FOK")]
         FOK = 4,
-        [FenbeNor.StringValue("GTD")]
+        [StringValue("GTD")]
         GTD = 6,
-        [FenbeNor.StringValue("ATC")]
+        [StringValue("ATC")]
         ATC = 7,
-        [FenbeNor.StringValue("ATO")]
+        [StringValue("ATO")]
         ATO = 8,
-        [FenbeNor.StringValue("PFRK")]
+        [StringValue("PFRK")]
         A = 9,
-        [FenbeNor.StringValue("PFRC")]
+        [StringValue("PFRC")]
         B = 10,
-        [FenbeNor.StringValue("MFL")]
+        [StringValue("MFL")]
         C = 11,
-        [FenbeNor.StringValue("NONE")]
+        [StringValue("NONE")]
         NONE = 402,
     }
     
@@ -456,33 +456,33 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum TimeInForceSL
     {
-        [FenbeNor.StringValue("DAY")]
+        [StringValue("DAY")]
         DAY = 0,
-        [FenbeNor.StringValue("GTC")]
+        [StringValue("GTC")]
         GTC = 1,
-        [FenbeNor.StringValue("IOC")]
+        [StringValue("IOC")]
         IOC = 3,
-        [FenbeNor.StringValue("FOK")]
+        [StringValue("FOK")]
         FOK = 4,
-        [FenbeNor.StringValue("GTD")]
+        [StringValue("GTD")]
         GTD = 6,
-        [FenbeNor.StringValue("GTS")]
+        [StringValue("GTS")]
         GTS = 7,
         /// <summary>
         /// UNITATCLOSE has the same value as GTS (7), so a 7 read back as TimeInForceSL cannot tell
         /// the two apart, and Enum.ToString may return either name.
         /// </summary>
-        [FenbeNor.StringValue("ATC")]
+        [StringValue("ATC")]
         UNITATCLOSE = 7,
-        [FenbeNor.StringValue("OPG")]
+        [StringValue("OPG")]
         OPG = 8,
-        [FenbeNor.StringValue("PFK")]
+        [StringValue("PFK")]
         A = 9,
-        [FenbeNor.StringValue("PFRC")]
+        [StringValue("PFRC")]
         B = 10,
-        [FenbeNor.StringValue("MFL")]
+        [StringValue("MFL")]
         C = 11,
-        [FenbeNor.StringValue("NONE")]
+        [StringValue("NONE")]
         NONE = 402,
     }
     
@@ -492,21 +492,21 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum TopTenProduct
     {
-        [FenbeNor.StringValue("EQUITY")]
+        [StringValue("EQUITY")]
         EQUITY = 5,
-        [FenbeNor.StringValue("FUTOPT")]
+        [StringValue("FUTOPT")]
         FUTOPT = 13,
-        [FenbeNor.StringValue("CURFUT")]
+        [StringValue("CURFUT")]
         CURFUT = 4,
         /// <summary>
         /// OPTCUR has the same value as CURFUT (4), so casting 4 to TopTenProduct gives one value
         /// for both, and a lookup by value returns only one of the two labels.
         /// </summary>
-        [FenbeNor.StringValue("OPTCUR")]
+        [StringValue("OPTCUR")]
         OPTCUR = 4,
-        [FenbeNor.StringValue("FUTCOM")]
+        [StringValue("FUTCOM")]
         FUTCOM = 2,
-        [FenbeNor.StringValue("DEBT")]
+        [StringValue("DEBT")]
         DEBT = 9,
     }
     
@@ -533,21 +533,21 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum TransactionType
     {
-        [FenbeNor.StringValue("Purchase")]
+        [StringValue("Purchase")]
         B = 1,
-        [FenbeNor.StringValue("Purchase Addition")]
+        [StringValue("Purchase Addition")]
         I = 2,
-        [FenbeNor.StringValue("Redeem")]
+        [StringValue("Redeem")]
         R = 4,
-        [FenbeNor.StringValue("SIP")]
+        [StringValue("SIP")]
         N = 5,
-        [FenbeNor.StringValue("STP")]
+        [StringValue("STP")]
         Y = 6,
-        [FenbeNor.StringValue("SWP")]
+        [StringValue("SWP")]
         X = 7,
-        [FenbeNor.StringValue("Switch")]
+        [StringValue("Switch")]
         U = 3,
-        [FenbeNor.StringValue("None")]
+        [StringValue("None")]
         None = 402,
     }
     
@@ -633,9 +633,9 @@ using Config1 = DevExpress.XtraEditors.Repository;
     /// </summary>
     public enum YearEnd
     {
-        [FenbeNor.StringValue("March")]
+        [StringValue("March")]
         M = 0,
-        [FenbeNor.StringValue("December")]
+        [StringValue("December")]
         D = 1,
     }
 }

@@ -12,7 +12,17 @@ namespace FenbeNor.ObjectFactory
         Info,
         Warn,
         Error,
-        Fatal
+        Fatal,
+        DEBUG = Debug,
+        INFO = Info,
+        WARN = Warn,
+        ERROR = Error,
+        FATAL = Fatal,
+        Information = Info,
+        Warning = Warn,
+        Medium,
+        High,
+        Critical
     }
 
     /// <summary>

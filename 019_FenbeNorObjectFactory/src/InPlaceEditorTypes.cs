@@ -12,6 +12,10 @@ namespace FenbeNor.ObjectFactory
         InPlaceEditorBuySellCombo,
         InPlaceEditorExchangeCombo,
         InPlaceEditorCheckBox,
-        InPlaceEditorDeleteButton
+        InPlaceEditorDeleteButton,
+        BuySellEditor,
+        ExchangeEditor,
+        Checkbox,
+        Button
     }
 }

@@ -20,5 +20,14 @@ namespace FenbeNor.ObjectFactory
         ///PriceQuery is market data recive mode,it receive realtime marketdata bye query threshhold.
         ///</summary>
         PriceQuery,
+
+        Multicast,
+        LANBroadcast,
+        HttpStream,
+        UNICAST,
+        MULTICAST_MARKETDATA,
+        BOTH,
+        REQUESTRESPONSE,
+        SECONDS,
     }
 }

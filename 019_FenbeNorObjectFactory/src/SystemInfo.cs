@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using FenbeNor.Interfaces.ApplicationInterface;
 using FenbeNor.CacheManager;
 using System.Collections.Generic;
 using System.Text;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Perst;
-using Dapfor;
 
 
 using FenbeNor.Interfaces;

@@ -31,8 +31,6 @@ using FenbeNor.Graph.Utilities;
 using FenbeNor.Graph.Utilities.Business;
 using FenbeNor.Graph.Utilities.Constants;
 using FenbeNor.Graph.Utilities.Model;
-using Toolbar.Controls;
-using Toolbar.Controls.Common;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.ResourceManager;
 using FenbeNor.BaseControls.Controls;

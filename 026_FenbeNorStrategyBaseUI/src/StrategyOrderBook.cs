@@ -23,7 +23,6 @@ using System.Reflection;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.UserDesigner;
 
 
 

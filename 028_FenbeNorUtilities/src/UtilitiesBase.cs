@@ -18,12 +18,12 @@ using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Management;
 using System.Runtime.InteropServices;
-using NDde.Client;
 using System.Web;
 using System.Xml.Serialization;
 using System.Xml;
 using System.Security.Cryptography;
 using System.Linq;
+using FenbeNor.Checksum;
 namespace FenbeNor.Utilities
 {
     public static class UtilitiesBase

@@ -17,7 +17,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting;
 using System.Windows;
 
 

@@ -12,12 +12,8 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraLayout;
-using Dapfor.Net;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Card;
 
 using FenbeNor.ObjectFactory;
 using FenbeNor.ResourceManager;

@@ -10,7 +10,6 @@ namespace FenbeNor.BaseUI.Common
 	using System.Windows.Forms;
 	using DevExpress.XtraBars;
 	using DevExpress.XtraEditors;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraLayout;
 	using FenbeNor.BaseControls.Controls;
     using Dapfor.Net.Ui;

@@ -1,7 +1,6 @@
 using DevExpress.LookAndFeel;
 using DevExpress.Tutorials;
 using DevExpress.XtraEditors;
-using Dapfor.Net;
 using Dapfor.Net.Data;
 using Dapfor.Net.Theming;
 using FenbeNor.BaseUI;

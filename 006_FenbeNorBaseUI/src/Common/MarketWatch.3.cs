@@ -5,7 +5,6 @@ using System.Drawing;
 using DevExpress.XtraEditors;
 using Dapfor.Net.Data;
 using Dapfor.Net.Ui;
-using Dapfor.Net.Collections;
 using DevExpress.XtraBars;
 using FenbeNor.ObjectFactory;
 

@@ -12,7 +12,6 @@ namespace FenbeNor.BaseUI.Common
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;
-    using DevExpress.XtraPrinting;
     using DevExpress.XtraRichEdit;
     using DevExpress.XtraSplashScreen;
     using DevExpress.XtraVerticalGrid;

@@ -16,7 +16,6 @@ using FenbeNor.CacheManager;
 using Dapfor.Net.Ui;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.Interfaces;
-using Dapfor.Net.Export.MsExcel;
 using Dapfor.Net.Theming;
 using Dapfor.Net.Data;
 using FenbeNor.ObjectFactory.DB_Layers;

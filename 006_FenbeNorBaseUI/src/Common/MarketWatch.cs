@@ -13,17 +13,13 @@ using FenbeNor.ObjectFactory;
 using FenbeNor.BaseControls.Controls;
 
 using Dapfor.Net.Data;
-using Dapfor.Net;
 using FenbeNor.Utilities;
 
-using Dapfor.Net.Controls;
-using Dapfor.Net.Data.Variables;
 
 using FenbeNor.CacheManager;
 using FenbeNor.ResourceManager;
 using FenbeNor.VersionControler;
 
-using Dapfor.Net.Ui.Controls;
 using Dapfor.Net.Ui;
 using FenbeNor.BaseControls;
 using DevExpress.XtraCharts;

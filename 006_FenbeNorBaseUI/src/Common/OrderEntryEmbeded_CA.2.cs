@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Dapfor.Net;
 using DevExpress.XtraEditors;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.BaseUI;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
-using Dapfor.Net;
 
 using DevExpress.Utils;
 using DevExpress.LookAndFeel;

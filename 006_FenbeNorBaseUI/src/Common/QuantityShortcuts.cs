@@ -10,7 +10,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 
 using FenbeNor.CacheManager;

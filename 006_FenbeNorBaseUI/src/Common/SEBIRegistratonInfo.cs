@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using FenbeNor.CacheManager;
 using DevExpress.XtraEditors;
 using Dapfor.Net.Ui;
-using Dapfor.Net;
 using System.Drawing;
 using Dapfor.Net.Theming;
 

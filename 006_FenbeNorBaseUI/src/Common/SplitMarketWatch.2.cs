@@ -10,7 +10,6 @@ using System.IO;
 using DevExpress.XtraCharts;
 using System.Drawing;
 using Dapfor.Net.Ui;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraBars;
 using DevExpress.Skins;
 using DevExpress.XtraVerticalGrid.Rows;

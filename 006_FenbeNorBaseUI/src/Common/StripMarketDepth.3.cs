@@ -3,6 +3,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
+using Appearance = Dapfor.Net.Ui.Appearance;
 using Dapfor.Net.Theming;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.Interfaces;

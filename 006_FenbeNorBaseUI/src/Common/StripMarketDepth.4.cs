@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dapfor.Net.Ui;
-using Dapfor.Net.Events;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.ResourceManager;

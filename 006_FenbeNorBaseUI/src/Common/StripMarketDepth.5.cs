@@ -17,8 +17,6 @@ using FenbeNor.ObjectFactory.MarketDetails;
 using System.ComponentModel;
 
 using Dapfor.Net.Data;
-using Dapfor.Net.Common;
-using Dapfor.Net.Ui.Data;
 #endregion
 
 namespace FenbeNor.BaseUI.Common

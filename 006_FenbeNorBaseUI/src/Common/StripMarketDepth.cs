@@ -17,8 +17,6 @@ using System.IO;
 //Dapfor.Net.Contrib.dll
 using Dapfor.Net.Ui;
 using Dapfor.Net.Data;
-using Dapfor.Net.Forms;
-using Dapfor.Net.Extensions;
 using DevExpress.XtraEditors;
 
 using FenbeNor.Interfaces;

@@ -20,6 +20,7 @@ using FenbeNor.ResourceManager;
 using FenbeNor.Utilities;
 using DevExpress.XtraEditors;
 using Dapfor.Net.Formats;
+using StringFormat = System.Drawing.StringFormat;
 using FenbeNor.Interfaces;
 using DevExpress.LookAndFeel;
 

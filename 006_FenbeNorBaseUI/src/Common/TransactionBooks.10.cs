@@ -15,7 +15,6 @@ using FenbeNor.Utilities;
 using FenbeNor.BaseControls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Xml.Serialization;
 using FenbeNor.UIFocusHelper;
 

@@ -5,6 +5,7 @@ using System.Drawing;
 
 
 using Dapfor.Net.Ui;
+using Appearance = Dapfor.Net.Ui.Appearance;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;

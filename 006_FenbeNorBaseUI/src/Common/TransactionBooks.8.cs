@@ -22,7 +22,6 @@ using FenbeNor.Utilities;
 using DevExpress.XtraGrid.Registrator;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using Dapfor;
 
 
 namespace FenbeNor.BaseUI.Common

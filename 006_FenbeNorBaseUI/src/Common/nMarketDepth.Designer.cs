@@ -12,10 +12,8 @@ using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.ObjectFactory.StockMasters;
 using Dapfor.Net.Ui;
-using Dapfor.Net;
 using Dapfor.Net.Theming;
 using Dapfor.Net.Data;
-using Dapfor.Net.Text;
 using FenbeNor.Utilities;
 using DevExpress.XtraLayout.Utils;
 

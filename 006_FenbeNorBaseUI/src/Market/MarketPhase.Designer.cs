@@ -2,7 +2,6 @@ using System;
 using Dapfor.Net.Ui;
 using System.Windows.Forms;
 using Dapfor.Net.Theming;
-using Dapfor.Net;
 using System.Drawing;
 
 namespace FenbeNor.BaseUI.Market

@@ -6,7 +6,6 @@ using System.Xml;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using FenbeNor.BaseUI;
-using Dapfor.Net;
 using FenbeNor.Utilities;
 using System.Web.Script.Serialization;
 using FenbeNor.Graph.Utilities;

@@ -8,7 +8,6 @@ using FenbeNor.UIFocusHelper;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
 using FenbeNor.Interfaces;
-using DevExpress.XtraPrinting;
 using FenbeNor.ObjectFactory.Reportable;
 using FenbeNor.ObjectFactory;
 using DevExpress.XtraGrid.Columns;
@@ -27,7 +26,6 @@ using FenbeNor.ObjectFactory.Transactional;
 using AxSTOCKCHARTXLib;
 using STOCKCHARTXLib;
  
-using Dapfor.Net;
 
 
 using FenbeNor.DataLayer.Wrapper;
@@ -35,12 +33,7 @@ using FenbeNor.Graph.Utilities;
 
 
 using DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Export;
-using DevExpress.XtraRichEdit.Services;
-using DevExpress.XtraRichEdit.API.Native;
 using RE = DevExpress.XtraRichEdit;
-using DevExpress.XtraRichEdit.Export.Rtf;
-using DevExpress.XtraRichEdit.Layout;
 using System.Drawing.Imaging;
 using DevExpress.XtraCharts;
 
@@ -49,8 +42,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using FenbeNor.ObjectFactory.Transactional.Generic;
-using DevExpress.XtraGrid.Views.Tile;
-using DevExpress.XtraGrid.Views.Extended;
 
 
 

@@ -32,7 +32,6 @@ using FenbeNor.ObjectFactory.Reports.Parameters;
 using FenbeNor.BaseControls.GridConfigUtility;
 using Dapfor.Net.Ui;
 using System.Drawing.Printing;
-using AxStockChartXLib;
 using MemoryStream = System.IO.MemoryStream;
 
 #endregion

@@ -11,7 +11,6 @@ using FenbeNor.VersionControler;
 using FenbeNor.BaseControls.Controls;
 using System.Data;
 using Dapfor.Net.Ui;
-using Dapfor.Net;
 using DevExpress.XtraEditors;
 
 namespace FenbeNor.BaseUI.DALVEVIK.Common

@@ -20,7 +20,6 @@ using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Utilities;
 using FenbeNor.VersionControler;
-using Dapfor.Common;
 
 namespace FenbeNor.BaseUI.DALVEVIK.Common
 {

@@ -12,7 +12,6 @@ using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using DevExpress.XtraCharts;
 using DevExpress.XtraBars;
-using DevExpress.XtraPrinting;
 namespace FenbeNor.BaseUI.DALVEVIK.Market
 {
     public partial class TopNpage : XtraUserControl , IPersistentWidget

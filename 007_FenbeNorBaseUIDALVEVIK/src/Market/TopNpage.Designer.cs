@@ -12,7 +12,6 @@ using FenbeNor.Utilities;
 using FenbeNor.Interfaces;
 using System.IO;
 using FenbeNor.ResourceManager;
-using Dapfor.Net.Component;
 using DevExpress.Utils;
 using DevExpress.Utils.Design;
 using Dapfor.Net.Ui;

@@ -15,7 +15,6 @@ using System.IO;
 using FenbeNor.CacheManager;
 using DevExpress.XtraEditors;
 using FenbeNor.Utilities;
-using DevExpress.XtraPrinting;
 using System.Xml.Serialization;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using Dapfor.Net.Ui;
-using Dapfor.Net.Ui.Logic;
 
 using FenbeNor.InvestmentBaseUI.Inv;
 using FenbeNor.InvestmentBaseUI.Stocks;

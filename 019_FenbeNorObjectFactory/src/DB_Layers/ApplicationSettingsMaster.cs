@@ -554,7 +554,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
         {
             get
             {
-                if (_appFont != null)
+                if (_msgCenterFont != null)
                 {
                     TypeConverter fc = TypeDescriptor.GetConverter(typeof(Font));
                     return fc.ConvertToString(_msgCenterFont);

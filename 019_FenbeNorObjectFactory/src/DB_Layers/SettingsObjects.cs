@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using FenbeNor.ObjectFactory.Attributes;
 using System.Xml;
 using System.Xml.Serialization;
 using FenbeNor.ObjectFactory;
-using FenbeNor.Enums;
 using System.Drawing;
 using System.ComponentModel;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-using FenbeNor.Internals;
-using FenbeNor.ObjectFactory.PriceSwitch;
 using FenbeNor.Interfaces;
 
 using FenbeNor.BaseControls;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FenbeNor.Serializer;
 
 namespace FenbeNor.ObjectFactory.MarketDetails
 {

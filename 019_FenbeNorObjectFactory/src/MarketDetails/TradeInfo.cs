@@ -292,7 +292,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
 
                 // In SECONDS mode a value above 999999 is divided by 1000, e.g. 1234567890 is
                 // stored as 1234567.89. Smaller values stay as they are.
-                if (CacheManager.CacheManager.ConnectionAttributes.PriceQueryFlag == PriceQueryFlag.SECONDS && m_lLastTradeTime > 999999)
+                if (CacheManager.CacheManager.ConnectionAttributes.PriceQueryFlag == PriceFeedMode.SECONDS && m_lLastTradeTime > 999999)
                 {
                     m_lLastTradeTime = m_lLastTradeTime / 1000;
                 }

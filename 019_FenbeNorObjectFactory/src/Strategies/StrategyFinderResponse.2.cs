@@ -6,7 +6,7 @@ namespace FenbeNor.ObjectFactory.Strategies
     /// <summary>
     /// Finder results grouped by a string key. Each key maps to a list of strategy rows.
     /// </summary>
-    public class StrategyFinderResponse : BaseObject
+    public partial class StrategyFinderResponse : BaseObject
     {
       #region Private Member Variables - Add New Variables Here
 

@@ -5,7 +5,7 @@ namespace FenbeNor.ObjectFactory.Strategies
     using System.Net;
     using System.Text;
 
-    public class StrategyFinderResponse : BaseObject
+    public partial class StrategyFinderResponse : BaseObject
     {
 		/// <summary>
 		/// Common end of data flag

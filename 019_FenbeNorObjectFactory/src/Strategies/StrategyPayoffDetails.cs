@@ -78,9 +78,9 @@ namespace FenbeNor.ObjectFactory.Strategies
             set 
             { 
                 _strategyID = value;
-                if (CacheManager.CacheManager.StrategiesDetails.ContainsKey(StrategyID))
+                if (FenbeNor.Strategies.CacheManager.CacheManager.StrategiesDetails.ContainsKey(StrategyID))
                 {
-                    StrategiesDetails strat = CacheManager.CacheManager.StrategiesDetails[StrategyID];
+                    StrategiesDetails strat = FenbeNor.Strategies.CacheManager.CacheManager.StrategiesDetails[StrategyID];
                     _StrategyName = strat.StrategyName;
                 }
             }

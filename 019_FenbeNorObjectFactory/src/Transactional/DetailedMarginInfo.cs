@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using FenbeNor.Interfaces.Engine.BOInterface;
 
 namespace FenbeNor.ObjectFactory.Transactional
 {

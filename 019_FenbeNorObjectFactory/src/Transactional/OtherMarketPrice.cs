@@ -1,12 +1,7 @@
 using System;
 using Dapfor.Net.Data;
-using FenbeNor.ObjectFactory.AdminControl;
-using FenbeNor.ObjectFactory.Properties;
-using FenbeNor.ObjectFactory.Security;
 using System.Threading;
-using FenbeNor.ObjectFactory.Data;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.InstrumentMaster;
 using System.ComponentModel;
 
 namespace FenbeNor.ObjectFactory.Transactional

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FenbeNor.ObjectFactory.AdminControl;
-using FenbeNor.ObjectFactory.Properties;
-using FenbeNor.ObjectFactory.Security;
 using System.Threading;
-using FenbeNor.ObjectFactory.Data;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.InstrumentMaster;
 using System.ComponentModel;
 using System.Web.Caching;
 using FenbeNor.ObjectFactory.MarketDetails;

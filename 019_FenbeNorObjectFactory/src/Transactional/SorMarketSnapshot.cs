@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Dapfor.Net.Data;
-using FenbeNor.Interfaces.Transactional; 
 
 namespace FenbeNor.ObjectFactory.Transactional
 {

@@ -197,7 +197,7 @@ namespace FenbeNor.ObjectFactory.Investments.Transactional
             // goes into the conversion; LastTransactionDate plays no part in it. The raw value is
             // stored first, so if the conversion throws, the new time is kept and the text keeps
             // its previous value.
-            ExchLMTimeFormatted = CacheManagerAPIService.ConvertServerTimeToLocal(value).ToString("dd/MM/yyyy HH:mm:ss");
+            ExchLMTimeFormatted = CacheManager.CacheManager.ConvertServerTimeToLocal(value).ToString("dd/MM/yyyy HH:mm:ss");
             }
         }
         public String IpoMfModel

@@ -1,10 +1,12 @@
+// Part of the StockChartX stand-in (stubs/StockChartX): the enums of the STOCKCHARTXLib interop that the code uses.
+// Moved here from 006_FenbeNorBaseUI/src/STOCKCHARTXLib; its [TypeIdentifier] attributes are gone, since with them
+// the compiler takes the enums for embedded interop types and hides them from the assemblies that reference this one.
 namespace STOCKCHARTXLib {
     using System.Runtime.InteropServices;
 
     /// <summary>
     ///    SeriesType Enumeration
     /// </summary>
-    [TypeIdentifier("6556e667-f828-4d0e-af3e-c0fc768796cc", "STOCKCHARTXLib.SeriesType")]
     [Guid("F24289D5-3AD6-436D-9555-94EF8CCE00D6")]
     public enum SeriesType {
 
@@ -23,7 +25,6 @@ namespace STOCKCHARTXLib {
     ///   ScaleType 枚举
     /// </summary>
     [Guid("F24289D5-3AD6-436D-7355-94EF8CCE00D6")]
-    [TypeIdentifier("6556e667-f828-4d0e-af3e-c0fc768796cc", "STOCKCHARTXLib.ScaleType")]
     public enum ScaleType {
 
         stLinearScale = 1,
@@ -39,7 +40,6 @@ namespace STOCKCHARTXLib {
     ///   对象类型枚举
     /// </summary>
     [Guid("F24289D5-3AD6-436D-9355-94EF8CCE00D6")]
-    [TypeIdentifier("6556e667-f828-4d0e-af3e-c0fc768796cc", "STOCKCHARTXLib.ObjectType")]
     public enum ObjectType {
 
         otTextObject = 504,
@@ -77,12 +77,43 @@ namespace STOCKCHARTXLib {
         otCandleChart = 501,
 
         otIndicator = 497,
+
+        otSeries = 700,
+
+        otCandleSeries = 701,
+
+        otOHLCBarSeries = 702,
+
+        otHLCBarSeries = 703,
+
+        otIndicatorSeries = 704,
+
+        otTrendLineWithText = 605,
+
+        otEllipseWithText = 606,
+
+        otRectangleWithText = 607,
+
+        esSeries = otSeries,
+
+        esSeriesIndicator = otIndicatorSeries,
+
+        esSeriesComparison = 705,
+
+        esSeriesSimboleComparison = 706,
+
+        esCustomIndicator = 707,
+
+        esObject = otTrendLineWithText,
+
+        esObjectSYMBOL = otSymbolObject,
+
+        esObjectTEXT = otTextObject,
     }
 
     /// <summary>
     ///   DataType 枚举
     /// </summary>
-    [TypeIdentifier("6556e667-f828-4d0e-af3e-c0fc768796cc", "STOCKCHARTXLib.DataType")]
     [Guid("F24237D5-3AD4-436D-9555-94EF8CCE00D6")]
     public enum DataType {
 
@@ -91,5 +122,17 @@ namespace STOCKCHARTXLib {
         dtPercent = 2,
 
         dtNullValue = -987654321,
+    }
+
+    /// <summary>
+    ///   Indicator enumeration
+    /// </summary>
+    public enum Indicator {
+
+        indMACD = 1,
+
+        indMACDHistogram = 2,
+
+        indVIDYA = 3,
     }
 }

@@ -1,0 +1,133 @@
+// Stand-in for DevExpress (DevExpress.XtraBars): written from this project's calls; not the vendor's code.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+
+namespace DevExpress.XtraBars
+{
+    /// <summary>A context menu: each ShowPopup builds a ContextMenuStrip from the current links.</summary>
+    public class PopupMenu : Component, IBarLinkOwner, ISupportInitialize
+    {
+        private readonly BarItemLinkCollection _itemLinks;
+        private readonly LinksInfo _linksPersistInfo;
+        private BarManager _manager;
+        private RibbonControl _ribbon;
+        private ContextMenuStrip _strip;
+
+        public PopupMenu()
+        {
+            _itemLinks = new BarItemLinkCollection(this);
+            _linksPersistInfo = new LinksInfo(_itemLinks);
+            Name = string.Empty;
+        }
+
+        public PopupMenu(IContainer container) : this()
+        {
+            if (container != null) container.Add(this);
+        }
+
+        public PopupMenu(BarManager manager) : this()
+        {
+            Manager = manager;
+        }
+
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+
+        public string Name { get; set; }
+        public BarItemLinkCollection ItemLinks { get { return _itemLinks; } }
+        public LinksInfo LinksPersistInfo { get { return _linksPersistInfo; } }
+
+        public BarManager Manager
+        {
+            get { return _manager; }
+            set
+            {
+                _manager = value;
+                if (value != null) _itemLinks.AssignManager(value);
+            }
+        }
+
+        public RibbonControl Ribbon
+        {
+            get { return _ribbon; }
+            set
+            {
+                _ribbon = value;
+                if (value != null) Manager = value.Manager;
+            }
+        }
+
+        public bool Visible { get { return _strip != null && !_strip.IsDisposed && _strip.Visible; } }
+
+        public bool Opened { get { return Visible; } }
+
+        public BarItemLink AddItem(BarItem item)
+        {
+            return _itemLinks.Add(item);
+        }
+
+        public void ClearLinks()
+        {
+            _itemLinks.Clear();
+            _linksPersistInfo.Clear();
+        }
+
+        public void BeginUpdate() { }
+
+        public void EndUpdate() { }
+
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
+        void IBarLinkOwner.OnLinksChanged() { }
+
+        /// <summary>Shows the menu at a screen point.</summary>
+        public void ShowPopup(Point point)
+        {
+            if (_strip == null || _strip.IsDisposed)
+            {
+                _strip = new ContextMenuStrip();
+                _strip.Closed += delegate
+                {
+                    EventHandler closeUp = CloseUp;
+                    if (closeUp != null) closeUp(this, EventArgs.Empty);
+                };
+            }
+            else
+            {
+                _strip.Close();
+                BarLinksView.Clear(_strip.Items);
+            }
+            BarLinksView.Fill(_strip.Items, _itemLinks, true);
+            EventHandler popup = Popup;
+            if (popup != null) popup(this, EventArgs.Empty);
+            if (_strip.Items.Count > 0) _strip.Show(point);
+        }
+
+        public void ShowPopup(BarManager manager, Point point)
+        {
+            if (manager != null && _manager == null) Manager = manager;
+            ShowPopup(point);
+        }
+
+        public void HidePopup()
+        {
+            if (_strip != null && !_strip.IsDisposed) _strip.Close();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _strip != null)
+            {
+                BarLinksView.Clear(_strip.Items);
+                _strip.Dispose();
+                _strip = null;
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
