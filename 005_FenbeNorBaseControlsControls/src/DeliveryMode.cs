@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;

@@ -11,9 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
-using FenbeNor.ObjectFactory.PortfolioManagement;
-using FenbeNor.ObjectFactory.StockOrders;
-using FenbeNor.ObjectFactory.EquityManagement;
 using FenbeNor.ObjectFactory.InvestmentMaster;
 
 using Dapfor.Net.Data;

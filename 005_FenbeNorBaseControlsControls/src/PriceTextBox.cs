@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
-using DevExpress.XtraEditors.HighlightFormatRules;
 using DevExpress.XtraEditors.Controls;
 
 

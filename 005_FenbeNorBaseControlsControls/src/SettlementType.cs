@@ -7,6 +7,7 @@ using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 
 

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraEditors.Persistent;
 using FenbeNor.Interfaces;
 
 using FenbeNor.CacheManager;

@@ -8,7 +8,6 @@ using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.Utils.Drawing.Helpers;
 using DevExpress.Skins;
 using DevExpress.XtraEditors.Controls;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraEditors;
 
 #pragma warning disable 1591

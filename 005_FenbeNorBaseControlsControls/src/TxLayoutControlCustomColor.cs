@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Win32;
-using DevExpress.Utils.Design;
 using DevExpress.XtraLayout;
 
 

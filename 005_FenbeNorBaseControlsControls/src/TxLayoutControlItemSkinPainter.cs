@@ -1,7 +1,6 @@
 using System.Drawing;
 using DevExpress.XtraLayout.ViewInfo;
 using DevExpress.Skins;
-using DevExpress.Utils.Paint;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;

@@ -4,8 +4,6 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraEditors.Persistent;
 
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;

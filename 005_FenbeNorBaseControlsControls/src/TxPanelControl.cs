@@ -6,12 +6,10 @@ using DevExpress.Accessibility;
 using DevExpress.Skins;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraEditors.Registrator;
-using DevExpress.XtraEditors.Paint;
 using DevExpress.Data;
 using DevExpress.LookAndFeel;
 

@@ -7,7 +7,6 @@ using DevExpress.XtraVerticalGrid.Rows;
 using System.Drawing.Design;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 namespace FenbeNor.BaseControls.Controls
 {
     /// <summary>

@@ -169,7 +169,7 @@ namespace FenbeNor.BaseControls.Controls
             try
             {
                 bool isDone = false;
-                string value = CacheManager.CacheManager.GetProductValue(product);
+                string value = CacheManager.CacheManager.GetProductEnumAPIValue(product);
                 Properties.Columns.Clear();
                 LookUpColumnInfo column = new LookUpColumnInfo(CacheManager.CacheManager.DisplayString, "Product");
                 Properties.Columns.Add(column);

@@ -45,6 +45,14 @@ namespace FenbeNor.BaseControls.Controls
         private InstrumentMaster m_ObjParam;
         private IContainer components;
 
+        /// <summary>
+        /// The popup grid view (Properties.View) that InitControl sets up.
+        /// </summary>
+        private GridView View
+        {
+            get { return Properties.View; }
+        }
+
         public TxScriptComboEx()
             : base()
         {

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using Microsoft.Win32;
-using DevExpress.Utils.Design;
 using DevExpress.XtraSplashScreen;
  
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using DevExpress.XtraTabbedMdi;
 using System.Drawing;
-using DevExpress.XtraBars.Ribbon.Gallery;
 
 using System.Windows.Forms;
 using DevExpress.XtraTab;

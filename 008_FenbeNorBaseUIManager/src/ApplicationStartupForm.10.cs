@@ -15,13 +15,8 @@ using FenbeNor.BaseUI.DALVEVIK.Market;
 using System.Xml.Serialization;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using DevExpress.Utils.Animation;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using DevExpress.XtraBars.Docking.Helpers;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
-using DevExpress.XtraBars.Docking.Visualization;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Docking.ViewInfo;
 using System.Security.Principal;
 using FenbeNor.Interfaces;
 using FenbeNor.UIFocusHelper;
@@ -320,7 +315,7 @@ namespace FenbeNor.BaseUIManager
                 }
                 else
                 {
-                    SEBIRegistratonInfo objFo = new SEBIRegistratonInfo();
+                    FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo objFo = new FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo();
                     objFo.FormBorderStyle = FormBorderStyle.FixedDialog;
                     objFo.MinimizeBox = false;
                     objFo.MaximizeBox = false;

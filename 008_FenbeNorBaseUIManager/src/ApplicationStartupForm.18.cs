@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Security;
 using System.Runtime.InteropServices;
-using DevExpress.XtraTabbedMdi;
 
 using FenbeNor.BaseUI.DALVEVIK.Common;
 using FenbeNor.BaseControls;

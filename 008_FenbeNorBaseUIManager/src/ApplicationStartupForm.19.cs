@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.BaseUI;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTabbedMdi;
 using FenbeNor.ResourceManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;

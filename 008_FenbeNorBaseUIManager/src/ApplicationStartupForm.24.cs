@@ -7,9 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Docking2010.Views;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraLayout;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraBars.Ribbon;
 
 using FenbeNor.Workspace;

@@ -8,8 +8,6 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Helpers;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Win;
 using DevExpress.XtraBars;
@@ -20,8 +18,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.Utils.Frames;
 using FenbeNor.Graph.UI;
 using FenbeNor.CacheManager;
 

@@ -32,7 +32,6 @@ using FenbeNor.BaseUI.DALVEVIK.Market;
 using FenbeNor.BaseUI.DALVEVIK.Common;
 using TxMessageCenter = FenbeNor.BaseUI.DALVEVIK.Common.MessageCenter;
 using FenbeNor.BaseUI.DALVEVIK;
-using DevExpress.LookAndFeel.Helpers;
 
 using AxSTOCKCHARTXLib;
 

@@ -10,8 +10,6 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using System.Drawing.Printing;
 using DevExpress.XtraEditors.ViewInfo;
-using DevExpress.LookAndFeel.Design;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.Data.OleDb;
 using System.Resources;
 using DevExpress.XtraGrid.Columns;

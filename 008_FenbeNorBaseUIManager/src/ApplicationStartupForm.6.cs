@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraTab;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.XtraEditors;
 
-using DevExpress.XtraLayout.Customization;
 using DevExpress.Utils;
 
 using DevExpress.XtraBars;

@@ -9,7 +9,6 @@ using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Investments;
 using FenbeNor.ObjectFactory.Investments.Transactional;
 using FenbeNor.Utilities;
-using DevExpress.Data.Filtering;
 using FenbeNor.ResourceManager;
 
 namespace FenbeNor.InvestmentBaseUI

@@ -80,7 +80,8 @@ namespace FenbeNor.ObjectFactory
     {
         All = 0,
         Active = 1,
-        InActive = 2
+        InActive = 2,
+        ActiveExchange = 3
     }
 
     public enum AlertPriority
@@ -212,7 +213,98 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// New book types go at the end so existing values stay the same.
         /// </summary>
-        MMQueryTradeBook
+        MMQueryTradeBook,
+        NORMAL,
+        CASHSTATEMENT,
+        CashStement,
+        Nothing,
+        GetInvestorMappingDetails,
+        EQMRGS,
+        DEBTMRGS,
+        Margin,
+        NormalOrderBook,
+        SpecialOrderBook,
+        NormalModifyBook,
+        SpecialModifyBook,
+        DealerQuoteBook,
+        PercentageOrderBook,
+        CoverOrderBook,
+        TradeBook,
+        OddLot,
+        Portfolio,
+        BOH,
+        FutureAndOption,
+        Commodities,
+        CurrencyDerivative,
+        OB,
+        TB,
+        None,
+        MarginLimitOrder,
+        QUERY_NOTIONAL_BILLOUTSTANDING,
+        QUERY_MTM_OUTSTANDING_NOTIONAL,
+        QUERY_ACCOUNT_STATEMENT,
+        QUERY_EXPOSURE,
+        QUERY_MARGIN_REQUIRED_LIVE,
+        ACCOUNNT_OTC,
+        MARGIN_REQUIRED_PENDING_EOD,
+        BookStockStmt,
+        BookPayInPayOut,
+        BookMyHoldings,
+        BookUnknown,
+        SERIES_SEARCH,
+        STOCK_TRANSFER,
+        ORDERBOOK,
+        DEALERORDERBOOK,
+        TRADEBOOK,
+        TRADECANCELLATION,
+        SPREADORDERBOOK,
+        MMQUERYORDERBOOK,
+        MMQUERYTRADEBOOK,
+        BROKER,
+        Funds,
+        BookEQPosition,
+        BookDEBTPosition,
+        BookEQDNRPosition,
+        BookCommodityPosition,
+        BookCurrencyPosition,
+        News,
+        Cash,
+        STATEMENT,
+        TradeBlotter,
+        CASHBALANCE,
+        StockBalance,
+        PositionReport,
+        MarginReport,
+        MARKETNEWS,
+        GreetingQuery,
+        Announcement,
+        AccountQuickInformation,
+        Favorite,
+        CashTransaction,
+        CashFlow,
+        CreditCode,
+        Payment,
+        Withdrawal,
+        PasswordChange,
+        InstrumentMaster,
+        BrokerMaster,
+        SubAccountMaster,
+        DALVEVIKCommand,
+        DALVEVIKCommandQuery,
+        FundTransfer,
+        FundTransferQuery,
+        OrderBook,
+        MMOrderBook,
+        MMTradeBook,
+        IpoOrderBook,
+        MfOrderBook,
+        MfSysOrderBook,
+        MutualFundHolding,
+        HoldingsDetailQuery,
+        MutualFundOrderBook,
+        MutualFundSystematicBook,
+        MutualFundTransactionBook,
+        MutualFundSystemOrderBook
 
     };
 
@@ -346,7 +438,25 @@ namespace FenbeNor.ObjectFactory
         AppendIndex = 4,
         IndexVolume = 5,
         LtpIndex = 6,
-        Ltp = 7
+        Ltp = 7,
+        Script = 8,
+        AppendedIndex = 9,
+        AppendedScript = 10,
+        NoData = 11,
+        ScriptIndexVolume = 12,
+        ScriptIndex = 13,
+        ScriptVolume = 14,
+        ScripIndexVolume = 15,
+        ScripIndexLine = 16,
+        ScripVolume = 17,
+        ScripLine = 18,
+        IndexLine = 19,
+        LineChart = 20,
+        JapaneseCandlestick = 21,
+        JapaneseCandlestickVolumeChart = 22,
+        BarChart = 23,
+        BarVolumeChart = 24,
+        AreaChart = 25
     }
 
     public enum CIFCode
@@ -444,7 +554,11 @@ namespace FenbeNor.ObjectFactory
         TopLeft = 2,
         TopRight = 3,
         BottomLeft = 4,
-        BottomRight = 5
+        BottomRight = 5,
+        Default = 6,
+        Right = 7,
+        New = 8,
+        Left = 9
     }
     public enum ControlParentType
     {
@@ -494,7 +608,26 @@ namespace FenbeNor.ObjectFactory
         ATBWatch = 10,
         SectorWatch = 11,
         AllNormalBoardWatch = 12,
-        DebtWatch = 13
+        DebtWatch = 13,
+        Volatile = 14,
+        AlertWatch = 15,
+        News = 16,
+        DefaultMarketWatch = 17,
+        RSS = 18,
+        OptimumFutures = 19,
+        COMFUT = 20,
+        OptimumOptions = 21,
+        Watchlist = 22,
+        SpotWatch = 23,
+        CSEWatch = 24,
+        AtbWatch = 25,
+        CSE = 26,
+        DEBTWatch = 27,
+        SMEWATCH = 28,
+        SPOTWATCH = 29,
+        ATBWATCH = 30,
+        DEBTWATCH = 31,
+        SECTORWATCH = 32
     }
 
     public enum DepthUpDownFlag
@@ -605,7 +738,20 @@ namespace FenbeNor.ObjectFactory
         SettlerFile = 4,
         RoleFile = 5,
         UGMInvestorFile = 6,
-        AllInvestors = 7
+        AllInvestors = 7,
+        // The names the master-file callers and UtilitiesBase.ProcessMastersFiles use.
+        Equity = DataFile,
+        EQ = DataFile,
+        InstrumentMaster = DataFile,
+        Investors = InvestorFile,
+        CustomerMaster = InvestorFile,
+        Custodian = CustodianFile,
+        Sector = SectorFile,
+        SectorMaster = SectorFile,
+        settler = SettlerFile,
+        RoleMaster = RoleFile,
+        UGM = UGMInvestorFile,
+        UGMInvestors = AllInvestors
     }
     
     /// <summary>
@@ -656,7 +802,26 @@ namespace FenbeNor.ObjectFactory
         ThreePrecision,
         FourPrecision,
         Time24HrsMilli,
-        Time24HrsMicro
+        Time24HrsMicro,
+        txtstring = 16,
+        dtdatetime = 17,
+        dttime = 18,
+        dtMicroTime = 19,
+        dtNanoTime = 20,
+        dtMilliTime = 21,
+        dtdate = 22,
+        dtdecimals = 23,
+        QTY_DATATYPE = 24,
+        Percent = 25,
+        Quantity = 26,
+        NUMERIC = 27,
+        GTDecimal = 28,
+        Int = 29,
+        Decimal = 30,
+        Integer = 31,
+        UserQuantity = 32,
+        Float = 33,
+        BigInt = 34
 
     }
 

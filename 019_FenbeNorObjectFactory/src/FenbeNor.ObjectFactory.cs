@@ -334,6 +334,10 @@ using Config1 = DevExpress.XtraEditors.Repository;
     {
         Subscribe = 0,
         Unsubscribe = 1,
+        Add = 2,
+        Remove = 3,
+        UnSubscribe = 4,
+        Add_Instrument = 5
     }
     
     public enum SysOrdstatus
@@ -388,6 +392,8 @@ using Config1 = DevExpress.XtraEditors.Repository;
     {
         Normal = 0,
         Rolling = 1,
+        Xtra = 2,
+        SimpleTicker = 3
     }
     
     /// <summary>
@@ -613,6 +619,23 @@ using Config1 = DevExpress.XtraEditors.Repository;
         PANID = 15,
         STARTDATE = 16,
         ENDDATE = 17,
+        WEBURL = 18,
+        WEBPORT = 19,
+        EMAILID = 20,
+        PASSWORD = 21,
+        VERIFICATIONCODE = 22,
+        VERIFICATIONID = 23,
+        INPUTCODE = 24,
+        EKYCID = 25,
+        USERCODE = 26,
+        PARTICIPANTID = 27,
+        SESSIONCONTEXT = 28,
+        LOGONTYPE = 29,
+        LOGONRESULT = 30,
+        MESSAGE = 31,
+        FIRSTNAME = 32,
+        LASTNAME = 33,
+        FULLNAME = 34
     }
     
     public enum WebPageWindowMode
@@ -626,6 +649,7 @@ using Config1 = DevExpress.XtraEditors.Repository;
         None = 0,
         Static = 1,
         Dynamic = 2,
+        STATIC = 3
     }
     
     /// <summary>

@@ -19,6 +19,9 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// Search Text Filterd
         /// </summary>
-        FilterData
+        FilterData,
+        Filter,
+        HighlightByChar,
+        SearchByChar
     }
 }

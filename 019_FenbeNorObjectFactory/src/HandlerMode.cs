@@ -6,6 +6,10 @@ namespace FenbeNor.ObjectFactory
     public enum HandlerMode
     {
         Interactive,
-        MarketDataFeed
+        MarketDataFeed,
+        LANINTRACTIVECHANNEL,
+        LANMARKETDATACHANNEL,
+        StreamData,
+        StandardRequests
     }
 }

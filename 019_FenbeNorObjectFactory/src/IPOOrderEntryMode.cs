@@ -14,6 +14,7 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// Order Entry For UnRegistered Account
         /// </summary>
-        UnRegistered
+        UnRegistered,
+        OFFLINE
     }
 }

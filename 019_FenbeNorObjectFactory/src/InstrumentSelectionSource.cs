@@ -29,6 +29,17 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// Indicates Script is selected in TimeInSales window.
         /// </summary>
-        TimeinSales
+        TimeinSales,
+        EquityMarketDepthScript,
+        ADD,
+        NewOrder,
+        OrderModify,
+        SPotOrderEntry,
+        MarketWatch,
+        MDS25_Grid,
+        ScripSelection,
+        Graph,
+        HISTORICAL,
+        TimeInSales
     }
 }

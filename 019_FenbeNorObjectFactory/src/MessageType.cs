@@ -8,6 +8,8 @@ namespace FenbeNor.ObjectFactory
         ORDERS,
         TRADES,
         NOTIFICATIONS,
-        OTHERS
+        OTHERS,
+        Request,
+        STD
     }
 }

@@ -9,6 +9,33 @@ namespace FenbeNor.ObjectFactory
     public enum NotifyMode
     {
         Pattren,
-        Normal
+        Normal,
+        BarHighlight,
+        CellHighlight,
+        Cell,
+        None,
+        ByColor,
+        Number,
+        Default,
+        Style2,
+        Row,
+        Foreground,
+        Increase,
+        RowChange,
+        STANDARD,
+        Color,
+        Stay,
+        CellNotify,
+        VersionControl,
+        Update,
+        BackColor,
+        Off,
+        NotifyOnlyChanges,
+        NOTIFYALL,
+        CurrentCell,
+        Static,
+        FocusedRow,
+        Single,
+        Pattrens
     }
 }

@@ -14,6 +14,19 @@ namespace FenbeNor.ObjectFactory
         Gamma,
         Vega,
         CallRho,
-        PutRho
+        PutRho,
+        Call,
+        PUT,
+        Get_Option_Call_Price,
+        CALL_VALUE,
+        CALL_DELTA,
+        GAMMA_VALUE,
+        VEGA_VALUE,
+        CALL_THETA,
+        CALL_RHO,
+        PUT_VALUE,
+        PUT_DELTA,
+        PUT_THETA,
+        PUT_RHO
     }
 }

@@ -80,6 +80,15 @@ namespace FenbeNor.ObjectFactory
         /// ATB Order Board Period
         /// </summary>
         [StringValue("ATB")]
-        AT
+        AT,
+        INX,
+        CBLK,
+        OM,
+        OM_IPO,
+        DM,
+        DM_IPO,
+        CM,
+        BOND_OM,
+        BOND_DM
     }
 }

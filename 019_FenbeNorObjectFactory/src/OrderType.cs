@@ -32,6 +32,15 @@ namespace FenbeNor.ObjectFactory
         /// Default none
         /// </summary>
         [StringValue("NONE")]
-        NONE = 402
+        NONE = 402,
+        STOPLIMIT = 403,
+        STPMKT = 404,
+        STPLMT = 405,
+        MarketToLimit = 406,
+        Stop = 407,
+        StopLimit = 408,
+        MARKET = 409,
+        STOP = 410,
+        Limit = 411
     }
 }

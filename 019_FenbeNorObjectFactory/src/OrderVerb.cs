@@ -37,7 +37,12 @@ namespace FenbeNor.ObjectFactory
         /// BUYSELL is 8, which is above NONE in declaration order but not in value.
         /// </summary>
         [StringValue("BUY SELL")]
-        BUYSELL=8
+        BUYSELL=8,
+        Invalid = 403,
+        ShortSell = 404,
+        BuySell = 405,
+        Buy = 406,
+        Sell = 407
 
     }
 }

@@ -9,6 +9,12 @@ namespace FenbeNor.ObjectFactory
         Ticker=3,
         Auction=4,
         Bulk=5,
-        FRNEG=6
+        FRNEG=6,
+        NON_CERTIFIED = 7,
+        SME = 8,
+        MFSS = 9,
+        DEBT = 10,
+        odt = 11,
+        KRITIKA = 12
     }
 }

@@ -19,6 +19,8 @@ namespace FenbeNor.ObjectFactory
         /// None
         /// </summary>
         [StringValue("N")]
-        N
+        N,
+        ExRec,
+        DELTA
     }
 }

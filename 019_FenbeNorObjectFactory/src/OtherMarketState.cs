@@ -6,6 +6,7 @@ namespace FenbeNor.ObjectFactory
     public enum OtherMarketState
     {
         Requested,
-        None
+        None,
+        INITIAL
     }
 }

@@ -41,6 +41,7 @@ namespace FenbeNor.ObjectFactory
         /// Default none
         /// </summary>
         [StringValue("NONE")]
-        NONE = 402
+        NONE = 402,
+        WATCH = 403
     }
 }

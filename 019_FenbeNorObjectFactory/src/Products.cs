@@ -16,6 +16,10 @@ namespace FenbeNor.ObjectFactory
         FUTCOM,
         BILL,
         GOVTBOND,
-        CORPBOND
+        CORPBOND,
+        COMDTY = 13,
+        ZBOND = 14,
+        FUTURE = 15,
+        Debt = 16
     }
 }

@@ -43,6 +43,8 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// Indicates removing a stock from market watch
         /// </summary>
-        Remove
+        Remove,
+        MNU_STRATEGY_ORDERBOOK,
+        MarketwatchScriptAdd
     }
 }

@@ -19,6 +19,33 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// Indicates Regular Expressions in Search box
         /// </summary>
-        RegularExpressions
+        RegularExpressions,
+        StartsWith,
+        MatchExactly,
+        RegularExpression,
+        StartWithPattern,
+        ANYWHERE,
+        StartsWithIgnoreCase,
+        Contains,
+        Partial,
+        Wildcard,
+        BeginsWith,
+        FromBeginning,
+        Start,
+        Normal,
+        MatchSubString,
+        Full,
+        StartWith,
+        ExactMatch,
+        Regularexpression,
+        FuzzySearch,
+        CaseInsensitive,
+        StringContains,
+        Simple,
+        LessThan,
+        MatchAtStart,
+        MatchvaluesWithAdjacentPosition,
+        Exact,
+        ContainsChar
     }
 }

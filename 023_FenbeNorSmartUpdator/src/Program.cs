@@ -31,7 +31,7 @@ namespace FenbeNor.SmartUpdator
                 FenbeNor.SmartUpdator.Util.UtilBase.LoadStartupConfig();
                 FenbeNor.SmartUpdator.Util.UtilBase.LoadServerConfigMasterDB(Application.StartupPath + "\\CFG\\DataSource\\TxServerDetails.xml");
 
-                FenbeNor.SmartUpdator.Util.ServerConfig serverConfig = FenbeNor.SmartUpdator.Util.UtilBase.ServerConfigMaster.GetActiveConfig();
+                FenbeNor.ObjectFactory.ServerConfig serverConfig = FenbeNor.SmartUpdator.Util.UtilBase.ServerConfigMaster.GetActiveConfig();
                 if (serverConfig != null && FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup != null)
                 {
                     FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerPath = "http://" + serverConfig.IPAddress + ":" + serverConfig.Port + "/" + "gwsbin/";
@@ -49,7 +49,7 @@ namespace FenbeNor.SmartUpdator
                     statusThread.Start();
 
                     FenbeNor.SmartUpdator.Util.UtilBase.StatusLogger.Write("INFO : Trying to download : " + FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerPath + FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerFileName);
-                    bool downloadStatus = FenbeNor.SmartUpdator.Util.UtilBase.HTTPFileDownload
+                    bool downloadStatus = FenbeNor.Utilities.UtilitiesBase.HTTPFileDownload
                         (
                         FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerPath + FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerFileName,
                         tempDirectory + @"\",

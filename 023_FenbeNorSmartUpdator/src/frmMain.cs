@@ -8,6 +8,8 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using FenbeNor.Checksum;
+using FenbeNor.ResourceManager;
+using FenbeNor.RestoreApplication;
 using FenbeNor.SmartUpdator.Util;
 using FenbeNor.SmartUpdator.Util.Downloader;
 using FenbeNor.SmartUpdator.Properties;
@@ -729,8 +731,8 @@ namespace FenbeNor.SmartUpdator
             this.treeView1 = new System.Windows.Forms.TreeView();
             this.panel3 = new System.Windows.Forms.Panel();
             this.lblPercentage = new System.Windows.Forms.Label();
-            this.pbOverall = new FenbeNor.SmartUpdator.Util.TxProgressBar();
-            this.pbStatus = new FenbeNor.SmartUpdator.Util.TxProgressBar();
+            this.pbOverall = new FenbeNor.RestoreApplication.TxProgressBar();
+            this.pbStatus = new FenbeNor.RestoreApplication.TxProgressBar();
             this.lblInfo = new System.Windows.Forms.Label();
             this.btnExit = new System.Windows.Forms.Button();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -814,7 +816,7 @@ namespace FenbeNor.SmartUpdator
             // pbOverall
             // 
             this.pbOverall.CustomText = null;
-            this.pbOverall.DisplayStyle = FenbeNor.SmartUpdator.Util.ProgressBarDisplayText.Percentage;
+            this.pbOverall.DisplayStyle = FenbeNor.RestoreApplication.ProgressBarDisplayText.Percentage;
             this.pbOverall.Location = new System.Drawing.Point(13, 83);
             this.pbOverall.Name = "pbOverall";
             this.pbOverall.Size = new System.Drawing.Size(397, 23);
@@ -823,7 +825,7 @@ namespace FenbeNor.SmartUpdator
             // pbStatus
             // 
             this.pbStatus.CustomText = null;
-            this.pbStatus.DisplayStyle = FenbeNor.SmartUpdator.Util.ProgressBarDisplayText.Percentage;
+            this.pbStatus.DisplayStyle = FenbeNor.RestoreApplication.ProgressBarDisplayText.Percentage;
             this.pbStatus.Location = new System.Drawing.Point(13, 52);
             this.pbStatus.Name = "pbStatus";
             this.pbStatus.Size = new System.Drawing.Size(397, 23);

@@ -19,6 +19,11 @@ namespace FenbeNor.Strategy.BaseControls
         public TxPictureEdit()
         {
         }
+
+        public TxPictureEdit(IContainer container)
+        {
+            container.Add(this);
+        }
         
         /// <summary>
         /// Enables or disables AutoFocus if [Enter] key pressed and the control is bound in a Layout Control through ITxForm

@@ -701,7 +701,7 @@ namespace FenbeNor.Utilities
 
 
                                     System.Type typeProduct;
-                                    typeProduct = Type.GetType("FenbeNor.ObjectFactory.Product,FenbeNor.ObjectFactory");
+                                    typeProduct = typeof(FenbeNor.ObjectFactory.Product);
                                     object obj;
                                     obj = Enum.Parse(typeProduct, Product);
 
@@ -915,7 +915,7 @@ namespace FenbeNor.Utilities
                                             {
                                                 System.Type typeSS;
             
-                                                typeSS= Type.GetType("FenbeNor.ObjectFactory.ScriptStats,FenbeNor.ObjectFactory");
+                                                typeSS= typeof(FenbeNor.ObjectFactory.ScriptStats);
                                                 object objEnum=  Enum.Parse(typeSS, NoOfSecBokens[12]);
                                                   objStockInfo.InstrumentStatus = CacheManager.CacheManager.GetStringValue(objEnum);
                                                     
@@ -962,7 +962,7 @@ namespace FenbeNor.Utilities
                                     if (fileProcessAttributes != null && fileProcessAttributes.BoardStatusEnum)
                                     {
                                         System.Type typeBId;
-                                        typeBId = Type.GetType("FenbeNor.ObjectFactory.OrderQryBoardID,FenbeNor.ObjectFactory");
+                                        typeBId = typeof(FenbeNor.ObjectFactory.OrderQryBoardID);
                                         object objEnum = Enum.Parse(typeBId, objStockInfo.BoardType);
                                         objStockInfo.Board = CacheManager.CacheManager.GetStringValue(objEnum);
                                     }
@@ -1006,7 +1006,7 @@ namespace FenbeNor.Utilities
                                     objStockInfo.CIFFCode = "ES";
 
                                     System.Type typeProduct;
-                                    typeProduct = Type.GetType("FenbeNor.ObjectFactory.Product,FenbeNor.ObjectFactory");
+                                    typeProduct = typeof(FenbeNor.ObjectFactory.Product);
                                     object obj;
                                     obj = Enum.Parse(typeProduct, Product);
                                     objStockInfo.MessageKey = exchangeFolder + "_" + obj.ToString() + "_";
@@ -1258,7 +1258,7 @@ namespace FenbeNor.Utilities
                                         if (Exchange == "DALVEVIK")
                                         {
                                             System.Type typeSS;
-                                            typeSS = Type.GetType("FenbeNor.ObjectFactory.ScriptStats,FenbeNor.ObjectFactory");
+                                            typeSS = typeof(FenbeNor.ObjectFactory.ScriptStats);
                                             object objEnum = Enum.Parse(typeSS, NoOfSecBokens[8]);
                                             objStockInfo.InstrumentStatus = CacheManager.CacheManager.GetStringValue(objEnum);
                                         }
@@ -1297,7 +1297,7 @@ namespace FenbeNor.Utilities
                                     if (Exchange == NoOfSecBokens[0])
                                     {
                                         System.Type typeBId;
-                                        typeBId = Type.GetType("FenbeNor.ObjectFactory.OrderQryBoardID,FenbeNor.ObjectFactory");
+                                        typeBId = typeof(FenbeNor.ObjectFactory.OrderQryBoardID);
                                         object objEnum = Enum.Parse(typeBId, objStockInfo.BoardType);
                                         objStockInfo.Board = CacheManager.CacheManager.GetStringValue(objEnum);
                                     }
@@ -1316,7 +1316,7 @@ namespace FenbeNor.Utilities
                                     {
 
                                         System.Type typeSettlementID;
-                                        typeSettlementID = Type.GetType("FenbeNor.ObjectFactory.OrderQrySettlementID,FenbeNor.ObjectFactory");
+                                        typeSettlementID = typeof(FenbeNor.ObjectFactory.OrderQrySettlementID);
                                         object objSettEnum = Enum.Parse(typeSettlementID, objStockInfo.SettlementType);
                                         objStockInfo.Settlement = CacheManager.CacheManager.GetStringValue(objSettEnum);
                                     }
@@ -1428,7 +1428,7 @@ namespace FenbeNor.Utilities
                                     objStockInfo.IsCurrency = true;
 
                                     System.Type typeProduct;
-                                    typeProduct = Type.GetType("FenbeNor.ObjectFactory.Product,FenbeNor.ObjectFactory");
+                                    typeProduct = typeof(FenbeNor.ObjectFactory.Product);
                                     object obj;
                                     obj = Enum.Parse(typeProduct, Product);
                                     objStockInfo.MessageKey = exchangeFolder + "_" + obj.ToString() + "_";
@@ -2420,7 +2420,7 @@ namespace FenbeNor.Utilities
                                     }
 
                                     System.Type typeProduct;
-                                    typeProduct = Type.GetType("FenbeNor.ObjectFactory.Product,FenbeNor.ObjectFactory");
+                                    typeProduct = typeof(FenbeNor.ObjectFactory.Product);
                                     object obj;
                                     obj = Enum.Parse(typeProduct, Product);
                                     objStockInfo.MessageKey = ExDestination + "_" + obj.ToString() + "_";
@@ -2759,7 +2759,7 @@ namespace FenbeNor.Utilities
                                     objStockInfo.TradeLot = 1;
 
                                     System.Type typeProduct;
-                                    typeProduct = Type.GetType("FenbeNor.ObjectFactory.Product,FenbeNor.ObjectFactory");
+                                    typeProduct = typeof(FenbeNor.ObjectFactory.Product);
                                     object obj;
                                     obj = Enum.Parse(typeProduct, Product);
                                     objStockInfo.MessageKey = ExDestination + "_" + obj.ToString() + "_";
@@ -3139,7 +3139,7 @@ namespace FenbeNor.Utilities
 
                                     
                                     System.Type typeProduct;
-                                    typeProduct = Type.GetType("FenbeNor.ObjectFactory.Product,FenbeNor.ObjectFactory");
+                                    typeProduct = typeof(FenbeNor.ObjectFactory.Product);
                                     object obj;
                                     obj = Enum.Parse(typeProduct, Product);
                                     objStockInfo.MessageKey = ExDestination + "_" + obj.ToString() + "_";

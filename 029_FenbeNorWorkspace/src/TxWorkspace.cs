@@ -9,7 +9,6 @@ using DevExpress.XtraBars.Docking2010;
 using System.IO;
 using FenbeNor.ObjectFactory;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Docking.ViewInfo;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.Workspace.Properties;
 using FenbeNor.CacheManager;

@@ -85,7 +85,10 @@ namespace FenbeNor.UIFocusHelper
                     target.BeginInvoke(new MethodInvoker(ProcessApplicationFocus));
                     return;
                 }
-                target.Activate();
+                if (target != Form.ActiveForm)
+                {
+                    target.Activate();
+                }
                 Control active = target.ActiveControl;
                 if (active != null && active.CanFocus)
                 {

@@ -11,6 +11,7 @@ using Dapfor.Net.Editors;
 
 using FenbeNor;
 using FenbeNor.ObjectFactory;
+using StockMasters = FenbeNor.ObjectFactory.StockMasters;
 
 using FenbeNor.Utilities;
 using FenbeNor.CacheManager;

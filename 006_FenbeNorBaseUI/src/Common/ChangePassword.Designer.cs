@@ -31,7 +31,7 @@ namespace FenbeNor.BaseUI.Common
         {
             this.components = new System.ComponentModel.Container();
             this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
-            this.ChgpwdImage = new FenbeNor.BaseControls.Controls.TxPictureEdit(this.components);
+            this.ChgpwdImage = new FenbeNor.Strategy.BaseControls.TxPictureEdit(this.components);
             this.cmdCancel = new FenbeNor.BaseControls.Controls.CommandButton(this.components);
             this.edtConfirmPassword = new FenbeNor.BaseControls.Controls.RemarksTextBox(this.components);
             this.edtNewPassword = new FenbeNor.BaseControls.Controls.RemarksTextBox(this.components);
@@ -343,7 +343,7 @@ namespace FenbeNor.BaseUI.Common
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem7;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
-        private  FenbeNor.BaseControls.Controls.TxPictureEdit ChgpwdImage;
+        private  FenbeNor.Strategy.BaseControls.TxPictureEdit ChgpwdImage;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem6;

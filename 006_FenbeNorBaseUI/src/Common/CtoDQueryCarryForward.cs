@@ -15,7 +15,6 @@ using System.ComponentModel.Design;
 using Dapfor.Net.Ui;
 using Dapfor.Net.Theming;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using System.IO;
 using FenbeNor.Interfaces;
 using DevExpress.XtraBars.Docking;

@@ -35,7 +35,7 @@ namespace FenbeNor.BaseUI.Common
             this.cmdMsgCenterFornSelect = new FenbeNor.BaseControls.Controls.CommandButton();
             this.txPanelControl3 = new FenbeNor.BaseControls.Controls.TxPanelControl();
             this.txLayoutControl13 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
-            this.txPictureEdit1 = new FenbeNor.BaseControls.Controls.TxPictureEdit();
+            this.txPictureEdit1 = new FenbeNor.Strategy.BaseControls.TxPictureEdit();
             this.cmdApply = new FenbeNor.BaseControls.Controls.CommandButton();
             this.label3 = new FenbeNor.BaseControls.Controls.Label();
             this.grpTheme = new DevExpress.XtraEditors.GroupControl();
@@ -70,7 +70,7 @@ namespace FenbeNor.BaseUI.Common
             this.layoutControlItem16 = new DevExpress.XtraLayout.LayoutControlItem();
             this.grpOtherSettings = new DevExpress.XtraEditors.GroupControl();
             this.layOtherSettings = new FenbeNor.BaseControls.Controls.TxLayoutControl();
-            this.txPictureEdit2 = new FenbeNor.BaseControls.Controls.TxPictureEdit();
+            this.txPictureEdit2 = new FenbeNor.Strategy.BaseControls.TxPictureEdit();
             this.chkAllowDockAsTabbedDocument = new FenbeNor.BaseControls.Controls.CheckBox();
             this.chkSplitBook = new FenbeNor.BaseControls.Controls.CheckBox();
             this.rbtnRollingTicker = new DevExpress.XtraEditors.CheckEdit();
@@ -81,7 +81,7 @@ namespace FenbeNor.BaseUI.Common
             this.chkLocalInvestorCache = new FenbeNor.BaseControls.Controls.CheckBox();
             this.chkMarginSummary = new FenbeNor.BaseControls.Controls.CheckBox();
             this.chkAutoComplete = new FenbeNor.BaseControls.Controls.CheckBox();
-            this.txPictureEdit4 = new FenbeNor.BaseControls.Controls.TxPictureEdit();
+            this.txPictureEdit4 = new FenbeNor.Strategy.BaseControls.TxPictureEdit();
             this.layoutControlItem40 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem41 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem42 = new DevExpress.XtraLayout.LayoutControlItem();

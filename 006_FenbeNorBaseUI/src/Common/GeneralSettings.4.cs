@@ -19,7 +19,6 @@ using System.Xml.Serialization;
 using FenbeNor.Common;
 using FenbeNor.Multstock;
 using DevExpress.XtraCharts;
-using DevExpress.XtraBars.FormAssistants;
 
 namespace FenbeNor.BaseUI.Common
 {

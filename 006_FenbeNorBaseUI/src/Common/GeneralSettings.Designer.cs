@@ -110,7 +110,7 @@ namespace FenbeNor.BaseUI.Common
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem25;
         private FenbeNor.BaseControls.Controls.TxPanelControl txPanelControl3;
         private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl13;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit1;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit1;
         private FenbeNor.BaseControls.Controls.CommandButton cmdApply;
         private FenbeNor.BaseControls.Controls.Label label3;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup13;
@@ -169,13 +169,13 @@ namespace FenbeNor.BaseUI.Common
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem47;
         private FenbeNor.BaseControls.Controls.CheckBox chkSplitDepth;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem49;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit4;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit4;
         private FenbeNor.BaseControls.Controls.CheckBox chkAutoComplete;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem52;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem51;
         private FenbeNor.BaseControls.Controls.CheckBox chkAllowDockAsTabbedDocument;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem48;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit2;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem50;
         private FenbeNor.BaseControls.Controls.CheckBox chkShowCancelAlert;
         private DevExpress.XtraLayout.LayoutControlItem layShowCancelAlert;

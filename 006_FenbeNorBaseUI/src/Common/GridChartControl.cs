@@ -17,6 +17,7 @@ using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Strategies;
 using FenbeNor.Utilities;
+using ViewType = DevExpress.XtraCharts.ViewType;
 #endregion
 
 namespace FenbeNor.BaseUI.Common

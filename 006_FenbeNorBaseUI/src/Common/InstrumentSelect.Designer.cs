@@ -25,7 +25,6 @@ namespace FenbeNor.BaseUI.Common
     using Dapfor.Net.Editors;
     using System.Security.Permissions;
     using FenbeNor.DataLayer;
-    using DevExpress.XtraLayout.Helpers;
     using DevExpress.XtraLayout.ViewInfo;
 
 	#endregion

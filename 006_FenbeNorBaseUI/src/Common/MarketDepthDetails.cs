@@ -12,8 +12,6 @@ namespace FenbeNor.BaseUI.Common
   using DevExpress.XtraBars.Docking2010;
   using DevExpress.XtraEditors;
   using DevExpress.XtraEditors.Controls;
-  using DevExpress.XtraEditors.Filtering;
-  using DevExpress.XtraEditors.Filtering.Templates;
   using DevExpress.XtraEditors.Repository;
   using DevExpress.XtraGrid;
   using DevExpress.XtraGrid.Columns;

@@ -18,7 +18,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenbeNor.ObjectFactory;
 using Dapfor.Net.Ui;
-using DevExpress.Data.Filtering;
 using System.IO;
 
 using DevExpress.XtraGrid.Views.BandedGrid;

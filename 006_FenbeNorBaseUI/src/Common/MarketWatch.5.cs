@@ -3,7 +3,6 @@ namespace FenbeNor.BaseUI.Common
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.UI;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid;

@@ -11,7 +11,6 @@ namespace FenbeNor.BaseUI.Common
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using Dapfor.Net.Ui;
     using FenbeNor.ObjectFactory;
     using Interfaces;

@@ -22,7 +22,6 @@ using FenbeNor.BaseControls.Repository;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
-using DevExpress.Utils.UIFocus;
 using FenbeNor.Utilities;
 using FenbeNor.Graph.Utilities;
 

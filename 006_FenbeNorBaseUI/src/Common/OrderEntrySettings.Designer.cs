@@ -15,7 +15,7 @@ namespace FenbeNor.BaseUI.Common
             this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
             this.txPanelControl1 = new FenbeNor.BaseControls.Controls.TxPanelControl();
             this.txLayoutControl5 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
-            this.txPictureEdit1 = new FenbeNor.BaseControls.Controls.TxPictureEdit(this.components);
+            this.txPictureEdit1 = new FenbeNor.Strategy.BaseControls.TxPictureEdit(this.components);
             this.label2 = new FenbeNor.BaseControls.Controls.Label(this.components);
             this.cmdApply = new FenbeNor.BaseControls.Controls.CommandButton(this.components);
             this.layoutControlGroup6 = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -48,7 +48,7 @@ namespace FenbeNor.BaseUI.Common
             this.cmbSegment = new FenbeNor.BaseControls.Controls.SegmentCombo(this.components);
             this.cmbFillType = new FenbeNor.BaseControls.Controls.FillType(this.components);
             this.cmbPriceType = new FenbeNor.BaseControls.Controls.PriceType(this.components);
-            this.txPictureEdit4 = new FenbeNor.BaseControls.Controls.TxPictureEdit(this.components);
+            this.txPictureEdit4 = new FenbeNor.Strategy.BaseControls.TxPictureEdit(this.components);
             this.layoutControlGroup3 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layPriceType = new DevExpress.XtraLayout.LayoutControlItem();
             this.layFillType = new DevExpress.XtraLayout.LayoutControlItem();
@@ -66,9 +66,9 @@ namespace FenbeNor.BaseUI.Common
             this.groupControl2 = new DevExpress.XtraEditors.GroupControl();
             this.layOtherSettings = new FenbeNor.BaseControls.Controls.TxLayoutControl();
             this.cmbDepthUpDown = new FenbeNor.BaseControls.Controls.DepthUpDownFlag(this.components);
-            this.txPictureEdit3 = new FenbeNor.BaseControls.Controls.TxPictureEdit(this.components);
+            this.txPictureEdit3 = new FenbeNor.Strategy.BaseControls.TxPictureEdit(this.components);
             this.chkShowExchnageSymbol = new FenbeNor.BaseControls.Controls.CheckBox(this.components);
-            this.txPictureEdit2 = new FenbeNor.BaseControls.Controls.TxPictureEdit(this.components);
+            this.txPictureEdit2 = new FenbeNor.Strategy.BaseControls.TxPictureEdit(this.components);
             this.cmdQuantityShortcut = new FenbeNor.BaseControls.Controls.CommandButton(this.components);
             this.clrBookBuyColor = new DevExpress.XtraEditors.ColorPickEdit();
             this.chkBUYSELLColor = new FenbeNor.BaseControls.Controls.CheckBox(this.components);
@@ -1835,7 +1835,7 @@ namespace FenbeNor.BaseUI.Common
         private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private FenbeNor.BaseControls.Controls.TxPanelControl txPanelControl1;
         private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl5;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit1;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit1;
         private FenbeNor.BaseControls.Controls.Label label2;
         private FenbeNor.BaseControls.Controls.CommandButton cmdApply;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup6;
@@ -1868,7 +1868,7 @@ namespace FenbeNor.BaseUI.Common
         private FenbeNor.BaseControls.Controls.SegmentCombo cmbSegment;
         private FenbeNor.BaseControls.Controls.FillType cmbFillType;
         private FenbeNor.BaseControls.Controls.PriceType cmbPriceType;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit4;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit4;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup3;
         private DevExpress.XtraLayout.LayoutControlItem layPriceType;
         private DevExpress.XtraLayout.LayoutControlItem layFillType;
@@ -1886,9 +1886,9 @@ namespace FenbeNor.BaseUI.Common
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private FenbeNor.BaseControls.Controls.TxLayoutControl layOtherSettings;
         private FenbeNor.BaseControls.Controls.DepthUpDownFlag cmbDepthUpDown;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit3;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit3;
         private FenbeNor.BaseControls.Controls.CheckBox chkShowExchnageSymbol;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit2;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit2;
         private FenbeNor.BaseControls.Controls.CommandButton cmdQuantityShortcut;
         private DevExpress.XtraEditors.ColorPickEdit clrBookBuyColor;
         private FenbeNor.BaseControls.Controls.CheckBox chkBUYSELLColor;

@@ -70,7 +70,7 @@ namespace FenbeNor.BaseUI.Common
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
         private FenbeNor.BaseControls.Controls.TxPanelControl txPanelControl1;
         private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl5;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit1;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit1;
         private FenbeNor.BaseControls.Controls.Label label2;
         private FenbeNor.BaseControls.Controls.CommandButton cmdApply;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup6;
@@ -83,10 +83,10 @@ namespace FenbeNor.BaseUI.Common
         private FenbeNor.BaseControls.Controls.CommandButton cmdQuantityShortcut;
         private FenbeNor.BaseControls.Controls.CommandButton cmdOEApply;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem16;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit3;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit2;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit3;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem19;
-        private FenbeNor.BaseControls.Controls.TxPictureEdit txPictureEdit4;
+        private FenbeNor.Strategy.BaseControls.TxPictureEdit txPictureEdit4;
         private DevExpress.XtraLayout.LayoutControlItem layAlertAnimation;
         private FenbeNor.BaseControls.Controls.Label label1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem21;

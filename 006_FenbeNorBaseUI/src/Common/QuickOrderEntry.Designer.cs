@@ -3,7 +3,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraReports.UI;
 using FenbeNor.BaseControls.Controls;

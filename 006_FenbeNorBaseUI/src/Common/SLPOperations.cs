@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
@@ -15,7 +14,6 @@ using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using FenbeNor.UIFocusHelper;
-using DevExpress.Data.Helpers;
 
 namespace FenbeNor.BaseUI.Common
 {

@@ -18,7 +18,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraGrid;
 using FenbeNor.Utilities;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraCharts.UI;
 using FenbeNor.CacheManager;
 using FenbeNor.BaseControls.Controls;
 namespace FenbeNor.BaseUI.Common

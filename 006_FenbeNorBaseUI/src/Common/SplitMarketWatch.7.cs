@@ -17,7 +17,6 @@ using FenbeNor.DataLayer;
 using DevExpress.XtraBars.Docking;
 using System.Drawing.Drawing2D;
 using System.IO;
-using DevExpress.XtraBars.Menu;
 
 namespace FenbeNor.BaseUI.Common
 {

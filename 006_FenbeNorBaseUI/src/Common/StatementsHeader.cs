@@ -15,9 +15,7 @@ using System.ComponentModel;
 using System.Drawing;
 using FenbeNor.UIFocusHelper;
 using DevExpress.Utils;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraLayout.Localization;
 using DevExpress.XtraGrid.Views.Grid;
 #endregion
 

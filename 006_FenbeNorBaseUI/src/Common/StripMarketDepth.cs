@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;
+using MarketDetails = FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.BaseControls.Controls;
 using System.Linq.Expressions;
 using System.IO;
@@ -25,7 +26,6 @@ using FenbeNor.ResourceManager;
 using DevExpress.XtraTab;//XtraTabPage
 
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraLayout.Customization;
 
 
 #endregion

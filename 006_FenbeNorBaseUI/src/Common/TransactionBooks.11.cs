@@ -12,7 +12,6 @@ using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.ObjectFactory.UserManagment;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
 using Dapfor.Net.Ui;

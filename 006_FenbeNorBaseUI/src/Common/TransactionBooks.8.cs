@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

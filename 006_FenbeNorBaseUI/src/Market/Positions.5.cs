@@ -18,7 +18,6 @@ using FenbeNor.ObjectFactory.Binary;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars.Docking;
-using DevExpress.XtraBars.Helpers;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.ViewInfo;

@@ -23,8 +23,8 @@ using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Utilities;
 using Label = FenbeNor.BaseControls.Controls.Label;
-using TextAlignment = DevExpress.Utils.TextAlignment;
 using MethodInvoker = System.Windows.Forms.MethodInvoker;
+using ViewType = DevExpress.XtraCharts.ViewType;
 
 namespace FenbeNor.BaseUI.Market
 {

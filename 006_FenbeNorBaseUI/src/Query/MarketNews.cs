@@ -16,6 +16,7 @@ using DevExpress.XtraEditors.Repository;
 using FenbeNor.Utilities;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
+using MarketDetails = FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 

@@ -16,7 +16,6 @@ using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.ObjectFactory.Communication;
 using FenbeNor.CacheManager;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using FenbeNor.BaseUI;
 using FenbeNor.UIFocusHelper;
 using DevExpress.XtraEditors.Controls;

@@ -8,8 +8,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Linq.Helpers;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;

@@ -20,7 +20,6 @@ using FenbeNor.BaseUI.DALVEVIK.Properties;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.UIUtilities;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraLayout.Customization;
 using FenbeNor.BaseUI.DALVEVIK.Quote;
 using FenbeNor.Interfaces.DALVEVIK;
 using FenbeNor.BaseUI.DALVEVIK.Common.RFQWindow;

@@ -2,7 +2,6 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 {
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid;
     using DevExpress.XtraLayout;
     using DevExpress.XtraLayout.Utils;

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FenbeNor.ObjectFactory;
+using FenbeNor.Interfaces;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory.Transactional;

@@ -13,7 +13,6 @@ using FenbeNor.Interfaces;
 using System.IO;
 using FenbeNor.ResourceManager;
 using DevExpress.Utils;
-using DevExpress.Utils.Design;
 using Dapfor.Net.Ui;
 using FenbeNor.BaseControls.Controls;
 using System.Resources;

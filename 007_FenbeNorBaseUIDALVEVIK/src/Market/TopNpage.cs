@@ -6,7 +6,6 @@ using FenbeNor.Utilities;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraCharts.Designer;
 
 
 namespace FenbeNor.BaseUI.DALVEVIK.Market

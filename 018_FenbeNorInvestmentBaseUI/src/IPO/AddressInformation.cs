@@ -19,7 +19,6 @@ using System.Xml.Serialization;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.Data.Filtering;
 using FenbeNor.ResourceManager;
 
 

@@ -10,7 +10,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Setting either 52-week bound marks SegmentUpdated. Nothing in this class resets the flag;
     /// only an outside assignment clears it.
     /// </summary>
-    public class YearHighLowInfo : BaseObject,INotifyPropertyChanged,FenbeNor.Interfaces.ICurrencyFinder
+    public class YearHighLowInfo : BaseObject,INotifyPropertyChanged,FenbeNor.Interfaces.ICurrencyFinder, FenbeNor.Interfaces.ISpreadFinder
     {
         double m_l52WeeksHigh;
         [Field("WeeksHigh52")]

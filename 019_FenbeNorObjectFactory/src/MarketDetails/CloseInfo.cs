@@ -5,7 +5,7 @@ using FenbeNor.Interfaces;
 
 namespace FenbeNor.ObjectFactory.MarketDetails
 {
-	public class CloseInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+	public class CloseInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
 	{
 		private double m_lClosePrice;		
         private long m_lClosePriceTime;		

@@ -15,7 +15,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Holds a symbol's highest and lowest open interest, and raises PropertyChanged on every
     /// assignment.
     /// </summary>
-    public class EverOpenInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class EverOpenInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         #region Suppport
 

@@ -15,7 +15,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Holds a symbol's high price and the time it was reached, and raises PropertyChanged on every
     /// assignment.
     /// </summary>
-    public class HighInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class HighInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         #region Suppport
 

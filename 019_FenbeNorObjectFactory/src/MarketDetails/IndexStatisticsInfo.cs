@@ -11,7 +11,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// PropertyChanged under the field name.
     /// </summary>
     [Serializable]
-    public class IndexStatisticsInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class IndexStatisticsInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         private string m_IndexKey;
         private string m_IndexName;

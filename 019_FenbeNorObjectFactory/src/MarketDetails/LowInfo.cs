@@ -15,7 +15,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Daily low price record for one symbol. Each Notify name matches its FieldAttribute name, so
     /// the bound grid cell updates. Every setter also marks the record as updated.
     /// </summary>
-    public class LowInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class LowInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         #region Private Variables
 
@@ -116,7 +116,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Buy-side VWAP price record. It follows the same pattern as LowInfo: setting the price marks
     /// the record updated, then notifies under the FieldAttribute name.
     /// </summary>
-    public class BuyVWAPInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class BuyVWAPInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         #region Private Variables
 

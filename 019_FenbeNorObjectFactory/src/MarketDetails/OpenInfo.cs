@@ -6,7 +6,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     using System.CodeDom.Compiler;
     using System.ComponentModel;
 
-    public class OpenInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class OpenInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         private double m_lOpenPrice;
         private long m_lOpenPriceTime;

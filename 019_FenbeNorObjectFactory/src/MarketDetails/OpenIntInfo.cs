@@ -10,7 +10,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Open interest with its high and low; each setter marks the record updated, then raises
     /// PropertyChanged.
     /// </summary>
-    public class OpenIntInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class OpenIntInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         private double m_lOpenInterest;
         private double m_lOpenInterestHigh;

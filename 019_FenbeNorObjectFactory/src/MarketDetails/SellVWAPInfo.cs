@@ -9,7 +9,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// Sell-side VWAP price record, the counterpart of BuyVWAPInfo.
     /// </summary>
     [Serializable]
-    public class SellVWAPInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class SellVWAPInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         private double m_lVWAPSellPrice;
         private bool _segmentUpdated;

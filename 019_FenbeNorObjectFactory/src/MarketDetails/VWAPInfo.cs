@@ -12,7 +12,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// <summary>
     /// VWAPPrice changes are reported through PropertyChanged and also recorded in SegmentUpdated.
     /// </summary>
-    public class VWAPInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder
+    public class VWAPInfo : BaseObject, INotifyPropertyChanged, ICurrencyFinder, ISpreadFinder
     {
         #region Variable Declarations
 

@@ -175,11 +175,7 @@ namespace Dapfor.Net.Ui
         /// <summary>Applies the filters again to every row.</summary>
         public void FilterRefresh()
         {
-            Run(() =>
-            {
-                _sortByValues = true;
-                OnStructureChanged();
-            });
+            Run(OnStructureChanged);
         }
 
         /// <summary>What lies under the point: a caption (sort button), a row or nothing.</summary>
@@ -283,7 +279,7 @@ namespace Dapfor.Net.Ui
 
         internal void InvalidateSafe()
         {
-            if (IsDisposed || _updateDepth > 0) return;
+            if (IsDisposed || _updateDepth > 0 || _painting) return;
             if (InvokeRequired)
                 Run(InvalidateSafe);
             else
@@ -315,8 +311,8 @@ namespace Dapfor.Net.Ui
             }
             catch (InvalidOperationException)
             {
-                // The list changed while it was read on another thread: try again on the UI thread.
-                Run(() => Reconcile(parent));
+                // The list changed while it was read on another thread: read it again later, queued.
+                if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => Reconcile(parent)));
                 return;
             }
 
@@ -331,9 +327,15 @@ namespace Dapfor.Net.Ui
 
             var result = new List<Row>(items.Count);
             var added = new List<Row>();
+            if (source != null && source.Excluded.Count > 0)
+            {
+                var present = new HashSet<object>(items.Where(x => x != null), ReferenceComparer.Instance);
+                source.Excluded.RemoveWhere(x => !present.Contains(x));
+            }
             for (int i = 0; i < items.Count; i++)
             {
                 object item = items[i];
+                if (item != null && source.Excluded.Contains(item)) continue;
                 Queue<Row> queue;
                 Row row;
                 if (item != null && existing.TryGetValue(item, out queue) && queue.Count > 0)
@@ -415,7 +417,7 @@ namespace Dapfor.Net.Ui
             foreach (Row child in row.ChildList) Detach(child);
             _selected.Remove(row);
             _highlighted.Remove(row);
-            _pendingUpdates.Remove(row);
+            lock (_pendingUpdates) _pendingUpdates.Remove(row);
             if (FocusedRow == row) FocusedRow = null;
         }
 
@@ -424,12 +426,13 @@ namespace Dapfor.Net.Ui
             Run(() =>
             {
                 if (row.IsGroup) return;
-                // A bound row goes by taking its object out of the list; the list's ListChanged removes the row.
+                // The row leaves the grid only: its object stays in the bound list, and the grid
+                // shows no row for it again while the list holds it.
                 Row dataParent = row.Parent != null && row.Parent.IsGroup ? null : row.Parent;
                 RowSource source = dataParent == null ? _source : dataParent.ChildSource;
-                if (row.DataSourceIndex >= 0 && source != null && source.Remove(row.DataObject)) return;
                 List<Row> rows = dataParent == null ? _top : dataParent.ChildList;
                 if (!rows.Contains(row)) return;
+                if (row.DataSourceIndex >= 0 && source != null && row.DataObject != null) source.Excluded.Add(row.DataObject);
                 RaiseRemoving(row);
                 rows.Remove(row);
                 Detach(row);
@@ -442,10 +445,11 @@ namespace Dapfor.Net.Ui
         {
             Run(() =>
             {
-                if (_source != null) _source.Dispose();
-                _source = null;
-                _dataSource = null;
+                // The binding stays: items added to the list later get rows, those in it now do not.
                 List<Row> rows = _top.ToList();
+                if (_source != null)
+                    foreach (Row r in rows)
+                        if (r.DataSourceIndex >= 0 && r.DataObject != null) _source.Excluded.Add(r.DataObject);
                 foreach (Row r in rows) RaiseRemoving(r);
                 _top.Clear();
                 foreach (Row r in rows) Detach(r);
@@ -504,6 +508,7 @@ namespace Dapfor.Net.Ui
 
         internal void OnCellValueSet(Row row, IDataField field)
         {
+            InvalidateSafe();
             // Objects that report their own changes do it through PropertyChanged.
             if (row.DataObject is INotifyPropertyChanged) return;
             Run(() =>
@@ -538,6 +543,13 @@ namespace Dapfor.Net.Ui
             }
         }
 
+        /// <summary>Sizes changed, not the rows shown.</summary>
+        internal void OnLayoutChanged()
+        {
+            _layoutDirty = true;
+            InvalidateSafe();
+        }
+
         internal void OnStructureChanged()
         {
             MarkDirty(_sortByValues);
@@ -565,7 +577,7 @@ namespace Dapfor.Net.Ui
 
         void EnsureDisplay()
         {
-            if (!_displayDirty) return;
+            if (!_displayDirty || _painting) return;
             _displayDirty = false;
             Dictionary<Row, int> previous = _shownIndex;
             bool byValues = _sortByValues || _customSort == null;
@@ -583,8 +595,17 @@ namespace Dapfor.Net.Ui
             foreach (Row r in _top) if (r.Parent != null && r.Parent.IsGroup) r.Parent = null;
 
             var shown = new List<Row>();
-            if (grouped.Count > 0) AddGroups(shown, top, grouped, 0, null, "");
-            else foreach (Row r in top) AddShown(shown, r, previous, byValues);
+            if (grouped.Count > 0)
+            {
+                var used = new HashSet<Row>();
+                AddGroups(shown, top, grouped, 0, null, "", used);
+                foreach (var stale in _groupRows.Where(p => !used.Contains(p.Value)).Select(p => p.Key).ToList()) _groupRows.Remove(stale);
+            }
+            else
+            {
+                _groupRows.Clear();
+                foreach (Row r in top) AddShown(shown, r, previous, byValues);
+            }
 
             _shown = shown;
             _shownIndex = new Dictionary<Row, int>(shown.Count);
@@ -608,15 +629,22 @@ namespace Dapfor.Net.Ui
             foreach (Row child in row.ChildList) ApplyFilters(child, changed);
         }
 
+        /// <summary>True when a filter hides the row; a filter that throws hides nothing.</summary>
         bool IsFilteredOut(Row row)
         {
-            if (_filter != null && _filter.IsFiltered(row)) return true;
-            Header header = row.Header;
-            if (header == null) return false;
-            foreach (Column c in header.Columns)
+            try
             {
-                IFilter f = c.Filter;
-                if (f != null && f.IsActive && f.IsFiltered(new Cell(row, c, c.Id))) return true;
+                if (_filter != null && _filter.IsFiltered(row)) return true;
+                Header header = row.Header;
+                if (header == null) return false;
+                foreach (Column c in header.Columns)
+                {
+                    IFilter f = c.Filter;
+                    if (f != null && f.IsActive && f.IsFiltered(new Cell(row, c, c.Id))) return true;
+                }
+            }
+            catch (Exception)
+            {
             }
             return false;
         }
@@ -630,7 +658,7 @@ namespace Dapfor.Net.Ui
             foreach (Row child in children) AddShown(shown, child, previous, byValues);
         }
 
-        void AddGroups(List<Row> shown, List<Row> rows, List<Column> grouped, int depth, Row parent, string path)
+        void AddGroups(List<Row> shown, List<Row> rows, List<Column> grouped, int depth, Row parent, string path, HashSet<Row> used)
         {
             Column column = grouped[depth];
             var groups = new List<KeyValuePair<Row, List<Row>>>();
@@ -646,6 +674,7 @@ namespace Dapfor.Net.Ui
                     Row group;
                     if (!_groupRows.TryGetValue(key, out group)) _groupRows[key] = group = new Row(this, parent, column, value);
                     group.Parent = parent;
+                    used.Add(group);
                     groups.Add(new KeyValuePair<Row, List<Row>>(group, members));
                 }
                 members.Add(r);
@@ -658,7 +687,7 @@ namespace Dapfor.Net.Ui
                 if (depth + 1 < grouped.Count)
                 {
                     var inner = new List<Row>();
-                    AddGroups(inner, g.Value, grouped, depth + 1, group, path + "|" + column.Id + "=" + Convert.ToString(group.GroupValue, System.Globalization.CultureInfo.InvariantCulture));
+                    AddGroups(inner, g.Value, grouped, depth + 1, group, path + "|" + column.Id + "=" + Convert.ToString(group.GroupValue, System.Globalization.CultureInfo.InvariantCulture), used);
                     group.ChildList.AddRange(inner.Where(r => r.Parent == group));
                     if (group.ExpandedState) shown.AddRange(inner);
                 }
@@ -704,7 +733,14 @@ namespace Dapfor.Net.Ui
                 }
                 return position[a].CompareTo(position[b]);
             };
-            rows.Sort(compare);
+            try
+            {
+                rows.Sort(compare);
+            }
+            catch (InvalidOperationException)
+            {
+                // A comparison that throws or contradicts itself leaves the rows as they were.
+            }
         }
 
         static int ComparePositions(Dictionary<Row, int> previous, Row a, Row b)

@@ -32,6 +32,9 @@ namespace Dapfor.Net.Ui
 
         public Row Parent { get; private set; }
         public bool Disposed { get; private set; }
+
+        /// <summary>Items whose rows were removed from the grid while the list kept them.</summary>
+        public readonly HashSet<object> Excluded = new HashSet<object>(ReferenceComparer.Instance);
         public int Count { get { return _list != null ? _list.Count : -1; } }
 
         /// <summary>A copy of the items (a ThreadSafeBindingList copies under its lock).</summary>
@@ -202,7 +205,7 @@ namespace Dapfor.Net.Ui
             List<Row> rows = source.Parent == null ? _top : source.Parent.ChildList;
             int bound = 0;
             while (bound < rows.Count && rows[bound].DataSourceIndex >= 0) bound++;
-            if (index != bound || source.Count != bound + 1) return false;
+            if (source.Excluded.Count > 0 || index != bound || source.Count != bound + 1) return false;
             for (int i = bound; i < rows.Count; i++)
                 if (rows[i].DataSourceIndex >= 0) return false;
             var row = new Row(this, source.Parent, source.ItemAt(index)) { DataSourceIndex = index };

@@ -125,7 +125,7 @@ namespace Dapfor.Net.Ui
         void EnsureLayout()
         {
             EnsureDisplay();
-            if (!_layoutDirty) return;
+            if (!_layoutDirty || _painting) return;
             _layoutDirty = false;
             _spans.Clear();
             _items = new List<Item>(_shown.Count);
@@ -228,7 +228,7 @@ namespace Dapfor.Net.Ui
 
         void UpdateScrollBars()
         {
-            if (IsDisposed || InvokeRequired) return;
+            if (_vScroll == null || IsDisposed || InvokeRequired) return;
             EnsureLayout();
             int height = ClientSize.Height - (BodyTop - ClientRectangle.Top);
             int total = _items.Count > 0 ? _items[_items.Count - 1].Top + _items[_items.Count - 1].Height : 0;
@@ -269,6 +269,7 @@ namespace Dapfor.Net.Ui
         protected override void OnResize(EventArgs e)
         {
             base.OnResize(e);
+            if (_vScroll == null) return;
             _spans.Clear();
             _layoutDirty = true;
             UpdateScrollBars();
@@ -409,6 +410,23 @@ namespace Dapfor.Net.Ui
         protected override void OnPaint(PaintEventArgs e)
         {
             EnsureLayout();
+            _painting = true;
+            try
+            {
+                PaintGrid(e);
+            }
+            finally
+            {
+                _painting = false;
+            }
+            base.OnPaint(e);
+        }
+
+        /// <summary>True while painting: handlers that invalidate or change rows then wait for the next paint.</summary>
+        bool _painting;
+
+        void PaintGrid(PaintEventArgs e)
+        {
             Graphics g = e.Graphics;
             using (var back = new SolidBrush(BackColor)) g.FillRectangle(back, ClientRectangle);
             Rectangle content = ContentRect;
@@ -444,7 +462,6 @@ namespace Dapfor.Net.Ui
             }
             if (_vScroll.Visible && _hScroll.Visible)
                 g.FillRectangle(SystemBrushes.Control, _vScroll.Left, _hScroll.Top, _vScroll.Width, _hScroll.Height);
-            base.OnPaint(e);
         }
 
         void PaintCaptions(Graphics g, Header header, int depth, int y)
@@ -772,29 +789,33 @@ namespace Dapfor.Net.Ui
 
         #region Highlight and tooltips
 
-        internal void OnHighlight()
+        /// <summary>A cell of the row got a highlight (its state is already stored): repaint until it ends.</summary>
+        internal void OnHighlight(Row row)
         {
-            // Highlight is called on a cell of a row; its state is already stored.
             Run(() =>
             {
-                foreach (Row r in _shown.Concat(_top))
-                    if (r.CellStates.Values.Any(s => s.HighlightEnd > DateTime.UtcNow)) _highlighted.Add(r);
-                if (_highlighted.Count > 0 && !_highlightTimer.Enabled) _highlightTimer.Start();
-                Invalidate();
+                _highlighted.Add(row);
+                if (!_highlightTimer.Enabled) _highlightTimer.Start();
+                InvalidateSafe();
             });
         }
 
         void HighlightTick()
         {
             DateTime now = DateTime.UtcNow;
-            bool repaint = Highlighting.Fading;
+            bool repaint = false;
             foreach (Row r in _highlighted.ToList())
             {
                 bool active = false;
                 foreach (CellState s in r.CellStates.Values)
                 {
                     if (s.HighlightEnd == default(DateTime)) continue;
-                    if (s.HighlightEnd > now) active = true;
+                    if (s.HighlightEnd > now)
+                    {
+                        active = true;
+                        // A fading highlight changes colour on every tick.
+                        repaint |= Highlighting.Fading && (s.HighlightEnd - s.HighlightStart).TotalMilliseconds <= 60000;
+                    }
                     else
                     {
                         s.HighlightEnd = default(DateTime);

@@ -7,7 +7,7 @@ using System.Linq;
 namespace Dapfor.Net.Ui
 {
     /// <summary>The columns of one hierarchy level: level 0 for the top rows, level 1 for their children, and so on.</summary>
-    public class Header : IEnumerable<Column>
+    public class Header
     {
         int _columnPanelHeight = 22, _groupPanelHeight = 22;
         bool _visible = true;
@@ -118,14 +118,10 @@ namespace Dapfor.Net.Ui
             if (Grid != null) Grid.InvalidateSafe();
         }
 
+        /// <summary>Lets foreach walk the columns. (Header is no IEnumerable, so that XmlSerializer takes its nested state class.)</summary>
         public IEnumerator<Column> GetEnumerator()
         {
             return Columns.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
 
         /// <summary>A header's column layout in a form that XmlSerializer writes.</summary>

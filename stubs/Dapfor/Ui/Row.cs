@@ -81,7 +81,7 @@ namespace Dapfor.Net.Ui
         public bool Expanded
         {
             get { return _expanded; }
-            set { Grid.SetExpanded(this, value); }
+            set { Grid.Run(() => Grid.SetExpanded(this, value)); }
         }
 
         internal bool ExpandedState { get { return _expanded; } set { _expanded = value; } }
@@ -105,19 +105,19 @@ namespace Dapfor.Net.Ui
         public int Height
         {
             get { return _height > 0 ? _height : Grid.DefaultRowHeight(this); }
-            set { _height = value; Grid.OnStructureChanged(); }
+            set { _height = value; Grid.OnLayoutChanged(); }
         }
 
         public bool Selected
         {
             get { return Grid.IsSelected(this); }
-            set { Grid.SetSelected(this, value); }
+            set { Grid.Run(() => Grid.SetSelected(this, value)); }
         }
 
         public bool Focused
         {
             get { return Grid.FocusedRow == this; }
-            set { Grid.SetFocused(this, value); }
+            set { Grid.Run(() => Grid.SetFocused(this, value)); }
         }
 
         /// <summary>Colours of the whole row; Color.Empty takes the grid's even/odd colours.</summary>
@@ -296,7 +296,7 @@ namespace Dapfor.Net.Ui
             state.HighlightEnd = duration > TimeSpan.Zero ? now + duration : now;
             state.HighlightBack = backColor;
             state.HighlightFore = foreColor;
-            Row.Grid.OnHighlight();
+            Row.Grid.OnHighlight(Row);
         }
 
         /// <summary>Shows a tooltip on the cell for the given time.</summary>
@@ -329,7 +329,7 @@ namespace Dapfor.Net.Ui
             return _grid.AddRow(null, dataObject is IDataAccessor ? ((IDataAccessor)dataObject).DataObject : dataObject, -1);
         }
 
-        /// <summary>Removes every row and drops the data source.</summary>
+        /// <summary>Removes every row; the items now in the bound list get no rows, later ones do.</summary>
         public void Clear()
         {
             _grid.ClearRows();

@@ -182,10 +182,12 @@ namespace DevExpress.XtraBars
             foreach (BarDockControl dock in _dockControls) dock.RequestRebuild();
         }
 
+        /// <summary>Puts a dock control on the form (or, when Form is a plain control such as a ribbon, on its form).</summary>
         private void AddDockControl(BarDockControl dock)
         {
-            if (_form.InvokeRequired) _form.BeginInvoke((MethodInvoker)delegate { _form.Controls.Add(dock); });
-            else _form.Controls.Add(dock);
+            Control host = _form is ContainerControl ? _form : (Control)_form.FindForm() ?? _form;
+            if (host.InvokeRequired) host.BeginInvoke((MethodInvoker)delegate { host.Controls.Add(dock); });
+            else host.Controls.Add(dock);
         }
 
         /// <summary>The image at the index of an ImageList or ImageCollection, or null.</summary>

@@ -8,7 +8,7 @@ using DevExpress.XtraBars.Ribbon;
 namespace DevExpress.XtraBars
 {
     /// <summary>A context menu: each ShowPopup builds a ContextMenuStrip from the current links.</summary>
-    public class PopupMenu : Component, IBarLinkOwner, ISupportInitialize
+    public class PopupMenu : Component, IBarLinkOwner, ISupportInitialize, DevExpress.XtraEditors.IDXDropDownControl
     {
         private readonly BarItemLinkCollection _itemLinks;
         private readonly LinksInfo _linksPersistInfo;
@@ -112,6 +112,12 @@ namespace DevExpress.XtraBars
         {
             if (manager != null && _manager == null) Manager = manager;
             ShowPopup(point);
+        }
+
+        /// <summary>Shown by a DropDownButton: under the button (pos is in the button's coordinates).</summary>
+        void DevExpress.XtraEditors.IDXDropDownControl.Show(DevExpress.Utils.Menu.IDXMenuManager manager, Control control, Point pos)
+        {
+            ShowPopup(manager as BarManager, control != null ? control.PointToScreen(pos) : pos);
         }
 
         public void HidePopup()

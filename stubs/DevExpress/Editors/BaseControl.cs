@@ -17,7 +17,7 @@ namespace DevExpress.XtraEditors
     /// The base of the stand-in's controls: a WinForms Control with a look and feel, a style
     /// controller and tooltips (plain text, or a SuperToolTip shown as text).
     /// </summary>
-    public class BaseControl : Control, ISupportLookAndFeel
+    public class BaseControl : Control, ISupportLookAndFeel, ISupportInitialize
     {
         private readonly UserLookAndFeel lookAndFeel;
         private IStyleController styleController;
@@ -32,6 +32,11 @@ namespace DevExpress.XtraEditors
         }
 
         public UserLookAndFeel LookAndFeel { get { return lookAndFeel; } }
+
+        /// <summary>Designer code brackets its settings with BeginInit/EndInit.</summary>
+        public virtual void BeginInit() { }
+
+        public virtual void EndInit() { }
 
         bool ISupportLookAndFeel.IgnoreChildren { get { return false; } }
 
@@ -80,9 +85,23 @@ namespace DevExpress.XtraEditors
 
         public void ResetSuperTip() { SuperTip = null; }
 
+        /// <summary>Whether the control shows its tooltip.</summary>
+        [DefaultValue(true)]
+        public bool ShowToolTips
+        {
+            get { return showToolTips; }
+            set { showToolTips = value; UpdateToolTip(); }
+        }
+
+        private bool showToolTips = true;
+
+        /// <summary>Whether tooltip text may hold HTML tags; the plain tooltip shows them as text.</summary>
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+
         /// <summary>The text the tooltip shows: the SuperTip's lines, else the title and ToolTip.</summary>
         protected virtual string GetToolTipText()
         {
+            if (!showToolTips) return string.Empty;
             if (superTip != null && !superTip.IsEmpty) return superTip.ToString();
             if (toolTip.Length == 0) return string.Empty;
             return toolTipTitle.Length > 0 ? toolTipTitle + "\n" + toolTip : toolTip;

@@ -70,6 +70,13 @@ namespace DevExpress.XtraEditors
         [DefaultValue(null)]
         public IDXMenuManager MenuManager { get; set; }
 
+        /// <summary>The border (Properties.BorderStyle).</summary>
+        public BorderStyles BorderStyle { get { return properties.BorderStyle; } set { properties.BorderStyle = value; } }
+
+        /// <summary>Whether a layout control sizes the editor to its content; kept only.</summary>
+        [DefaultValue(true)]
+        public bool AutoSizeInLayoutControl { get; set; } = true;
+
         [Browsable(false)]
         public bool ReadOnly { get { return properties.ReadOnly; } set { properties.ReadOnly = value; } }
 
@@ -116,6 +123,13 @@ namespace DevExpress.XtraEditors
             if (updateText) UpdateDisplayText();
             OnEditValueChanged();
             return true;
+        }
+
+        /// <summary>The starting value of a new editor, set without events.</summary>
+        protected void InitEditValue(object value)
+        {
+            editValue = value;
+            UpdateDisplayText();
         }
 
         /// <summary>Raises EditValueChanging.</summary>

@@ -55,7 +55,7 @@ namespace DevExpress.XtraEditors
             SuspendLayout();
             foreach (Button b in sideButtons) { Controls.Remove(b); b.Dispose(); }
             sideButtons.Clear();
-            List<EditorButton> buttons = new List<EditorButton>(Properties.Buttons);
+            List<EditorButton> buttons = new List<EditorButton>(GetShownButtons());
             for (int i = buttons.Count - 1; i >= 0; i--)
             {
                 EditorButton eb = buttons[i];
@@ -80,6 +80,12 @@ namespace DevExpress.XtraEditors
             MaskBox.BringToFront();
             ResumeLayout(true);
         }
+
+        /// <summary>The buttons shown at the side: Properties.Buttons.</summary>
+        protected virtual IEnumerable<EditorButton> GetShownButtons() { return Properties.Buttons; }
+
+        /// <summary>Builds the side buttons again.</summary>
+        protected void RefreshSideButtons() { CreateSideButtons(); }
 
         private void OnSideButtonMouseDown(object sender, MouseEventArgs e)
         {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.Utils.Win;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -17,7 +18,7 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public abstract class PopupBaseEdit : ButtonEdit, IPopupControl
     {
-        private PopupContainerForm popupForm;
+        private PopupBaseForm popupForm;
         private Control popupContent;
         private bool closing;
 
@@ -70,6 +71,9 @@ namespace DevExpress.XtraEditors
         /// <summary>Fills the dropdown control before it is shown.</summary>
         protected virtual void UpdatePopupControl(Control popup) { }
 
+        /// <summary>The dropdown window.</summary>
+        protected virtual PopupBaseForm CreatePopupForm() { return new PopupBaseForm(this); }
+
         /// <summary>The size of the dropdown.</summary>
         protected virtual Size CalcPopupSize(Control popup)
         {
@@ -94,12 +98,12 @@ namespace DevExpress.XtraEditors
             {
                 popupContent = CreatePopupControl();
                 if (popupContent == null) return;
-                popupForm = new PopupContainerForm(this);
+                popupForm = CreatePopupForm();
                 popupContent.Dock = DockStyle.Fill;
                 popupForm.Controls.Add(popupContent);
             }
             UpdatePopupControl(popupContent);
-            Size size = CalcPopupSize(popupContent);
+            Size size = popupForm.CalcFormSize(CalcPopupSize(popupContent));
             Point p = PointToScreen(new Point(0, Height));
             Rectangle screen = Screen.FromControl(this).WorkingArea;
             if (p.Y + size.Height > screen.Bottom) p.Y = Math.Max(screen.Top, PointToScreen(Point.Empty).Y - size.Height);
@@ -221,99 +225,8 @@ namespace DevExpress.XtraEditors
 
         internal void OnPopupOuterClick() { DoClosePopup(PopupCloseMode.Immediate); }
 
+        internal void ClosePopupFromForm(PopupCloseMode mode) { DoClosePopup(mode); }
+
         internal void OnPopupItemChosen() { DoClosePopup(PopupCloseMode.ButtonClick); }
-
-        /// <summary>The dropdown window: borderless, not activated when shown, closed by a click outside it.</summary>
-        internal sealed class PopupContainerForm : Form, IMessageFilter
-        {
-            private readonly PopupBaseEdit owner;
-            private Form ownerForm;
-
-            public PopupContainerForm(PopupBaseEdit owner)
-            {
-                this.owner = owner;
-                FormBorderStyle = FormBorderStyle.None;
-                ShowInTaskbar = false;
-                StartPosition = FormStartPosition.Manual;
-                KeyPreview = true;
-                Padding = new Padding(1);
-                BackColor = SystemColors.ControlDark;
-            }
-
-            protected override bool ShowWithoutActivation { get { return true; } }
-
-            protected override CreateParams CreateParams
-            {
-                get
-                {
-                    CreateParams cp = base.CreateParams;
-                    cp.ExStyle |= 0x80 | 0x08000000; // tool window, no activation
-                    return cp;
-                }
-            }
-
-            public void ShowUnder(Form form)
-            {
-                if (ownerForm != form)
-                {
-                    if (ownerForm != null) { ownerForm.Deactivate -= OnOwnerDeactivate; ownerForm.Move -= OnOwnerMove; }
-                    ownerForm = form;
-                    if (ownerForm != null) { ownerForm.Deactivate += OnOwnerDeactivate; ownerForm.Move += OnOwnerMove; }
-                }
-                if (ownerForm != null && Owner != ownerForm) Owner = ownerForm;
-                Show();
-                BringToFront();
-                Application.AddMessageFilter(this);
-            }
-
-            protected override void OnVisibleChanged(EventArgs e)
-            {
-                base.OnVisibleChanged(e);
-                if (!Visible) Application.RemoveMessageFilter(this);
-            }
-
-            private void OnOwnerDeactivate(object sender, EventArgs e)
-            {
-                BeginInvoke(new MethodInvoker(delegate
-                {
-                    if (Visible && Form.ActiveForm != this && Form.ActiveForm != ownerForm) owner.OnPopupOuterClick();
-                }));
-            }
-
-            private void OnOwnerMove(object sender, EventArgs e) { if (Visible) owner.OnPopupOuterClick(); }
-
-            protected override void OnKeyDown(KeyEventArgs e)
-            {
-                base.OnKeyDown(e);
-                if (e.KeyCode == Keys.Escape) { e.Handled = true; owner.DoClosePopup(PopupCloseMode.Escape); }
-                else if (e.KeyCode == Keys.Enter) { e.Handled = true; owner.DoClosePopup(PopupCloseMode.CloseUpKey); }
-            }
-
-            /// <summary>A mouse button pressed outside the dropdown and its editor closes the dropdown.</summary>
-            public bool PreFilterMessage(ref Message m)
-            {
-                const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207, WM_NCLBUTTONDOWN = 0xA1, WM_NCRBUTTONDOWN = 0xA4;
-                if (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_RBUTTONDOWN && m.Msg != WM_MBUTTONDOWN && m.Msg != WM_NCLBUTTONDOWN && m.Msg != WM_NCRBUTTONDOWN)
-                    return false;
-                if (!Visible) return false;
-                Control target = Control.FromChildHandle(m.HWnd);
-                if (target != null && (IsInside(target, this) || IsInside(target, owner))) return false;
-                owner.OnPopupOuterClick();
-                return false;
-            }
-
-            private static bool IsInside(Control c, Control container)
-            {
-                for (; c != null; c = c.Parent) if (c == container) return true;
-                return false;
-            }
-
-            protected override void Dispose(bool disposing)
-            {
-                Application.RemoveMessageFilter(this);
-                if (ownerForm != null) { ownerForm.Deactivate -= OnOwnerDeactivate; ownerForm.Move -= OnOwnerMove; }
-                base.Dispose(disposing);
-            }
-        }
     }
 }

@@ -189,7 +189,11 @@ namespace DevExpress.XtraEditors
             string text = maskBox.Text;
             int start = maskBox.SelectionStart, length = maskBox.SelectionLength;
             string next = text.Substring(0, start) + e.KeyChar + text.Substring(Math.Min(text.Length, start + length));
-            if (!Properties.Mask.CreateDefaultMaskManager().IsValidEditText(next)) e.Handled = true;
+            if (!Properties.Mask.CreateDefaultMaskManager().IsValidEditText(next))
+            {
+                e.Handled = true;
+                if (Properties.Mask.BeepOnError) System.Media.SystemSounds.Beep.Play();
+            }
         }
 
         protected override void OnFontChanged(EventArgs e)

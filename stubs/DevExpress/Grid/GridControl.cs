@@ -72,10 +72,13 @@ namespace DevExpress.XtraGrid
             get { return _dataSource; }
             set
             {
-                if (ReferenceEquals(_dataSource, value)) return;
+                bool same = ReferenceEquals(_dataSource, value);
                 _dataSource = value;
                 BaseView view = MainView;
-                if (view != null && !IsInitializing) view.OnDataSourceChanged();
+                if (view == null || IsInitializing) return;
+                // Setting the same source again re-reads its rows (lists without change events).
+                if (same) view.RefreshData();
+                else view.OnDataSourceChanged();
             }
         }
 
@@ -113,7 +116,7 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; private set; }
 
         /// <summary>The registered kinds of view, filled by RegisterAvailableViewsCore.</summary>
-        public InfoCollection AvailableViews
+        protected InfoCollection AvailableViews
         {
             get
             {
@@ -170,10 +173,15 @@ namespace DevExpress.XtraGrid
             if (_initCount == 0 && _mainView != null) _mainView.OnDataSourceChanged();
         }
 
-        /// <summary>Refreshes the shown view's rows and layout.</summary>
-        public void RefreshDataSource()
+        /// <summary>Holds back layout updates of the shown view until EndUpdate.</summary>
+        public void BeginUpdate()
         {
-            if (_mainView != null) _mainView.RefreshData();
+            if (MainView != null) MainView.BeginUpdate();
+        }
+
+        public void EndUpdate()
+        {
+            if (_mainView != null) _mainView.EndUpdate();
         }
 
         protected override void Dispose(bool disposing)

@@ -18,7 +18,7 @@ namespace DevExpress.XtraGrid
         /// <summary>The column whose group footer shows the total; null shows it in the group row.</summary>
         public GridColumn ShowInGroupColumnFooter { get; set; }
 
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (!string.IsNullOrEmpty(DisplayFormat))
             {

@@ -68,6 +68,8 @@ namespace DevExpress.XtraLayout.Utils
             _owner = owner;
         }
 
+        protected BaseItemCollection() { }
+
         public int Count { get { return _list.Count; } }
 
         public BaseLayoutItem this[int index] { get { return _list[index]; } }
@@ -77,9 +79,19 @@ namespace DevExpress.XtraLayout.Utils
         public void Add(BaseLayoutItem item)
         {
             if (item == null || _list.Contains(item)) return;
-            if (item.Parent != null && item.Parent != _owner) item.Parent.Items.Remove(item);
+            if (_owner != null && item.Parent != null && item.Parent != _owner) item.Parent.Items.Remove(item);
             _list.Add(item);
+            OnItemAdded(item);
+        }
+
+        protected virtual void OnItemAdded(BaseLayoutItem item)
+        {
             if (_owner != null) _owner.OnItemAdded(item);
+        }
+
+        protected virtual void OnItemRemoved(BaseLayoutItem item)
+        {
+            if (_owner != null) _owner.OnItemRemoved(item);
         }
 
         public void AddRange(BaseLayoutItem[] items)
@@ -90,7 +102,7 @@ namespace DevExpress.XtraLayout.Utils
         public bool Remove(BaseLayoutItem item)
         {
             if (!_list.Remove(item)) return false;
-            if (_owner != null) _owner.OnItemRemoved(item);
+            OnItemRemoved(item);
             return true;
         }
 
@@ -415,7 +427,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>Empty room in a layout.</summary>
-    public class EmptySpaceItem : BaseLayoutItem
+    public class EmptySpaceItem : LayoutControlItem
     {
         public EmptySpaceItem()
         {
@@ -429,7 +441,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>A divider between items; drawn as a thin line.</summary>
-    public class SplitterItem : BaseLayoutItem
+    public class SplitterItem : LayoutControlItem
     {
         public SplitterItem()
         {

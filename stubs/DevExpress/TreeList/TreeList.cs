@@ -19,7 +19,7 @@ namespace DevExpress.XtraTreeList
         public TreeList()
         {
             Columns = new TreeListColumnCollection(this);
-            Nodes = new TreeListNodes(this, null, base.Nodes);
+            Nodes = new TreeListNodes(null, base.Nodes);
             HideSelection = false;
         }
 
@@ -42,12 +42,6 @@ namespace DevExpress.XtraTreeList
         {
             TreeNode tn = GetNodeAt(pt);
             return new TreeListHitInfo(tn != null ? tn.Tag as TreeListNode : null);
-        }
-
-        public TreeListNode FocusedNode
-        {
-            get { return SelectedNode != null ? SelectedNode.Tag as TreeListNode : null; }
-            set { SelectedNode = value != null ? value.TreeNode : null; }
         }
 
         /// <summary>Index of the column whose value the nodes show.</summary>
@@ -89,7 +83,6 @@ namespace DevExpress.XtraTreeList.Columns
     public class TreeListColumn
     {
         private readonly TreeList _tree;
-        private string _caption = string.Empty;
         private bool _visible = true;
         private int _visibleIndex;
 
@@ -100,15 +93,9 @@ namespace DevExpress.XtraTreeList.Columns
             _visibleIndex = absoluteIndex;
         }
 
-        public int AbsoluteIndex { get; internal set; }
+        internal readonly int AbsoluteIndex;
 
-        public string FieldName { get; set; } = string.Empty;
-
-        public string Caption
-        {
-            get { return _caption; }
-            set { _caption = value ?? string.Empty; }
-        }
+        public string Caption { get; set; } = string.Empty;
 
         public bool Visible
         {
@@ -181,18 +168,13 @@ namespace DevExpress.XtraTreeList.Nodes
             _values = new List<object>(values ?? new object[0]);
             TreeNode = new TreeNode();
             TreeNode.Tag = this;
-            Nodes = new TreeListNodes(tree, this, TreeNode.Nodes);
+            Nodes = new TreeListNodes(this, TreeNode.Nodes);
             UpdateText();
         }
 
         internal TreeNode TreeNode { get; private set; }
 
-        public TreeList TreeList
-        {
-            get { return _tree; }
-        }
-
-        public TreeListNode ParentNode { get; internal set; }
+        internal TreeListNode ParentNode;
 
         public TreeListNodes Nodes { get; private set; }
 
@@ -209,12 +191,6 @@ namespace DevExpress.XtraTreeList.Nodes
             get { int level = 0; for (TreeListNode p = ParentNode; p != null; p = p.ParentNode) level++; return level; }
         }
 
-        public bool Expanded
-        {
-            get { return TreeNode.IsExpanded; }
-            set { if (value) TreeNode.Expand(); else TreeNode.Collapse(); }
-        }
-
         public bool Visible
         {
             get { return _visible; }
@@ -227,7 +203,7 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
-        /// <summary>The value in a column, given as a column, its index or its field name.</summary>
+        /// <summary>The value in a column, given as a column, its index or its caption.</summary>
         public object this[object columnID]
         {
             get
@@ -258,7 +234,7 @@ namespace DevExpress.XtraTreeList.Nodes
             string name = columnID as string;
             if (name != null)
                 foreach (DevExpress.XtraTreeList.Columns.TreeListColumn c in _tree.Columns)
-                    if (c.FieldName == name || c.Caption == name) return c.AbsoluteIndex;
+                    if (c.Caption == name) return c.AbsoluteIndex;
             return -1;
         }
 
@@ -272,13 +248,11 @@ namespace DevExpress.XtraTreeList.Nodes
     public class TreeListNodes : IEnumerable<TreeListNode>
     {
         private readonly List<TreeListNode> _list = new List<TreeListNode>();
-        private readonly TreeList _tree;
         private readonly TreeListNode _owner;
         private readonly TreeNodeCollection _treeNodes;
 
-        internal TreeListNodes(TreeList tree, TreeListNode owner, TreeNodeCollection treeNodes)
+        internal TreeListNodes(TreeListNode owner, TreeNodeCollection treeNodes)
         {
-            _tree = tree;
             _owner = owner;
             _treeNodes = treeNodes;
         }
@@ -286,11 +260,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count { get { return _list.Count; } }
 
         public TreeListNode this[int index] { get { return _list[index]; } }
-
-        public TreeListNode ParentNode
-        {
-            get { return _owner; }
-        }
 
         internal void Add(TreeListNode node)
         {

@@ -160,6 +160,13 @@ namespace DevExpress.Utils
                 cache.Graphics.DrawString(text ?? string.Empty, Font, cache.GetSolidBrush(GetForeColor()), bounds, sf);
         }
 
+        /// <summary>The size of the text in this appearance's font, wrapped at the given width (used by grid row height handlers).</summary>
+        public Size CalcTextSizeInt(Graphics graphics, string text, int width)
+        {
+            TextFormatFlags flags = TextFormatFlags.NoPrefix | (textOptions.WordWrap == WordWrap.NoWrap ? TextFormatFlags.SingleLine : TextFormatFlags.WordBreak);
+            return TextRenderer.MeasureText(graphics, text ?? string.Empty, Font, new Size(Math.Max(1, width), int.MaxValue), flags);
+        }
+
         public virtual void Dispose() { }
     }
 

@@ -33,12 +33,30 @@ namespace DevExpress.Utils
         public bool ShowFooterSeparator { get; set; }
     }
 
+    /// <summary>The items of a SuperToolTip.</summary>
+    public class ToolTipItemCollection : List<ToolTipItem>
+    {
+        public ToolTipTitleItem AddTitle(string text)
+        {
+            ToolTipTitleItem item = new ToolTipTitleItem { Text = text };
+            Add(item);
+            return item;
+        }
+
+        public ToolTipItem Add(string text)
+        {
+            ToolTipItem item = new ToolTipItem { Text = text };
+            Add(item);
+            return item;
+        }
+    }
+
     /// <summary>A tooltip of several items; shown as plain text, one item a line.</summary>
     public class SuperToolTip
     {
-        private readonly List<ToolTipItem> items = new List<ToolTipItem>();
+        private readonly ToolTipItemCollection items = new ToolTipItemCollection();
 
-        public List<ToolTipItem> Items { get { return items; } }
+        public ToolTipItemCollection Items { get { return items; } }
 
         public DefaultBoolean AllowHtmlText { get; set; }
 

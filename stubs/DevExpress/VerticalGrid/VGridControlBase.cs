@@ -319,7 +319,7 @@ namespace DevExpress.XtraVerticalGrid
             string text = row.Properties.Format.GetDisplayText(value);
             if (CustomDrawRowValueCell != null)
             {
-                CustomDrawRowValueCellEventArgs args = new CustomDrawRowValueCellEventArgs(row, e.ColumnIndex - 1, value, text);
+                CustomDrawRowValueCellEventArgs args = new CustomDrawRowValueCellEventArgs(row, value, text);
                 CustomDrawRowValueCell(this, args);
                 text = args.CellText;
             }
@@ -358,7 +358,6 @@ namespace DevExpress.XtraVerticalGrid
             DataGridView.HitTestInfo ht = _grid.HitTest(pt.X - _grid.Left, pt.Y - _grid.Top);
             BaseRow row = ht.Type == DataGridViewHitTestType.Cell ? RowAt(ht.RowIndex) : null;
             HitInfoTypeEnum type = HitInfoTypeEnum.None;
-            int record = -1;
             if (row != null)
             {
                 if (ht.ColumnIndex == 0)
@@ -369,10 +368,9 @@ namespace DevExpress.XtraVerticalGrid
                 else
                 {
                     type = HitInfoTypeEnum.ValueCell;
-                    record = ht.ColumnIndex - 1;
                 }
             }
-            return new VGridHitInfo(pt, row, type, record);
+            return new VGridHitInfo(row, type);
         }
 
         #endregion

@@ -39,15 +39,29 @@ namespace DevExpress.XtraVerticalGrid
                 _list = value == null ? null : (ListBindingHelper.GetList(value) as IList ?? new object[] { value });
                 IBindingList bl = _list as IBindingList;
                 if (bl != null) bl.ListChanged += OnListChanged;
-                if (Rows.Count == 0 && _list != null && _list.Count > 0) PopulateRows(_list[0]);
-                LayoutChanged();
+                RefreshRecords();
             }
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
         {
-            if (IsHandleCreated && InvokeRequired) BeginInvoke(new MethodInvoker(LayoutChanged));
-            else LayoutChanged();
+            if (IsHandleCreated && InvokeRequired) BeginInvoke(new MethodInvoker(RefreshRecords));
+            else RefreshRecords();
+        }
+
+        /// <summary>Shows the records again; a grid without rows gets one per field of the first record.</summary>
+        private void RefreshRecords()
+        {
+            if (Rows.Count == 0 && _list != null && _list.Count > 0)
+            {
+                BeginUpdate();
+                PopulateRows(_list[0]);
+                EndUpdate();
+            }
+            else
+            {
+                LayoutChanged();
+            }
         }
 
         protected override int RecordCount
@@ -191,17 +205,13 @@ namespace DevExpress.XtraVerticalGrid
     /// <summary>The row and part of it under a point.</summary>
     public class VGridHitInfo
     {
-        public VGridHitInfo(Point pt, BaseRow row, HitInfoTypeEnum hitInfoType, int recordIndex)
+        public VGridHitInfo(BaseRow row, HitInfoTypeEnum hitInfoType)
         {
-            PtMouse = pt;
             Row = row;
             HitInfoType = hitInfoType;
-            RecordIndex = recordIndex;
         }
 
-        public Point PtMouse { get; private set; }
         public BaseRow Row { get; private set; }
         public HitInfoTypeEnum HitInfoType { get; private set; }
-        public int RecordIndex { get; private set; }
     }
 }

@@ -29,6 +29,12 @@ namespace DevExpress.XtraBars.Docking
     public class DockPanelCollection : IEnumerable<DockPanel>
     {
         private readonly List<DockPanel> _list = new List<DockPanel>();
+        private readonly DockManager _manager;
+
+        internal DockPanelCollection(DockManager manager)
+        {
+            _manager = manager;
+        }
 
         public int Count { get { return _list.Count; } }
 
@@ -47,6 +53,12 @@ namespace DevExpress.XtraBars.Docking
         public int IndexOf(DockPanel panel)
         {
             return _list.IndexOf(panel);
+        }
+
+        /// <summary>Gives designer-made panels to the manager, which places them by their Dock.</summary>
+        public void AddRange(DockPanel[] panels)
+        {
+            foreach (DockPanel panel in panels) _manager.AddExistingPanel(panel);
         }
 
         internal void Add(DockPanel panel)
@@ -76,14 +88,17 @@ namespace DevExpress.XtraBars.Docking
     /// </summary>
     public class DockManager : Component, ISupportInitialize
     {
-        private readonly DockPanelCollection _panels = new DockPanelCollection();
+        private readonly DockPanelCollection _panels;
         private readonly DockingOptions _dockingOptions = new DockingOptions();
         private readonly StringCollection _topZIndexControls = new StringCollection();
         private ContainerControl _form;
         private DockPanel _activePanel;
         private int _initCount;
 
-        public DockManager() { }
+        public DockManager()
+        {
+            _panels = new DockPanelCollection(this);
+        }
 
         public DockManager(IContainer container) : this()
         {
@@ -153,11 +168,19 @@ namespace DevExpress.XtraBars.Docking
         public void EndInit()
         {
             if (_initCount > 0) _initCount--;
+            if (_initCount == 0) PlaceAll();
         }
 
         public void ForceInitialize()
         {
+            if (_initCount == 0) return;
             _initCount = 0;
+            PlaceAll();
+        }
+
+        private void PlaceAll()
+        {
+            foreach (DockPanel panel in _panels) Place(panel);
         }
 
         /// <summary>Creates a panel at a side of the form, or floating.</summary>
@@ -170,6 +193,12 @@ namespace DevExpress.XtraBars.Docking
             return panel;
         }
 
+        internal void AddExistingPanel(DockPanel panel)
+        {
+            if (panel == null || _panels.Contains(panel)) return;
+            AddPanel(panel, panel.Dock);
+        }
+
         private void AddPanel(DockPanel panel, DockingStyle dock)
         {
             Control form = _form;
@@ -178,8 +207,8 @@ namespace DevExpress.XtraBars.Docking
             {
                 panel.DockManager = this;
                 _panels.Add(panel);
-                panel.Dock = dock;
-                Place(panel);
+                if (panel.Dock != dock) panel.Dock = dock;
+                else Place(panel);
             }
             finally
             {
@@ -206,6 +235,7 @@ namespace DevExpress.XtraBars.Docking
         /// <summary>Puts the panel where its Dock says.</summary>
         internal void Place(DockPanel panel)
         {
+            if (!IsInitialized) return;
             if (panel.Dock == DockingStyle.Float)
             {
                 panel.MakeFloat();
@@ -222,7 +252,8 @@ namespace DevExpress.XtraBars.Docking
                 default: side = DockStyle.Fill; break;
             }
             panel.DockOn(_form, side);
-            if (side != DockStyle.Fill) panel.BringToFront();
+            if (side != DockStyle.Fill) panel.SendToBack();
+            else panel.BringToFront();
         }
 
         /// <summary>Moves a panel to another place after StartDocking lets it.</summary>

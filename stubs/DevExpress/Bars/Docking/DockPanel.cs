@@ -197,10 +197,10 @@ namespace DevExpress.XtraBars.Docking
     /// fills its FloatForm; a docked one is docked on the manager's form.
     /// </summary>
     [ToolboxItem(false)]
-    public class DockPanel : Panel
+    public class DockPanel : UserControl
     {
         internal const int CaptionHeight = 20;
-        private readonly ControlContainer _controlContainer = new ControlContainer();
+        private ControlContainer _controlContainer = new ControlContainer();
         private readonly DockPanelOptions _options = new DockPanelOptions();
         private readonly CustomHeaderButtonCollection _customHeaderButtons;
         private DockingStyle _dock = DockingStyle.Float;
@@ -239,15 +239,17 @@ namespace DevExpress.XtraBars.Docking
             set { _image = value; Invalidate(); }
         }
 
-        /// <summary>The control of the content that has focus, or else the first content control.</summary>
-        public Control ActiveControl
+        /// <summary>The control that has focus, or else the first content control.</summary>
+        public new Control ActiveControl
         {
             get
             {
+                if (base.ActiveControl != null && base.ActiveControl != _controlContainer) return base.ActiveControl;
                 foreach (Control child in _controlContainer.Controls)
                     if (child.ContainsFocus) return child;
                 return _controlContainer.Controls.Count > 0 ? _controlContainer.Controls[0] : null;
             }
+            set { base.ActiveControl = value; }
         }
 
         /// <summary>Where the panel is: floating or docked to a side of the manager's form.</summary>
@@ -483,6 +485,22 @@ namespace DevExpress.XtraBars.Docking
             if (e.Y >= CaptionHeight || DockManager == null) return;
             if (!_options.FloatOnDblClick || !DockManager.DockingOptions.FloatOnDblClick || !_options.AllowFloating) return;
             if (_dock != DockingStyle.Float) DockManager.StartDock(this, DockingStyle.Float);
+        }
+
+        /// <summary>A container that designer code adds replaces the panel's own empty one.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            ControlContainer added = e.Control as ControlContainer;
+            if (added == null || added == _controlContainer) return;
+            ControlContainer old = _controlContainer;
+            _controlContainer = added;
+            added.Dock = DockStyle.Fill;
+            if (old != null && old.Controls.Count == 0)
+            {
+                Controls.Remove(old);
+                old.Dispose();
+            }
         }
 
         protected override void OnEnter(EventArgs e)

@@ -86,7 +86,7 @@ namespace DevExpress.XtraBars.Ribbon
     /// another, split by separators. The page header links sit at the right of that strip; the
     /// quick access toolbar is a tool strip below it.
     /// </summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         private readonly RibbonBarManager _manager;
         private readonly RibbonPageCollection _pages;
@@ -105,7 +105,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl()
         {
             _manager = new RibbonBarManager(this);
-            _manager.Form = null;
             _pages = new RibbonPageCollection(this);
             _toolbar = new RibbonQuickAccessToolbar(this);
             _pageHeaderItemLinks = new BarItemLinkCollection(new HeaderLinksOwner(this));
@@ -447,6 +446,13 @@ namespace DevExpress.XtraBars.Ribbon
             return _list.Contains(page);
         }
 
+        public void Clear()
+        {
+            foreach (RibbonPage page in _list) page.Ribbon = null;
+            _list.Clear();
+            _ribbon.RequestRebuild();
+        }
+
         public IEnumerator<RibbonPage> GetEnumerator()
         {
             return new List<RibbonPage>(_list).GetEnumerator();
@@ -522,7 +528,7 @@ namespace DevExpress.XtraBars.Ribbon
             _strip.Dock = DockStyle.Fill;
             _strip.SizingGrip = false;
             Controls.Add(_strip);
-            Height = _strip.PreferredSize.Height;
+            Height = 22;
         }
 
         public BarItemLinkCollection ItemLinks { get { return _itemLinks; } }
@@ -567,6 +573,7 @@ namespace DevExpress.XtraBars.Ribbon
             if (IsDisposed) return;
             BarLinksView.Clear(_strip.Items);
             BarLinksView.Fill(_strip.Items, _itemLinks, false);
+            Height = Math.Max(22, _strip.PreferredSize.Height);
         }
     }
 

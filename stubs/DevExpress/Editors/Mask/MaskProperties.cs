@@ -26,12 +26,16 @@ namespace DevExpress.XtraEditors.Mask
 
         public bool IgnoreMaskBlank { get; set; }
 
+        /// <summary>Whether a refused key beeps.</summary>
+        public bool BeepOnError { get; set; }
+
         public bool SaveLiteral { get; set; }
 
         public void Assign(MaskProperties source)
         {
             if (source == null) return;
             maskType = source.maskType; editMask = source.editMask; useMaskAsDisplayFormat = source.useMaskAsDisplayFormat;
+            BeepOnError = source.BeepOnError;
             Culture = source.Culture;
             OnChanged();
         }

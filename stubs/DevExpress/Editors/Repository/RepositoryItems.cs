@@ -296,6 +296,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseParentBackground { get; set; }
 
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
+
+        public System.Drawing.Drawing2D.InterpolationMode PictureInterpolationMode { get; set; }
     }
 
     /// <summary>Settings of a HyperLinkEdit: a text shown as a link that opens on click.</summary>
@@ -366,23 +368,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler SelectedIndexChanged;
 
         protected internal virtual void RaiseSelectedIndexChanged(object sender, EventArgs e) { EventHandler h = SelectedIndexChanged; if (h != null) h(sender, e); }
-    }
-
-    /// <summary>Repository items shared by the columns or items of a grid, bar or ribbon.</summary>
-    public class RepositoryItemCollection : IEnumerable<RepositoryItem>, IEnumerable
-    {
-        private readonly List<RepositoryItem> items = new List<RepositoryItem>();
-
-        public int Count { get { return items.Count; } }
-        public RepositoryItem this[int index] { get { return items[index]; } }
-        public RepositoryItem this[string name] { get { return items.Find(i => i.Name == name); } }
-        public int Add(RepositoryItem item) { if (!items.Contains(item)) items.Add(item); return items.IndexOf(item); }
-        public void AddRange(RepositoryItem[] range) { foreach (RepositoryItem i in range) Add(i); }
-        public void Remove(RepositoryItem item) { items.Remove(item); }
-        public bool Contains(RepositoryItem item) { return items.Contains(item); }
-        public void Clear() { items.Clear(); }
-        public IEnumerator<RepositoryItem> GetEnumerator() { return items.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return items.GetEnumerator(); }
     }
 }
 

@@ -24,20 +24,16 @@ namespace DevExpress.XtraGrid.Columns
 
         public GridColumn()
         {
-            OptionsColumn = new OptionsColumn(this);
+            OptionsColumn = new OptionsColumn();
             OptionsFilter = new OptionsColumnFilter();
             DisplayFormat = new FormatInfo();
             AppearanceHeader = new AppearanceObject();
-            AppearanceCell = new AppearanceObject();
         }
 
         /// <summary>The view that holds this column (set when the column is added to its Columns).</summary>
-        [Browsable(false)]
-        public ColumnView View { get; internal set; }
+        internal ColumnView View;
 
         public string Name { get; set; } = string.Empty;
-
-        public object Tag { get; set; }
 
         public string FieldName
         {
@@ -52,7 +48,7 @@ namespace DevExpress.XtraGrid.Columns
             set { _caption = value; Changed(); }
         }
 
-        public string GetCaption()
+        internal string GetCaption()
         {
             return string.IsNullOrEmpty(_caption) ? SplitWords(FieldName) : _caption;
         }
@@ -109,11 +105,6 @@ namespace DevExpress.XtraGrid.Columns
             GroupIndex = View != null ? View.GroupCount : 0;
         }
 
-        public void UnGroup()
-        {
-            GroupIndex = -1;
-        }
-
         public RepositoryItem ColumnEdit
         {
             get { return _columnEdit; }
@@ -127,8 +118,6 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumnFilter OptionsFilter { get; private set; }
 
         public AppearanceObject AppearanceHeader { get; private set; }
-
-        public AppearanceObject AppearanceCell { get; private set; }
 
         public override string ToString()
         {
@@ -155,41 +144,15 @@ namespace DevExpress.XtraGrid.Columns
             return sb.ToString();
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && View != null) View.Columns.Remove(this);
-            base.Dispose(disposing);
-        }
     }
 
     /// <summary>Per-column behaviour options.</summary>
     public class OptionsColumn
     {
-        private readonly GridColumn _column;
-        private bool _allowEdit = true;
-        private bool _readOnly;
-
-        internal OptionsColumn(GridColumn column)
-        {
-            _column = column;
-        }
-
-        public bool AllowEdit
-        {
-            get { return _allowEdit; }
-            set { _allowEdit = value; _column.Changed(); }
-        }
-
-        public bool ReadOnly
-        {
-            get { return _readOnly; }
-            set { _readOnly = value; _column.Changed(); }
-        }
+        /// <summary>Whether the column's cells can be edited (checked when an edit starts).</summary>
+        public bool AllowEdit { get; set; } = true;
 
         public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
-        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
         public bool ShowInExpressionEditor { get; set; } = true;
     }
 
@@ -205,12 +168,12 @@ namespace DevExpress.XtraGrid.Columns
     {
         private readonly List<GridColumn> _list = new List<GridColumn>();
 
-        public GridColumnCollection(ColumnView view)
+        internal GridColumnCollection(ColumnView view)
         {
             View = view;
         }
 
-        public ColumnView View { get; private set; }
+        private readonly ColumnView View;
 
         public int Count { get { return _list.Count; } }
 
@@ -231,18 +194,11 @@ namespace DevExpress.XtraGrid.Columns
             return null;
         }
 
-        public GridColumn ColumnByName(string name)
+        private GridColumn ColumnByName(string name)
         {
             foreach (GridColumn c in _list)
                 if (string.Equals(c.Name, name, StringComparison.Ordinal)) return c;
             return null;
-        }
-
-        public virtual GridColumn Add()
-        {
-            GridColumn column = View != null ? View.CreateColumn() : new GridColumn();
-            Add(column);
-            return column;
         }
 
         public void Add(GridColumn column)
@@ -265,13 +221,6 @@ namespace DevExpress.XtraGrid.Columns
             return column;
         }
 
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn column = AddField(fieldName);
-            column.Caption = caption;
-            return column;
-        }
-
         public void AddRange(GridColumn[] columns)
         {
             if (columns == null) return;
@@ -286,7 +235,7 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public void Remove(GridColumn column)
+        internal void Remove(GridColumn column)
         {
             if (column != null && _list.Remove(column))
             {

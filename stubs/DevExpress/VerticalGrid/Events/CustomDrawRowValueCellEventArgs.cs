@@ -9,16 +9,14 @@ namespace DevExpress.XtraVerticalGrid.Events
     /// <summary>Raised for each value cell before it is shown; the handler may change CellText.</summary>
     public class CustomDrawRowValueCellEventArgs : EventArgs
     {
-        public CustomDrawRowValueCellEventArgs(BaseRow row, int recordIndex, object cellValue, string cellText)
+        public CustomDrawRowValueCellEventArgs(BaseRow row, object cellValue, string cellText)
         {
             Row = row;
-            RecordIndex = recordIndex;
             CellValue = cellValue;
             CellText = cellText;
         }
 
         public BaseRow Row { get; private set; }
-        public int RecordIndex { get; private set; }
         public object CellValue { get; private set; }
         public string CellText { get; set; }
     }

@@ -26,10 +26,10 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
         public VGridRows ChildRows { get; private set; }
 
-        public BaseRow ParentRow { get; internal set; }
+        internal BaseRow ParentRow;
 
         /// <summary>The grid that shows the row (through its parent rows).</summary>
-        public VGridControlBase Grid
+        internal VGridControlBase Grid
         {
             get
             {
@@ -41,12 +41,12 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
         internal VGridControlBase OwnerGrid;
 
-        public int Level
+        internal int Level
         {
             get { int level = 0; for (BaseRow r = ParentRow; r != null; r = r.ParentRow) level++; return level; }
         }
 
-        public bool HasChildren
+        internal bool HasChildren
         {
             get { return ChildRows.Count > 0; }
         }
@@ -102,11 +102,6 @@ namespace DevExpress.XtraVerticalGrid.Rows
             ImageIndex = -1;
         }
 
-        public BaseRow Row
-        {
-            get { return _row; }
-        }
-
         public string Caption
         {
             get { return _caption ?? GetCaption(); }
@@ -132,7 +127,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
         public int ImageIndex { get; set; }
 
-        public bool ReadOnly { get; set; }
+        internal bool ReadOnly;
 
         /// <summary>The row's value in the first record.</summary>
         public object Value

@@ -53,11 +53,10 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         }
     }
 
-    /// <summary>A column of a banded view; OwnerBand is the band that holds it.</summary>
+    /// <summary>A column of a banded view, held by a band.</summary>
     public class BandedGridColumn : GridColumn
     {
-        [Browsable(false)]
-        public GridBand OwnerBand { get; internal set; }
+        internal GridBand OwnerBand;
     }
 
     /// <summary>A band: a caption over a group of columns, or over child bands.</summary>
@@ -65,8 +64,6 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class GridBand : Component
     {
         private bool _visible = true;
-        private string _caption = string.Empty;
-        private int _width = 75;
 
         public GridBand()
         {
@@ -77,17 +74,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
         public string Name { get; set; } = string.Empty;
 
-        public string Caption
-        {
-            get { return _caption; }
-            set { _caption = value ?? string.Empty; }
-        }
+        public string Caption { get; set; } = string.Empty;
 
-        public int Width
-        {
-            get { return _width; }
-            set { _width = value; }
-        }
+        public int Width { get; set; } = 75;
 
         public bool Visible
         {
@@ -95,9 +84,9 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             set { if (_visible == value) return; _visible = value; Changed(); }
         }
 
-        public GridBand ParentBand { get; internal set; }
+        internal GridBand ParentBand;
 
-        public BandedGridView View { get; internal set; }
+        internal BandedGridView View;
 
         public GridBandCollection Children { get; private set; }
 

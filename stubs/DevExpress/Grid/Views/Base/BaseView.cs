@@ -116,9 +116,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler Click;
         public event EventHandler DoubleClick;
         public event MouseEventHandler MouseDown;
-        public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
-        public event KeyEventHandler KeyDown;
 
         protected internal virtual void RaiseClick(EventArgs e)
         {
@@ -135,19 +133,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (MouseDown != null) MouseDown(this, e);
         }
 
-        protected internal virtual void RaiseMouseUp(MouseEventArgs e)
-        {
-            if (MouseUp != null) MouseUp(this, e);
-        }
-
         protected internal virtual void RaiseMouseMove(MouseEventArgs e)
         {
             if (MouseMove != null) MouseMove(this, e);
-        }
-
-        protected internal virtual void RaiseKeyDown(KeyEventArgs e)
-        {
-            if (KeyDown != null) KeyDown(this, e);
         }
 
         protected override void Dispose(bool disposing)

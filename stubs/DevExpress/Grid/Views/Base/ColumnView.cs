@@ -66,12 +66,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         #region data source
 
-        /// <summary>The rows of the grid's data source, as a list.</summary>
-        protected IList DataList
-        {
-            get { EnsureRows(); return _list; }
-        }
-
         protected internal override void OnDataSourceChanged()
         {
             if (_bindingList != null) _bindingList.ListChanged -= OnListChanged;
@@ -192,7 +186,7 @@ namespace DevExpress.XtraGrid.Views.Base
             List<GridColumn> findColumns = _findText.Length > 0 ? GetFindColumns() : null;
             for (int i = 0; i < count; i++)
             {
-                if (findColumns != null && !MatchesFind(i, findColumns)) continue;
+                if (findColumns != null && !MatchesFind(i, findColumns, _findText)) continue;
                 _dataRows.Add(i);
             }
             List<GridColumn> groupColumns = GetGroupColumns();
@@ -226,7 +220,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
             int newFocus = focusedItem != null ? FindHandleOfItem(focusedItem) : GridControl.InvalidRowHandle;
             if (newFocus == GridControl.InvalidRowHandle && _visibleRows.Count > 0)
-                newFocus = _focusedRowHandle != GridControl.InvalidRowHandle && IsValidRowHandle(_focusedRowHandle) ? _focusedRowHandle : _visibleRows[0];
+            {
+                if (IsValidRowHandle(_focusedRowHandle)) newFocus = _focusedRowHandle;
+                else if (_focusedRowHandle >= 0 && _dataRows.Count > 0) newFocus = Math.Min(_focusedRowHandle, _dataRows.Count - 1);
+                else newFocus = _visibleRows[0];
+                if (GetVisibleIndex(newFocus) < 0) newFocus = _visibleRows[0];
+            }
             OnRowsChanged(true);
             SetFocusedRowHandleCore(newFocus);
         }
@@ -323,11 +322,6 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Raised after the rows are filtered anew.</summary>
         public event EventHandler ColumnFilterChanged;
 
-        public string FindFilterText
-        {
-            get { return _findText; }
-        }
-
         private List<GridColumn> GetFindColumns()
         {
             List<GridColumn> list = new List<GridColumn>();
@@ -335,14 +329,20 @@ namespace DevExpress.XtraGrid.Views.Base
             return list;
         }
 
-        private bool MatchesFind(int sourceIndex, List<GridColumn> columns)
+        private bool MatchesFind(int sourceIndex, List<GridColumn> columns, string find)
         {
             foreach (GridColumn c in columns)
             {
                 string text = FormatValue(c, GetSourceValue(sourceIndex, c));
-                if (text.IndexOf(_findText, StringComparison.CurrentCultureIgnoreCase) >= 0) return true;
+                if (text.IndexOf(find, StringComparison.CurrentCultureIgnoreCase) >= 0) return true;
             }
             return false;
+        }
+
+        /// <summary>The text the rows are filtered by (the lookup editor's typed text or ApplyFindFilter's).</summary>
+        protected string ExtraFilterText
+        {
+            get { return _findText; }
         }
 
         #endregion
@@ -367,13 +367,13 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>The handle of the row shown at this position.</summary>
-        public int GetVisibleRowHandle(int visibleIndex)
+        protected int GetVisibleRowHandle(int visibleIndex)
         {
             EnsureRows();
             return visibleIndex >= 0 && visibleIndex < _visibleRows.Count ? _visibleRows[visibleIndex] : GridControl.InvalidRowHandle;
         }
 
-        public int GetVisibleIndex(int rowHandle)
+        protected int GetVisibleIndex(int rowHandle)
         {
             EnsureRows();
             return _visibleRows.IndexOf(rowHandle);
@@ -391,7 +391,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return rowHandle >= 0 && rowHandle < _dataRows.Count;
         }
 
-        public bool IsValidRowHandle(int rowHandle)
+        private bool IsValidRowHandle(int rowHandle)
         {
             return IsDataRow(rowHandle) || IsGroupRow(rowHandle);
         }
@@ -405,8 +405,9 @@ namespace DevExpress.XtraGrid.Views.Base
         private int FindHandleOfItem(object item)
         {
             if (_list == null) return GridControl.InvalidRowHandle;
+            object key = UnboundKey(item);
             for (int h = 0; h < _dataRows.Count; h++)
-                if (Equals(_list[_dataRows[h]], item)) return h;
+                if (Equals(UnboundKey(_list[_dataRows[h]]), key)) return h;
             return GridControl.InvalidRowHandle;
         }
 
@@ -423,10 +424,9 @@ namespace DevExpress.XtraGrid.Views.Base
         protected void SetFocusedRowHandleCore(int handle)
         {
             if (handle == _focusedRowHandle) { OnFocusedRowShown(); return; }
-            int previous = _focusedRowHandle;
             _focusedRowHandle = handle;
             OnFocusedRowShown();
-            if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, handle));
+            if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(handle));
         }
 
         /// <summary>Moves the shown focus to FocusedRowHandle.</summary>
@@ -436,40 +436,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
 
-        public object GetFocusedRow()
-        {
-            return GetRow(FocusedRowHandle);
-        }
-
-        public DataRow GetFocusedDataRow()
-        {
-            return GetDataRow(FocusedRowHandle);
-        }
-
-        public object GetFocusedRowCellValue(GridColumn column)
-        {
-            return GetRowCellValue(FocusedRowHandle, column);
-        }
-
         public object GetFocusedRowCellValue(string fieldName)
         {
             return GetRowCellValue(FocusedRowHandle, fieldName);
         }
 
-        public string GetFocusedRowCellDisplayText(GridColumn column)
-        {
-            return GetRowCellDisplayText(FocusedRowHandle, column);
-        }
-
         /// <summary>Unselects all rows.</summary>
         public virtual void ClearSelection()
         {
-        }
-
-        /// <summary>Handles of the selected rows; the focused row when no other selection is kept.</summary>
-        public virtual int[] GetSelectedRows()
-        {
-            return IsValidRowHandle(FocusedRowHandle) ? new int[] { FocusedRowHandle } : new int[0];
         }
 
         #endregion
@@ -479,10 +453,11 @@ namespace DevExpress.XtraGrid.Views.Base
         private object GetRowCore(int rowHandle)
         {
             if (_list == null) return null;
-            if (rowHandle >= 0 && rowHandle < _dataRows.Count) return _list[_dataRows[rowHandle]];
-            if (rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && -rowHandle - 1 < _groups.Count)
-                return _list[_dataRows[_groups[-rowHandle - 1].First]];
-            return null;
+            int source = -1;
+            if (rowHandle >= 0 && rowHandle < _dataRows.Count) source = _dataRows[rowHandle];
+            else if (rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && -rowHandle - 1 < _groups.Count)
+                source = _dataRows[_groups[-rowHandle - 1].First];
+            return source >= 0 && source < _list.Count ? _list[source] : null;
         }
 
         /// <summary>The data source object of the row; for a group row, that of its first data row.</summary>
@@ -499,12 +474,12 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(rowHandle) as DataRow;
         }
 
-        public object GetRowCellValue(int rowHandle, string fieldName)
+        internal object GetRowCellValue(int rowHandle, string fieldName)
         {
             GridColumn column = Columns.ColumnByFieldName(fieldName);
             if (column != null) return GetRowCellValue(rowHandle, column);
             EnsureRows();
-            object item = IsDataRow(rowHandle) ? _list[_dataRows[rowHandle]] : null;
+            object item = GetRowCore(IsDataRow(rowHandle) ? rowHandle : GridControl.InvalidRowHandle);
             PropertyDescriptor pd = GetProperty(fieldName);
             return item != null && pd != null ? pd.GetValue(item) : null;
         }
@@ -546,17 +521,12 @@ namespace DevExpress.XtraGrid.Views.Base
             return view != null ? view.Row : item;
         }
 
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
-        {
-            SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value);
-        }
-
         /// <summary>Writes the value to the data source (converted to the field's type) and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             EnsureRows();
-            if (column == null || !IsDataRow(rowHandle)) return;
-            object item = _list[_dataRows[rowHandle]];
+            object item = IsDataRow(rowHandle) ? GetRowCore(rowHandle) : null;
+            if (column == null || item == null) return;
             PropertyDescriptor pd = GetProperty(column.FieldName);
             if (pd != null)
             {
@@ -609,18 +579,13 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetDisplayText(rowHandle, column, GetRowCellValue(rowHandle, column));
         }
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName)
-        {
-            return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName));
-        }
-
         protected internal string GetDisplayText(int rowHandle, GridColumn column, object value)
         {
             if (column == null) return string.Empty;
             string text = FormatValue(column, value);
             if (CustomColumnDisplayText != null)
             {
-                CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(column, value, text, GetDataSourceRowIndex(rowHandle));
+                CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(column, value, text);
                 CustomColumnDisplayText(this, e);
                 text = e.DisplayText ?? string.Empty;
             }
@@ -688,12 +653,12 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int h = g.First; h <= g.Last; h++) yield return h;
         }
 
-        public bool GetRowExpanded(int rowHandle)
+        protected bool GetRowExpanded(int rowHandle)
         {
             return IsGroupRow(rowHandle) && GetExpanded(_groups[-rowHandle - 1]);
         }
 
-        public void SetRowExpanded(int rowHandle, bool expanded)
+        protected void SetRowExpanded(int rowHandle, bool expanded)
         {
             if (!IsGroupRow(rowHandle)) return;
             _expanded[_groups[-rowHandle - 1].Key] = expanded;

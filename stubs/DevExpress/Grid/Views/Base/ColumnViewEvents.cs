@@ -11,13 +11,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
 
-        public int PrevFocusedRowHandle { get; private set; }
         public int FocusedRowHandle { get; private set; }
     }
 
@@ -41,18 +39,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText, int listSourceRowIndex)
+        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText)
         {
             Column = column;
             Value = value;
             DisplayText = displayText;
-            ListSourceRowIndex = listSourceRowIndex;
         }
 
         public GridColumn Column { get; private set; }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
-        public int ListSourceRowIndex { get; private set; }
     }
 
     /// <summary>State a cell is drawn in.</summary>
@@ -60,12 +56,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public enum GridRowCellState
     {
         Default = 0,
-        Dirty = 1,
         Focused = 2,
-        Selected = 4,
-        FocusedCell = 8,
-        FocusedAndGridFocused = 16,
-        GridFocused = 32
+        Selected = 4
     }
 
     /// <summary>Arguments of the custom draw events: where to draw, with what, and whether the handler drew it.</summary>

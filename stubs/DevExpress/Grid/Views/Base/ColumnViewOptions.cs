@@ -33,7 +33,5 @@ namespace DevExpress.XtraGrid.Views.Base
     public class ColumnViewOptionsFind : ViewBaseOptions
     {
         public int FindDelay { get; set; } = 1000;
-        public bool AlwaysVisible { get; set; }
-        public bool AllowFindPanel { get; set; } = true;
     }
 }

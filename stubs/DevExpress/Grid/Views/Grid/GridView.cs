@@ -34,7 +34,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             OptionsView.Changed = LayoutChanged;
             OptionsCustomization.Changed = LayoutChanged;
-            OptionsSelection.Changed = LayoutChanged;
             GroupSummary = new GridGroupSummaryItemCollection(this);
         }
 
@@ -141,7 +140,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ColumnWidthChanged += OnColumnWidthChanged;
             g.ColumnDisplayIndexChanged += OnColumnDisplayIndexChanged;
             g.MouseDown += OnGridMouseDown;
-            g.MouseUp += OnGridMouseUp;
             g.MouseMove += OnGridMouseMove;
             g.Click += OnGridClick;
             g.DoubleClick += OnGridDoubleClick;
@@ -161,7 +159,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             g.ColumnWidthChanged -= OnColumnWidthChanged;
             g.ColumnDisplayIndexChanged -= OnColumnDisplayIndexChanged;
             g.MouseDown -= OnGridMouseDown;
-            g.MouseUp -= OnGridMouseUp;
             g.MouseMove -= OnGridMouseMove;
             g.Click -= OnGridClick;
             g.DoubleClick -= OnGridDoubleClick;
@@ -193,17 +190,18 @@ namespace DevExpress.XtraGrid.Views.Grid
                 _grid.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 _grid.RowHeadersVisible = OptionsView.ShowIndicator;
                 _grid.ReadOnly = !OptionsBehavior.Editable;
-                _grid.MultiSelect = OptionsSelection.MultiSelect;
                 _grid.AllowUserToOrderColumns = OptionsCustomization.AllowColumnMoving;
                 _grid.AllowUserToResizeRows = OptionsCustomization.AllowRowSizing;
                 _grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 _grid.DefaultCellStyle.WrapMode = OptionsView.RowAutoHeight ? DataGridViewTriState.True : DataGridViewTriState.False;
                 _grid.AutoSizeRowsMode = OptionsView.RowAutoHeight && CalcRowHeight == null ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None;
+                SyncRowCount();
             }
             finally
             {
                 _syncing = false;
             }
+            OnFocusedRowShown();
             _grid.Invalidate();
         }
 
@@ -250,25 +248,33 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (_grid.IsHandleCreated) _grid.BeginInvoke(new MethodInvoker(delegate { OnRowsChanged(true); }));
                     return;
                 }
+                if (IsLockUpdate) return;
                 if (_grid.Columns.Count == 0) LayoutChanged();
-                _syncing = true;
-                try
-                {
-                    int n = VisibleRowCount;
-                    if (_grid.RowCount != n)
-                    {
-                        if (_grid.IsCurrentCellInEditMode) _grid.CancelEdit();
-                        _grid.RowCount = n;
-                    }
-                    ApplyRowHeights();
-                }
-                finally
-                {
-                    _syncing = false;
-                }
+                else SyncRowCount();
                 OnFocusedRowShown();
             }
             _grid.Invalidate();
+        }
+
+        /// <summary>Gives the DataGridView one row per shown row (none while it has no columns).</summary>
+        private void SyncRowCount()
+        {
+            bool syncing = _syncing;
+            _syncing = true;
+            try
+            {
+                int n = _grid.Columns.Count == 0 ? 0 : VisibleRowCount;
+                if (_grid.RowCount != n)
+                {
+                    if (_grid.IsCurrentCellInEditMode) _grid.CancelEdit();
+                    _grid.RowCount = n;
+                }
+                ApplyRowHeights();
+            }
+            finally
+            {
+                _syncing = syncing;
+            }
         }
 
         private void ApplyRowHeights()
@@ -308,16 +314,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public override void ClearSelection()
         {
             if (_grid != null) _grid.ClearSelection();
-        }
-
-        public override int[] GetSelectedRows()
-        {
-            if (_grid == null || _grid.SelectedRows.Count == 0) return base.GetSelectedRows();
-            List<int> handles = new List<int>();
-            foreach (DataGridViewRow row in _grid.SelectedRows) handles.Add(row.Index);
-            handles.Sort();
-            for (int i = 0; i < handles.Count; i++) handles[i] = GetVisibleRowHandle(handles[i]);
-            return handles.ToArray();
         }
 
         #endregion
@@ -367,7 +363,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (RowStyle == null && RowCellStyle == null) return;
             AppearanceObject appearance = new AppearanceObject();
             if (RowStyle != null) RowStyle(this, new RowStyleEventArgs(handle, appearance));
-            if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(handle, column, value, appearance));
+            if (RowCellStyle != null) RowCellStyle(this, new RowCellStyleEventArgs(handle, column, appearance));
             if (!appearance.BackColor.IsEmpty) e.CellStyle.BackColor = appearance.BackColor;
             if (!appearance.ForeColor.IsEmpty) e.CellStyle.ForeColor = appearance.ForeColor;
             if (appearance.Options.UseFont) e.CellStyle.Font = appearance.Font;
@@ -378,7 +374,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int above = GetVisibleRowHandle(visibleIndex - 1);
             if (!IsDataRow(above)) return false;
             object valueAbove = GetRowCellValue(above, column);
-            CellMergeEventArgs e = new CellMergeEventArgs(above, handle, column, valueAbove, value);
+            CellMergeEventArgs e = new CellMergeEventArgs(column);
             e.Merge = Equals(valueAbove, value);
             if (CellMerge != null) CellMerge(this, e);
             return e.Merge;
@@ -482,13 +478,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridColumn column = ColumnAt(e.ColumnIndex);
             if (!IsDataRow(handle) || column == null) { e.Cancel = true; return; }
             if (CustomRowCellEdit != null) CustomRowCellEdit(this, new CustomRowCellEditEventArgs(handle, column, column.ColumnEdit));
-            if (!OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) e.Cancel = true;
+            if (!OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit) e.Cancel = true;
         }
 
         private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             GridColumn column = ColumnAt(e.ColumnIndex);
-            if (column == null || e.Button != MouseButtons.Left || column.OptionsColumn.AllowSort == DefaultBoolean.False) return;
+            if (column == null || e.Button != MouseButtons.Left) return;
             if (SortColumn == column) SortDescending = !SortDescending;
             else { SortColumn = column; SortDescending = false; }
             RebuildRows();
@@ -533,11 +529,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
         }
 
-        private void OnGridMouseUp(object sender, MouseEventArgs e)
-        {
-            RaiseMouseUp(e);
-        }
-
         private void OnGridMouseMove(object sender, MouseEventArgs e)
         {
             RaiseMouseMove(e);
@@ -561,7 +552,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void OnGridKeyDown(object sender, KeyEventArgs e)
         {
-            RaiseKeyDown(e);
             int handle = FocusedRowHandle;
             if (IsGroupRow(handle) && (e.KeyCode == Keys.Left || e.KeyCode == Keys.Right || e.KeyCode == Keys.Enter))
             {
@@ -578,7 +568,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridHitInfo CalcHitInfo(Point pt)
         {
             GridHitInfo hi = new GridHitInfo();
-            hi.HitPoint = pt;
             if (_grid == null) return hi;
             DataGridView.HitTestInfo ht = _grid.HitTest(pt.X - _grid.Left, pt.Y - _grid.Top);
             switch (ht.Type)
@@ -586,25 +575,17 @@ namespace DevExpress.XtraGrid.Views.Grid
                 case DataGridViewHitTestType.Cell:
                     hi.RowHandle = GetVisibleRowHandle(ht.RowIndex);
                     hi.InRow = true;
-                    if (IsGroupRow(hi.RowHandle)) hi.InGroupRow = true;
-                    else { hi.InRowCell = true; hi.Column = ColumnAt(ht.ColumnIndex); }
+                    if (!IsGroupRow(hi.RowHandle)) { hi.InRowCell = true; hi.Column = ColumnAt(ht.ColumnIndex); }
                     break;
                 case DataGridViewHitTestType.RowHeader:
                     hi.RowHandle = GetVisibleRowHandle(ht.RowIndex);
                     hi.InRow = true;
-                    hi.InGroupRow = IsGroupRow(hi.RowHandle);
                     break;
                 case DataGridViewHitTestType.ColumnHeader:
-                    hi.InColumn = true;
                     hi.Column = ColumnAt(ht.ColumnIndex);
                     break;
             }
             return hi;
-        }
-
-        public GridHitInfo CalcHitInfo(int x, int y)
-        {
-            return CalcHitInfo(new Point(x, y));
         }
 
         public BaseViewInfo GetViewInfo()
@@ -687,12 +668,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 parts.Add(item.GetDisplayText(CalcGroupSummary(rowHandle, item)));
             }
             return parts.Count > 0 ? "(" + string.Join(", ", parts.ToArray()) + ")" : string.Empty;
-        }
-
-        /// <summary>The value of a group summary over the data rows of the group row.</summary>
-        public object GetGroupSummaryValue(int rowHandle, GridGroupSummaryItem item)
-        {
-            return CalcGroupSummary(rowHandle, item);
         }
 
         private object CalcGroupSummary(int rowHandle, GridGroupSummaryItem item)

@@ -26,17 +26,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Lets a handler colour one cell.</summary>
     public class RowCellStyleEventArgs : EventArgs
     {
-        public RowCellStyleEventArgs(int rowHandle, GridColumn column, object cellValue, AppearanceObject appearance)
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance)
         {
             RowHandle = rowHandle;
             Column = column;
-            CellValue = cellValue;
             Appearance = appearance;
         }
 
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
-        public object CellValue { get; private set; }
         public AppearanceObject Appearance { get; private set; }
     }
 
@@ -59,20 +57,12 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>Asks whether two cells of a column, one under the other, show as one.</summary>
     public class CellMergeEventArgs : EventArgs
     {
-        public CellMergeEventArgs(int rowHandle1, int rowHandle2, GridColumn column, object cellValue1, object cellValue2)
+        public CellMergeEventArgs(GridColumn column)
         {
-            RowHandle1 = rowHandle1;
-            RowHandle2 = rowHandle2;
             Column = column;
-            CellValue1 = cellValue1;
-            CellValue2 = cellValue2;
         }
 
-        public int RowHandle1 { get; private set; }
-        public int RowHandle2 { get; private set; }
         public GridColumn Column { get; private set; }
-        public object CellValue1 { get; private set; }
-        public object CellValue2 { get; private set; }
         public bool Merge { get; set; }
         public bool Handled { get; set; }
     }

@@ -76,7 +76,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         /// <summary>Gives the cell the colours of its State: selection colours only when Selected or Focused.</summary>
         public virtual void UpdateCellAppearance(GridCellInfo cell)
         {
-            bool selected = (cell.State & (GridRowCellState.Selected | GridRowCellState.Focused | GridRowCellState.FocusedCell)) != 0;
+            bool selected = (cell.State & (GridRowCellState.Selected | GridRowCellState.Focused)) != 0;
             AppearanceObject appearance = new AppearanceObject();
             appearance.BackColor = selected ? cell.SelectionBackColor : cell.NormalBackColor;
             appearance.ForeColor = selected ? cell.SelectionForeColor : cell.NormalForeColor;
@@ -190,14 +190,11 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
             RowHandle = GridControl.InvalidRowHandle;
         }
 
-        public Point HitPoint { get; internal set; }
         public int RowHandle { get; internal set; }
         public GridColumn Column { get; internal set; }
         /// <summary>Over a row: a cell, a group row or the row indicator.</summary>
         public bool InRow { get; internal set; }
         /// <summary>Over a data cell.</summary>
         public bool InRowCell { get; internal set; }
-        public bool InGroupRow { get; internal set; }
-        public bool InColumn { get; internal set; }
     }
 }

@@ -6,15 +6,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum DrawFocusRectStyle
     {
-        None,
         CellFocus,
-        RowFocus,
-        RowFullFocus
+        RowFocus
     }
 
+    /// <summary>Kept; the stand-in shows no group footers.</summary>
     public enum GroupFooterShowMode
     {
-        Hidden,
         VisibleIfExpanded,
         VisibleAlways
     }
@@ -105,20 +103,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class GridOptionsSelection : ViewBaseOptions
     {
-        private bool _multiSelect;
-
-        public bool MultiSelect
-        {
-            get { return _multiSelect; }
-            set { _multiSelect = value; OnChanged(); }
-        }
-
         public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
     public class GridOptionsFilter : ViewBaseOptions
     {
         public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
     }
 
     public class GridOptionsDetail : ViewBaseOptions
@@ -130,7 +122,5 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridViewAppearances
     {
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject Row { get; } = new AppearanceObject();
     }
 }

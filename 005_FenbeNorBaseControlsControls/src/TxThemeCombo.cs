@@ -1,0 +1,48 @@
+namespace FenbeNor.BaseControls.Controls
+{
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraEditors.Controls;
+    using FenbeNor.CacheManager;
+    using FenbeNor.Utilities;
+    using System;
+    using System.Drawing;
+
+    /// <summary>
+    /// Lookup editor over the application skins (the themes of the language database). EditValue
+    /// is the theme name; GetSelectedDataRow gives the TxThemes row.
+    /// </summary>
+    [ToolboxBitmap(typeof(ComboBoxEdit))]
+    public class TxThemeCombo : LookUpEdit
+    {
+        public TxThemeCombo()
+        {
+            this.Properties.NullText = "";
+        }
+
+        /// <summary>
+        /// Binds the cached themes; a failure is logged and leaves the editor unbound.
+        /// </summary>
+        public void BindControl()
+        {
+            try
+            {
+                this.Properties.Columns.Clear();
+                this.Properties.Columns.Add(new LookUpColumnInfo("ThemeName", "Theme"));
+                this.Properties.DataSource = CacheManager.LanguageDB.Themes;
+                this.Properties.DisplayMember = "ThemeName";
+                this.Properties.ValueMember = "ThemeName";
+                this.Properties.BestFitMode = BestFitMode.BestFitResizePopup;
+                this.Properties.PopupFormMinSize = new Size(10, 10);
+                this.Properties.PopupWidth = 0;
+                this.Properties.ShowFooter = false;
+                this.Properties.ShowHeader = false;
+                this.Properties.AutoSearchColumnIndex = 0;
+                this.Properties.ForceInitialize();
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+    }
+}
