@@ -22,7 +22,7 @@ namespace FenbeNor.MessageFormatter
         static public Dictionary<string, XMLTemplate> APIData = new Dictionary<string, XMLTemplate>();
         static public Dictionary<string, BaseObject> ObjectData = new Dictionary<string, BaseObject>();
         string m_sFilename;
-        public CompressionLib ObjCompLib = new CompressionLib();
+        public FenbeNor.DataLayer.CompressionStramLib ObjCompLib = new FenbeNor.DataLayer.CompressionStramLib();
         /// <summary>
         /// Shared patterns used to validate configuration values. The number pattern also accepts
         /// an empty match.
@@ -43,6 +43,13 @@ namespace FenbeNor.MessageFormatter
         #endregion
 
         #region Public Constructors
+        static APIParser()
+        {
+            // Templates and callers name object classes as "FenbeNor.ObjectFactory.X,FenbeNor.ObjectFactory";
+            // ObjectFactory is built into this same assembly, so that assembly name resolves to it.
+            AppDomain.CurrentDomain.AssemblyResolve += (sender, args) =>
+                new AssemblyName(args.Name).Name == "FenbeNor.ObjectFactory" ? typeof(BaseObject).Assembly : null;
+        }
         public APIParser(bool CAMarket = false)
         {
             _isCAMarket = CAMarket;
@@ -757,7 +764,7 @@ namespace FenbeNor.MessageFormatter
                             // With compression on, the length uses the compressed body size and
                             // Filler is set to "Y" on the header object. This cast assumes the
                             // header object is an AppHeader.
-                            ObjCompLib.CompressData(objData.DataStreamList.ToArray(), ref compData);
+                            ObjCompLib.CompressData(objData.DataStreamList.ToArray(), out compData);
                             ((obj as AppHeader)).Filler = "Y";
                             PropertyInfoObj.SetValue(obj, Convert.ChangeType((long)(compData.Length + (int)CacheManager.CacheManager.AppHeaderSize), PropertyInfoObj.PropertyType), null);
                             PackData(ObjectData, TempField.HeaderRefName, ref Packer, false);

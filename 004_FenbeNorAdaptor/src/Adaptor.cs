@@ -63,7 +63,7 @@ namespace FenbeNor.Adaptor
 
         public event ProcessIncomingBuffer OnInComingBuffer;
 
-        private CompressionLib m_ObjCompLib;
+        private FenbeNor.DataLayer.CompressionStramLib m_ObjCompLib;
 
         private object _dataLock = new object();
         private SerializableDictionary<string, string> _apiClassValue = new SerializableDictionary<string, string>();
@@ -94,7 +94,7 @@ namespace FenbeNor.Adaptor
             m_MarketFeedObjQueue.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(m_MarketFeedObjQueue_PropertyChanged);
             m_OutGoingObjQueue.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(m_OutGoingObjQueue_PropertyChanged);
             m_MarketDataOutGoingObjQueue.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(m_MarketDataOutGoingObjQueue_PropertyChanged);
-            m_ObjCompLib = new CompressionLib();
+            m_ObjCompLib = new FenbeNor.DataLayer.CompressionStramLib();
             LoadAPIClass(FileName);
             CacheManager.CacheManager.LoadPrepareAppHeaderHelperDB(Application.StartupPath + "\\CFG\\DataSource\\PrepareAppHeaderHelper.xml");
             // Removing the handler before adding it stops a duplicate subscription, and so double
@@ -414,7 +414,7 @@ namespace FenbeNor.Adaptor
             get { return m_MarketDataFeedContext; }
             set { m_MarketDataFeedContext = value; }
         }
-        public CompressionLib CompLib
+        public FenbeNor.DataLayer.CompressionStramLib CompLib
         {
             get { return this.m_ObjCompLib; }
             set { this.m_ObjCompLib = value; }

@@ -14,7 +14,6 @@ using FenbeNor.BaseUI;
 using FenbeNor.Workspace;
 using FenbeNor.BaseControls.Controls;
 
-using DevExpress.Accessibility;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;

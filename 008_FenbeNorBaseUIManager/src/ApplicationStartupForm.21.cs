@@ -13,7 +13,6 @@ using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraLayout.Utils;
 using FenbeNor.Workspace;
 using FenbeNor.BaseUI.Common;

@@ -19,8 +19,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraScheduler;
-using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
 using System.ComponentModel.Design;
 using DevExpress.XtraBars.Ribbon.ViewInfo;

@@ -15,7 +15,6 @@ using FenbeNor.Graph.UI;
 using FenbeNor.CacheManager;
 using AxSTOCKCHARTXLib;
 using STOCKCHARTXLib;
-using DevExpress.Charts.Model;
 
 namespace FenbeNor.Graph.UI
 {

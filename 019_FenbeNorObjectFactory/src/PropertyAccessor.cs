@@ -96,7 +96,9 @@ namespace FenbeNor.ObjectFactory
             ILGenerator il = handler.GetILGenerator();
 
 
-            il.Emit(OpCodes.Ldarg_0);
+            // A static getter (UserContext.SessionContext, say) takes no instance.
+            if (!getMethod.IsStatic)
+                il.Emit(OpCodes.Ldarg_0);
 
 
             il.Emit(OpCodes.Call, getMethod);
@@ -130,7 +132,8 @@ namespace FenbeNor.ObjectFactory
             ILGenerator il = handler.GetILGenerator();
 
 
-            il.Emit(OpCodes.Ldarg_0);
+            if (!setMethod.IsStatic)
+                il.Emit(OpCodes.Ldarg_0);
 
 
             il.Emit(OpCodes.Ldarg_1);

@@ -59,6 +59,9 @@ namespace FenbeNor.RestoreApplication
                 {
                     this.m_DisplayStyle = ProgressBarDisplayText.None;
                 }
+                // Repaints for the new text; OnPaint asks for no further paint, so a message loop
+                // (Application.DoEvents) empties.
+                this.Invalidate();
             }
             get
             {
@@ -128,7 +131,6 @@ namespace FenbeNor.RestoreApplication
             }
 
             pen.Dispose();
-            this.Invalidate();
         }
 
         #endregion Paint Routines

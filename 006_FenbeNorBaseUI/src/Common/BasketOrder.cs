@@ -15,7 +15,6 @@ using Dapfor.Net.Editors;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraCharts;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraBars;
 using System.Windows;
 

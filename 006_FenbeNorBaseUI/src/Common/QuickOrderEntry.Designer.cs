@@ -4,7 +4,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraReports.UI;
 using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.BaseUI.Common

@@ -26,7 +26,6 @@ using FenbeNor.BaseUI.DALVEVIK.Common.RFQWindow;
 using FenbeNor.BaseUI.DALVEVIK.UserEmailPage;
 using FenbeNor.Common.Exceptions;
 using FenbeNor.VersionControler;
-using DevExpress.Common.ActiveWindows;
 
 
 namespace FenbeNor.BaseUI.DALVEVIK.Common

@@ -32,6 +32,7 @@ namespace DevExpress.XtraBars
             _bars = new Bars(this);
             _dockControls = new BarDockControls(this);
             AllowCustomization = AllowQuickCustomization = AllowShowToolbarsPopup = AllowMoveBarOnToolbar = true;
+            BarShortcutFilter.Register(this);
         }
 
         public BarManager(IContainer container) : this()
@@ -92,6 +93,24 @@ namespace DevExpress.XtraBars
         }
 
         internal bool IsInitializing { get { return _initCount > 0; } }
+
+        /// <summary>The control in which this manager's item shortcuts work.</summary>
+        internal virtual Control ShortcutScope
+        {
+            get { return _form == null || _form is ContainerControl ? _form : (Control)_form.FindForm() ?? _form; }
+        }
+
+        /// <summary>Runs the enabled item whose shortcut is the key; true when one ran.</summary>
+        internal bool ProcessShortcut(Keys key)
+        {
+            foreach (BarItem item in _items)
+            {
+                if (item.ItemShortcut == null || item.ItemShortcut.Key != key || !item.Enabled) continue;
+                item.OnClick(null);
+                return true;
+            }
+            return false;
+        }
 
         public int GetNewItemId()
         {
@@ -209,6 +228,69 @@ namespace DevExpress.XtraBars
                 _contextMenus.Clear();
             }
             base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>
+    /// Sends a key press to the item shortcuts of the managers whose control holds the focus,
+    /// the innermost first (a form's manager also serves its MDI children).
+    /// </summary>
+    internal sealed class BarShortcutFilter : IMessageFilter
+    {
+        private const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
+        private static readonly List<WeakReference> Managers = new List<WeakReference>();
+        private static BarShortcutFilter _instance;
+
+        internal static void Register(BarManager manager)
+        {
+            lock (Managers)
+            {
+                Managers.RemoveAll(w => !w.IsAlive);
+                Managers.Add(new WeakReference(manager));
+                if (_instance != null) return;
+                _instance = new BarShortcutFilter();
+            }
+            Application.AddMessageFilter(_instance);
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) return false;
+            Keys key = ((Keys)(int)m.WParam.ToInt64() & Keys.KeyCode) | Control.ModifierKeys;
+            if ((key & Keys.KeyCode) == Keys.ControlKey || (key & Keys.KeyCode) == Keys.ShiftKey || (key & Keys.KeyCode) == Keys.Menu) return false;
+            Control focused = Control.FromChildHandle(m.HWnd);
+            if (focused == null) return false;
+            List<KeyValuePair<int, BarManager>> candidates = new List<KeyValuePair<int, BarManager>>();
+            lock (Managers)
+            {
+                foreach (WeakReference reference in Managers)
+                {
+                    BarManager manager = reference.Target as BarManager;
+                    if (manager == null) continue;
+                    int depth = Depth(manager.ShortcutScope, focused);
+                    if (depth >= 0) candidates.Add(new KeyValuePair<int, BarManager>(depth, manager));
+                }
+            }
+            candidates.Sort((a, b) => b.Key.CompareTo(a.Key));
+            foreach (KeyValuePair<int, BarManager> candidate in candidates)
+                if (candidate.Value.ProcessShortcut(key)) return true;
+            return false;
+        }
+
+        /// <summary>How deep the scope lies above the focused control, or -1 when it does not hold it.</summary>
+        private static int Depth(Control scope, Control focused)
+        {
+            if (scope == null || scope.IsDisposed) return -1;
+            if (scope == focused || scope.Contains(focused))
+            {
+                int depth = 0;
+                for (Control c = scope; c != null; c = c.Parent) depth++;
+                return depth;
+            }
+            Form scopeForm = scope as Form;
+            Form focusedForm = focused.FindForm();
+            if (scopeForm != null && focusedForm != null && (focusedForm.MdiParent == scopeForm || focusedForm.Owner == scopeForm)) return 0;
+            return -1;
         }
     }
 

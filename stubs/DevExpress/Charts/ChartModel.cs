@@ -448,7 +448,7 @@ namespace DevExpress.XtraCharts
         public bool Visible { get; set; }
         public Color TextColor { get; set; }
         public Font Font { get; set; }
-        public DefaultBoolean Antialiasing { get; set; }
+        public bool Antialiasing { get; set; }
     }
 
     public class AxisTitle : Title

@@ -162,11 +162,7 @@ namespace DevExpress.XtraEditors
         /// <summary>Colours and font of Properties.Appearance, on the inner control.</summary>
         protected virtual void ApplyAppearance()
         {
-            if (innerControl == null) return;
-            DevExpress.Utils.AppearanceObject a = properties.Appearance;
-            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) innerControl.BackColor = a.BackColor;
-            if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) innerControl.ForeColor = a.ForeColor;
-            if (a.Options.UseFont) innerControl.Font = a.Font;
+            properties.Appearance.ApplyTo(innerControl);
         }
 
         /// <summary>The WinForms control that shows the value; its events are raised by the editor.</summary>

@@ -17,6 +17,7 @@ namespace DevExpress.XtraEditors
     public class ButtonEdit : TextEdit
     {
         private readonly List<Button> sideButtons = new List<Button>();
+        private string buttonsSignature;
 
         public ButtonEdit()
         {
@@ -52,10 +53,17 @@ namespace DevExpress.XtraEditors
         private void CreateSideButtons()
         {
             if (MaskBox == null || !(base.Properties is RepositoryItemButtonEdit)) return;
+            List<EditorButton> shown = new List<EditorButton>(GetShownButtons());
+            System.Text.StringBuilder sig = new System.Text.StringBuilder();
+            foreach (EditorButton eb in shown)
+                sig.Append(eb.GetHashCode()).Append(eb.Kind).Append(eb.Caption).Append(eb.Visible).Append(eb.Enabled).Append(eb.Width).Append(eb.IsLeft).Append(eb.Image != null).Append('|');
+            // Properties change often; the buttons are built again only when they changed.
+            if (sig.ToString() == buttonsSignature) return;
+            buttonsSignature = sig.ToString();
             SuspendLayout();
             foreach (Button b in sideButtons) { Controls.Remove(b); b.Dispose(); }
             sideButtons.Clear();
-            List<EditorButton> buttons = new List<EditorButton>(GetShownButtons());
+            List<EditorButton> buttons = shown;
             for (int i = buttons.Count - 1; i >= 0; i--)
             {
                 EditorButton eb = buttons[i];

@@ -37,7 +37,7 @@ namespace DevExpress.XtraEditors
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
-        /// <summary>Raised to custom-draw the days of the calendar; the DateTimePicker's calendar draws itself.</summary>
+        /// <summary>Custom-draws the calendar's days; the DateTimePicker's calendar draws itself, so it is never raised.</summary>
         public event CustomDrawDayNumberCellEventHandler DrawItem;
 
         /// <summary>The date of EditValue (DateTime.MinValue when none); setting it sets EditValue.</summary>
@@ -123,12 +123,6 @@ namespace DevExpress.XtraEditors
                 EditValue = null;
                 e.Handled = true;
             }
-        }
-
-        protected virtual void RaiseDrawItem(CustomDrawDayNumberCellEventArgs e)
-        {
-            CustomDrawDayNumberCellEventHandler h = DrawItem;
-            if (h != null) h(this, e);
         }
     }
 }

@@ -209,7 +209,6 @@ namespace DevExpress.XtraEditors
 
         protected override string GetSearchText(object row)
         {
-            List<LookUpColumnInfo> cols = Properties.GetShownColumns();
             int i = Properties.AutoSearchColumnIndex;
             if (i >= 0 && i < Properties.Columns.Count)
             {

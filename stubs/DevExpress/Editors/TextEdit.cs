@@ -166,6 +166,8 @@ namespace DevExpress.XtraEditors
             maskBox.MaxLength = p.MaxLength > 0 ? p.MaxLength : 32767;
             maskBox.CharacterCasing = p.CharacterCasing;
             maskBox.ReadOnly = p.ReadOnly || !TextEditable;
+            // A text box that only shows a chosen value keeps the window colour of an editable one.
+            if (!p.ReadOnly && !TextEditable && !p.Appearance.Options.UseBackColor) maskBox.BackColor = SystemColors.Window;
             if (p.PasswordChar != '\0') maskBox.PasswordChar = p.PasswordChar;
             maskBox.UseSystemPasswordChar = p.UseSystemPasswordChar;
             maskBox.ContextMenu = p.ContextMenu;

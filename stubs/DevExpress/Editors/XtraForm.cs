@@ -38,9 +38,7 @@ namespace DevExpress.XtraEditors
 
         private void ApplyAppearance()
         {
-            if (appearance.Options.UseBackColor && !appearance.BackColor.IsEmpty) BackColor = appearance.BackColor;
-            if (appearance.Options.UseForeColor && !appearance.ForeColor.IsEmpty) ForeColor = appearance.ForeColor;
-            if (appearance.Options.UseFont) Font = appearance.Font;
+            appearance.ApplyTo(this);
         }
     }
 
@@ -65,9 +63,7 @@ namespace DevExpress.XtraEditors
 
         private void ApplyAppearance()
         {
-            if (appearance.Options.UseBackColor && !appearance.BackColor.IsEmpty) BackColor = appearance.BackColor;
-            if (appearance.Options.UseForeColor && !appearance.ForeColor.IsEmpty) ForeColor = appearance.ForeColor;
-            if (appearance.Options.UseFont) Font = appearance.Font;
+            appearance.ApplyTo(this);
         }
 
         protected override void OnLoad(EventArgs e)

@@ -147,6 +147,15 @@ namespace DevExpress.Utils
             return cache != null ? cache.GetSolidBrush(c) : new SolidBrush(c);
         }
 
+        /// <summary>Puts the colours and font that are set on a WinForms control.</summary>
+        public void ApplyTo(Control control)
+        {
+            if (control == null) return;
+            if (options.UseBackColor && !backColor.IsEmpty) control.BackColor = backColor;
+            if (options.UseForeColor && !foreColor.IsEmpty) control.ForeColor = foreColor;
+            if (options.UseFont) control.Font = Font;
+        }
+
         public Color GetForeColor() { return foreColor.IsEmpty ? SystemColors.ControlText : foreColor; }
 
         public void DrawBackground(GraphicsCache cache, Rectangle bounds)

@@ -6,8 +6,6 @@ namespace DevExpress.Utils
     /// <summary>A key combination of a menu or bar item.</summary>
     public class KeyShortcut
     {
-        public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None);
-
         public KeyShortcut(Keys key) { Key = key; }
 
         public Keys Key { get; private set; }

@@ -211,8 +211,10 @@ namespace DevExpress.XtraBars.Docking2010.Views
     }
 
     /// <summary>
-    /// Shows documents as the pages of a TabControl on the manager's host. A document gets its
-    /// control from QueryControl the first time it is activated.
+    /// Shows documents on the manager's host. On a plain container each document is a page of a
+    /// TabControl; on an MDI parent each is a borderless MDI child form that fills the MDI area,
+    /// with a tool strip of tabs to switch between them. A document gets its control from
+    /// QueryControl the first time it is activated.
     /// </summary>
     public abstract class BaseView : Component, ISupportInitialize
     {
@@ -221,6 +223,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
         private readonly BaseViewController _controller;
         private readonly BaseDocumentProperties _documentProperties = new BaseDocumentProperties();
         private readonly TabControl _tabs = new TabControl();
+        private readonly ToolStrip _mdiTabs = new ToolStrip();
+        private Control _host;
+        private bool _mdi;
         private BaseDocument _activeDocument;
         private int _updateCount;
 
@@ -230,6 +235,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
             _tabs.Dock = DockStyle.Fill;
             _tabs.SelectedIndexChanged += Tabs_SelectedIndexChanged;
             _tabs.MouseUp += Tabs_MouseUp;
+            _mdiTabs.Dock = DockStyle.Top;
+            _mdiTabs.GripStyle = ToolStripGripStyle.Hidden;
         }
 
         public event DocumentEventHandler DocumentActivated;
@@ -250,6 +257,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public virtual BaseDocumentProperties DocumentProperties { get { return _documentProperties; } }
 
         protected TabControl Tabs { get { return _tabs; } }
+        protected ToolStrip MdiTabs { get { return _mdiTabs; } }
 
         public void BeginInit() { }
 
@@ -289,8 +297,9 @@ namespace DevExpress.XtraBars.Docking2010.Views
             _documents.Add(document);
             TabPage page = new TabPage(document.Caption);
             page.Tag = document;
-            if (document.Control != null) Host(page, document.Control);
             _tabs.TabPages.Add(page);
+            HostDocument(document);
+            RefreshMdiTabs();
             DocumentEventHandler handler = DocumentAdded;
             if (handler != null) handler(this, new DocumentEventArgs(document));
             return document;
@@ -315,7 +324,12 @@ namespace DevExpress.XtraBars.Docking2010.Views
             if (document == null || !_documents.Contains(document)) return false;
             TabPage page = PageOf(document);
             if (_tabs.SelectedTab != page) _tabs.SelectedTab = page;
-            else SetActive(document);
+            SetActive(document);
+            if (_mdi && document.Form != null && !document.Form.IsDisposed)
+            {
+                document.Form.BringToFront();
+                document.Form.Activate();
+            }
             return true;
         }
 
@@ -337,18 +351,20 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         private void Remove(BaseDocument document)
         {
+            UnhostDocument(document);
             TabPage page = PageOf(document);
             _documents.Remove(document);
             if (page != null)
             {
-                if (document.Control != null) page.Controls.Remove(document.Control);
                 _tabs.TabPages.Remove(page);
                 page.Dispose();
             }
+            RefreshMdiTabs();
             if (_activeDocument == document)
             {
                 _activeDocument = null;
-                if (_tabs.SelectedTab != null) SetActive(_tabs.SelectedTab.Tag as BaseDocument);
+                BaseDocument next = _tabs.SelectedTab != null ? _tabs.SelectedTab.Tag as BaseDocument : null;
+                if (next != null) ActivateDocument(next);
             }
         }
 
@@ -356,6 +372,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
         {
             TabPage page = PageOf(document);
             if (page != null) page.Text = document.Caption;
+            if (document.Form != null && !document.Form.IsDisposed) document.Form.Text = document.Caption;
+            RefreshMdiTabs();
         }
 
         /// <summary>Writes the captions and control names of the documents as XML.</summary>
@@ -377,26 +395,125 @@ namespace DevExpress.XtraBars.Docking2010.Views
             }
         }
 
-        /// <summary>Puts the tab control on the manager's host.</summary>
+        /// <summary>Moves the documents onto the manager's (new) host.</summary>
         internal void AttachTo(Control host)
         {
-            if (host == null || _tabs.Parent == host) return;
-            if (_tabs.Parent != null) _tabs.Parent.Controls.Remove(_tabs);
-            host.Controls.Add(_tabs);
-            _tabs.BringToFront();
+            if (host == _host) return;
+            foreach (BaseDocument document in _documents) UnhostDocument(document);
+            if (_host != null)
+            {
+                _host.Controls.Remove(_tabs);
+                _host.Controls.Remove(_mdiTabs);
+            }
+            _host = host;
+            _mdi = host is Form && ((Form)host).IsMdiContainer;
+            if (host == null) return;
+            if (_mdi)
+            {
+                host.Controls.Add(_mdiTabs);
+                foreach (Control child in host.Controls)
+                    if (child is MdiClient) child.Resize += delegate { FitMdiForms(); };
+            }
+            else
+            {
+                host.Controls.Add(_tabs);
+                _tabs.BringToFront();
+            }
+            foreach (BaseDocument document in _documents) HostDocument(document);
+            RefreshMdiTabs();
+            if (_activeDocument != null) ActivateDocument(_activeDocument);
         }
+
+        /// <summary>Puts the document's control in its tab page, or in an MDI child form.</summary>
+        private void HostDocument(BaseDocument document)
+        {
+            if (!_mdi)
+            {
+                TabPage page = PageOf(document);
+                if (page != null && document.Control != null && document.Control.Parent != page)
+                {
+                    document.Control.Dock = DockStyle.Fill;
+                    page.Controls.Add(document.Control);
+                }
+                return;
+            }
+            Form form = document.Form;
+            if (form == null || form.IsDisposed)
+            {
+                form = new Form();
+                form.FormBorderStyle = FormBorderStyle.None;
+                form.ControlBox = false;
+                form.ShowInTaskbar = false;
+                form.Text = document.Caption;
+                form.MdiParent = (Form)_host;
+                form.Dock = DockStyle.Fill;
+                BaseDocument owner = document;
+                form.Activated += delegate { if (_mdi && _documents.Contains(owner)) SetActive(owner); };
+                document.Form = form;
+            }
+            if (document.Control != null && document.Control.Parent != form)
+            {
+                document.Control.Dock = DockStyle.Fill;
+                form.Controls.Add(document.Control);
+                form.ActiveControl = document.Control;
+            }
+            if (!form.Visible) form.Show();
+            FitMdiForms();
+        }
+
+        /// <summary>Makes the document forms fill the MDI area.</summary>
+        private void FitMdiForms()
+        {
+            if (!_mdi) return;
+            MdiClient client = null;
+            foreach (Control child in _host.Controls)
+                if (child is MdiClient) client = (MdiClient)child;
+            if (client == null) return;
+            foreach (BaseDocument document in _documents)
+                if (document.Form != null && !document.Form.IsDisposed) document.Form.Bounds = client.ClientRectangle;
+        }
+
+        private void UnhostDocument(BaseDocument document)
+        {
+            Form form = document.Form;
+            if (form != null)
+            {
+                if (document.Control != null && document.Control.Parent == form) form.Controls.Remove(document.Control);
+                document.Form = null;
+                if (!form.IsDisposed) form.Dispose();
+            }
+            TabPage page = PageOf(document);
+            if (page != null && document.Control != null && document.Control.Parent == page) page.Controls.Remove(document.Control);
+        }
+
+        /// <summary>One checked button per document on the MDI tab strip.</summary>
+        private void RefreshMdiTabs()
+        {
+            if (!_mdi) return;
+            foreach (ToolStripItem old in new System.Collections.ArrayList(_mdiTabs.Items)) ((ToolStripItem)old).Dispose();
+            _mdiTabs.Items.Clear();
+            foreach (BaseDocument document in _documents)
+            {
+                ToolStripButton button = new ToolStripButton(document.Caption, document.Image);
+                button.Checked = document == _activeDocument;
+                BaseDocument target = document;
+                button.Click += delegate { ActivateDocument(target); };
+                button.MouseUp += delegate(object s, MouseEventArgs e)
+                {
+                    if (e.Button == MouseButtons.Right) ShowDocumentMenu(target, _mdiTabs, _mdiTabs.PointToClient(Control.MousePosition));
+                };
+                _mdiTabs.Items.Add(button);
+            }
+            OnMdiTabsRefreshed();
+        }
+
+        internal virtual void OnMdiTabsRefreshed() { }
 
         private TabPage PageOf(BaseDocument document)
         {
             foreach (TabPage page in _tabs.TabPages)
                 if (page.Tag == document) return page;
             return null;
-        }
-
-        private static void Host(TabPage page, Control control)
-        {
-            control.Dock = DockStyle.Fill;
-            page.Controls.Add(control);
         }
 
         /// <summary>Gives the document its control through QueryControl if it has none.</summary>
@@ -408,8 +525,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
             if (handler != null) handler(this, e);
             if (e.Control == null) return;
             document.Control = e.Control;
-            TabPage page = PageOf(document);
-            if (page != null) Host(page, e.Control);
+            HostDocument(document);
         }
 
         private void SetActive(BaseDocument document)
@@ -418,6 +534,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
             BaseDocument old = _activeDocument;
             _activeDocument = document;
             if (document != null) EnsureControl(document);
+            foreach (ToolStripItem item in _mdiTabs.Items)
+            {
+                ToolStripButton button = item as ToolStripButton;
+                if (button != null) button.Checked = document != null && button.Text == document.Caption;
+            }
             if (old != null)
             {
                 DocumentEventHandler deactivated = DocumentDeactivated;
@@ -432,6 +553,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         private void Tabs_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (_mdi) return;
             SetActive(_tabs.SelectedTab != null ? _tabs.SelectedTab.Tag as BaseDocument : null);
         }
 
@@ -439,12 +561,15 @@ namespace DevExpress.XtraBars.Docking2010.Views
         private void Tabs_MouseUp(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            BaseDocument document = null;
             for (int i = 0; i < _tabs.TabCount; i++)
-                if (_tabs.GetTabRect(i).Contains(e.Location)) document = _tabs.TabPages[i].Tag as BaseDocument;
+                if (_tabs.GetTabRect(i).Contains(e.Location)) ShowDocumentMenu(_tabs.TabPages[i].Tag as BaseDocument, _tabs, e.Location);
+        }
+
+        private void ShowDocumentMenu(BaseDocument document, Control control, Point location)
+        {
             if (document == null) return;
             BaseViewControllerMenu menu = new BaseViewControllerMenu();
-            if (_documentProperties.AllowClose)
+            if (DocumentProperties.AllowClose)
             {
                 menu.Items.Add(new DXMenuItem("Close", delegate { _controller.Close(document); }));
                 menu.Items.Add(new DXMenuItem("Close All But This", delegate { _controller.CloseAllButThis(document); }));
@@ -452,12 +577,16 @@ namespace DevExpress.XtraBars.Docking2010.Views
             }
             PopupMenuShowingEventHandler handler = PopupMenuShowing;
             if (handler != null) handler(this, new PopupMenuShowingEventArgs(menu, document));
-            menu.ShowPopup(_tabs, e.Location);
+            menu.ShowPopup(control, location);
         }
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) _tabs.Dispose();
+            if (disposing)
+            {
+                _tabs.Dispose();
+                _mdiTabs.Dispose();
+            }
             base.Dispose(disposing);
         }
     }
@@ -523,8 +652,23 @@ namespace DevExpress.XtraBars.Docking2010.Views.Tabbed
         public DocumentSelectorProperties DocumentSelectorProperties { get { return _documentSelectorProperties; } }
         public DefaultBoolean UseDocumentSelector { get; set; }
 
+        internal override void OnMdiTabsRefreshed()
+        {
+            MdiTabs.Visible = DocumentGroupProperties.ShowTabHeader;
+        }
+
         internal void ApplyHeader()
         {
+            switch (_documentGroupProperties.HeaderLocation)
+            {
+                case DevExpress.XtraTab.TabHeaderLocation.Bottom: MdiTabs.Dock = DockStyle.Bottom; break;
+                case DevExpress.XtraTab.TabHeaderLocation.Left: MdiTabs.Dock = DockStyle.Left; break;
+                case DevExpress.XtraTab.TabHeaderLocation.Right: MdiTabs.Dock = DockStyle.Right; break;
+                default: MdiTabs.Dock = DockStyle.Top; break;
+            }
+            MdiTabs.LayoutStyle = MdiTabs.Dock == DockStyle.Left || MdiTabs.Dock == DockStyle.Right
+                ? ToolStripLayoutStyle.VerticalStackWithOverflow : ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            MdiTabs.Visible = _documentGroupProperties.ShowTabHeader;
             switch (_documentGroupProperties.HeaderLocation)
             {
                 case DevExpress.XtraTab.TabHeaderLocation.Bottom: Tabs.Alignment = TabAlignment.Bottom; break;

@@ -37,6 +37,12 @@ namespace DevExpress.XtraBars.Ribbon
         }
 
         public RibbonControl Ribbon { get; private set; }
+
+        /// <summary>A ribbon's shortcuts work anywhere on its form.</summary>
+        internal override Control ShortcutScope
+        {
+            get { return Ribbon != null ? (Control)Ribbon.FindForm() ?? Ribbon : null; }
+        }
     }
 
     /// <summary>The quick access toolbar: links shown beside the page headers.</summary>

@@ -237,8 +237,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public SearchMode SearchMode { get; set; }
 
-        public string NullValuePromptText { get { return NullValuePrompt; } }
-
         /// <summary>Makes the item ready before it is first shown (columns from the data source when none are set).</summary>
         public void ForceInitialize()
         {
