@@ -95,7 +95,7 @@ namespace FenbeNor.MessageFormatter
 
         public void SwapData(ref byte[] Data)
         {
-            Data = Data.Reverse().ToArray<byte>();
+            Data = Enumerable.Reverse(Data).ToArray<byte>();
         }
 
         /// <summary>

@@ -50,7 +50,7 @@ namespace FenbeNor.ClientPlug
             BufferPacket.PackStreamHeaderString(HeaderStr, HeaderStr.Length);
         }
 
-        public override int Initialise(ref ThreadSafeQueue ObjQueue)
+        public override int Initialise(ref ThreadSafeQueue.ThreadSafeQueue ObjQueue)
         {
             int intRetCode = 0;
 

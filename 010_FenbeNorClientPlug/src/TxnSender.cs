@@ -53,7 +53,7 @@ namespace FenbeNor.ClientPlug
             BufferPacket.PackHeaderString(HeaderStr, HeaderStr.Length);
         }
 
-        public override int Initialise(ref ThreadSafeQueue ObjQueue)
+        public override int Initialise(ref ThreadSafeQueue.ThreadSafeQueue ObjQueue)
         {
             int intRetCode = 0;
 

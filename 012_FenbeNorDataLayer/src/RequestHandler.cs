@@ -8,6 +8,7 @@ using FenbeNor.Utilities;
 using FenbeNor.ClientPlug;
 using FenbeNor.CacheManager;
 using FenbeNor.ThreadSafeQueue;
+using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Strategies;
 
 
@@ -18,8 +19,8 @@ namespace FenbeNor.DataLayer
         #region VariableDeclaration
 
         public static System.Windows.Forms.Timer ObjTimer = new System.Windows.Forms.Timer();
-        public static ThreadSafeQueue InteractiveObjQueue = null;
-        public static ClientPlug m_ServerPlug = new ClientPlug();
+        public static ThreadSafeQueue.ThreadSafeQueue InteractiveObjQueue = null;
+        public static ClientPlug.ClientPlug m_ServerPlug = new ClientPlug.ClientPlug();
         public static Sender mCPsender = null;
         public static bool ConectStatus = false;
         public static List<RequestProcess> RequestQueue = new List<RequestProcess>();
@@ -124,7 +125,7 @@ namespace FenbeNor.DataLayer
 
                 // A fresh queue is created every time; any earlier queue keeps its handler unless
                 // UnSbscribeHandler has removed it.
-                InteractiveObjQueue = new ThreadSafeQueue();
+                InteractiveObjQueue = new ThreadSafeQueue.ThreadSafeQueue();
                 InteractiveObjQueue.PropertyChanged += new PropertyChangedEventHandler(ObjQueue_PropertyChanged);
 
                 
@@ -318,7 +319,7 @@ namespace FenbeNor.DataLayer
 
                 if (e.PropertyName == "ObjectAdded")
                 {
-                    receivedAll = (ClientPlugHeader)((ThreadSafeQueue)sender).Pop();
+                    receivedAll = (ClientPlugHeader)((ThreadSafeQueue.ThreadSafeQueue)sender).Pop();
                     
                     
                         // Each socket state is turned into a fixed error code for the UI: 202 when
@@ -402,7 +403,7 @@ namespace FenbeNor.DataLayer
                                     return;
                                 }
 
-                                CompressUtil compress = new CompressUtil();
+                                CompressionStramLib compress = new CompressionStramLib();
                                 if (mw.Filler == 'Y')
                                 {
                                     hexdata = BitConverter.ToString(compressedarr).Replace("-", "").ToString();
@@ -426,7 +427,7 @@ namespace FenbeNor.DataLayer
                                 // unpacked into typed objects and disconnect first. Any other type
                                 // goes through MTASBusiness.UnpackData, which gets the callback
                                 // too.
-                                string Apptype = new String(app.AppMsgType).TrimNonASCII();
+                                string Apptype = new String(app.AppMsgType).TrimNonAscii();
 
                                 if (Apptype == GatewayControlMessages.MSG_PAYOFFPUT || Apptype == GatewayControlMessages.MSG_PAYOFFGET)
                                 {
@@ -753,7 +754,7 @@ namespace FenbeNor.DataLayer
                 // catch then returns false.
                 URL = ReqURLMap[piReqType];
 
-                Log4FenbeNor.LogInformation("Request URL [" + MTASHConfiguration.mhostip.ToString() + ":" + MTASHConfiguration.mhostport.ToString() + URL.TrimNonASCII().Trim() + "?" + mClientURL + "]");
+                Log4FenbeNor.LogInformation("Request URL [" + MTASHConfiguration.mhostip.ToString() + ":" + MTASHConfiguration.mhostport.ToString() + URL.TrimNonAscii().Trim() + "?" + mClientURL + "]");
                 
                 // Only one request may be in flight at a time, tracked by ReqCount. When it is
                 // non-zero, the new request is not sent, and the caller gets code 200 back if the

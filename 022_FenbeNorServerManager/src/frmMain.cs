@@ -7,6 +7,8 @@ using System.ComponentModel;
 using System.Configuration;
 
 using FenbeNor.CacheManager;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.DB_Layers;
 
 namespace FenbeNor.Server.Manager
 {

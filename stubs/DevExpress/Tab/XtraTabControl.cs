@@ -223,6 +223,7 @@ namespace DevExpress.XtraTab
         private DefaultBoolean _showTabHeader = DefaultBoolean.Default;
         private XtraTabPage _selectedPage;
         private XtraTabPage _hotTrackedPage;
+        private XtraTabPage _pendingSelection;
         private int _updateCount;
         private bool _syncing;
 
@@ -311,7 +312,13 @@ namespace DevExpress.XtraTab
             get { return SelectedTab as XtraTabPage; }
             set
             {
-                if (value != null && value.PageVisible && base.TabPages.Contains(value)) SelectedTab = value;
+                // Designer code sets the page before it adds the pages; the choice waits for them.
+                _pendingSelection = value;
+                if (value != null && value.PageVisible && base.TabPages.Contains(value))
+                {
+                    _pendingSelection = null;
+                    SelectedTab = value;
+                }
             }
         }
 
@@ -365,7 +372,12 @@ namespace DevExpress.XtraTab
                     XtraTabPage page = base.TabPages[i] as XtraTabPage;
                     if (page == null || !_tabPages.Contains(page) || !page.PageVisible) base.TabPages.RemoveAt(i);
                 }
-                if (selected != null && base.TabPages.Contains(selected) && SelectedTab != selected) SelectedTab = selected;
+                if (_pendingSelection != null && base.TabPages.Contains(_pendingSelection)) selected = _pendingSelection;
+                if (selected != null && base.TabPages.Contains(selected))
+                {
+                    _pendingSelection = null;
+                    if (SelectedTab != selected) SelectedTab = selected;
+                }
             }
             finally
             {

@@ -594,14 +594,11 @@ namespace DevExpress.XtraBars.Ribbon
 
         public RibbonStatusBar StatusBar { get; set; }
 
+        /// <summary>The form's ribbon (designer code adds it to Controls itself).</summary>
         public RibbonControl Ribbon
         {
             get { return _ribbon; }
-            set
-            {
-                _ribbon = value;
-                if (value != null && !Controls.Contains(value)) Controls.Add(value);
-            }
+            set { _ribbon = value; }
         }
     }
 }
