@@ -95,7 +95,7 @@ namespace FenbeNor.MessageFormatter
 
         public void SwapData(ref byte[] Data)
         {
-            Data = Enumerable.Reverse(Data).ToArray<byte>();
+            Data = Data.Reverse().ToArray<byte>();
         }
 
         /// <summary>

@@ -590,7 +590,7 @@ namespace FenbeNor.DataLayer
                             ObjecticeAppheader(ref backcopy, ref lAppheaderst, out lrespcode);
                             if (backcopy.Length > 0)
                             {
-                                lidatalen = lAppheaderst.m_MsgLength - 88;
+                                lidatalen = lAppheaderst.m_MsgLength - Marshal.SizeOf(lAppheaderst);
                                 if (lidatalen <= 0)
                                 {
                                     break;

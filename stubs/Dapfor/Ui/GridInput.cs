@@ -313,9 +313,11 @@ namespace Dapfor.Net.Ui
         {
             base.OnMouseWheel(e);
             if (!_vScroll.Visible) return;
+            int old = _firstItem;
             _firstItem = Math.Max(0, _firstItem - Math.Sign(e.Delta) * 3);
             UpdateScrollBars();
             Invalidate();
+            OnScroll(new ScrollEventArgs(ScrollEventType.ThumbPosition, old, _firstItem, ScrollOrientation.VerticalScroll));
         }
 
         protected override void OnGotFocus(EventArgs e)

@@ -49,7 +49,7 @@ namespace Dapfor.Net.Ui
         {
             _vScroll = new VScrollBar { Visible = false, Cursor = Cursors.Default };
             _hScroll = new HScrollBar { Visible = false, Cursor = Cursors.Default };
-            _vScroll.Scroll += (s, e) => { _firstItem = e.NewValue; Invalidate(); };
+            _vScroll.Scroll += (s, e) => { _firstItem = e.NewValue; Invalidate(); OnScroll(e); };
             _hScroll.Scroll += (s, e) => { _hOffset = e.NewValue; Invalidate(); };
             Controls.Add(_vScroll);
             Controls.Add(_hScroll);
@@ -58,6 +58,29 @@ namespace Dapfor.Net.Ui
             _tooltip = new ToolTip();
             HeaderContextMenu = new ContextMenuStrip();
             HeaderContextMenu.Opening += OnHeaderMenuOpening;
+        }
+
+        /// <summary>Raised when the rows are scrolled by the user.</summary>
+        public event EventHandler<ScrollEventArgs> Scroll;
+
+        protected virtual void OnScroll(ScrollEventArgs e)
+        {
+            EventHandler<ScrollEventArgs> handler = Scroll;
+            if (handler != null) handler(this, e);
+        }
+
+        ScrollManager _scrollManager;
+
+        /// <summary>The grid's scroll position, to read or set from code.</summary>
+        public ScrollManager ScrollManager
+        {
+            get { return _scrollManager ?? (_scrollManager = new ScrollManager(this)); }
+        }
+
+        internal int VerticalPosition
+        {
+            get { return _firstItem; }
+            set { _firstItem = value; UpdateScrollBars(); Invalidate(); }
         }
 
         void DisposeView()

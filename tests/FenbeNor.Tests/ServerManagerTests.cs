@@ -1,0 +1,118 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.IO;
+using System.Threading.Tasks;
+using FenbeNor.ObjectFactory;
+using Microsoft.CSharp;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class ServerManagerTests
+    {
+        // The server manager edits CFG\DataSource\TxServerDetails.xml under the folder of the
+        // program that runs it (Application.StartupPath), so it runs in its own process from a
+        // copy of the program folder. This program opens its window and uses it as a user would:
+        // Add New, the new server's fields, Save, then the new server chosen and Apply. Every
+        // message box is answered with its default button.
+        const string Harness = @"
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+
+static class Harness
+{
+    static Form form;
+
+    static T Control<T>(string name)
+    {
+        return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+    }
+
+    [STAThread]
+    static void Main()
+    {
+        form = (Form)Activator.CreateInstance(Assembly.LoadFrom(Path.Combine(Application.StartupPath, ""ServerManager.exe"")).GetType(""FenbeNor.Server.Manager.frmMain""));
+        Timer user = new Timer();
+        user.Interval = 100;
+        user.Tick += delegate
+        {
+            foreach (Form open in new ArrayList(Application.OpenForms))
+                if (open != form)
+                    open.Close();
+        };
+        form.Shown += delegate
+        {
+            user.Start();
+            Control<Button>(""btnAddNew"").PerformClick();
+            Control<TextBox>(""txtServerName"").Text = ""Second"";
+            Control<TextBox>(""txtIPAddress"").Text = ""127.0.0.1"";
+            Control<TextBox>(""txtPort"").Text = ""9000"";
+            Control<Button>(""btnAddNew"").PerformClick();
+            ComboBox servers = Control<ComboBox>(""cmbServerList"");
+            foreach (object server in servers.Items)
+                if (servers.GetItemText(server) == ""Second"")
+                    servers.SelectedItem = server;
+            Control<Button>(""btnApply"").PerformClick();
+            form.Close();
+        };
+        Application.Run(form);
+    }
+}";
+
+        [Fact]
+        public void A_server_added_and_applied_in_the_window_is_written_to_the_server_list_and_read_back_as_the_active_one()
+        {
+            string install = Path.Combine(Path.GetTempPath(), "servermanager" + Guid.NewGuid().ToString("N"));
+            string serverList = Path.Combine(install, "CFG", "DataSource", "TxServerDetails.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(serverList));
+
+            // The program folder: the server manager with its libraries, and the shipped server list.
+            string testFolder = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string library in Directory.GetFiles(testFolder, "*.dll"))
+                File.Copy(library, Path.Combine(install, Path.GetFileName(library)));
+            File.Copy(Path.Combine(testFolder, "ServerManager.exe"), Path.Combine(install, "ServerManager.exe"));
+            File.Copy(Path.Combine(testFolder, "CFG", "DataSource", "TxServerDetails.xml"), serverList);
+            CompilerParameters options = new CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll" }, Path.Combine(install, "harness.exe"));
+            options.GenerateExecutable = true;
+            CompilerResults compiled = new CSharpCodeProvider().CompileAssemblyFromSource(options, Harness);
+            Assert.False(compiled.Errors.HasErrors, "the harness did not compile");
+
+            var oldConfig = Cache.ServerConfigMaster;
+            try
+            {
+                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(install, "harness.exe"))
+                {
+                    UseShellExecute = false,
+                    WorkingDirectory = install,
+                    RedirectStandardError = true
+                };
+                using (Process manager = Process.Start(start))
+                {
+                    Task<string> errors = manager.StandardError.ReadToEndAsync();
+                    if (!manager.WaitForExit(60000))
+                        manager.Kill();
+                    Assert.True(manager.HasExited && manager.ExitCode == 0, "the server manager did not finish: " + errors.Result);
+                }
+
+                Cache.LoadServerConfigMasterDB(serverList);
+
+                Assert.Equal(2, Cache.ServerConfigMaster.ServerDetails.Count);
+                ServerConfig active = Cache.ServerConfigMaster.GetActiveConfig();
+                Assert.Equal("Second", active.ServerName);
+                Assert.Equal("127.0.0.1", active.IPAddress);
+                Assert.Equal(9000, active.Port);
+                Assert.False(Cache.ServerConfigMaster.ServerDetails["Local"].IsEnabled);
+            }
+            finally
+            {
+                Cache.ServerConfigMaster = oldConfig;
+                try { Directory.Delete(install, true); } catch (IOException) { }
+            }
+        }
+    }
+}
