@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FenbeNor.CacheManager;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.DB_Layers;
+using FenbeNor.ObjectFactory.MarketDetails;
+using FenbeNor.ObjectFactory.Transactional;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class CacheManagerTests
+    {
+        static string NewFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "cache" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        static ServerConfig Server(string name, string ip, int port)
+        {
+            return new ServerConfig { ServerName = name, DisplayName = name, IPAddress = ip, Port = port };
+        }
+
+        [Fact]
+        public void The_saved_server_list_reloads_with_its_entries_ports_and_active_server()
+        {
+            ServerConfigMaster oldConfig = Cache.ServerConfigMaster;
+            try
+            {
+                Cache.ServerConfigMaster = new ServerConfigMaster();
+                Cache.ServerConfigMaster.ServerDetails.Add("Primary", Server("Primary", "127.0.0.1", 8000));
+                Cache.ServerConfigMaster.ServerDetails.Add("Backup", Server("Backup", "127.0.0.2", 8001));
+                Cache.ServerConfigMaster.ProxyServerDetails.Add("Proxy", Server("Proxy", "127.0.0.3", 3128));
+                // As the logon settings do when the user picks a server and applies.
+                Assert.True(Cache.UpdateActiveServerConfig("Backup", string.Empty, false));
+                string file = Path.Combine(NewFolder(), "TxServerDetails.xml");
+                Cache.SaveServerConfigMasterDB(file);
+
+                Cache.ServerConfigMaster = new ServerConfigMaster();
+                Cache.LoadServerConfigMasterDB(file);
+
+                ServerConfig active = Cache.ServerConfigMaster.GetActiveConfig();
+                Assert.Equal("Backup", active.DisplayName);
+                Assert.Equal("127.0.0.2", active.IPAddress);
+                Assert.Equal(8001, active.Port);
+                Assert.Equal(2, Cache.ServerConfigMaster.ServerDetailsBind.Count);
+                Assert.False(Cache.ServerConfigMaster.ServerDetails["Primary"].IsEnabled);
+                Assert.Equal(3128, Cache.ServerConfigMaster.ProxyServerDetailsBind[0].Port);
+                Assert.Null(Cache.ServerConfigMaster.GetActiveProxyConfig());
+            }
+            finally
+            {
+                Cache.ServerConfigMaster = oldConfig;
+            }
+        }
+
+        /// <summary>
+        /// The user's workspace folder lies under the program's folder (CFG\Workspace\user); this
+        /// user name leads from there to the folder given.
+        /// </summary>
+        static string UserLeadingTo(string folder)
+        {
+            string workspace = Path.Combine(Application.StartupPath, "CFG", "Workspace");
+            int depth = workspace.Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Length;
+            return string.Concat(Enumerable.Repeat("..\\", depth)) + folder.Substring(Path.GetPathRoot(folder).Length);
+        }
+
+        [Fact]
+        public void The_saved_application_settings_reload_with_the_message_centre_font_when_no_application_font_is_set()
+        {
+            ApplicationSettingsMaster oldSettings = Cache.ApplicationSettings;
+            string oldUser = Cache.LoggedInUser;
+            try
+            {
+                string folder = NewFolder();
+                Cache.LoggedInUser = UserLeadingTo(folder);
+                Cache.ApplicationSettings = new ApplicationSettingsMaster();
+                Cache.ApplicationSettings.ApplicationFont = null;
+                Cache.ApplicationSettings.MsgCenterFont = new Font(FontFamily.GenericSansSerif, 14f, FontStyle.Bold);
+                Cache.ApplicationSettings.RetainInformation.RetainEQOrderQty = true;
+
+                Cache.SaveApplicationSettingsDB();
+                ApplicationSettingsMaster loaded = Cache.LoadApplicationSettingsDB(Cache.GetActiveUserAppSettingsPath());
+
+                Assert.True(File.Exists(Path.Combine(folder, "ApplicationSetings.xml")));
+                Assert.Equal(Cache.ApplicationSettings.MsgCenterFont, loaded.MsgCenterFont);
+                Assert.True(loaded.RetainInformation.RetainEQOrderQty);
+            }
+            finally
+            {
+                Cache.ApplicationSettings = oldSettings;
+                Cache.LoggedInUser = oldUser;
+            }
+        }
+
+        [Fact]
+        public void The_chosen_language_is_saved_and_reloaded_as_the_only_active_one()
+        {
+            LanguageMasterWrapper oldLanguages = Cache.LanguageDB;
+            LanguageMaster oldActive = Cache.ActiveLanguage;
+            TxThemes oldTheme = Cache.CurrentTheme;
+            try
+            {
+                Cache.LanguageDB = new LanguageMasterWrapper();
+                Cache.LanguageDB.Languages.Add(new LanguageMaster { LocalDescription = "English", IsEnabled = true });
+                Cache.LanguageDB.Languages.Add(new LanguageMaster { LocalDescription = "Sinhala" });
+                string file = Path.Combine(NewFolder(), "Languages.xml");
+
+                Cache.UpdateActiveLanguage("Sinhala", string.Empty);
+                Cache.SaveLanguageMasterDB(file);
+                Cache.LanguageDB = new LanguageMasterWrapper();
+                Cache.LoadLanguageMasterDB(file);
+
+                Assert.Equal("Sinhala", Cache.ActiveLanguage.LocalDescription);
+                Assert.Equal(2, Cache.LanguageDB.LanguagesBindings.Count);
+                Assert.False(Cache.LanguageDB.Languages[0].IsEnabled);
+
+                // A language the list does not hold keeps the choice.
+                Cache.UpdateActiveLanguage("Klingon", string.Empty);
+                Assert.Equal("Sinhala", Cache.ActiveLanguage.LocalDescription);
+            }
+            finally
+            {
+                Cache.LanguageDB = oldLanguages;
+                Cache.ActiveLanguage = oldActive;
+                Cache.CurrentTheme = oldTheme;
+            }
+        }
+
+        static FenbenorEnum Item(string text)
+        {
+            return new FenbenorEnum { DisplayString = text, APIValue = text };
+        }
+
+        /// <summary>
+        /// Sets an alert on a new index as the controller does and counts the alerts raised while
+        /// the index takes the values given.
+        /// </summary>
+        static int IndexAlerts(string condition, bool repetitive, params double[] values)
+        {
+            IndexStatDetailInfo index = new IndexStatDetailInfo();
+            AlertEngine alert = new AlertEngine { AlertTypes = Item("INDEX"), AlertFactors = Item("IndexValue"), AlertConditions = Item(condition), AlertValue = 2500, IsRepetive = repetitive };
+            int raised = 0;
+            alert.PropertyChanged += (sender, e) => { Assert.Equal(condition, e.PropertyName); raised++; };
+            alert.SetAlert(index);
+            foreach (double value in values)
+                index.IndexValue = value;
+            return raised;
+        }
+
+        [Fact]
+        public void Alerts_fire_on_their_condition_once_unless_repetitive_and_never_on_an_unknown_condition()
+        {
+            Assert.Equal(2, IndexAlerts("Equals", true, 2500, 2400, 2500));
+            Assert.Equal(2, IndexAlerts("Is Greater Than", true, 2400, 2501, 2500, 2600));
+            Assert.Equal(1, IndexAlerts("Is Lesser Than", false, 2600, 2400, 2300));
+            Assert.Equal(0, IndexAlerts("Between", true, 2400, 2500, 2600));
+
+            // A price alert watches the instrument's trade price.
+            InstrumentMaster instrument = new InstrumentMaster();
+            AlertEngine price = new AlertEngine { AlertTypes = Item("PRICE"), AlertFactors = Item("MarketTradePrice"), AlertConditions = Item("Is Greater Than"), AlertValue = 100 };
+            int raised = 0;
+            price.PropertyChanged += (sender, e) => raised++;
+            price.SetAlert(instrument);
+            instrument.MarketItemData.TradeInfo.MarketTradePrice = 99;
+            instrument.MarketItemData.TradeInfo.MarketTradePrice = 101;
+            instrument.MarketItemData.TradeInfo.MarketTradePrice = 102;
+            Assert.Equal(1, raised);
+        }
+
+        [Fact]
+        public void An_index_is_listed_when_its_sector_is_known_with_or_without_the_exchange()
+        {
+            Dictionary<string, SectorDetails> oldSectors = Cache.SectorDetails;
+            try
+            {
+                Cache.SectorDetails = new Dictionary<string, SectorDetails>();
+                Cache.SectorDetails.Add("Banks", new SectorDetails { SectorName = "Banks" });
+
+                Assert.True(Cache.IsSectorFound("Banks"));
+                Assert.True(Cache.IsSectorFound("Banks_CSE"));
+                Assert.False(Cache.IsSectorFound("ASPI_CSE"));
+            }
+            finally
+            {
+                Cache.SectorDetails = oldSectors;
+            }
+        }
+
+        [Fact]
+        public void The_message_header_takes_the_field_that_PrepareAppHeaderHelper_names_for_the_request()
+        {
+            string folder = NewFolder();
+            string file = Path.Combine(folder, "PrepareAppHeaderHelper.xml");
+            string empty = Path.Combine(folder, "Empty.xml");
+            SerializableDictionary<string, PrepareAppHeaderHelper> helpers = new SerializableDictionary<string, PrepareAppHeaderHelper>();
+            helpers.Add("EQORADRQ", new PrepareAppHeaderHelper { Faciltiy = "EQORADRQ", ClassType = "Orders", SourceField = "ClientID" });
+            Serialize(file, helpers);
+            Serialize(empty, new SerializableDictionary<string, PrepareAppHeaderHelper>());
+            try
+            {
+                Cache.LoadPrepareAppHeaderHelperDB(file);
+                Orders order = new Orders { ClientID = "C1001" };
+
+                Assert.Equal("C1001", Cache.GetAppHeaderValue("EQORADRQ", order));
+                Assert.Null(Cache.GetAppHeaderValue("EQORMORQ", order));
+                Assert.Null(Cache.GetAppHeaderValue("EQORADRQ", new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ClientID = "C1001" }));
+            }
+            finally
+            {
+                Cache.LoadPrepareAppHeaderHelperDB(empty);
+            }
+        }
+
+        static void Serialize<T>(string file, T value)
+        {
+            using (StreamWriter writer = new StreamWriter(file))
+                new System.Xml.Serialization.XmlSerializer(typeof(T)).Serialize(writer, value);
+        }
+    }
+}
