@@ -39,7 +39,7 @@ namespace FenbeNor.BaseControls.Controls
         }
         protected override BaseView CreateDefaultView()
         {
-            return CreateView("CustomGridView");
+            return CreateView("TxGridControl");
         }
     }
     #endregion
