@@ -10,6 +10,7 @@ namespace FenbeNor.Utilities
     public static class Log4FenbeNor
     {
         static readonly object _locker = new object();
+        static string _folder;
 
         static bool _information;
         static bool _debug;
@@ -69,7 +70,11 @@ namespace FenbeNor.Utilities
                 string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", now.ToString("yyyy"));
                 lock (_locker)
                 {
-                    Directory.CreateDirectory(folder);
+                    if (folder != _folder)
+                    {
+                        Directory.CreateDirectory(folder);
+                        _folder = folder;
+                    }
                     File.AppendAllText(Path.Combine(folder, LogType + now.ToString("ddMMyyyy") + ".log"),
                         now.ToString("HH:mm:ss.fff") + " [" + System.Threading.Thread.CurrentThread.ManagedThreadId + "] " + Message + Environment.NewLine);
                 }
