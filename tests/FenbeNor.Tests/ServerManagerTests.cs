@@ -1,10 +1,6 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics;
 using System.IO;
-using System.Threading.Tasks;
 using FenbeNor.ObjectFactory;
-using Microsoft.CSharp;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
 
@@ -72,32 +68,13 @@ static class Harness
             Directory.CreateDirectory(Path.GetDirectoryName(serverList));
 
             // The program folder: the server manager with its libraries, and the shipped server list.
-            string testFolder = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string library in Directory.GetFiles(testFolder, "*.dll"))
-                File.Copy(library, Path.Combine(install, Path.GetFileName(library)));
-            File.Copy(Path.Combine(testFolder, "ServerManager.exe"), Path.Combine(install, "ServerManager.exe"));
-            File.Copy(Path.Combine(testFolder, "CFG", "DataSource", "TxServerDetails.xml"), serverList);
-            CompilerParameters options = new CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll" }, Path.Combine(install, "harness.exe"));
-            options.GenerateExecutable = true;
-            CompilerResults compiled = new CSharpCodeProvider().CompileAssemblyFromSource(options, Harness);
-            Assert.False(compiled.Errors.HasErrors, "the harness did not compile");
+            ProgramHarness.Install(install, "ServerManager.exe", Harness);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "TxServerDetails.xml"), serverList);
 
             var oldConfig = Cache.ServerConfigMaster;
             try
             {
-                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(install, "harness.exe"))
-                {
-                    UseShellExecute = false,
-                    WorkingDirectory = install,
-                    RedirectStandardError = true
-                };
-                using (Process manager = Process.Start(start))
-                {
-                    Task<string> errors = manager.StandardError.ReadToEndAsync();
-                    if (!manager.WaitForExit(60000))
-                        manager.Kill();
-                    Assert.True(manager.HasExited && manager.ExitCode == 0, "the server manager did not finish: " + errors.Result);
-                }
+                ProgramHarness.Run(install, 60000, "server manager");
 
                 Cache.LoadServerConfigMasterDB(serverList);
 

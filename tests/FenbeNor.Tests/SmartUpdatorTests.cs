@@ -1,17 +1,13 @@
 using System;
-using System.CodeDom.Compiler;
-using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Xml.Serialization;
 using FenbeNor.Checksum;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.SmartUpdator.Util;
-using Microsoft.CSharp;
 using Xunit;
 
 namespace FenbeNor.Tests
@@ -84,18 +80,11 @@ static class Harness
 
             // The program folder: the updater with its libraries, two installed files, the startup
             // config and the server list.
-            string testFolder = AppDomain.CurrentDomain.BaseDirectory;
-            foreach (string library in Directory.GetFiles(testFolder, "*.dll"))
-                File.Copy(library, Path.Combine(install, Path.GetFileName(library)));
-            File.Copy(Path.Combine(testFolder, "FenbeNor.SmartUpdator.exe"), Path.Combine(install, "FenbeNor.SmartUpdator.exe"));
+            ProgramHarness.Install(install, "FenbeNor.SmartUpdator.exe", Harness);
             File.WriteAllText(Path.Combine(install, "changed.txt"), "old");
             File.WriteAllText(Path.Combine(install, "same.txt"), "same");
             DateTime installedTime = new DateTime(2001, 1, 1);
             File.SetLastWriteTime(Path.Combine(install, "same.txt"), installedTime);
-            CompilerParameters options = new CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll" }, Path.Combine(install, "harness.exe"));
-            options.GenerateExecutable = true;
-            CompilerResults compiled = new CSharpCodeProvider().CompileAssemblyFromSource(options, Harness);
-            Assert.False(compiled.Errors.HasErrors, "the harness did not compile");
 
             int port = FreePort();
             ServerConfigMaster servers = new ServerConfigMaster();
@@ -129,22 +118,7 @@ static class Harness
             serving.Start();
             try
             {
-                ProcessStartInfo start = new ProcessStartInfo(Path.Combine(install, "harness.exe"))
-                {
-                    UseShellExecute = false,
-                    WorkingDirectory = install,
-                    RedirectStandardError = true
-                };
-                StringBuilder errors = new StringBuilder();
-                using (Process updater = Process.Start(start))
-                {
-                    updater.ErrorDataReceived += (sender, e) => errors.AppendLine(e.Data);
-                    updater.BeginErrorReadLine();
-                    if (!updater.WaitForExit(120000))
-                        updater.Kill();
-                    updater.WaitForExit();
-                    Assert.True(updater.ExitCode == 0, "the updater did not finish: " + errors);
-                }
+                ProgramHarness.Run(install, 120000, "updater");
                 for (int i = 0; i < 300 && !File.Exists(marker); i++)
                     Thread.Sleep(100);
 
