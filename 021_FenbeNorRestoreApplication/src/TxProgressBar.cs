@@ -103,19 +103,19 @@ namespace FenbeNor.RestoreApplication
                     {
                         // The fill is the fraction of the inner width inside the two 1-pixel
                         // borders. Example: Value 3, Maximum 8, Width 338 gives 37.5% of 334,
-                        // which is 125 pixels.
-                        double value = ((double)Value / Maximum) * 100;
+                        // which is 125 pixels. A bar with Maximum 0 (nothing to do) stays empty.
+                        double value = Maximum == 0 ? 0 : ((double)Value / Maximum) * 100;
                         e.Graphics.FillRectangle(TextBgBrush, new Rectangle(2, 2, Convert.ToInt32(((float)value / 100.0F) * (this.Width - 4)), this.Height - 4));
                         // The text is centred by measuring it. The "0" format rounds, so 37.5
                         // shows as "38%".
-                        e.Graphics.DrawString(((double)(((double)Value / (double)Maximum) * 100)).ToString("0") + "%", this.Font, Brushes.Black, new PointF(this.Width / 2 - (e.Graphics.MeasureString(((double)(((double)Value / (double)Maximum) * 100)).ToString("0") + "%", this.Font).Width / 2.0F), this.Height / 2 - (e.Graphics.MeasureString(((double)(((double)Value / (double)Maximum) * 100)).ToString("0") + "%", this.Font).Height / 2.0F)));
+                        e.Graphics.DrawString(value.ToString("0") + "%", this.Font, Brushes.Black, new PointF(this.Width / 2 - (e.Graphics.MeasureString(value.ToString("0") + "%", this.Font).Width / 2.0F), this.Height / 2 - (e.Graphics.MeasureString(value.ToString("0") + "%", this.Font).Height / 2.0F)));
                     }
                     break;
 
                 case ProgressBarDisplayText.CustomText:
                     using (SolidBrush TextBgBrush = new SolidBrush(Color.FromArgb(250, 131, 85)))
                     {
-                        double value = ((double)Value / Maximum) * 100;
+                        double value = Maximum == 0 ? 0 : ((double)Value / Maximum) * 100;
                         e.Graphics.FillRectangle(TextBgBrush, new Rectangle(2, 2, Convert.ToInt32(((float)value / 100.0F) * (this.Width - 4)), this.Height - 4));
                         e.Graphics.DrawString(aCustomText, this.Font, Brushes.Black, new PointF(this.Width / 2 - (e.Graphics.MeasureString(aCustomText, this.Font).Width / 2.0F), this.Height / 2 - (e.Graphics.MeasureString(aCustomText, this.Font).Height / 2.0F)));
                     }
@@ -124,7 +124,7 @@ namespace FenbeNor.RestoreApplication
                 default:
                     using (SolidBrush TextBgBrush = new SolidBrush(Color.FromArgb(250, 131, 85)))
                     {
-                        double value = ((double)Value / Maximum) * 100;
+                        double value = Maximum == 0 ? 0 : ((double)Value / Maximum) * 100;
                         e.Graphics.FillRectangle(TextBgBrush, new Rectangle(2, 2, Convert.ToInt32(((float)value / 100.0F) * (this.Width - 4)), this.Height - 4));
                     }
                     break;

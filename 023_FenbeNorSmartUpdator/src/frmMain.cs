@@ -432,7 +432,10 @@ namespace FenbeNor.SmartUpdator
                         if (_site.Count <= 0)
                         {
                             SaveSettings();
+                            // Exit has been asked for: no more messages are pumped here, so the
+                            // loop sees it and the updater ends.
                             btnExit.PerformClick();
+                            return;
                         }
 
                         lblInfo.Text = @"Ready to update(s)...";
