@@ -6,6 +6,7 @@ namespace FenbeNor.Strategy.BaseControls
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;
     using DevExpress.XtraBars.Docking;
+    using FenbeNor.BaseControls.Controls;
 
     /// <summary>
     /// Check Edit

@@ -10,6 +10,7 @@ namespace FenbeNor.Strategy.BaseControls
     using DevExpress.Utils;
     using DevExpress.XtraLayout;
     using DevExpress.XtraBars.Docking;
+    using FenbeNor.BaseControls.Controls;
 
     /// <summary>
     /// ComboBoxEdit

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using FenbeNor.Strategies.CacheManager;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {

@@ -1,5 +1,6 @@
 using System;
 using DevExpress.XtraEditors.Controls;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {

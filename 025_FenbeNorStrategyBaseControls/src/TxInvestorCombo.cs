@@ -15,8 +15,14 @@ namespace FenbeNor.Strategy.BaseControls
     using System.ComponentModel;
     using DevExpress.XtraEditors.Repository;
     using FenbeNor.ObjectFactory;
+    using FenbeNor.BaseControls.Controls;
 
     #endregion
+
+    /// <summary>
+    /// e1 is the selected EQInvesterDetails row, or null when the value has no row in the list.
+    /// </summary>
+    public delegate void InvestorEditValueChanged(object sender, EventArgs e, EQInvesterDetails e1);
 
     /// <summary>
     /// Uses LookUpEdit for displaying Combo

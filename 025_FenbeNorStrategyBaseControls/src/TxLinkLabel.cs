@@ -1,4 +1,5 @@
 using System;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {

@@ -12,6 +12,7 @@ namespace FenbeNor.Strategy.BaseControls
     using DevExpress.XtraLayout;
     using DevExpress.XtraBars.Docking;
     using FenbeNor.ObjectFactory;
+    using FenbeNor.BaseControls.Controls;
 
     /// <summary>
     /// TxMarketTypeCombo

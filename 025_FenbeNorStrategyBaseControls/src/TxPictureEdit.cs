@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {

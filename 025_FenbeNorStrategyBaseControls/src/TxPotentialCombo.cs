@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using FenbeNor.Strategies.CacheManager;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {
@@ -37,7 +38,7 @@ namespace FenbeNor.Strategy.BaseControls
 
                 // This reads the cache when the method is called. A later change to the cache list
                 // is not picked up unless BindControl runs again.
-                this.Properties.DataSource = CacheManager.StrategyWraperDB.Potentials;
+                this.Properties.DataSource = FenbeNor.Strategies.CacheManager.CacheManager.StrategyWraperDB.Potentials;
 
                 //Add DisplayMember
                 this.Properties.DisplayMember = DisplayName;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using FenbeNor.Strategies.CacheManager;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {
@@ -59,7 +60,7 @@ namespace FenbeNor.Strategy.BaseControls
 
                 // This takes a reference to the cache list as it is at call time. Call BindControl
                 // again if the cache list is later replaced.
-                this.Properties.DataSource = CacheManager.StrategyWraperDB.StrategyOrderStatus;
+                this.Properties.DataSource = FenbeNor.Strategies.CacheManager.CacheManager.StrategyWraperDB.StrategyOrderStatus;
 
                 //Add DisplayMember
                 this.Properties.DisplayMember = DisplayName;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using FenbeNor.Strategies.CacheManager;
+using FenbeNor.BaseControls.Controls;
 
 namespace FenbeNor.Strategy.BaseControls
 {
@@ -40,7 +41,7 @@ namespace FenbeNor.Strategy.BaseControls
 
                 // The editor reads the cache list at the moment of binding, so this method has to
                 // run after the cache has been filled.
-                this.Properties.DataSource = CacheManager.StrategyWraperDB.StrategyStatus;
+                this.Properties.DataSource = FenbeNor.Strategies.CacheManager.CacheManager.StrategyWraperDB.StrategyStatus;
 
                 //Add DisplayMember
                 this.Properties.DisplayMember = DisplayName;
