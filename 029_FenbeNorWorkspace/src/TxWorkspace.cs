@@ -917,12 +917,13 @@ namespace FenbeNor.Workspace
             try
             {
                 // WS.xml is written first. The per-workspace layout and grid layouts are saved
-                // only when this workspace is registered for the logged-in user.
+                // only when this workspace is registered for the logged-in user, to the user's
+                // folder that LoadWorkspace reads it from.
                 CacheManager.CacheManager.SaveWorkspace(System.Windows.Forms.Application.StartupPath + "\\CFG\\DataSource\\WS.xml");
 
                 if (CacheManager.CacheManager.WorkspacesManager.ContainsKey(CacheManager.CacheManager.LoggedInUser) && CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser].ContainsKey(WorkspaceName))
                 {
-                    TxWorkspaceHelper.SaveWorkspace(this.viewWSManager, this.txDockWSManagers, CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][WorkspaceName].DockManagerFileName, this._isReadOnly);
+                    TxWorkspaceHelper.SaveWorkspace(this.viewWSManager, this.txDockWSManagers, System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\" + CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][WorkspaceName].DockManagerFileName, this._isReadOnly);
                     this.SaveAllGridLayouts();
                 }
             }
