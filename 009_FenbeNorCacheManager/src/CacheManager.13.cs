@@ -459,6 +459,32 @@ namespace FenbeNor.CacheManager
             return Value;
         }
 
+        /// <summary>
+        /// Shows an investor's display value (GetDisplayValue) in the label beside an investor box,
+        /// on the label's thread. A value longer than 50 characters is cut to 50 with "..." and
+        /// shown whole as the tooltip; with no investor, or an empty box, the label is cleared.
+        /// </summary>
+        public static void SetInvestorName(InvestorCombo Combo, FenbeNor.BaseControls.Controls.Label InvestorName, EQInvesterDetails Investor)
+        {
+            try
+            {
+                string name = (Investor == null || Combo.Text == null || Combo.Text.Trim().Length == 0) ? string.Empty : GetDisplayValue(Investor);
+                MethodInvoker show = delegate
+                {
+                    InvestorName.Text = name.Length > 50 ? string.Format("{0}...", name.Substring(0, 50)) : name;
+                    InvestorName.ToolTip = name.Length > 50 ? name : null;
+                };
+                if (InvestorName.InvokeRequired)
+                    InvestorName.Invoke(show);
+                else
+                    show();
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
         #endregion
 
         /// <summary>

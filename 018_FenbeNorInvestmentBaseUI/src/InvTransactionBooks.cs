@@ -1179,6 +1179,10 @@ namespace FenbeNor.InvestmentBaseUI
       SaveGridLayout();
     }
 
+    public string UIMode { get; set; }
+
+    public string SyncLink { get; set; }
+
     /// <summary>
     /// ShowGridLayoutContextMenu: To Show Grid Layout ContextMenu, return true
     /// </summary>

@@ -9,7 +9,6 @@ using Dapfor.Net.Ui;
 using DevExpress.LookAndFeel;
 using Dapfor.Net.Theming;
 using Dapfor.Net.Data;
-using FenbeNor.BaseControls.Event_Argument.Coustom_Event;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
 using FenbeNor.UIFocusHelper;
@@ -502,6 +501,11 @@ namespace FenbeNor.InvestmentBaseUI
         public void SaveIGridLayout()
         {
         }
+
+        public string UIMode { get; set; }
+
+        public string SyncLink { get; set; }
+
         public bool ShowGridLayoutContextMenu
         {
             get { return false; }

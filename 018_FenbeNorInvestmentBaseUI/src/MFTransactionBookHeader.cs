@@ -481,7 +481,7 @@ namespace FenbeNor.InvestmentBaseUI
             cmbStatus.BindControl(_mode);
             cmbTxnType.BindControl();
 
-            if (_mode == FNOT.MNU_MFORDERBOOK)
+            if (_mode == AppConstants.MFORDERBOOK)
                 EnableMFNormalOrderBook();
         }
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
-using FenbeNor.BaseControls.Utilities;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;

@@ -301,10 +301,12 @@ namespace FenbeNor.ObjectFactory
         MfSysOrderBook,
         MutualFundHolding,
         HoldingsDetailQuery,
-        MutualFundOrderBook,
-        MutualFundSystematicBook,
-        MutualFundTransactionBook,
-        MutualFundSystemOrderBook
+        // MFTransactionBookHeader reads, under these names, the mutual fund books that its hosts
+        // (InvTransactionBooks, HoldingDetail) set under the names above.
+        MutualFundOrderBook = MfOrderBook,
+        MutualFundSystematicBook = MfSysOrderBook,
+        MutualFundTransactionBook = MutualFundHolding,
+        MutualFundSystemOrderBook = HoldingsDetailQuery
 
     };
 

@@ -46,6 +46,7 @@ namespace FenbeNor.ObjectFactory
         MatchAtStart,
         MatchvaluesWithAdjacentPosition,
         Exact,
-        ContainsChar
+        ContainsChar,
+        Equals
     }
 }

@@ -433,6 +433,10 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         {
         }
 
+        public string UIMode { get; set; }
+
+        public string SyncLink { get; set; }
+
         public bool ShowGridLayoutContextMenu
         {
             get

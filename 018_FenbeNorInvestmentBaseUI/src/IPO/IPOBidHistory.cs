@@ -239,6 +239,10 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             SaveGridLayout();
         }
 
+        public string UIMode { get; set; }
+
+        public string SyncLink { get; set; }
+
         public bool ShowGridLayoutContextMenu
         {
             get { return true; }

@@ -8,7 +8,6 @@ using FenbeNor.ObjectFactory.Investments.Transactional;
 using FenbeNor.Utilities;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory.InvestorInfo;
-using FenbeNor.InvestmentBaseUI.Common;
 using Dapfor.Net.Ui;
 using DevExpress.XtraLayout.Utils;
 
@@ -210,8 +209,8 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     _AddressInfo.Add(lAddressObj);
                     // Writes the cutoff flag into the shared cached selected item before that item
                     // is bound to the order grid.
-                    CacheManager.IPOOrderBookSelectedItem.CuttofFlag = lAddressObj.CutoffFlag;
-                    _SelectedItem.Add(CacheManager.IPOOrderBookSelectedItem);
+                    CacheManager.CacheManager.IPOOrderBookSelectedItem.CuttofFlag = lAddressObj.CutoffFlag;
+                    _SelectedItem.Add(CacheManager.CacheManager.IPOOrderBookSelectedItem);
                     // ListChanged can be raised off the UI thread, so these grid assignments are
                     // marshalled with Invoke.
                     if (InvokeRequired)

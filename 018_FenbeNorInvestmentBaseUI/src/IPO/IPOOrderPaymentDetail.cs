@@ -297,6 +297,11 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         {
             SaveGridLayout();
         }
+
+        public string UIMode { get; set; }
+
+        public string SyncLink { get; set; }
+
         public bool ShowGridLayoutContextMenu
         {
             get

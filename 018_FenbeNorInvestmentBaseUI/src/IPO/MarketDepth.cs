@@ -364,6 +364,11 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         public string SaveInternalLayout(params object[] Values) { return string.Empty; }
         /// <returns></returns>
         public string SaveInternalLayout() { return string.Empty; }
+
+        public string UIMode { get; set; }
+
+        public string SyncLink { get; set; }
+
         public bool ShowGridLayoutContextMenu
         {
             get { return false; }

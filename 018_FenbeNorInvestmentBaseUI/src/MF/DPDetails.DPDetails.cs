@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.Common;
 using FenbeNor.ObjectFactory.InvestorInfo;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Utilities;

@@ -29,7 +29,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
         private void InitializeComponent()
         {
             this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
-            this.mfTransactionBookHeader1 = new InvestmentBaseUI.MF.MFTransactionBookHeader();
+            this.mfTransactionBookHeader1 = new InvestmentBaseUI.MFTransactionBookHeader();
             this.txXtraVGrid1 = new FenbeNor.BaseControls.Controls.TxXtraVGrid();
             this.GrdMFDetail = new FenbeNor.BaseControls.Controls.TxGrid();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();

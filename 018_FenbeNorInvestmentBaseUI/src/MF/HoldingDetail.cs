@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Dapfor.Net.Ui;
 
-using FenbeNor.InvestmentBaseUI.Inv;
-using FenbeNor.InvestmentBaseUI.Stocks;
 
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;

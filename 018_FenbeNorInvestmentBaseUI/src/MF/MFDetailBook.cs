@@ -4,7 +4,6 @@ using FenbeNor.ObjectFactory;
 using System.ComponentModel;
 using FenbeNor.ObjectFactory.Investments.Transactional;
 using FenbeNor.ObjectFactory.InvestorInfo;
-using FenbeNor.ObjectFactory.DictionaryBase;
 using FenbeNor.Utilities;
 using DevExpress.XtraEditors;
 using System.IO;

@@ -1800,6 +1800,10 @@ namespace FenbeNor.InvestmentBaseUI.MF
 
         }
 
+        public string UIMode { get; set; }
+
+        public string SyncLink { get; set; }
+
         public bool ShowGridLayoutContextMenu
         {
             get { return false; }

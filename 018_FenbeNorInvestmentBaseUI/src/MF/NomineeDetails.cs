@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using FenbeNor.Utilities;
 using System.IO;
 using FenbeNor.ObjectFactory.InvestorInfo;
-using FenbeNor.ObjectFactory.RefTableInfo;
-using FenbeNor.InvestmentBaseUI.Utilities;
 
 namespace FenbeNor.InvestmentBaseUI.MF
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraLayout;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ResourceManager;
 using FenbeNor.ObjectFactory.InvestmentMaster;
-using FenbeNor.Utilities.ControlManipulation;
 
 namespace FenbeNor.InvestmentBaseUI.MF
 {

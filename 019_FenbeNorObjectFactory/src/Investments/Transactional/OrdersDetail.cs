@@ -32,6 +32,7 @@ namespace FenbeNor.ObjectFactory.Investments.Transactional
         private double m_PartPaymentAmount;
         private double m_Amount;
         private double m_HighValue;
+        private string m_CuttofFlag;
         private double m_MFAmount;
         private double m_MFUnits;
         private short m_NoOfOrdLegs;
@@ -170,6 +171,16 @@ namespace FenbeNor.ObjectFactory.Investments.Transactional
         {
             get { return m_HighValue; }
             set { m_HighValue = value; }
+        }
+
+        /// <summary>
+        /// The cut-off flag of the order's bids, taken from its first joint DP entry when the IPO
+        /// order book shows the order (IPOOrderBookDetails).
+        /// </summary>
+        public string CuttofFlag
+        {
+            get { return m_CuttofFlag; }
+            set { m_CuttofFlag = value; }
         }
 
         public double MFAmount
