@@ -81,7 +81,8 @@ namespace FenbeNor.ObjectFactory
         All = 0,
         Active = 1,
         InActive = 2,
-        ActiveExchange = 3
+        // The exchange list's loader asks for its active exchanges under this name.
+        ActiveExchange = Active
     }
 
     public enum AlertPriority
