@@ -1,0 +1,189 @@
+// The instruments of the stand-in trading server's master files and their prices, which move by a seeded
+// random walk within each instrument's price band.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using FenbeNor.ObjectFactory.MarketDetails;
+
+namespace FenbeNor.TradingServer
+{
+    sealed class Instrument
+    {
+        public string Exchange;
+        public string Product;
+        /// <summary>
+        /// The symbol of the master file, and the key EXCH-PRODUCT-SYMBOL that the terminal keys it by.
+        /// </summary>
+        public string Symbol;
+        public string UniqueSymbol;
+        public string Name;
+        public long Lot;
+        public double Tick;
+        public double Low, High;
+        public double PreviousClose, Open, DayHigh, DayLow, Last;
+        public long LastQty, Volume, BuyQty, SellQty, BidQty, AskQty;
+        public long LastTradeTime;
+
+        public double Bid
+        {
+            get { return Math.Max(Low, Round(Last - Tick)); }
+        }
+
+        public double Ask
+        {
+            get { return Math.Min(High, Round(Last + Tick)); }
+        }
+
+        public double Round(double Price)
+        {
+            return Math.Round(Math.Round(Price / Tick) * Tick, 4);
+        }
+    }
+
+    sealed class Market
+    {
+        public readonly List<Instrument> Instruments = new List<Instrument>();
+        readonly Dictionary<string, Instrument> m_Keys = new Dictionary<string, Instrument>(StringComparer.OrdinalIgnoreCase);
+        readonly Random m_Random;
+
+        /// <summary>
+        /// Equity master: exchange|company|symbol|...|lot (13)|tick (14)|board|PE|price band high (17)|low (18);
+        /// the walk starts in the middle of the band. Debt master: exchange|company|type|symbol|...|lot (9)|
+        /// tick (10)|...|face value (18)|...|present value (22); the walk starts at the present value, within 10%.
+        /// </summary>
+        public Market(string MasterFolder, int Seed)
+        {
+            m_Random = new Random(Seed);
+            Load(Path.Combine(MasterFolder, "INSEQ.dat"), "5");
+            Load(Path.Combine(MasterFolder, "INSDEBT.dat"), "9");
+        }
+
+        void Load(string File, string Product)
+        {
+            if (!System.IO.File.Exists(File))
+                return;
+            foreach (string line in System.IO.File.ReadAllLines(File))
+            {
+                string[] f = line.Split('|');
+                if (f.Length < 4)
+                    continue;
+                Instrument item = new Instrument { Exchange = f[0], Product = Product, Name = f[1] };
+                double middle;
+                if (Product == "9")
+                {
+                    item.Symbol = f[3];
+                    item.Lot = (long)Number(f, 9, 1);
+                    item.Tick = Number(f, 10, 0.01);
+                    middle = Number(f, 22, Number(f, 18, 100));
+                    item.Low = middle * 0.9;
+                    item.High = middle * 1.1;
+                }
+                else
+                {
+                    item.Symbol = f[2];
+                    item.Lot = (long)Number(f, 13, 1);
+                    item.Tick = Number(f, 14, 0.05);
+                    item.High = Number(f, 17, 0);
+                    item.Low = Number(f, 18, 0);
+                    middle = (item.High + item.Low) / 2;
+                    if (middle <= 0)
+                    {
+                        middle = 100;
+                        item.Low = 80;
+                        item.High = 120;
+                    }
+                }
+                item.UniqueSymbol = item.Exchange + "-" + Product + "-" + item.Symbol;
+                item.PreviousClose = item.Open = item.DayHigh = item.DayLow = item.Last = item.Round(middle);
+                Instruments.Add(item);
+                m_Keys[item.UniqueSymbol] = item;
+            }
+        }
+
+        static double Number(string[] Fields, int Index, double Default)
+        {
+            double value;
+            return Fields.Length > Index && double.TryParse(Fields[Index], NumberStyles.Float, CultureInfo.InvariantCulture, out value) && value > 0 ? value : Default;
+        }
+
+        /// <summary>
+        /// By the terminal's key (EXCH-PRODUCT-SYMBOL), or by the symbol alone.
+        /// </summary>
+        public Instrument Find(string Key)
+        {
+            Instrument item;
+            if (string.IsNullOrEmpty(Key))
+                return null;
+            if (m_Keys.TryGetValue(Key.Trim(), out item))
+                return item;
+            return Instruments.Find(i => string.Equals(i.Symbol, Key.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// One step of the walk: each instrument moves up to two ticks and trades some lots.
+        /// </summary>
+        public void Step(long Time)
+        {
+            foreach (Instrument item in Instruments)
+            {
+                double next = item.Round(item.Last + m_Random.Next(-2, 3) * item.Tick);
+                item.Last = Math.Max(item.Round(item.Low), Math.Min(item.Round(item.High), next));
+                item.LastQty = m_Random.Next(1, 20) * item.Lot;
+                item.Volume += item.LastQty;
+                if (m_Random.Next(2) == 0)
+                    item.BuyQty += item.LastQty;
+                else
+                    item.SellQty += item.LastQty;
+                item.BidQty = m_Random.Next(1, 50) * item.Lot;
+                item.AskQty = m_Random.Next(1, 50) * item.Lot;
+                item.DayHigh = Math.Max(item.DayHigh, item.Last);
+                item.DayLow = Math.Min(item.DayLow, item.Last);
+                item.LastTradeTime = Time;
+            }
+        }
+
+        /// <summary>
+        /// The instrument's prices as the price reply carries them: the MarketInfo of its header fields and its
+        /// market-data entries, each a pair of its MDEntryType and the fragment.
+        /// </summary>
+        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply)
+        {
+            MarketInfo info = new MarketInfo();
+            info.UniqueSymbolAPI = Item.Symbol;
+            info.CurrentDate = Date;
+            info.CurrentTime = Time;
+            info.LastModifiedTime = Item.LastTradeTime;
+            info.ExDestination = Item.Exchange;
+            info.Product = Item.Product;
+
+            BidInfo bids = new BidInfo();
+            Reply.List(bids, "NoofBidPositions", new[] { new BidPriceInfo { MDEntryBidPx = Item.Bid, MDEntryBidSize = Item.BidQty, NumberOfBidOrders = 1 + Item.BidQty % 7 } });
+            OfferInfo offers = new OfferInfo();
+            Reply.List(offers, "NoofOfferPositions", new[] { new OfferPriceInfo { MDEntryOfferPx = Item.Ask, MDEntryOfferSize = Item.AskQty, NumberOfOfferOrders = 1 + Item.AskQty % 5 } });
+            TradeInfo trade = new TradeInfo();
+            trade.MarketTradeQty = Item.LastQty;
+            trade.MarketTradePrice = Item.Last;
+            trade.MarketLastTradeTime = Item.LastTradeTime;
+            trade.MarketNetChangeValue = Math.Round(Item.Last - Item.PreviousClose, 4);
+            trade.MarketNetChangePercentage = Math.Round((Item.Last - Item.PreviousClose) * 100 / Item.PreviousClose, 2);
+            VolumeInfo volume = new VolumeInfo { TotalTradeQty = Item.Volume, TotalBuyQty = Item.BuyQty, TotalSellQty = Item.SellQty };
+
+            Reply.List(info, "NoMDEntries", new[]
+            {
+                Entry("0", bids), Entry("1", offers), Entry("2", trade),
+                Entry("4", new OpenInfo { OpenPrice = Item.Open }),
+                Entry("5", new CloseInfo { ClosePrice = Item.PreviousClose, PreviousClosePrice = Item.PreviousClose }),
+                Entry("7", new HighInfo { HighPrice = Item.DayHigh }),
+                Entry("8", new LowInfo { LowPrice = Item.DayLow }),
+                Entry("B", volume)
+            });
+            return info;
+        }
+
+        static KeyValuePair<string, FenbeNor.ObjectFactory.BaseObject> Entry(string Type, FenbeNor.ObjectFactory.BaseObject Fragment)
+        {
+            return new KeyValuePair<string, FenbeNor.ObjectFactory.BaseObject>(Type, Fragment);
+        }
+    }
+}

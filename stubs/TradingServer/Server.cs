@@ -1,0 +1,471 @@
+// What the stand-in trading server answers: every message a connection reads comes here, is read with its
+// topic's template into the ObjectFactory object that carries it, and is answered from the server's state.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using FenbeNor.MessageFormatter;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.MarketDetails;
+using FenbeNor.ObjectFactory.Transactional;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.TranscationsQueryRequest;
+
+namespace FenbeNor.TradingServer
+{
+    /// <summary>
+    /// A logged-on user of a connection, and the session context that its requests carry.
+    /// </summary>
+    sealed class Session
+    {
+        public User User;
+        public string Context;
+    }
+
+    sealed class Server
+    {
+        // ResponseCode of a wrong user or password (the reply carries the logons left), and of a request that
+        // needs a logon when there is none.
+        const int InvalidLogon = 1503, NotLoggedOn = 1006;
+
+        public readonly Users Users;
+        public readonly Market Market;
+        public readonly Files Files;
+        readonly Codec m_Codec;
+        readonly OrderBook m_Book;
+        readonly string m_Host;
+        readonly int m_Port;
+        readonly object m_Sync = new object();
+        readonly List<Connection> m_Connections = new List<Connection>();
+        readonly Dictionary<string, List<KeyValuePair<string, Change>>> m_Notes = new Dictionary<string, List<KeyValuePair<string, Change>>>();
+        DateTime m_LastKey = DateTime.MinValue;
+        int m_Sessions;
+
+        public Server(string Folder, string Host, int Port, int Seed)
+        {
+            m_Host = Host;
+            m_Port = Port;
+            m_Codec = new Codec(Path.Combine(Folder, "CFG", "DataSource", "AppInterface.xml"));
+            Users = new Users(Path.Combine(Folder, "TradingServerUsers.txt"));
+            string http = Path.Combine(Folder, "TradingServerHttp");
+            Market = new Market(Path.Combine(http, Files.MasterFolder), Seed);
+            Files = new Files(http, Users);
+            m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
+            Market.Step(Time());
+        }
+
+        static long Date()
+        {
+            return long.Parse(DateTime.Now.ToString("yyyyMMdd"));
+        }
+
+        static long Time()
+        {
+            return long.Parse(DateTime.Now.ToString("HHmmss"));
+        }
+
+        /// <summary>
+        /// Every second: the prices move, the orders they reach fill.
+        /// </summary>
+        public void Tick()
+        {
+            lock (m_Sync)
+            {
+                Market.Step(Time());
+                Notify(m_Book.Fill(Date(), Time()));
+            }
+        }
+
+        public void Closed(Connection Connection)
+        {
+            lock (m_Sync)
+                m_Connections.Remove(Connection);
+        }
+
+        public void Handle(Connection Connection, byte[] Message)
+        {
+            lock (m_Sync)
+            {
+                if (!m_Connections.Contains(Connection))
+                    m_Connections.Add(Connection);
+                DataPacker body;
+                AppHeader header = m_Codec.ReadHeader(Message, out body);
+                if (header == null || string.IsNullOrEmpty(header.AppMsgType))
+                    return;
+                string topic = header.AppMsgType.Trim();
+                try
+                {
+                    Dispatch(Connection, topic, body);
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(topic + " failed: " + ex);
+                }
+            }
+        }
+
+        void Dispatch(Connection Connection, string Topic, DataPacker Body)
+        {
+            Session session = Connection.Session;
+            if (Topic == "LOGONQ")
+            {
+                Logon(Connection, Read<UserContext>(Body, Topic));
+                return;
+            }
+            if (Topic == "PRICQRYQ")
+            {
+                Prices(Connection, Read<MarketInfoRequest>(Body, Topic));
+                return;
+            }
+            if (Topic == "IDXNEWSQ")
+            {
+                // No index or news is kept: an empty list, logged on or not.
+                Send(Connection, "IDXNEWSP", 0, new Reply());
+                return;
+            }
+            if (session == null)
+            {
+                Send(Connection, ReplyTopic(Topic), NotLoggedOn, new Reply());
+                return;
+            }
+            User user = session.User;
+            switch (Topic)
+            {
+                case "LOGOFFQ":
+                    Console.WriteLine("Log off: " + user.Id);
+                    Send(Connection, "LOGOFFP", 0, new Reply().Add(UserInfo(user)));
+                    Connection.Session = null;
+                    return;
+                case "CHGPWDQ":
+                    ChangePassword(Connection, Read<UserContext>(Body, Topic));
+                    return;
+                case "SYSINFOQ":
+                case "SYSPRMRQ":
+                    Send(Connection, ReplyTopic(Topic), 0, SystemInfo(user));
+                    return;
+                case "SUBSCRIB":
+                    Send(Connection, "SUBSCRIB", 0, new Reply());
+                    return;
+                case "NOTIFRCQ":
+                    NotificationHeader since = Read<NotificationHeader>(Body, Topic);
+                    Send(Connection, "NOTIFRCP", 0, Notifications(Notes(user).Where(n => string.CompareOrdinal(n.Key, since.EndConfKey ?? "") > 0).ToList()));
+                    return;
+                case "ORBDLDRQ":
+                case "ORBQRYRQ":
+                    TranscationsQueryRequest orders = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Orders.Where(o => OrderBook.Sees(user, o) && Selected(orders, o)).Select(m_Book.Snapshot)));
+                    return;
+                case "ORDHISRQ":
+                    TranscationsQueryRequest order = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "ORDHISRP", 0, List(m_Book.Find(user, order.OrderID) == null ? new Orders[0] : m_Book.History(order.OrderID).ToArray()));
+                    return;
+                case "TRDDLDRQ":
+                case "TRDQRYRQ":
+                case "MMTRQRYQ":
+                    TranscationsQueryRequest trades = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t))));
+                    return;
+                case "EQPOSIRQ":
+                    Send(Connection, "EQPOSIRP", 0, List(m_Book.Positions(user)));
+                    return;
+                case "MRGNDQ":
+                    Send(Connection, "MRGNDP", 0, List(m_Book.Margins(user)));
+                    return;
+                case "TRDLIMRQ":
+                    Reply limits = new Reply();
+                    limits.Add(m_Book.Limits(user, Date(), Time(), limits));
+                    Send(Connection, "TRDLIMRP", 0, limits);
+                    return;
+                case "USERNAMQ":
+                    User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
+                    Send(Connection, "USERNAMP", 0, investor != null && investor.IsInvestor && (!user.IsInvestor || investor == user) ? new Reply().Add(UserInfo(investor)) : new Reply());
+                    return;
+            }
+            if (OrderTopic(Topic))
+            {
+                Order(Connection, Topic, Read<Orders>(Body, Topic));
+                return;
+            }
+            // No state behind it: an empty list.
+            Send(Connection, ReplyTopic(Topic), 0, new Reply());
+        }
+
+        /// <summary>
+        /// Whether an order or trade is one that the query asks for: changed after its LastModifiedDate and
+        /// LastModifiedTime (a download resumed after its last record), and of its OrderID, Symbol (or
+        /// instrument key) and OrderStatus, each when given ("ALL" is any status).
+        /// </summary>
+        static bool Selected(TranscationsQueryRequest Query, Orders Record)
+        {
+            if (Query.LastModifiedDate > 0 && Record.TransactionDate * 1000000 + Record.TransactionTime <= Query.LastModifiedDate * 1000000 + Math.Max(Query.LastModifiedTime, 0))
+                return false;
+            if (!string.IsNullOrWhiteSpace(Query.OrderID) && Query.OrderID.Trim() != Record.OrderID)
+                return false;
+            if (!string.IsNullOrWhiteSpace(Query.Symbol) && !string.Equals(Query.Symbol.Trim(), Record.UniqueSymbol, StringComparison.OrdinalIgnoreCase)
+                && !string.Equals(Query.Symbol.Trim(), Record.Symbol, StringComparison.OrdinalIgnoreCase))
+                return false;
+            string status = (Query.OrderStatus ?? "").Trim();
+            return status.Length == 0 || status.Equals("ALL", StringComparison.OrdinalIgnoreCase) || status.Equals(Record.OrderStatus, StringComparison.OrdinalIgnoreCase);
+        }
+
+        T Read<T>(DataPacker Body, string Topic) where T : BaseObject, new()
+        {
+            T target = new T();
+            m_Codec.ReadBody(Body, target, Topic);
+            return target;
+        }
+
+        /// <summary>
+        /// Q becomes P, RQ becomes RP; SUBSCRIB is answered by SUBSCRIB, MRNGRPQ by MRNGPRP.
+        /// </summary>
+        static string ReplyTopic(string Topic)
+        {
+            if (Topic == "MRNGRPQ")
+                return "MRNGPRP";
+            if (Topic.EndsWith("RQ"))
+                return Topic.Substring(0, Topic.Length - 2) + "RP";
+            if (Topic.EndsWith("Q"))
+                return Topic.Substring(0, Topic.Length - 1) + "P";
+            return Topic;
+        }
+
+        void Send(Connection Connection, string Topic, int Code, Reply Body)
+        {
+            Session session = Connection.Session;
+            AppHeader header = new AppHeader();
+            header.AppMsgType = Topic;
+            header.SessionContext = session == null ? "" : session.Context;
+            header.SenderLocationID = "";
+            header.SenderSubID = session == null ? "" : session.User.Id;
+            header.OnBehalfOfSubID = header.SenderSubID;
+            header.PosResend = " ";
+            header.Filler = "";
+            header.ResponseCode = Code;
+            header.SendingDate = Date();
+            header.SendingTime = long.Parse(DateTime.Now.ToString("HHmmssfff"));
+            Connection.Send(m_Codec.Write(header, Body));
+        }
+
+        static Reply List<T>(IEnumerable<T> Items) where T : BaseObject
+        {
+            Reply reply = new Reply();
+            foreach (T item in Items)
+                reply.Add(item);
+            return reply;
+        }
+
+        // ------------------------------------------------------------------ session
+
+        void Logon(Connection Connection, UserContext Request)
+        {
+            User user = Users.Find(Request.UserName);
+            if (user == null || user.AttemptsLeft <= 0 || user.Password != (Request.Password ?? "").Trim())
+            {
+                if (user != null && user.AttemptsLeft > 0)
+                    user.AttemptsLeft--;
+                Console.WriteLine("Logon refused: " + Request.UserName + (user == null ? " (unknown)" : " (" + user.AttemptsLeft + " attempts left)"));
+                UserContext refused = new UserContext { UserName = Request.UserName, AvailableAttempts = (short)(user == null ? -1 : user.AttemptsLeft) };
+                Connection.Session = null;
+                Send(Connection, "LOGONP", InvalidLogon, new Reply().Add(refused));
+                return;
+            }
+            user.AttemptsLeft = Users.MaxAttempts;
+            Connection.Session = new Session { User = user, Context = user.Id + DateTime.Now.ToString("HHmmss") + (++m_Sessions).ToString("0000") };
+            Console.WriteLine("Logon: " + user.Id + (user.IsInvestor ? " (investor)" : " (dealer)"));
+            Send(Connection, "LOGONP", 0, new Reply().Add(UserInfo(user)));
+        }
+
+        void ChangePassword(Connection Connection, UserContext Request)
+        {
+            User user = Connection.Session.User;
+            if (user.Password != (Request.Password ?? "").Trim() || string.IsNullOrWhiteSpace(Request.NewPassword))
+            {
+                Send(Connection, "CHGPWDP", InvalidLogon, new Reply().Add(UserInfo(user)));
+                return;
+            }
+            Users.ChangePassword(user, Request.NewPassword.Trim());
+            Console.WriteLine("Password changed: " + user.Id);
+            Send(Connection, "CHGPWDP", 0, new Reply().Add(UserInfo(user)));
+        }
+
+        static UserContext UserInfo(User User)
+        {
+            UserContext info = new UserContext();
+            info.UserCode = User.Id;
+            info.UserName = User.Id;
+            info.ParticipantID = User.Id;
+            info.ParticipantName = User.Name;
+            info.UserType = User.Type;
+            info.UserStatus = "A";
+            info.UserLoggedOnStatus = "1";
+            info.LogonAllowed = "Y";
+            info.ProductMap = User.ProductMap;
+            info.OfficeID = "001";
+            info.IsMTASAllowed = "N";
+            info.IsSORAllowed = "N";
+            info.PasswordExpiry = 30;
+            info.AvailableAttempts = (short)User.AttemptsLeft;
+            info.LastLogonDate = Date();
+            info.LastLogonTime = Time();
+            return info;
+        }
+
+        /// <summary>
+        /// The day, the master files and, per market of the master files, every endpoint pointing back at this
+        /// server; prices are polled with PRICQRYQ on the interactive connection.
+        /// </summary>
+        Reply SystemInfo(User User)
+        {
+            string day = DateTime.Now.ToString("MMdd");
+            SystemInfoHead head = new SystemInfoHead();
+            head.SystemDate = Date();
+            head.FacilityFilePath = Files.MasterFolder;
+            head.InvestorFileName = "INV" + User.Id + day + ".dat";
+            head.MaxOrderQty = OrderBook.MaxQtyPerOrder;
+            head.MaxOrderValue = (long)OrderBook.LimitPerOrder(User);
+            head.InstrumentInterval = 1;
+            head.BCastLossCount = 0;
+            head.SessionType = "N";
+            List<SystemInfo> markets = new List<SystemInfo>();
+            foreach (Instrument first in Market.Instruments.GroupBy(i => i.Exchange + "-" + i.Product).Select(g => g.First()))
+            {
+                SystemInfo market = new SystemInfo();
+                market.ExDestination = first.Exchange;
+                market.Product = first.Product;
+                market.DisplayExhnage = first.Exchange;
+                market.VersionNo = "1.0";
+                market.MarketDate = Date();
+                market.MarketPhase = 2;
+                market.OrderCollectFlag = "N";
+                market.SettlementNo = Date();
+                market.FileNamePath = (first.Product == "9" ? "INSDEBT" : "INSEQ") + day + ".dat";
+                market.MasterModifyDate = Date();
+                market.MinDiscloseQtyPercent = 10;
+                market.PrimaryHostAddress = market.BackupHostAddress = market.DownLoadHostAddress = m_Host;
+                market.MultiCastAddress = market.PriceQueryAddress = market.StreamInterHostAddress = market.MTASHostAddress = m_Host;
+                market.PrimaryHostPort = market.BackupHostPort = market.DownLoadHostPort = (short)m_Port;
+                market.MultiCastPort = market.PriceQueryPort = market.StreamInterHostPort = market.MTASHostPort = market.WebPort = (short)m_Port;
+                market.WebURL = "http://" + m_Host + ":" + m_Port + "/";
+                market.PriceQueryFlag = PriceFeedMode.MULTICAST_MARKETDATA.ToString();
+                market.SSLEnable = "N";
+                market.ReconnectAttempts = 3;
+                market.ReconnectInterval = 5;
+                market.MaxMarketWatch = 10;
+                market.MaxStockPerMarketWatch = 100;
+                market.NotifyInterval = 1000;
+                market.PriceInterval = 1000;
+                market.PriceIndexRatio = 5;
+                market.SystemCurrentTime = Time();
+                market.InstrumentationType = "";
+                market.NoOfDepthSeqCount = 1;
+                markets.Add(market);
+            }
+            Reply reply = new Reply();
+            reply.List(head, "NoOfMarkets", markets);
+            return reply.Add(head);
+        }
+
+        // ------------------------------------------------------------------ prices
+
+        /// <summary>
+        /// The current prices of the instruments asked for; an unsubscribe (RequestType 8) is answered with none.
+        /// </summary>
+        void Prices(Connection Connection, MarketInfoRequest Request)
+        {
+            Reply reply = new Reply();
+            if (Request.RequestType != "8")
+            {
+                for (int index = 0; index < Request.NoOfProducts; index++)
+                {
+                    ProductRequest product = (ProductRequest)Request.GetObjectFromList(index);
+                    foreach (StockRequest stock in product.StockObjects)
+                    {
+                        Instrument item = Market.Find(stock.UniqueSymbol) ?? Market.Find(product.ExDestination + "-" + product.Product + "-" + stock.UniqueSymbolAPI);
+                        if (item != null)
+                            reply.Add(Market.Quote(item, Date(), Time(), reply));
+                    }
+                }
+            }
+            Send(Connection, "PRICQRYP", 0, reply);
+        }
+
+        // ------------------------------------------------------------------ orders
+
+        static bool OrderTopic(string Topic)
+        {
+            return Topic == "SOORARQ" || Topic == "CRDORDAQ" || Topic == "CRDORDMQ"
+                || (Topic.Length == 8 && Topic.EndsWith("RQ") && (Topic.Substring(2, 4) == "ORAD" || Topic.Substring(2, 4) == "ORMO" || Topic.Substring(2, 4) == "ORCA" || Topic.Substring(2, 4) == "SPAD" || Topic.Substring(2, 4) == "SPMO" || Topic.Substring(2, 4) == "SPCA"));
+        }
+
+        /// <summary>
+        /// Add, modify or cancel; the reply is the order as taken (or the request, refused with a code), then
+        /// each change is notified.
+        /// </summary>
+        void Order(Connection Connection, string Topic, Orders Request)
+        {
+            User user = Connection.Session.User;
+            string family = Topic.StartsWith("CRD") ? "DT" : Topic.StartsWith("SO") ? "EQ" : Topic.Substring(0, 2);
+            string action = Topic.StartsWith("CRD") ? (Topic[6] == 'A' ? "AD" : "MO") : Topic == "SOORARQ" ? "AD" : Topic.Substring(4, 2);
+            Orders reply;
+            int code;
+            List<Change> changes;
+            if (action == "AD")
+                changes = m_Book.Add(user, Request, family, Date(), Time(), out reply, out code);
+            else if (action == "MO")
+                changes = m_Book.Modify(user, Request, Date(), Time(), out reply, out code);
+            else
+                changes = m_Book.Cancel(user, Request, Date(), Time(), out reply, out code);
+            Console.WriteLine(Topic + " " + user.Id + " " + (code == 0 ? reply.OrderID + " " + reply.Side + " " + reply.OrderQty + " " + reply.UniqueSymbol + " @ " + reply.Price : (reply.OrderID ?? reply.UniqueSymbol) + " refused " + code));
+            Send(Connection, ReplyTopic(Topic), code, new Reply().Add(reply));
+            Notify(changes);
+        }
+
+        // ------------------------------------------------------------------ notifications
+
+        List<KeyValuePair<string, Change>> Notes(User User)
+        {
+            if (!m_Notes.ContainsKey(User.Id))
+                m_Notes[User.Id] = new List<KeyValuePair<string, Change>>();
+            return m_Notes[User.Id];
+        }
+
+        /// <summary>
+        /// Each change goes, keyed, into the notes of every user who sees the order, and to each connection
+        /// logged on as one of them.
+        /// </summary>
+        void Notify(List<Change> Changes)
+        {
+            foreach (Change change in Changes)
+            {
+                DateTime now = DateTime.Now;
+                m_LastKey = now > m_LastKey ? now : m_LastKey.AddTicks(10);
+                KeyValuePair<string, Change> note = new KeyValuePair<string, Change>(m_LastKey.ToString("yyyy-MM-dd HH:mm:ss.ffffff"), change);
+                foreach (User user in Users.All.Where(u => OrderBook.Sees(u, change.Record)))
+                {
+                    Notes(user).Add(note);
+                    foreach (Connection connection in m_Connections.Where(c => c.Session != null && c.Session.User == user))
+                        Send(connection, "NOTIFREP", 0, Notifications(new List<KeyValuePair<string, Change>> { note }));
+                }
+            }
+        }
+
+        Reply Notifications(List<KeyValuePair<string, Change>> Notes)
+        {
+            Reply reply = new Reply();
+            NotificationHeader header = new NotificationHeader();
+            header.PendingFlag = "N";
+            header.StartConfKey = Notes.Count == 0 ? "" : Notes.First().Key;
+            header.EndConfKey = Notes.Count == 0 ? "" : Notes.Last().Key;
+            List<NotificationHeaderEntries> entries = new List<NotificationHeaderEntries>();
+            foreach (KeyValuePair<string, Change> note in Notes)
+            {
+                NotificationHeaderEntries entry = new NotificationHeaderEntries();
+                entry.AppMsgType = note.Value.Topic;
+                entry.RecordSize = m_Codec.Measure("ORDERINFO", note.Value.Record);
+                reply.List(entry, "DummyNoOfRecords", new[] { new KeyValuePair<string, BaseObject>(note.Value.Topic, note.Value.Record) });
+                entries.Add(entry);
+            }
+            reply.List(header, "NoOfRecords", entries);
+            return reply.Add(header);
+        }
+    }
+}

@@ -1,0 +1,92 @@
+// The users of the stand-in trading server, read from TradingServerUsers.txt beside it; a password change is
+// written back to that file.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+
+namespace FenbeNor.TradingServer
+{
+    sealed class User
+    {
+        public string Id;
+        public string Password;
+        public string Type;
+        public string ProductMap;
+        public string Name;
+        /// <summary>
+        /// Logons left before the user is locked; a wrong password takes one, a logon resets them.
+        /// </summary>
+        public int AttemptsLeft = Users.MaxAttempts;
+
+        public bool IsInvestor
+        {
+            get { return Type == "IN"; }
+        }
+    }
+
+    sealed class Users
+    {
+        public const int MaxAttempts = 3;
+        readonly string m_File;
+        readonly Dictionary<string, User> m_Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
+        /// One user a line: UserID|Password|UserType|ProductMap|Name; blank lines and lines starting with # are
+        /// skipped.
+        /// </summary>
+        public Users(string File)
+        {
+            m_File = File;
+            foreach (string line in System.IO.File.ReadAllLines(File))
+            {
+                if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#"))
+                    continue;
+                string[] fields = line.Split('|');
+                User user = new User { Id = fields[0].Trim().ToUpperInvariant(), Password = fields[1].Trim(), Type = fields[2].Trim(),
+                    ProductMap = fields[3].Trim(), Name = fields.Length > 4 ? fields[4].Trim() : fields[0].Trim() };
+                m_Users[user.Id] = user;
+            }
+        }
+
+        public int Count
+        {
+            get { return m_Users.Count; }
+        }
+
+        public IEnumerable<User> All
+        {
+            get { return m_Users.Values; }
+        }
+
+        public IEnumerable<User> Investors
+        {
+            get { return m_Users.Values.Where(u => u.IsInvestor); }
+        }
+
+        public User Find(string Id)
+        {
+            User user;
+            return Id != null && m_Users.TryGetValue(Id.Trim(), out user) ? user : null;
+        }
+
+        /// <summary>
+        /// Sets the new password and rewrites the user's line, keeping the other lines as they are.
+        /// </summary>
+        public void ChangePassword(User User, string NewPassword)
+        {
+            User.Password = NewPassword;
+            List<string> lines = File.ReadAllLines(m_File).ToList();
+            for (int i = 0; i < lines.Count; i++)
+            {
+                string[] fields = lines[i].Split('|');
+                if (!lines[i].TrimStart().StartsWith("#") && fields.Length > 1 && string.Equals(fields[0].Trim(), User.Id, StringComparison.OrdinalIgnoreCase))
+                {
+                    fields[1] = NewPassword;
+                    lines[i] = string.Join("|", fields);
+                }
+            }
+            File.WriteAllLines(m_File, lines);
+        }
+    }
+}
