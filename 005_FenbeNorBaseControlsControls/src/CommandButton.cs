@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 namespace FenbeNor.BaseControls.Controls
@@ -16,6 +17,20 @@ namespace FenbeNor.BaseControls.Controls
         public CommandButton(IContainer container)
         {
             container.Add(this);
+        }
+
+        /// <summary>
+        /// When set, Enter moves focus on to the next control once the button has handled it, as
+        /// on the input controls (the strategy screens' designers set it).
+        /// </summary>
+        [DefaultValue(false)]
+        public bool EnableAutoFocus { get; set; }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode == Keys.Return && EnableAutoFocus)
+                TxProcessControlAutoFocus.ProcessSelectNextControl(this);
         }
     }
 }

@@ -774,6 +774,95 @@ namespace FenbeNor.CacheManager
             if (value != null) retValue = value.ToString();
             return retValue;
         }
+
+        /// <summary>
+        /// A GWS date (yyyyMMdd) as a date; empty gives the trading date, the server's system date
+        /// or today's date before the server has sent one.
+        /// </summary>
+        public static DateTime ParseGwsDate(string gwsDate)
+        {
+            if (string.IsNullOrEmpty(gwsDate))
+                return ConvertServerDateToLocal(ApplicationCache.SystemDate).Date;
+            return DateTime.ParseExact(gwsDate.Trim(), "yyyyMMdd", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The nearest parent of control of the given type; with no type, the nearest form or
+        /// panel that hosts it. Null when there is none.
+        /// </summary>
+        public static Control FindControlParent(Control control, Type parentType = null)
+        {
+            Control parent = control != null ? control.Parent : null;
+            while (parent != null)
+            {
+                if (parentType != null ? parentType.IsInstanceOfType(parent) : (parent is Form || parent is TxPanelControl))
+                    return parent;
+                parent = parent.Parent;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Disposes the child controls of control, innermost first, while they are still attached
+        /// to it. Errors are logged, so the caller's own disposal always goes on.
+        /// </summary>
+        public static void DisposeAllChilds(Control control)
+        {
+            try
+            {
+                if (control == null || control.IsDisposed)
+                    return;
+                Control[] childs = new Control[control.Controls.Count];
+                control.Controls.CopyTo(childs, 0);
+                foreach (Control child in childs)
+                {
+                    DisposeAllChilds(child);
+                    child.DataBindings.Clear();
+                    child.Dispose();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The form that holds control (control itself when it is one); null when it is on none.
+        /// </summary>
+        public static Form FindParentForm(Control control)
+        {
+            return control != null ? control.FindForm() : null;
+        }
+
+        /// <summary>
+        /// The title of the named panel in UIMasters.xml (UIMasterDB), or the name when none is
+        /// stored.
+        /// </summary>
+        public static string GetPanelTile(string Name)
+        {
+            UIParent uiObject;
+            if (UIMasterDB != null && UIMasterDB.UIMaster != null && Name != null && UIMasterDB.UIMaster.TryGetValue(Name, out uiObject) && uiObject != null && !string.IsNullOrEmpty(uiObject.DisplayName))
+                return uiObject.DisplayName;
+            return Name;
+        }
+
+        /// <summary>
+        /// Collects garbage after screens are closed: Force waits for a full collection and the
+        /// finalizers; otherwise the runtime collects only when it finds it worthwhile.
+        /// </summary>
+        public static void runGC(bool Force)
+        {
+            if (Force)
+            {
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+            }
+            else
+            {
+                GC.Collect(GC.MaxGeneration, GCCollectionMode.Optimized);
+            }
+        }
         #endregion
 
         #region Grid Setting

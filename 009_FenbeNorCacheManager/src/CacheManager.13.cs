@@ -1052,5 +1052,23 @@ namespace FenbeNor.CacheManager
             }
         }
 
+        private static readonly Random m_RandomKey = new Random();
+
+        /// <summary>
+        /// A key of Length random upper-case letters and digits, such as "AB12CD", that makes a
+        /// client order code unique (the strategy order preview puts it after the strategy ID).
+        /// </summary>
+        public static string GenerateRandomKey(int Length)
+        {
+            const string Chars = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+            char[] key = new char[Length];
+            lock (m_RandomKey)
+            {
+                for (int i = 0; i < Length; i++)
+                    key[i] = Chars[m_RandomKey.Next(Chars.Length)];
+            }
+            return new string(key);
+        }
+
     }
 }

@@ -237,5 +237,101 @@ namespace FenbeNor.CacheManager
                 Log4FenbeNor.LogError(ex.ToString());
             }
         }
+
+        /// <summary>
+        /// Gives header the merged captions that MergedColums.xml holds for the grid key: each
+        /// caption spans the listed columns of header (unknown ids are skipped) at its stored
+        /// height, and the column panel takes the stored height. A key with no entry leaves header
+        /// as it is; applying again reuses the captions already made.
+        /// </summary>
+        public static void ApplyMergedColumn(Dapfor.Net.Ui.Header header, string GridKey)
+        {
+            try
+            {
+                MergedColumsWrapper wrapper;
+                if (header == null || _mergedColums == null || _mergedColums.Colums == null || !_mergedColums.Colums.TryGetValue(GridKey, out wrapper) || wrapper == null)
+                    return;
+                foreach (System.Collections.Generic.KeyValuePair<string, MergedColums> item in wrapper.Colums)
+                {
+                    Dapfor.Net.Ui.MergedColumn merged = System.Linq.Enumerable.FirstOrDefault(header.MergedColums, m => m.Name == item.Key) ?? header.MergedColums.CreateNew(item.Key);
+                    if (item.Value.ColumnSize.Height > 0)
+                        merged.Height = item.Value.ColumnSize.Height;
+                    foreach (string id in item.Value.Columns)
+                    {
+                        if (header[id] != null)
+                            merged.Add(header[id]);
+                    }
+                }
+                if (wrapper.ColumnPanelHeight >= 0)
+                    header.ColumnPanelHeight = wrapper.ColumnPanelHeight;
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The size stored for the named window in UIMasters.xml (UIMasterDB); Size.Empty when
+        /// none is stored.
+        /// </summary>
+        public static System.Drawing.Size GetControlSize(string Name)
+        {
+            UIParent uiObject;
+            if (UIMasterDB != null && UIMasterDB.UIMaster != null && Name != null && UIMasterDB.UIMaster.TryGetValue(Name, out uiObject) && uiObject != null)
+                return uiObject.ControlContainerSize;
+            return System.Drawing.Size.Empty;
+        }
+
+        /// <summary>
+        /// Gives Item the size stored for the named window; with none stored it keeps its size.
+        /// </summary>
+        public static void SetControlSize(System.Windows.Forms.Control Item, string Name)
+        {
+            System.Drawing.Size size = GetControlSize(Name);
+            if (Item != null && size != System.Drawing.Size.Empty)
+                Item.Size = size;
+        }
+
+        /// <summary>
+        /// The trading code of the instrument whose API symbol is UniqueSymbolAPI; null when no
+        /// loaded instrument has it.
+        /// </summary>
+        public static string GetTradingCode(string UniqueSymbolAPI)
+        {
+            if (GetInstrumentMaster == null || string.IsNullOrEmpty(UniqueSymbolAPI))
+                return null;
+            foreach (InstrumentMaster item in GetInstrumentMaster.Values)
+            {
+                if (item != null && item.StockItemData != null && item.StockItemData.UniqueSymbolAPI == UniqueSymbolAPI)
+                    return item.StockItemData.TradingCode;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Replaces Text with the caption of the nearest parent of control of type ParentType (the
+        /// dock panel that shows the window); with no such parent, or an empty caption, Text keeps
+        /// the value it came with.
+        /// </summary>
+        public static void GetParentControlText(ref string Text, System.Windows.Forms.Control control, Type ParentType)
+        {
+            System.Windows.Forms.Control parent = FindControlParent(control, ParentType);
+            if (parent != null && !string.IsNullOrEmpty(parent.Text))
+                Text = parent.Text;
+        }
+
+        /// <summary>
+        /// A message box's text and caption: the language resource of Key, else DefaultMessage,
+        /// both written "text~caption". A message without '~' gets an empty caption.
+        /// </summary>
+        public static string[] UserMessage(string Key, string DefaultMessage)
+        {
+            string message = LanguageResource != null ? LanguageResource.GetString(Key) : null;
+            if (string.IsNullOrEmpty(message))
+                message = DefaultMessage ?? string.Empty;
+            string[] parts = message.Split('~');
+            return parts.Length > 1 ? parts : new string[] { parts[0], string.Empty };
+        }
     }
 }

@@ -643,6 +643,30 @@ namespace FenbeNor.CacheManager
             m_ActiveLanguage = m_LanguageDB.GetActiveLanguage();
         }
 
+        /// <summary>
+        /// Reads the active language from LanguageDB and, when ReloadResource is set, points
+        /// LanguageResource at that language's resource file (CFG\Language\, named by the
+        /// language's description), so texts asked for by key come in the chosen language.
+        /// </summary>
+        public static void LoadActiveLanguage(bool ReloadResource)
+        {
+            try
+            {
+                if (m_LanguageDB == null)
+                    return;
+                m_ActiveLanguage = m_LanguageDB.GetActiveLanguage();
+                if (ReloadResource && m_ActiveLanguage != null && !string.IsNullOrEmpty(m_ActiveLanguage.LocalDescription))
+                {
+                    LanguageResource.ResourceManager(ResourceManager.ResourceTypes.Languages, m_ActiveLanguage.LocalDescription,
+                        m_ActiveLanguage.CultureName, System.Windows.Forms.Application.StartupPath + "\\CFG\\Language\\");
+                }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
         #endregion
 
         #region DB Layers

@@ -782,6 +782,108 @@ namespace FenbeNor.CacheManager
             
         }
 
+        /// <summary>
+        /// True when a market watch that the logged-in user has saved, in any workspace, uses the
+        /// theme (the ThemeName of its _DATA.xml file).
+        /// </summary>
+        public static bool IsThemeInUse(string ThemeName)
+        {
+            try
+            {
+                string watchFolder = Application.StartupPath + "\\CFG\\Workspace\\" + LoggedInUser + "\\Marketwatches";
+                if (!Directory.Exists(watchFolder))
+                    return false;
+                foreach (string dataFile in Directory.GetFiles(watchFolder, "*_DATA.xml", SearchOption.AllDirectories))
+                {
+                    MarketWatchDataWrapper watch = LoadMarketWatchFile(dataFile);
+                    if (watch != null && ThemeName.Equals(watch.ThemeName))
+                        return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+            return false;
+        }
+
+        #endregion
+
+        #region Basket Order Related Methods
+
+        /// <summary>
+        /// The logged-in user's basket file of the given name: &lt;name&gt;.xml in the Baskets folder
+        /// of the user's workspace folder. An empty name gives the folder itself, ending with a
+        /// backslash.
+        /// </summary>
+        public static string GetBasketOrderPath(string BasketName)
+        {
+            string folder = GetActiveWSPath + "Baskets\\";
+            return string.IsNullOrEmpty(BasketName) ? folder : folder + BasketName + ".xml";
+        }
+
+        /// <summary>
+        /// Writes a basket (header and orders) to the file as XML.
+        /// </summary>
+        public static void SaveBasketOrders(BasketOrderInfo Basket, string FileName)
+        {
+            try
+            {
+                XmlSerializer objSerializer = new XmlSerializer(typeof(BasketOrderInfo));
+                using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write))
+                {
+                    objSerializer.Serialize(fs, Basket);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Reads a basket file written by SaveBasketOrders or downloaded as a master file; null
+        /// when the file is missing or cannot be read.
+        /// </summary>
+        public static BasketOrderInfo LoadBasketOrders(string FileName)
+        {
+            try
+            {
+                if (!File.Exists(FileName))
+                    return null;
+                XmlSerializer objSerializer = new XmlSerializer(typeof(BasketOrderInfo));
+                XmlReaderSettings readerSettings = new XmlReaderSettings();
+                readerSettings.DtdProcessing = DtdProcessing.Prohibit;
+                readerSettings.XmlResolver = null;
+                using (FileStream fs = new FileStream(FileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (XmlReader reader = XmlReader.Create(fs, readerSettings))
+                {
+                    return (BasketOrderInfo)objSerializer.Deserialize(reader);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The names of the files of the folder that match the pattern, with or without their
+        /// extension; none when the folder does not exist.
+        /// </summary>
+        public static System.Collections.Generic.List<string> GetFilesInDirectory(DirectoryInfo Folder, string SearchPattern, bool WithExtension)
+        {
+            System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
+            if (Folder == null || !Folder.Exists)
+                return files;
+            foreach (FileInfo file in Folder.GetFiles(SearchPattern))
+            {
+                files.Add(WithExtension ? file.Name : Path.GetFileNameWithoutExtension(file.Name));
+            }
+            return files;
+        }
+
         #endregion
 
         #region GridSettings Related Methods

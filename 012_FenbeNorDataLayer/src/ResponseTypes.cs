@@ -9,4 +9,20 @@ namespace FenbeNor.DataLayer
     {
         CommonResponse = 1
     }
+
+    /// <summary>
+    /// The data type of an unpacked reply as the strategy payoff viewer tests it.
+    /// </summary>
+    public enum GTDependencyFlags
+    {
+        GT_BINARY_FILE = (int)ResponseTypes.CommonResponse
+    }
+
+    /// <summary>
+    /// The data type of an unpacked reply as the strategy finder tests it.
+    /// </summary>
+    public enum ProcessingCode
+    {
+        SYMB_SET32_STRUCT = (int)ResponseTypes.CommonResponse
+    }
 }

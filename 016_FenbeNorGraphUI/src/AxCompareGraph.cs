@@ -14,12 +14,10 @@ namespace FenbeNor.Graph.UI
     using DevExpress.XtraBars.Docking;
     using DevExpress.XtraLayout;
     using DevExpress.XtraTreeList;
-    using FenbeNor.CacheManager.Request.Params;
-    using FenbeNor.CacheManager.SymbolMaintanance;
     using FenbeNor.CacheManager;
     using FenbeNor.DataLayer;
     using FenbeNor.Graph.Utilities;
-    using FenbeNor.Graph.Utilities.Handler;
+    using FenbeNor.BaseUI;
     using FenbeNor.Interfaces;
     using FenbeNor.ObjectFactory;
     using FenbeNor.Utilities;
@@ -2259,6 +2257,48 @@ namespace FenbeNor.Graph.UI
                 Commons.DoProgressPanel(this._srp.AxChart, this.MyProgressPanel, false, "", "");
             }
         }
+        /// <summary>
+        /// Adds the series of one symbol, named seriesName with '.' made ':' (so a name splits on
+        /// '.' only before its price part), and plots the bars LoadDataBaseFile read into Data; the
+        /// bars the database lacks are then asked of the server. The first symbol builds the chart:
+        /// its price series on the price panel and its volume series on a panel of its own. A
+        /// compared symbol's price series go on the price panel when they share its scale, else on
+        /// a panel of their own, and its volume series beside the first one's. The series type is
+        /// the Tag's (field 8), the price series those of Preferences.ChartParams.PriceLine, as
+        /// UpdateChartData appends them.
+        /// </summary>
+        private void LoadChartData(string seriesName, AxStockChartX AxChart)
+        {
+            string[] parms = AxChart.Tag.ToString().Split('|');
+            string VolDispType = "." + parms[10].ToLower();
+            SeriesType seriesType = (SeriesType)Enum.Parse(typeof(SeriesType), parms[8]);
+            string name = seriesName.Replace(".", ":");
+            int pricePanel = 0, volumePanel;
+            if (!_ChartCompared)
+            {
+                AxChart.RemoveAllSeries();
+                volumePanel = AxChart.AddChartPanel();
+            }
+            else
+            {
+                volumePanel = AxChart.GetPanelBySeriesName((parms[7] + " (" + parms[5] + ")").Replace(".", ":") + VolDispType);
+                if (!_ShareScale)
+                    pricePanel = AxChart.AddChartPanel();
+            }
+            AxChart.Symbol = name;
+            string[] priceSeries = { ".open", ".high", ".low", ".close" };
+            int type = Preferences.ChartParams.PriceLine;
+            for (int i = 0; i < priceSeries.Length; i++)
+            {
+                if (type < 1 || type > 4 || type == i + 1)
+                    AxChart.AddSeries(name + priceSeries[i], seriesType, pricePanel);
+            }
+            AxChart.AddSeries(name + VolDispType, SeriesType.stVolumeChart, volumePanel);
+
+            UpdateChartData(AxChart, parms[10]);
+            InitServerRequest();
+        }
+
         /// <summary>
         /// Appends every bar in Data to the chart's current Symbol series.
         /// Preferences.ChartParams.PriceLine values 1-4 append only open, high, low or close. Any

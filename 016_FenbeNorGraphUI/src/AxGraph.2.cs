@@ -17,6 +17,7 @@ using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;
 using Microsoft.VisualBasic;
 using FenbeNor.Graph.Utilities;
+using FenbeNor.BaseUI;
 
 namespace FenbeNor.Graph.UI
 {
@@ -100,6 +101,9 @@ namespace FenbeNor.Graph.UI
         public AxGraph()
         {
             InitializeComponent();
+            // The chart is handed out through AxChart as soon as the control exists: the chart
+            // forms and panels name and tag it before the control is loaded.
+            _AxChart = AxStockChartX;
         }
 
         public AxGraph(object external)

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using FenbeNor.Interfaces;
 using System.Diagnostics;
 using AxSTOCKCHARTXLib;
-using WsCharting;
 using FenbeNor.Utilities;
 using FenbeNor.Graph.Utilities;
 using FenbeNor.CacheManager;
@@ -745,6 +744,59 @@ namespace FenbeNor.Graph.UI
             if (AxChart != null)
             {
                 AxChart.ClearDrawings();
+            }
+        }
+
+        /// <summary>
+        /// The line studies are drawn as the trend line is: with the next drag on the chart, so they
+        /// are refused while scroll on drag is on. The current time names each one.
+        /// </summary>
+        private void DrawLineStudy(string strCaption, Action<string> AddUserStudy)
+        {
+            if (Preferences.StartUp.ChartScrollOnDrag)
+            {
+                MessageFeatureDraw(strCaption, "Drawing");
+                return;
+            }
+            try
+            {
+                AddUserStudy(DateTime.Now.ToString());
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(string.Format("DrawLineStudy {0}! {1}", strCaption, ex.Message + ex.StackTrace));
+            }
+        }
+
+        private void mnuEllipse_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserEllipse); }
+        private void mnuRectangle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserRectangle); }
+        private void mnuDrawSolidRectangle_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserSolidRectangle); }
+        private void mnuSpeedLines_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserSpeedLines); }
+        private void mnuGannFan_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserGannFan); }
+        private void mnuFibonacciArcs_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciArcs); }
+        private void mnuFibonacciFan_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciFan); }
+        private void mnuFibonacciRetracements_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciRetracements); }
+        private void mnuFibonacciTimeZones_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciTimeZones); }
+        private void mnuTironeLevels_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserTironeLevels); }
+        private void mnuQuadrantLines_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserQuadrantLines); }
+        private void mnuRaffRegression_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserRaffRegression); }
+        private void mnuErrorChannels_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserErrorChannel); }
+
+        private void mnuAddSymbolObjects_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            AxStockChartX AxChart = AxStockChartX;
+            if (AxChart != null)
+            {
+                try
+                {
+                    // The user places a buy symbol with the next click, as a text object is placed.
+                    AxChart.AddUserSymbolObject(STOCKCHARTXLib.ObjectType.otBuySymbolObject, DateTime.Now.ToString(), "Buy");
+                    AxChart.Focus();
+                }
+                catch (Exception ex)
+                {
+                    Log4FenbeNor.LogError(string.Format("mnuAddSymbolObjects! {0}", ex.Message + ex.StackTrace));
+                }
             }
         }
 

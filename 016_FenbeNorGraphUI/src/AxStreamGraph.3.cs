@@ -446,6 +446,66 @@ namespace FenbeNor.Graph.UI
 			AxStockChartX.ClearDrawings();
 		}
 
+		/// <summary>
+		/// The line studies are drawn as the trend line is: with the next drag on the chart, so they
+		/// are refused while scroll on drag is on. The current time names each one.
+		/// </summary>
+		private void DrawLineStudy(string strCaption, Action<string> AddUserStudy)
+		{
+			if (AxStockChartX == null)
+			{
+				return;
+			}
+
+			if (Preferences.StartUp.ChartScrollOnDrag)
+			{
+				MessageFeatureDraw(strCaption, "Drawing");
+				return;
+			}
+
+			try
+			{
+				AddUserStudy(DateTime.Now.ToString());
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("DrawLineStudy {0}! {1}", strCaption, ex.Message + ex.StackTrace));
+			}
+		}
+
+		private void mnuEllipse_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserEllipse); }
+		private void mnuRectangle_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserRectangle); }
+		private void mnuDrawSolidRectangle_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserSolidRectangle); }
+		private void mnuSpeedLines_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserSpeedLines); }
+		private void mnuGannFan_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserGannFan); }
+		private void mnuFibonacciArcs_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciArcs); }
+		private void mnuFibonacciFan_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciFan); }
+		private void mnuFibonacciRetracements_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciRetracements); }
+		private void mnuFibonacciTimeZones_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserFibonacciTimeZones); }
+		private void mnuTironeLevels_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserTironeLevels); }
+		private void mnuQuadrantLines_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserQuadrantLines); }
+		private void mnuRaffRegression_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserRaffRegression); }
+		private void mnuErrorChannels_ItemClick(object sender, ItemClickEventArgs e) { DrawLineStudy(e.Item.Caption, AxStockChartX.AddUserErrorChannel); }
+
+		private void mnuAddSymbolObjects_ItemClick(object sender, ItemClickEventArgs e)
+		{
+			try
+			{
+				if (AxStockChartX == null)
+				{
+					return;
+				}
+
+				// The user places a buy symbol with the next click, as a text object is placed.
+				AxStockChartX.AddUserSymbolObject(STOCKCHARTXLib.ObjectType.otBuySymbolObject, DateTime.Now.ToString(), "Buy");
+				AxStockChartX.Focus();
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("mnuAddSymbolObjects! {0}", ex.Message + ex.StackTrace));
+			}
+		}
+
 		private void MessageFeatureVoid(string strFeature, string strSubject, string strTitle)
 		{
 			var strMsg = "The feature " + strFeature + " is not applicable to " + strSubject + ".";
@@ -808,6 +868,137 @@ namespace FenbeNor.Graph.UI
 			catch (Exception e)
 			{
 				Log4FenbeNor.LogError(e.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Turns a RATE reply or a streamed update into bars in Data. Every entry but the last is a
+		/// row "yyyyMMdd,HHmmss,open,high,low,close" with prices scaled by _hostFactor; a streamed
+		/// trade adds "trades,volume,value" and carries only its price, as close, so its open, high
+		/// and low are the close. The last entry is the stream header ("exchange,product,symbol,...").
+		/// The volume is the column of the chart's volume display type (Tag field 9), 0 for a row
+		/// without it. Returns false when there is no row or a row can't be read.
+		/// </summary>
+		private bool FetchDataBase(ArrayList a_List)
+		{
+			bool blnRetValue = false;
+			Data.Clear();
+			try
+			{
+				int intVolume = Preferences.GetVolumeDisplayTypeNumber(AxStockChartX.Tag.ToString().Split('|')[9]) + 1;
+				for (int i = 0; i < a_List.Count - 1; i++)
+				{
+					string[] row = a_List[i].ToString().Split(',');
+					DateTime dtTrade = Commons.GetTimestampForDateTimeString(row[0], row[1]);
+					BarData bd = new BarData();
+					bd.jDate = AxStockChartX.ToJulianDate(dtTrade.Year, dtTrade.Month, dtTrade.Day, dtTrade.Hour, dtTrade.Minute, dtTrade.Second);
+					bd.ClosePrice = double.Parse(row[5]) / _hostFactor;
+					bd.OpenPrice = double.Parse(row[2]) / _hostFactor;
+					bd.HighPrice = double.Parse(row[3]) / _hostFactor;
+					bd.LowPrice = double.Parse(row[4]) / _hostFactor;
+					if (bd.OpenPrice == 0 && bd.HighPrice == 0 && bd.LowPrice == 0)
+					{
+						bd.OpenPrice = bd.HighPrice = bd.LowPrice = bd.ClosePrice;
+					}
+					bd.Volume = intVolume > 0 && row.Length > intVolume ? double.Parse(row[intVolume]) : 0;
+					Data.Add(bd);
+				}
+				strStreamHeadder = a_List[a_List.Count - 1].ToString();
+				blnRetValue = Data.Count > 0;
+				_IsDataBaseFetched |= blnRetValue;
+			}
+			catch (Exception ex)
+			{
+				Log4FenbeNor.LogError(string.Format("FetchDataBase! {0}", ex.Message + ex.StackTrace));
+				blnRetValue = false;
+			}
+			return blnRetValue;
+		}
+
+		/// <summary>
+		/// Plots the bars in Data. The first load builds the chart: its series, named after the
+		/// symbol (Tag field 3), are the price series ".open", ".high", ".low" and ".close" (only the
+		/// one of the price line, Tag field 13, when it is 1 to 4) of the series type in Tag field 11
+		/// on the price panel, and the volume series of Tag field 9 on a panel of its own. A streamed
+		/// update (blnStreaming) appends its bars to those series. blnFitWholeChart shows all the bars
+		/// afterwards. The chart is touched on its own thread.
+		/// </summary>
+		private void LoadChartData(AxSTOCKCHARTXLib.AxStockChartX AxChart, bool blnStreaming, bool blnFitWholeChart)
+		{
+			if (AxChart.InvokeRequired)
+			{
+				AxChart.Invoke((MethodInvoker)delegate { LoadChartData(AxChart, blnStreaming, blnFitWholeChart); });
+				return;
+			}
+
+			string[] tagInfo = AxChart.Tag.ToString().Split('|');
+			string[] strPriceSeries = { ".open", ".high", ".low", ".close" };
+			string strVolume = "." + tagInfo[9].ToLower();
+			int intPriceLine = int.Parse(tagInfo[13]);
+			if (!blnStreaming)
+			{
+				AxChart.RemoveAllSeries();
+				AxChart.Symbol = tagInfo[3];
+				STOCKCHARTXLib.SeriesType seriesType = (STOCKCHARTXLib.SeriesType)Enum.Parse(typeof(STOCKCHARTXLib.SeriesType), tagInfo[11]);
+				for (int i = 0; i < strPriceSeries.Length; i++)
+				{
+					if (intPriceLine < 1 || intPriceLine > 4 || intPriceLine == i + 1)
+					{
+						AxChart.AddSeries(AxChart.Symbol + strPriceSeries[i], seriesType, 0);
+					}
+				}
+				AxChart.AddSeries(AxChart.Symbol + strVolume, STOCKCHARTXLib.SeriesType.stVolumeChart, AxChart.AddChartPanel());
+			}
+
+			foreach (BarData bd in Data)
+			{
+				double[] dblPrices = { bd.OpenPrice, bd.HighPrice, bd.LowPrice, bd.ClosePrice };
+				for (int i = 0; i < strPriceSeries.Length; i++)
+				{
+					if (intPriceLine < 1 || intPriceLine > 4 || intPriceLine == i + 1)
+					{
+						AxChart.AppendValue(AxChart.Symbol + strPriceSeries[i], bd.jDate, dblPrices[i]);
+					}
+				}
+				AxChart.AppendValue(AxChart.Symbol + strVolume, bd.jDate, bd.Volume);
+			}
+			currentBar = AxChart.RecordCount + 1;
+			AxChart.IgnoreSeriesLengthErrors = true;
+			if (blnFitWholeChart)
+			{
+				AxChart.ResetZoom();
+			}
+			AxChart.Update();
+		}
+
+		/// <summary>
+		/// Refreshes the legend after streamed bars, on the control's own thread.
+		/// </summary>
+		private void UpdateLegendValue()
+		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new DoUpdateLegendValue(UpdateLegendValue));
+			}
+			else
+			{
+				UpdateLegendBox();
+			}
+		}
+
+		/// <summary>
+		/// The chart's symbol and exchange, as message titles and log lines name it; the caption
+		/// property when the Tag holds neither.
+		/// </summary>
+		private string GetCaptionText()
+		{
+			try
+			{
+				return StreamCharting.ExtractChartTagText(AxStockChartX.Tag.ToString(), 1);
+			}
+			catch
+			{
+				return _caption;
 			}
 		}
 	}

@@ -5,21 +5,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using AxSTOCKCHARTXLib;
-using FenbeNor.Utilities.Graph;
 using System.IO;
 using FenbeNor.UIFocusHelper;
-using System.Activities;
-using FenbeNor.UIFocusHelper.Activities;
 using FenbeNor.Utilities;
 using FenbeNor.Interfaces;
 using System.ComponentModel.Design;
-using FenbeNor.Base;
 using DevExpress.XtraEditors.Mask;
 using FenbeNor.DataLayer;
 using FenbeNor.CacheManager;
-using FenbeNor.CacheManager.ActivityLibrary;
-using FenbeNor.DataLayer.ActivityLibrary;
-using FenbeNor.DataLayer.DynamicActivities;
 using FenbeNor.ObjectFactory;
 
 namespace FenbeNor.Graph.UI

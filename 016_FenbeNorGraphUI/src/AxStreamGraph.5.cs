@@ -55,5 +55,45 @@ namespace FenbeNor.Graph.UI
         private delegate void DoUpdateLegendValue();
 
         #endregion
+
+        #region IPersistentWidget Members
+
+        public string WorkspaceName { get; set; }
+        public void InitializeControl() { }
+        public void LoadInternalLayout(string FileName) { }
+        public void LoadInternalLayout(string FileName, params object[] Values) { }
+        public void ResetData() { }
+        public void RestoreIDefaultGridLayout() { }
+        public void SaveIGridLayout() { }
+        public string SaveInternalLayout() { return null; }
+        public string SaveInternalLayout(params object[] Values) { return null; }
+        public bool ShowGridLayoutContextMenu { get { return false; } }
+
+        /// <summary>
+        /// Fixed name under which this widget is saved in a workspace.
+        /// </summary>
+        public string WidgetClassName { get { return "MTAS_STREAMCHART"; } }
+
+        /// <summary>
+        /// "chart name,Tag,key": OpenChart reopens a saved chart from its Tag and key.
+        /// </summary>
+        public string WidgetClassUSymbol
+        {
+            get { return AxStockChartX.Name + "," + AxStockChartX.Tag + "," + _Key; }
+        }
+
+        public string UIMode
+        {
+            get { return _uiMode; }
+            set { _uiMode = value; }
+        }
+
+        public string SyncLink
+        {
+            get { return _syncLink; }
+            set { _syncLink = value; }
+        }
+
+        #endregion
     }
 }

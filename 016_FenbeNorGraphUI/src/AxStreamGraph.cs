@@ -40,6 +40,7 @@ using DevExpress.XtraTreeList.Columns;
 using FenbeNor.DataLayer;
 using FenbeNor.Interfaces;
 using FenbeNor.Graph.Utilities;
+using FenbeNor.BaseUI;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using FenbeNor.UIFocusHelper;
@@ -435,7 +436,9 @@ namespace FenbeNor.Graph.UI
         public AxStreamGraph()
         {
             InitializeComponent();
-
+            // The chart is handed out through AxChart as soon as the control exists: the chart
+            // form names and tags it before the control is loaded.
+            _AxChart = this.AxStockChartX;
         }
 
         /// <summary>

@@ -365,7 +365,7 @@ namespace FenbeNor.Graph.UI
                     }
                     else
                     {
-                        ((this.MyXtraTabControl.SelectedTabPage.Controls[0] as gridBook).LeftPage.DataSource = bBuyList);
+                        (this.MyXtraTabControl.SelectedTabPage.Controls[0] as gridBook).LeftPage.DataSource = bBuyList;
                         Log4FenbeNor.LogInformation("Complete: PopulateGrid for gridNseBuyers");
                         // Each page keeps its own last-update text in Tag, so switching tabs can
                         // show that page's time without another request.
@@ -495,7 +495,7 @@ namespace FenbeNor.Graph.UI
                     }
                     else
                     {
-                        ((this.MyXtraTabControl.SelectedTabPage.Controls[0] as gridBook).RightPage.DataSource = bSellList);
+                        (this.MyXtraTabControl.SelectedTabPage.Controls[0] as gridBook).RightPage.DataSource = bSellList;
                         Log4FenbeNor.LogInformation("Complete: PopulateGrid for gridNseBuyers");
                         MyXtraTabControl.SelectedTabPage.Tag = DateTime.Now.ToString("d/M/yyyy HH:mm:ss");
                         lblUpdateTime.Text = "Last updated: " + MyXtraTabControl.SelectedTabPage.Tag.ToString();

@@ -882,6 +882,33 @@ namespace FenbeNor.Graph.UI
             }
 
             /// <summary>
+            /// Builds the chart afresh from the bars LoadDataBaseFile read into Data: the price
+            /// series named strName + ".open", ".high", ".low" and ".close" (only the one of
+            /// Preferences.ChartParams.PriceLine when it is 1 to 4), of the series type in
+            /// Preferences.ChartParams, on the price panel, and the volume series of strVolDispType on
+            /// a panel of its own. Then the bars the database lacks are asked of the server, whose
+            /// reply UpdateChartData appends. blnFitWholeChart shows all the bars afterwards.
+            /// </summary>
+            public static void LoadChartData(string strName, AxSTOCKCHARTXLib.AxStockChartX AxChart, string strVolDispType, bool blnFitWholeChart)
+            {
+                AxChart.RemoveAllSeries();
+                AxChart.Symbol = strName;
+                string[] strPriceSeries = { ".open", ".high", ".low", ".close" };
+                int myPriceLine = Preferences.ChartParams.PriceLine;
+                for (int i = 0; i < strPriceSeries.Length; i++)
+                {
+                    if (myPriceLine < (int)PriceLine.Open || myPriceLine > (int)PriceLine.Close || myPriceLine == i + 1)
+                        AxChart.AddSeries(strName + strPriceSeries[i], Preferences.ChartParams.SeriesType, 0);
+                }
+                AxChart.AddSeries(strName + "." + strVolDispType.ToLower(), STOCKCHARTXLib.SeriesType.stVolumeChart, AxChart.AddChartPanel());
+
+                UpdateChartData(AxChart, strVolDispType);
+                if (blnFitWholeChart)
+                    AxChart.ResetZoom();
+                InitServerRequest();
+            }
+
+            /// <summary>
             /// Appends every bar in Data to the chart series named after the chart symbol. Bars are
             /// added, never replaced, so the chart must be cleared first if a full reload is
             /// wanted.

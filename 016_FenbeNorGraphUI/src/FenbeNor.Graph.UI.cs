@@ -774,6 +774,100 @@ namespace FenbeNor.Graph.UI
             RefreshActiveChart();
         }
 
+        /// <summary>
+        /// The chart type handlers set the series type, the price line (0 draws all four price
+        /// series, 1 to 4 only the open, high, low or close one) and its text in the shared
+        /// preferences, and the price style of a candle chart on the chart itself, then redraw. The
+        /// price styles are the names the chart listed into cboPriceStyles; the first is the plain
+        /// candle.
+        /// </summary>
+        private void ApplyChartType(SeriesType SeriesType, int PriceLine, string SeriesTypeInfo, string PriceStyle = "Candle")
+        {
+            Preferences.ChartParams.SeriesType = SeriesType;
+            Preferences.ChartParams.PriceLine = PriceLine;
+            Preferences.ChartParams.SeriesTypeInfo = SeriesTypeInfo;
+            AxStockChartX.PriceStyle = Math.Max(0, cboPriceStyles.Items.IndexOf(PriceStyle.Replace("&&", "&")));
+            RefreshActiveChart();
+        }
+
+        private void mnuCandleChart_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle"); }
+        private void mnuLineAllPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stLineChart, 0, "Line - All Price Series"); }
+        private void mnuLineOpenPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stLineChart, 1, "Line - Open Price Series"); }
+        private void mnuLineHighPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stLineChart, 2, "Line - High Price Series"); }
+        private void mnuLineLowPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stLineChart, 3, "Line - Low Price Series"); }
+        private void mnuLineClosePrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stLineChart, 4, "Line - Close Price Series"); }
+        private void mnuOHLCBar_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stStockBarChart, 0, "OHLC Bar"); }
+        private void mnuHLCBar_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stStockBarChartHLC, 0, "HLC Bar"); }
+        private void mnuHistogramOpenPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stVolumeChart, 1, "Histogram - Open Price Series"); }
+        private void mnuHistogramHighPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stVolumeChart, 2, "Histogram - High Price Series"); }
+        private void mnuHistogramLowPrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stVolumeChart, 3, "Histogram - Low Price Series"); }
+        private void mnuHistogramClosePrice_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stVolumeChart, 4, "Histogram - Close Price Series"); }
+        private void mnuCandlePointFigure_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleRenko_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleKagi_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleThreeLineBreak_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleEquivolume_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleEquivolumeShadow_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleCandleVolume_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+        private void mnuCandleHeikinAshi_ItemClick(object sender, ItemClickEventArgs e) { ApplyChartType(SeriesType.stCandleChart, 0, "Candle", e.Item.Caption); }
+
+        /// <summary>
+        /// Opens this chart's symbol again with the period, volume and chart type now in
+        /// Preferences.ChartParams, which rebuild its Tag, and reloads its data. The Tag holds
+        /// product|unique symbol|periodicity|range|range type|exchange|expiry|symbol|series
+        /// type|price line|volume type|exchange product|series text; a chart loaded from a file
+        /// without one can't be opened again.
+        /// </summary>
+        private void RefreshActiveChart()
+        {
+            AxSTOCKCHARTXLib.AxStockChartX AxChart = this.AxStockChartX;
+            if (AxChart != null)
+            {
+                try
+                {
+                    string[] TagParams = AxChart.Tag.ToString().Split('|');
+                    if (WsCharting.OpenChart(TagParams[0] + "," + TagParams[1] + "," + TagParams[6] + "," + TagParams[5] + "," + TagParams[7] + "," + TagParams[11], _WsKey, null, AxChart))
+                    {
+                        Preferences.MakeChartTitles(AxChart, null, true);
+                        Preferences.MakeChartTitles(AxChart, _dicStatusbar, true);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Log4FenbeNor.LogError(string.Format("RefreshActiveChart! {0}", ex.Message + ex.StackTrace));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Loads this chart's data again with its own settings, read back from its Tag.
+        /// </summary>
+        private void ReloadChart()
+        {
+            AxSTOCKCHARTXLib.AxStockChartX AxChart = this.AxStockChartX;
+            if (AxChart != null)
+            {
+                try
+                {
+                    string[] TagParams = AxChart.Tag.ToString().Split('|');
+                    Preferences.ChartParams.Periodicity = int.Parse(TagParams[2]);
+                    Preferences.ChartParams.Range = int.Parse(TagParams[3]);
+                    Preferences.ChartParams.RangeType = char.Parse(TagParams[4]);
+                    Preferences.ChartParams.SeriesType = (SeriesType)Enum.Parse(typeof(SeriesType), TagParams[8]);
+                    Preferences.ChartParams.PriceLine = int.Parse(TagParams[9]);
+                    Preferences.ChartParams.VolumeDisplayType = TagParams[10];
+                    // OpenChart doubled each '&' of the text for display.
+                    Preferences.ChartParams.SeriesTypeInfo = TagParams[12].Replace("&&", "&");
+                }
+                catch (Exception ex)
+                {
+                    Log4FenbeNor.LogError(string.Format("ReloadChart! {0}", ex.Message + ex.StackTrace));
+                    return;
+                }
+                RefreshActiveChart();
+            }
+        }
+
         private void mnuForeColor_ItemClick(object sender, ItemClickEventArgs e)
         {
             AxSTOCKCHARTXLib.AxStockChartX AxChart = this.AxStockChartX;

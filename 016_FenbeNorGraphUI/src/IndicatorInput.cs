@@ -4,7 +4,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using FenbeNor.CacheManager;
 using FenbeNor.Graph.Utilities;
-using FenbeNor.Graph.Utilities.Commons;
+using static FenbeNor.Graph.Utilities.Commons;
 using FenbeNor.Utilities;
 namespace FenbeNor.Graph.UI
 {
@@ -212,5 +212,16 @@ namespace FenbeNor.Graph.UI
                 else if (Parent is Panel) (Parent as Panel).Dispose();
             }
         }
+    }
+
+    /// <summary>
+    /// The chart, indicator type and name that the next IndicatorInput is loaded with; the opener
+    /// sets them before it shows the input.
+    /// </summary>
+    public static class StreamIndicator
+    {
+        public static AxSTOCKCHARTXLib.AxStockChartX AxChart { get; set; }
+        public static STOCKCHARTXLib.Indicator IndicatorType { get; set; }
+        public static string IndicatorName { get; set; }
     }
 }

@@ -12,17 +12,17 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using FenbeNor.CacheManager;
-using FenbeNor.Graph.Utilities.Preferences;
+using static FenbeNor.Graph.Utilities.Preferences;
 
 
 // QUOTE
-using FenbeNor.Graph.Utilities.JsonObjectsFactory.Quote;
+using static FenbeNor.Graph.Utilities.JsonObjectsFactory.Quote;
 
 using System.Drawing;
 using System.Web.Script.Serialization;
-using FenbeNor.Graph.Utilities.JsonObjectsFactory.HistoricalQuote;
+using static FenbeNor.Graph.Utilities.JsonObjectsFactory.HistoricalQuote;
 using System.Web;
-using FenbeNor.Graph.Utilities.JsonObjectsFactory.CorporateAction;
+using static FenbeNor.Graph.Utilities.JsonObjectsFactory.CorporateAction;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using STOCKCHARTXLib;
 using AxSTOCKCHARTXLib;
 using FenbeNor.DataLayer;
-using FenbeNor.Handlers;
 using FenbeNor.Utilities;
 using FenbeNor.Graph.Utilities;
 

@@ -13,7 +13,7 @@ namespace FenbeNor.Graph.UI {
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using FenbeNor.Graph.Utilities;
-    using FenbeNor.Graph.Utilities.Preferences;
+    using static FenbeNor.Graph.Utilities.Preferences;
 
     public partial class gridBook : DevExpress.XtraEditors.XtraUserControl {
         private bool _EnableLaunchQuote = true; // this flag enables the double click quotes

@@ -4,7 +4,7 @@ using FenbeNor.Utilities;
 using System.Resources;
 using System.Globalization;
 using System.Linq;
-using Commons;
+using FenbeNor.ResourceManager;
 using System.Collections.Generic;
 
 namespace FenbeNor.Graph.Utilities
@@ -20,7 +20,7 @@ namespace FenbeNor.Graph.Utilities
         /// Culture name used for every lookup; it stays null until ResourceManager has run.
         /// </summary>
         string m_CultureInfo;
-        ResourceManager m_resourceManager;
+        System.Resources.ResourceManager m_resourceManager;
         /// <summary>
         /// The starting value must match the FilePath default exactly, or the first call takes the
         /// custom-path branch.

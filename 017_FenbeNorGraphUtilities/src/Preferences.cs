@@ -996,10 +996,16 @@ namespace FenbeNor.Graph.Utilities
                 dtStartUp.Columns.Add("DisplayTiles", typeof(Boolean));
                 dtStartUp.Columns.Add("DisplayLeftClickBox", typeof(Boolean));
                 dtStartUp.Columns.Add("ChartScrollOnDrag", typeof(Boolean));
+                dtStartUp.Columns.Add("AllowCompareMultipleChartSeries", typeof(Boolean));
+                dtStartUp.Columns.Add("QuitOnIntialiseMtasHandlerError", typeof(Boolean));
+                dtStartUp.Columns.Add("ShowStrategyWindow", typeof(Boolean));
+                dtStartUp.Columns.Add("WriteLog", typeof(Boolean));
+                dtStartUp.Columns.Add("AutoPan", typeof(Boolean));
+                dtStartUp.Columns.Add("FitWholeChart", typeof(Boolean));
 
-                // The values fill the thirteen StartUp columns above in the order they were added.
+                // The values fill the nineteen StartUp columns above in the order they were added.
                 // Adding a column means adding a value at the same position.
-                dtStartUp.Rows.Add(new object[] { "ClassicBlack", "Candle", "1 Day - 6 Month", true, true, false, false, false, true, false, true, true, true });
+                dtStartUp.Rows.Add(new object[] { "ClassicBlack", "Candle", "1 Day - 6 Month", true, true, false, false, false, true, false, true, true, true, true, false, false, false, false, false });
                 
                 DataTable dtMetrics = new DataTable("Metrics");
 
@@ -1035,12 +1041,13 @@ namespace FenbeNor.Graph.Utilities
 
                 dtMetrics.Columns.Add("CompareCloseSeriesOnly", typeof(Boolean));
                 dtMetrics.Columns.Add("CompareTrendSeries", typeof(Boolean));
+                dtMetrics.Columns.Add("SuppressZeroValues", typeof(Boolean));
 
                 // The values line up with the Metrics columns in the order they were added. The 80
                 // goes into SeriesPanelHeightRatio, which is a float column, but the property
                 // reading it is an int, so it is read back with int.Parse. The two indicator lists
                 // are separated by "|".
-                dtMetrics.Rows.Add(new object[] { 10, 75, 50, 5, 2, 25, 80, 30, 10, 1, "Linear", "Right", true, false, false, false, false, false, "Simple Moving Average|Exponential Moving Average|Time Series Moving Average|Triangular Moving Average|Variable Moving Average|Welles Wilder Smoothing|Weighted Moving Average|VIDYA Moving Average|Linear Regression Forecast|Linear Regression Intercept|Parabolic SAR|Weighted Close|Typical Price|Median Price", "Simple Moving Average|Exponential Moving Average|Time Series Moving Average|Triangular Moving Average|Variable Moving Average|Welles Wilder Smoothing|Weighted Moving Average|VIDYA Moving Average", true, true, false, true, false });
+                dtMetrics.Rows.Add(new object[] { 10, 75, 50, 5, 2, 25, 80, 30, 10, 1, "Linear", "Right", true, false, false, false, false, false, "Simple Moving Average|Exponential Moving Average|Time Series Moving Average|Triangular Moving Average|Variable Moving Average|Welles Wilder Smoothing|Weighted Moving Average|VIDYA Moving Average|Linear Regression Forecast|Linear Regression Intercept|Parabolic SAR|Weighted Close|Typical Price|Median Price", "Simple Moving Average|Exponential Moving Average|Time Series Moving Average|Triangular Moving Average|Variable Moving Average|Welles Wilder Smoothing|Weighted Moving Average|VIDYA Moving Average", true, true, false, true, false, false });
 
                 DataTable dtXtraOptions = new DataTable("XtraOptions");
 

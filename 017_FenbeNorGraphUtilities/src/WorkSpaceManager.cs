@@ -203,7 +203,7 @@ namespace FenbeNor.Graph.Utilities
             {
                 Dictionary<string, string> MtasProducts = new Dictionary<string, string>();
                 string[] splitrecord = null;
-                foreach (FenbeNor.CacheManager.Commons.MtasSequence mtasmap in FenbeNor.CacheManager.Commons.MtasProductSequence)
+                foreach (Commons.MtasSequence mtasmap in Commons.MtasProductSequence)
                 {
                     splitrecord = mtasmap.ExchangeProduct.Split('|');
                     // Add throws on a repeated first field; the catch then turns this into "not
@@ -219,7 +219,7 @@ namespace FenbeNor.Graph.Utilities
                     character = MtasProducts[MtasPkey].Split('#');
                 if (character != null && character.Length == 2)
                 {
-                    foreach (FenbeNor.CacheManager.ProductMap sym in FenbeNor.CacheManager.Commons.ExchangeProduct)
+                    foreach (ProductMap sym in Commons.ExchangeProduct)
                     {
                         if (sym.Active && sym.Exchange.Equals(character[0], StringComparison.OrdinalIgnoreCase) && sym.Product.Equals
                             (character[1], StringComparison.OrdinalIgnoreCase))

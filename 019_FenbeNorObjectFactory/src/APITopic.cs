@@ -14,5 +14,25 @@ namespace FenbeNor.ObjectFactory
         /// IPO and mutual fund order book query.
         /// </summary>
         public const string IPOQRYRQ = "IPOQRYRQ";
+
+        /// <summary>
+        /// Price query: subscribe, unsubscribe or poll.
+        /// </summary>
+        public const string PRICQRYQ = "PRICQRYQ";
+
+        /// <summary>
+        /// Index and news poll.
+        /// </summary>
+        public const string IDXNEWSQ = "IDXNEWSQ";
+
+        /// <summary>
+        /// Recovery request of an other-board market.
+        /// </summary>
+        public const string RECREQ = "RECREQ";
+
+        /// <summary>
+        /// Internal topic that asks the Adaptor to connect the market feed; never sent.
+        /// </summary>
+        public const string CONNECTMARKETFEED = "CONNECTMARKETFEED";
     }
 }

@@ -50,7 +50,7 @@ namespace AxSTOCKCHARTXLib
         class ChartObject
         {
             public ObjectType Type;
-            public string Name, Text = "", File = "";
+            public string Name, Text = "", File = "", Study = "";
             public int Panel, Record, Record2;
             public double Value, Value2;
             public Image Image;
@@ -86,7 +86,7 @@ namespace AxSTOCKCHARTXLib
         int firstVisible = 1, lastVisible; // lastVisible 0: up to the last record
         bool painting, leftDown, pendingZoom;
         ObjectType? pendingType; // the object that the user places next with the mouse
-        string pendingName;
+        string pendingName, pendingStudy = "", pendingText = "";
         Point dragStart, mouse = new Point(-1, -1);
 
         public event _DStockChartXEvents_EnumIndicatorEventHandler EnumIndicator;
@@ -149,6 +149,8 @@ namespace AxSTOCKCHARTXLib
         public string VolumePostfixLetter { get { return Get(""); } set { Set(value); } }
         public bool XGrid { get { return Get(true); } set { Set(value); } }
         public bool YGrid { get { return Get(true); } set { Set(value); } }
+        // Index of the price style among those EnumPriceStyles names (0: Candle); kept, not drawn.
+        public int PriceStyle { get { return Get(0); } set { Set(value); } }
 
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
@@ -184,6 +186,29 @@ namespace AxSTOCKCHARTXLib
             }
             s.JDates.Add(jDate);
             s.Values.Add(value);
+        }
+
+        // A series of the given type on the given panel (a panel number past the last adds one).
+        public void AddSeries(string name, SeriesType type, int panel)
+        {
+            Series s = Find(name);
+            if (s != null) series.Remove(s);
+            while (panel >= panels.Count) panels.Add(new ChartPanel());
+            Add(name, Math.Max(0, panel), (int)type);
+            Repaint();
+        }
+
+        // Removes every series and the panels below the price panel, with what was drawn on them.
+        public void RemoveAllSeries()
+        {
+            series.Clear();
+            lastTicks.Clear();
+            panels.RemoveRange(1, panels.Count - 1);
+            horizontalLines.RemoveAll(h => h.Key > 0);
+            objects.RemoveAll(o => o.Panel > 0);
+            firstVisible = 1;
+            lastVisible = 0;
+            Repaint();
         }
 
         public double GetValue(string name, int record)
@@ -372,6 +397,7 @@ namespace AxSTOCKCHARTXLib
         {
             pendingType = ObjectType.otTextObject;
             pendingName = name;
+            pendingText = name;
             pendingZoom = false;
         }
 
@@ -380,7 +406,39 @@ namespace AxSTOCKCHARTXLib
         {
             pendingType = ObjectType.otTrendLineWithText;
             pendingName = name;
+            pendingStudy = "";
             pendingZoom = false;
+        }
+
+        // The line studies: drawn, like the trend line, with the next left drag, and then derived
+        // from its two points (and, for the last four, from the values in the records it spans).
+        public void AddUserEllipse(string name) { BeginStudy(ObjectType.otEllipseWithText, "Ellipse", name); }
+        public void AddUserRectangle(string name) { BeginStudy(ObjectType.otRectangleWithText, "Rectangle", name); }
+        public void AddUserSolidRectangle(string name) { BeginStudy(ObjectType.otRectangleWithText, "SolidRectangle", name); }
+        public void AddUserSpeedLines(string name) { BeginStudy(ObjectType.otTrendLineWithText, "SpeedLines", name); }
+        public void AddUserGannFan(string name) { BeginStudy(ObjectType.otTrendLineWithText, "GannFan", name); }
+        public void AddUserFibonacciArcs(string name) { BeginStudy(ObjectType.otTrendLineWithText, "FibonacciArcs", name); }
+        public void AddUserFibonacciFan(string name) { BeginStudy(ObjectType.otTrendLineWithText, "FibonacciFan", name); }
+        public void AddUserFibonacciRetracements(string name) { BeginStudy(ObjectType.otTrendLineWithText, "FibonacciRetracements", name); }
+        public void AddUserFibonacciTimeZones(string name) { BeginStudy(ObjectType.otTrendLineWithText, "FibonacciTimeZones", name); }
+        public void AddUserTironeLevels(string name) { BeginStudy(ObjectType.otTrendLineWithText, "TironeLevels", name); }
+        public void AddUserQuadrantLines(string name) { BeginStudy(ObjectType.otTrendLineWithText, "QuadrantLines", name); }
+        public void AddUserRaffRegression(string name) { BeginStudy(ObjectType.otTrendLineWithText, "RaffRegression", name); }
+        public void AddUserErrorChannel(string name) { BeginStudy(ObjectType.otTrendLineWithText, "ErrorChannel", name); }
+
+        void BeginStudy(ObjectType type, string study, string name)
+        {
+            AddUserTrendLine(name);
+            pendingType = type;
+            pendingStudy = study;
+        }
+
+        // The user places the symbol with the next left click.
+        public void AddUserSymbolObject(ObjectType type, string name, string text)
+        {
+            AddUserDefinedText(name);
+            pendingType = type;
+            pendingText = text;
         }
 
         public void RemoveObject(ObjectType type, string name)
@@ -514,7 +572,7 @@ namespace AxSTOCKCHARTXLib
                 }
                 foreach (KeyValuePair<int, double> h in horizontalLines) w.WriteLine("H\t" + h.Key + "\t" + Invariant(h.Value));
                 foreach (ChartObject o in objects)
-                    w.WriteLine(string.Join("\t", "O", (int)o.Type, Uri.EscapeDataString(o.Name ?? ""), o.Panel, o.Record, Invariant(o.Value), o.Record2, Invariant(o.Value2), Uri.EscapeDataString(o.File), Uri.EscapeDataString(o.Text ?? "")));
+                    w.WriteLine(string.Join("\t", "O", (int)o.Type, Uri.EscapeDataString(o.Name ?? ""), o.Panel, o.Record, Invariant(o.Value), o.Record2, Invariant(o.Value2), Uri.EscapeDataString(o.File), Uri.EscapeDataString(o.Text ?? ""), o.Study));
             }
         }
 
@@ -556,10 +614,10 @@ namespace AxSTOCKCHARTXLib
                     s.Values.Add(double.Parse(f[2], ci));
                 }
                 else if (f[0] == "H" && f.Length == 3) horizontalLines.Add(new KeyValuePair<int, double>(int.Parse(f[1], ci), double.Parse(f[2], ci)));
-                else if (f[0] == "O" && f.Length == 10)
+                else if (f[0] == "O" && f.Length >= 10)
                 {
                     string file = Uri.UnescapeDataString(f[8]);
-                    objects.Add(new ChartObject { Type = (ObjectType)int.Parse(f[1], ci), Name = Uri.UnescapeDataString(f[2]), Panel = int.Parse(f[3], ci), Record = int.Parse(f[4], ci), Value = double.Parse(f[5], ci), Record2 = int.Parse(f[6], ci), Value2 = double.Parse(f[7], ci), File = file, Text = Uri.UnescapeDataString(f[9]), Image = LoadImage(file) });
+                    objects.Add(new ChartObject { Type = (ObjectType)int.Parse(f[1], ci), Name = Uri.UnescapeDataString(f[2]), Panel = int.Parse(f[3], ci), Record = int.Parse(f[4], ci), Value = double.Parse(f[5], ci), Record2 = int.Parse(f[6], ci), Value2 = double.Parse(f[7], ci), File = file, Text = Uri.UnescapeDataString(f[9]), Study = f.Length > 10 ? f[10] : "", Image = LoadImage(file) });
                 }
             }
             Repaint();
@@ -723,10 +781,18 @@ namespace AxSTOCKCHARTXLib
             }
         }
 
+        // The objects drawn with a drag: the trend line, the ellipse, the rectangles and the line studies.
+        static bool Dragged(ObjectType? type)
+        {
+            return type == ObjectType.otTrendLineWithText || type == ObjectType.otEllipseWithText || type == ObjectType.otRectangleWithText;
+        }
+
         void DrawObject(Graphics g, Geometry l, ChartObject o, Pen fore, Brush foreBrush)
         {
             PointF a = new PointF(l.X(o.Record), l.Y(o.Panel, o.Value));
-            if (o.Type == ObjectType.otTrendLineWithText)
+            if (!string.IsNullOrEmpty(o.Study))
+                DrawStudy(g, l, o, a, new PointF(l.X(o.Record2), l.Y(o.Panel, o.Value2)), fore, foreBrush);
+            else if (o.Type == ObjectType.otTrendLineWithText)
                 g.DrawLine(fore, a, new PointF(l.X(o.Record2), l.Y(o.Panel, o.Value2)));
             else if (o.Type == ObjectType.otTextObject)
                 g.DrawString(o.Text, Font, foreBrush, a);
@@ -734,6 +800,64 @@ namespace AxSTOCKCHARTXLib
                 g.DrawImage(o.Image, a.X - o.Image.Width / 2f, a.Y - o.Image.Height / 2f);
             else
                 g.FillPolygon(foreBrush, new[] { new PointF(a.X, a.Y - 6), new PointF(a.X - 5, a.Y + 4), new PointF(a.X + 5, a.Y + 4) });
+        }
+
+        // A line study from the two points of its drag, a and b.
+        void DrawStudy(Graphics g, Geometry l, ChartObject o, PointF a, PointF b, Pen fore, Brush foreBrush)
+        {
+            RectangleF box = RectangleF.FromLTRB(Math.Min(a.X, b.X), Math.Min(a.Y, b.Y), Math.Max(a.X, b.X), Math.Max(a.Y, b.Y));
+            float dx = b.X - a.X, dy = b.Y - a.Y, radius = (float)Math.Sqrt(dx * dx + dy * dy);
+            switch (o.Study)
+            {
+                case "Ellipse": g.DrawEllipse(fore, box); return;
+                case "Rectangle": g.DrawRectangle(fore, box.X, box.Y, box.Width, box.Height); return;
+                case "SolidRectangle": g.FillRectangle(foreBrush, box); return;
+                case "SpeedLines": foreach (float k in new[] { 1f, 2f / 3, 1f / 3 }) Ray(g, l, fore, a, dx, dy * k); return;
+                case "GannFan": foreach (float k in new[] { 8f, 4, 3, 2, 1, 1f / 2, 1f / 3, 1f / 4, 1f / 8 }) Ray(g, l, fore, a, dx, dy * k); return;
+                case "FibonacciFan": foreach (float k in new[] { 0.382f, 0.5f, 0.618f }) Ray(g, l, fore, a, dx, dy * (1 - k)); return;
+                case "FibonacciArcs": foreach (float k in new[] { 0.382f, 0.5f, 0.618f }) g.DrawEllipse(fore, b.X - radius * k, b.Y - radius * k, 2 * radius * k, 2 * radius * k); return;
+                case "FibonacciRetracements":
+                    foreach (float k in new[] { 0f, 0.236f, 0.382f, 0.5f, 0.618f, 1f }) g.DrawLine(fore, box.Left, b.Y - dy * k, l.Plot.Right, b.Y - dy * k);
+                    return;
+                case "FibonacciTimeZones":
+                    for (int f0 = 0, f1 = 1; dx >= 1 && a.X + dx * f0 <= l.Plot.Right; f1 = f0 + f1, f0 = f1 - f0)
+                        g.DrawLine(fore, a.X + dx * f0, l.Tops[o.Panel], a.X + dx * f0, l.Tops[o.Panel + 1]);
+                    return;
+            }
+            // Tirone levels, quadrant lines, the Raff regression and the error channel are taken from
+            // the values of the panel's close series (else its first series) in the records spanned.
+            Series s = series.FirstOrDefault(x => x.Panel == o.Panel && x.Visible && x.Name.EndsWith(".close", StringComparison.OrdinalIgnoreCase))
+                ?? series.FirstOrDefault(x => x.Panel == o.Panel && x.Visible);
+            if (s == null) return;
+            int r1 = Math.Max(1, Math.Min(o.Record, o.Record2)), r2 = Math.Min(s.Values.Count, Math.Max(o.Record, o.Record2));
+            List<int> records = Enumerable.Range(r1, Math.Max(0, r2 - r1 + 1)).Where(r => s.Values[r - 1] != NullValue).ToList();
+            if (records.Count < 2) return;
+            double max = records.Max(r => s.Values[r - 1]), min = records.Min(r => s.Values[r - 1]), range = max - min;
+            double[] levels = null;
+            if (o.Study == "TironeLevels") levels = new[] { max - range / 3, (max + min) / 2, min + range / 3 };
+            else if (o.Study == "QuadrantLines") levels = new[] { max, min + range * 0.75, (max + min) / 2, min + range * 0.25, min };
+            if (levels != null)
+            {
+                foreach (double v in levels) g.DrawLine(fore, l.X(r1), l.Y(o.Panel, v), l.X(r2), l.Y(o.Panel, v));
+                return;
+            }
+            // Least squares line of value on record, with parallel lines at the largest distance of a
+            // value from it (Raff) or at the standard error (error channel).
+            double n = records.Count, sx = records.Sum(r => (double)r), sy = records.Sum(r => s.Values[r - 1]);
+            double sxx = records.Sum(r => (double)r * r), sxy = records.Sum(r => r * s.Values[r - 1]);
+            double slope = (n * sxy - sx * sy) / (n * sxx - sx * sx), intercept = (sy - slope * sx) / n;
+            double[] residuals = records.Select(r => s.Values[r - 1] - (intercept + slope * r)).ToArray();
+            double width = o.Study == "RaffRegression" ? residuals.Max(x => Math.Abs(x)) : Math.Sqrt(residuals.Sum(x => x * x) / Math.Max(1, n - 2));
+            foreach (double w in new[] { 0, width, -width })
+                g.DrawLine(fore, l.X(r1), l.Y(o.Panel, intercept + slope * r1 + w), l.X(r2), l.Y(o.Panel, intercept + slope * r2 + w));
+        }
+
+        // A line from a in the direction (dx, dy), drawn to the edge of the plot.
+        static void Ray(Graphics g, Geometry l, Pen pen, PointF a, float dx, float dy)
+        {
+            if (Math.Abs(dx) < 1) return;
+            float t = ((dx > 0 ? l.Plot.Right : l.Plot.Left) - a.X) / dx;
+            g.DrawLine(pen, a, new PointF(a.X + dx * t, a.Y + dy * t));
         }
 
         void DrawXLabels(Graphics g, Geometry l, Pen grid, Brush foreBrush, Font font)
@@ -765,7 +889,7 @@ namespace AxSTOCKCHARTXLib
             if (!leftDown) return;
             if (pendingZoom)
                 g.DrawRectangle(fore, Math.Min(dragStart.X, mouse.X), Math.Min(dragStart.Y, mouse.Y), Math.Abs(mouse.X - dragStart.X), Math.Abs(mouse.Y - dragStart.Y));
-            else if (pendingType == ObjectType.otTrendLineWithText)
+            else if (Dragged(pendingType))
                 g.DrawLine(fore, dragStart, mouse);
             else if (DisplayInfoText)
             {
@@ -812,7 +936,7 @@ namespace AxSTOCKCHARTXLib
         {
             PointF a = new PointF(l.X(o.Record), l.Y(o.Panel, o.Value));
             if (o.Type == ObjectType.otTextObject) return new RectangleF(a, TextRenderer.MeasureText(o.Text, Font)).Contains(pt);
-            if (o.Type != ObjectType.otTrendLineWithText)
+            if (!Dragged(o.Type))
             {
                 float half = o.Image != null ? Math.Max(6, o.Image.Width / 2f) : 6;
                 return Math.Abs(pt.X - a.X) <= half && Math.Abs(pt.Y - a.Y) <= half;
@@ -839,9 +963,11 @@ namespace AxSTOCKCHARTXLib
             if (e.Button != MouseButtons.Left) return;
             leftDown = true;
             dragStart = mouse = e.Location;
-            if (pendingType == ObjectType.otTextObject)
+            if (pendingType != null && !Dragged(pendingType))
             {
-                objects.Add(At(ObjectType.otTextObject, e.Location));
+                ChartObject placed = At(pendingType.Value, e.Location);
+                placed.Text = pendingText;
+                objects.Add(placed);
                 pendingType = null;
             }
             OnLButtonDown?.Invoke(this, EventArgs.Empty);
@@ -873,9 +999,10 @@ namespace AxSTOCKCHARTXLib
                 return;
             }
             if (e.Button != MouseButtons.Left) return;
-            if (pendingType == ObjectType.otTrendLineWithText && e.Location != dragStart)
+            if (Dragged(pendingType) && e.Location != dragStart)
             {
-                ChartObject line = At(ObjectType.otTrendLineWithText, dragStart), end = At(ObjectType.otTrendLineWithText, e.Location);
+                ChartObject line = At(pendingType.Value, dragStart), end = At(pendingType.Value, e.Location);
+                line.Study = pendingStudy;
                 line.Record2 = end.Record;
                 line.Value2 = line.Panel == end.Panel ? end.Value : line.Value;
                 objects.Add(line);

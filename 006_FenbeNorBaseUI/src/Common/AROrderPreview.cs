@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.RealTime;
 using FenbeNor.CacheManager;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.BaseControls.Controls;

@@ -594,7 +594,7 @@ namespace FenbeNor.BaseUI.Common
                 // Price are not saved.
                 foreach (var _order in _data)
                 {
-                    BasketOrder _od = new BasketOrder();
+                    FenbeNor.ObjectFactory.DB_Layers.BasketOrder _od = new FenbeNor.ObjectFactory.DB_Layers.BasketOrder();
                     _od.Exchange = _order.ExDestination;
                     _od.Product = _order.Product;
                     _od.Symbol = _order.DisplaySymbol;

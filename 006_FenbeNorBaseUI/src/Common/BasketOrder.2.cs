@@ -99,9 +99,9 @@ namespace FenbeNor.BaseUI.Common
                     return;
                 }
 
-                // The request is only sent when a handler is attached to ok; without one nothing
-                // is sent, but the checks above have already run.
-                if (ok != null)
+                // The request is only sent when a handler is attached to CheckMargin; without one
+                // nothing is sent, but the checks above have already run.
+                if (CheckMargin != null)
                 {
                     _basketMargin = new BasketMargin();
                     if (cmbBasketInvestor.SelectedItem != null)
@@ -139,7 +139,7 @@ namespace FenbeNor.BaseUI.Common
                     // Each request gets a new unique number so its reply can be matched to it.
                     _request.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
 
-                    ok(_request, EventArgs.Empty);
+                    CheckMargin(_request, EventArgs.Empty);
                 }
             }
             catch (Exception ex)
@@ -219,8 +219,8 @@ namespace FenbeNor.BaseUI.Common
 
                 cmbBasketSegment.EditValueChanged -= new EventHandler(cmbBasketSegment_EditValueChanged);
 
-                oi = null;
-                oj = null;
+                OrderPlaced = null;
+                ScriptEvent = null;
 
                 // The list is emptied before the reference is dropped, so anything else still
                 // holding the same list also sees it empty.
@@ -470,7 +470,7 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                if (oi != null)
+                if (OrderPlaced != null)
                 {
                     if (_data.Count > 0)
                     {
@@ -541,7 +541,7 @@ namespace FenbeNor.BaseUI.Common
 
                             // All rows in _data are passed, not just the selected ones, so any
                             // filtering by Active is left to the receiver.
-                            oi(_data, "BasketOrderPlaced");
+                            OrderPlaced(_data, "BasketOrderPlaced");
 
                             if (grdOrders.Headers[0]["Active"] != null)
                                 grdOrders.Headers[0]["Active"].Editable = false;
@@ -691,9 +691,9 @@ namespace FenbeNor.BaseUI.Common
                             _order.LTPProcess -= new ScriptOperations(Order_LTPProcess);
                             _order.LTPProcess += new ScriptOperations(Order_LTPProcess);
 
-                            if (oj != null)
+                            if (ScriptEvent != null)
                             {
-                                oj(_order.UniqueSymbol, "MarketwatchScriptAdd");
+                                ScriptEvent(_order.UniqueSymbol, "MarketwatchScriptAdd");
                             }
                         }
 
@@ -802,9 +802,9 @@ namespace FenbeNor.BaseUI.Common
         {
             if (Mode == "Remove")
             {
-                if (oj != null)
+                if (ScriptEvent != null)
                 {
-                    oj(Script, "MarketwatchScriptRemove");
+                    ScriptEvent(Script, "MarketwatchScriptRemove");
                 }
             }
         }

@@ -16,7 +16,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraCharts;
 using DevExpress.XtraBars;
-using System.Windows;
 
 
 namespace FenbeNor.BaseUI.Common
@@ -52,7 +51,6 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         public event ObjectFactory.ButtonClick CheckMargin;
 
-        private System.ComponentModel.IContainer components;
         private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private FenbeNor.BaseControls.Controls.BasketTypes cmbBasketType;

@@ -2,6 +2,11 @@ namespace FenbeNor.BaseUI.Common
 {
     partial class BulkDelete
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
         /// <summary> 
         /// Clean up any resources being used.
         /// </summary>

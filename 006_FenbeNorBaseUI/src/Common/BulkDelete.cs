@@ -684,7 +684,7 @@ namespace FenbeNor.BaseUI.Common
                     activeSegments.Add(GetAllOption(" "));
                 }
 
-                cmbSegment.BindControl(actualDataSource: activeSegments);
+                cmbSegment.BindControl(activeSegments);
                 if (cmbSegment.EditValue != null)
                 {
                     cmbSegment.EditValue = cmbSegment.Properties.GetDataSourceValue(cmbSegment.Properties.ValueMember, 0);

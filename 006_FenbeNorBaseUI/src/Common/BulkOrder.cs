@@ -20,7 +20,6 @@ using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ResourceManager;
-using FenbeNor.ObjectFactory.Common;
 using FenbeNor.ObjectFactory.Transactional;
 #endregion
 
@@ -1025,7 +1024,7 @@ namespace FenbeNor.BaseUI.Common
                 {
                     // A new order is added to the list, which raises RowAdded and marks the file
                     // as unsaved.
-                    m_Bind.Add(Item);
+                    m_Bind.Add((Orders)Item);
                 }
 
                 this.txGrdOrders.Enabled = true;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Accounting;
 using FenbeNor.Utilities;
-using FenbeNor.ObjectFactory.FrameTypes;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using DevExpress.XtraBars;

@@ -10,7 +10,6 @@ using Dapfor.Net.Ui;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 using FenbeNor.DataLayer;
-using FenbeNor.DataLayer.PreferenceSettings;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.Utilities;

@@ -20,6 +20,7 @@ using FenbeNor.Interfaces;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking2010;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 namespace FenbeNor.BaseUI.Common
 {
     public partial class CtoDQueryCarryForward : XtraUserControl, IPersistentWidget

@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
-using FenbeNor.DataLayer.ClientMessages;
-using FenbeNor.DataLayer.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.ObjectFactory.MarketDetails;
@@ -379,7 +377,7 @@ namespace FenbeNor.BaseUI.Common
                 m_Orders = new FenbeNor.ObjectFactory.Transactional.Orders();
                 // Validate Symbol
 
-                OrderTemplate OrderSettings = new OrderTemplate();
+                OESettingsDetails OrderSettings = new OESettingsDetails();
                 if (m_Orders != null)
                 {
                     // If the selected row is not an InstrumentMaster, the cast yields null and the

@@ -21,9 +21,9 @@ using FenbeNor.UIFocusHelper;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.ObjectFactory.SysConfigData;
 using FenbeNor.CacheManager;
 using FenbeNor.ResourceManager;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 namespace FenbeNor.BaseUI.Common
 {

@@ -16,8 +16,6 @@ using DevExpress.XtraEditors;
 using FenbeNor.ObjectFactory.DB_Layers;
 using System.Reflection;
 using System.Xml.Serialization;
-using FenbeNor.Common;
-using FenbeNor.Multstock;
 using DevExpress.XtraCharts;
 
 namespace FenbeNor.BaseUI.Common

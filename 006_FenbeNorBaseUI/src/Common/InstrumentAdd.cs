@@ -12,7 +12,6 @@ using FenbeNor.BaseControls.Controls;
 using FenbeNor.Utilities;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using FenbeNor.BaseControls.ComboModels;
 using FenbeNor.ObjectFactory.StockMasters;
 
 namespace FenbeNor.BaseUI.Common

@@ -574,7 +574,7 @@ namespace FenbeNor.BaseUI.Common
         private SectorCombo cmbSector;
         private LayoutControlItem laySector;
         private TxLookUpEdit cmbSeries;
-        private SettlementType cmbSettlement;
+        private FenbeNor.BaseControls.Controls.SettlementType cmbSettlement;
         private LayoutControlItem laySeries;
         private LayoutControlItem laySettlement;
         private BoardCombo cmbBoard;

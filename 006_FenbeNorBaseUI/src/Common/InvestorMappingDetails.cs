@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.ObjectFactory.StockAccounting;
 using FenbeNor.ObjectFactory.Accounting;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;

@@ -9,6 +9,7 @@ using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.ResourceManager;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 namespace FenbeNor.BaseUI.Common
 {
     public partial class MarginsHeader : XtraUserControl

@@ -23,7 +23,6 @@ using FenbeNor.VersionControler;
 using Dapfor.Net.Ui;
 using FenbeNor.BaseControls;
 using DevExpress.XtraCharts;
-using FenbeNor.UIFocusHelper.Quote;
 
 
 namespace FenbeNor.BaseUI.Common
@@ -70,13 +69,13 @@ namespace FenbeNor.BaseUI.Common
         private Image m_ArrowUpGreen;
         private Image m_ArrowDownRed;
 
-        private ScriptOperations _scriptOperations;
-        private MarketWatchScriptLoad _scriptLoad;
-        private GridSelectionChanged _gridSelectionChanged;
-        private OperationCompeled _operationCompleted;
-        private OperationCompeled _secondOperationCompleted;
-        private ItemClickEventHandler _menuItemClick;
-        private QuickOrderEntryProcess _quickOrderEntryProcess;
+        private ScriptOperations lv;
+        private MarketWatchScriptLoad lw;
+        private GridSelectionChanged lx;
+        private OperationCompeled ly;
+        private OperationCompeled lz;
+        private ItemClickEventHandler ma;
+        private QuickOrderEntryProcess mb;
 
         private Dapfor.Net.Ui.Row ObjGridSelected;
         private string sMarketwatchName;
@@ -108,7 +107,7 @@ namespace FenbeNor.BaseUI.Common
         {
             // The unload request is sent only when a script-load handler has been set; with none,
             // disposal goes straight to freeing the controls.
-            if (_scriptLoad != null) _scriptLoad.Invoke(this, ObjSymbol, "UnloadLoadWatch");
+            if (lw != null) lw.Invoke(this, ObjSymbol, "UnloadLoadWatch");
             // The controls are disposed one by one and unconditionally, outside the disposing
             // check. Any of them that is null, or one that throws, stops the rest of this list
             // from being disposed.

@@ -64,8 +64,8 @@ namespace FenbeNor.BaseUI.Common
                 // edit value and the display text appear.
                 if (CacheManager.CacheManager.CustomMessageBox.Show(this, str[0] + cmbTheme.EditValue.ToString() + str[1] + "[" + cmbTheme.Text + "]", str[2], MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
-                    // Apply runs with a null sender and closes the panel when dp is set. The
-                    // button-state lines below then run against a closed panel.
+                    // Apply runs with a null sender and closes the panel when OnApplyButtonClicked
+                    // is set. The button-state lines below then run against a closed panel.
                     cmdApply_Click(null, EventArgs.Empty);
                 }
                 ChangeControlButtonsState(true);
@@ -87,7 +87,7 @@ namespace FenbeNor.BaseUI.Common
 
         private void cmdApply_Click(object sender, EventArgs e)
         {
-            if (dp != null)
+            if (OnApplyButtonClicked != null)
             {
                 // Edit is disabled only while editing is open. Pending edits are stored before
                 // applying so the applied theme matches the editors.
@@ -102,17 +102,18 @@ namespace FenbeNor.BaseUI.Common
                 }
 
                 // A user theme is passed on by name. In default mode a fresh object built from the
-                // editors goes to dr instead, and nothing is stored.
+                // editors goes to OnDefaultThemeChanged instead, and nothing is stored.
                 if (!chkDefault.Checked)
                 {
-                    dp(cmbTheme.Text, e);
+                    OnApplyButtonClicked(cmbTheme.Text, e);
                 }
                 else
                 {
-                    if (dr != null)
-                        dr(SetDataToObject(), EventArgs.Empty);
+                    if (OnDefaultThemeChanged != null)
+                        OnDefaultThemeChanged(SetDataToObject(), EventArgs.Empty);
                 }
-                // The panel closes only when dp is set. With dp null, Apply does nothing at all.
+                // The panel closes only when OnApplyButtonClicked is set. With no handler, Apply
+                // does nothing at all.
                 cmdClose_Click(null, EventArgs.Empty);
              }
         }
@@ -128,9 +129,9 @@ namespace FenbeNor.BaseUI.Common
                 CacheManager.CacheManager.MarketWatchThemes.ThemeMaster.Add(cmbTheme.Text, SetDataToObject());
                 CacheManager.CacheManager.SaveWatchTheme();
             }
-            // dq is raised whether or not the theme existed in the dictionary.
-            if (dq != null)
-                dq(sender, e);
+            // OnRestoreDefaultClicked is raised whether or not the theme existed in the dictionary.
+            if (OnRestoreDefaultClicked != null)
+                OnRestoreDefaultClicked(sender, e);
             // Saves even when the theme was not in the dictionary, so a second save follows the
             // one above.
             CacheManager.CacheManager.SaveWatchTheme();

@@ -15,7 +15,6 @@ namespace FenbeNor.BaseUI.Common
     using DevExpress.XtraBars;
     using System.Linq;
     using System.IO;
-    using FenbeNor.Utilities.UIUtilities;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Views.Grid;

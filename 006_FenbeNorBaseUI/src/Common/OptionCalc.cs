@@ -16,8 +16,6 @@ namespace FenbeNor.BaseUI.Common
     using DevExpress.LookAndFeel;
     using DevExpress.XtraEditors.Controls;
     using FenbeNor.BaseControls.Controls;
-    using FenbeNor.BaseControls.Base;
-    using FenbeNor.ObjectFactory.Common;
     using FenbeNor.CacheManager;
     using FenbeNor.ResourceManager;
     using System.Collections.Generic;

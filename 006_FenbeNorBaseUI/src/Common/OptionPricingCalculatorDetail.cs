@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using FenbeNor.Graph.Utilities;
 using FenbeNor.ObjectFactory.MarketDetails;
-using FenbeNor.VersionControler.Operator;
 using FenbeNor.UIFocusHelper;
 using System.ComponentModel;
 
@@ -330,7 +329,7 @@ namespace FenbeNor.BaseUI.Common
                 // same args object.
                 if (OnCalculateClicked != null)
                 {
-                    OnCalculateClicked(this, opcargs);
+                    OnCalculateClicked(this, new object[] { opcargs });
                 }
 
                 // Implied volatility is computed only while its editor is visible. Enum.Parse

@@ -10,10 +10,7 @@ using FenbeNor.ObjectFactory.Strategies;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using System.Windows.Forms;
-using FenbeNor.Interfaces.Settings;
 using FenbeNor.CacheManager;
-using FenbeNor.ObjectFactory.Orders;
-using FenbeNor.ObjectFactory.Common;
 using FenbeNor.Graph.Utilities;
 
 

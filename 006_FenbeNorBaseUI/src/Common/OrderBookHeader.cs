@@ -14,6 +14,7 @@ using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 namespace FenbeNor.BaseUI.Common
 {

@@ -752,9 +752,9 @@ namespace FenbeNor.BaseUI.Common
                     this.oechkShortSell.Enabled = false;
                 }
             }
-            // The segment change is passed on to any subscriber through ls after the local
+            // The segment change is passed on to any subscriber through SegmentTypeClick after the local
             // updates.
-            if (ls != null) ls(sender, e);
+            if (SegmentTypeClick != null) SegmentTypeClick(sender, e);
         }
 
         //When the Fill criteria change the control it would disable or enable based on it.

@@ -32,6 +32,7 @@ namespace FenbeNor.BaseUI.Common
 {
     public partial class OrderEntry :  DevExpress.XtraEditors.XtraUserControl, IOrderEntry
     {
+        private ModifyBuyOrderClick lu;
         public event ModifyBuyOrderClick ModifyBuyOrderClicked
         {
             // The public event is backed by the lu delegate field. OrderClick raises it directly
@@ -92,7 +93,7 @@ namespace FenbeNor.BaseUI.Common
                 if (CheckValidations())
                 {
                     // The trailing space in "Order Requested " is part of the match. The same
-                    // literal is also passed to lt as the action name, so both must stay identical
+                    // literal is also passed to OperationCompleted as the action name, so both must stay identical
                     // to what FillSelectedRow assigns.
                     if (btnText == "Order Requested " && PopulateObjectData())
                     {
@@ -170,16 +171,16 @@ namespace FenbeNor.BaseUI.Common
                             // them.
                             if (orderpreview.m_OrderpreviewResult == DialogResult.OK)
                             {
-                                if (lt != null)
+                                if (OperationCompleted != null)
                                 {
-                                    lt(m_Orders, "Order Requested ");
+                                    OperationCompleted(m_Orders, "Order Requested ");
                                 }
                                 ClearFields();
                             }
                         }
                         else
                         {
-                            if (lt != null)
+                            if (OperationCompleted != null)
                             {
                                 if (cmbExchange.SelectedItem != null && cmbProduct.SelectedItem != null && cmbInvestor.SelectedItem != null)
                                 {
@@ -188,7 +189,7 @@ namespace FenbeNor.BaseUI.Common
                                     // only when all three combos have a selection.
                                     CacheManager.CacheManager.LastEnteredSectorDetails = cmbExchange.SelectedItem.APIValue + "_" + cmbProduct.SelectedItem.DisplayString + "_" + cmbInvestor.SelectedItem.UserCode + "|" + cmbSettlorID.Text;
                                 }
-                                lt(m_Orders, "Order Requested ");
+                                OperationCompleted(m_Orders, "Order Requested ");
                             }
                             ClearFields();
                         }
@@ -299,7 +300,7 @@ namespace FenbeNor.BaseUI.Common
                                 if (orderpreview.m_OrderpreviewResult == DialogResult.OK)
                                 {
                                     // Modifications go out through lu, the ModifyBuyOrderClicked
-                                    // handlers, with the sender passed through. New orders use lt
+                                    // handlers, with the sender passed through. New orders use OperationCompleted
                                     // instead.
                                     if (lu != null)
                                     {
@@ -337,19 +338,19 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                // Asks the quote feed to drop the instrument currently shown, via lt with
+                // Asks the quote feed to drop the instrument currently shown, via OperationCompleted with
                 // "MarketwatchScriptRemove". Nothing happens if no listener is attached or the
                 // value is not a StockInfo.
                 if (this.cmbScript.EditValue != null)
                 {
-                    if (this.lt != null)
+                    if (this.OperationCompleted != null)
                     {
                         StockInfo ObjStockInfo = this.cmbScript.EditValue as StockInfo;
                         if (ObjStockInfo != null)
                         {
                             BaseObject ObjRealTime = new BaseObject();
                             ObjRealTime.APITopic = ObjStockInfo.UniqueSymbol;
-                            this.lt(ObjRealTime, "MarketwatchScriptRemove");
+                            this.OperationCompleted(ObjRealTime, "MarketwatchScriptRemove");
                         }
                     }
                 }
@@ -374,21 +375,21 @@ namespace FenbeNor.BaseUI.Common
                 strLot = CacheManager.CacheManager.LanguageResource.GetString("LOT");
                 SetQtyText(strLot);
                 _SelectedScript = objInstrumentMaster;
-                // Listeners on lq are notified even when the selection is null.
-                if (lq != null)
+                // Listeners on SelectionChanged are notified even when the selection is null.
+                if (SelectionChanged != null)
                 {
-                    lq(this, (BaseObject)cmbScript.GetSelectedDataRow());
+                    SelectionChanged(this, (BaseObject)cmbScript.GetSelectedDataRow());
                 }
 
                 if (objInstrumentMaster != null)
                 {
-                    if (lt != null)
+                    if (OperationCompleted != null)
                     {
                         BaseObject ObjRealTime = new BaseObject();
                         ObjRealTime.APITopic = objInstrumentMaster.StockItemData.UniqueSymbol;
                         // The new instrument is subscribed before the old one is removed. This way
                         // there is no gap in quotes when switching between instruments.
-                        lt(ObjRealTime, "MarketwatchScriptAdd");
+                        OperationCompleted(ObjRealTime, "MarketwatchScriptAdd");
                     }
 
                     ctrlOrderEntryHeader.SetHeaderInfo(objInstrumentMaster.StockItemData.UniqueSymbol);
@@ -437,14 +438,14 @@ namespace FenbeNor.BaseUI.Common
                     // so feeds do not pile up as the user changes instruments.
                     if (this.cmbScript.OldEditValue != null)
                     {
-                        if (this.lt != null)
+                        if (this.OperationCompleted != null)
                         {
                             StockInfo ObjStockInfo = this.cmbScript.OldEditValue as StockInfo;
                             if (ObjStockInfo != null)
                             {
                                 BaseObject ObjRealTime = new BaseObject();
                                 ObjRealTime.APITopic = ObjStockInfo.UniqueSymbol;
-                                this.lt(ObjRealTime, "MarketwatchScriptRemove");
+                                this.OperationCompleted(ObjRealTime, "MarketwatchScriptRemove");
                             }
                         }
                     }
@@ -515,10 +516,10 @@ namespace FenbeNor.BaseUI.Common
                 default:
                     break;
             }
-            // Listeners on lr are told after the enabled states are applied.
-            if (lr != null)
+            // Listeners on PriceTypeClick are told after the enabled states are applied.
+            if (PriceTypeClick != null)
             {
-                lr(sender, e);
+                PriceTypeClick(sender, e);
             }
             // Protection percent is reset to 0 on every price type change.
             txtProtectPercent.EditValue = 0;

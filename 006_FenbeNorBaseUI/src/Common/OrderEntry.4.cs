@@ -16,9 +16,7 @@ using DevExpress.XtraLayout.Utils;
 using FenbeNor.ResourceManager;
 using FenbeNor.CacheManager;
 using FenbeNor.BaseControls;
-using FenbeNor.BaseControls.StyleController;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseControls.Repository;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
@@ -693,31 +691,31 @@ namespace FenbeNor.BaseUI.Common
         {
             // The help-page request is raised only when a handler is attached; otherwise the click
             // does nothing.
-            if (lt != null)
+            if (OperationCompleted != null)
             {
                 BaseObject obj = new BaseObject();
                 obj.APITopic = "MNU_INVESTORSEARCH";
-                lt(obj, "WEBURLREQ");
+                OperationCompleted(obj, "WEBURLREQ");
             }
         }
 
         private void lblIndicativeMargin_Click(object sender, EventArgs e)
         {
-            if (lt != null)
+            if (OperationCompleted != null)
             {
                 BaseObject obj = new BaseObject();
                 obj.APITopic = "MNU_INDICATIVEMARGIN";
-                lt(obj, "WEBURLREQ");
+                OperationCompleted(obj, "WEBURLREQ");
             }
         }
 
         private void lblStockGrouping_Click(object sender, EventArgs e)
         {
-            if (lt != null)
+            if (OperationCompleted != null)
             {
                 BaseObject obj = new BaseObject();
                 obj.APITopic = "MNU_STOCKGROUPING";
-                lt(obj, "WEBURLREQ");
+                OperationCompleted(obj, "WEBURLREQ");
             }
         }
         public virtual bool IsValidQtyLot()

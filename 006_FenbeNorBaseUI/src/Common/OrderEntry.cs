@@ -6,18 +6,11 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using FenbeNor.BaseUI.Common.Layout;
-using FenbeNor.BaseUI.FocusHelper;
-using FenbeNor.BaseUI.Marketwatch.Layout;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
-using FenbeNor.ObjectFactory.InterprocessMessages;
-using FenbeNor.ObjectFactory.InterprocessMessages.Background;
-using FenbeNor.ObjectFactory.InterprocessMessages.Realtime;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.UIObjects;
 
 namespace FenbeNor.BaseUI.Common
 {

@@ -11,7 +11,6 @@ using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Utilities;
 using DevExpress.XtraBars.Alerter;
 using FenbeNor.ResourceManager;
-using FenbeNor.ObjectFactory.Query;
 using FenbeNor.UIFocusHelper;
 
 namespace FenbeNor.BaseUI.Common

@@ -18,14 +18,10 @@ using DevExpress.XtraLayout.Utils;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
-using FenbeNor.BaseControls.EventArgs;
 using FenbeNor.Interfaces;
 using FenbeNor.ResourceManager;
-using FenbeNor.BaseControls.Delegates;
 using FenbeNor.DataLayer;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseUI.Modules;
-using FenbeNor.BaseControls.Utilities;
 
 #endregion
 

@@ -13,12 +13,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.Contracts;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Utilities;
 using FenbeNor.Interfaces;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.BaseControls.Interface;
 namespace FenbeNor.BaseUI.Common
 {
     public partial class OrderEntryEmbeded_CA : XtraUserControl, IOrderEntry
@@ -221,18 +219,18 @@ namespace FenbeNor.BaseUI.Common
                         // OK. Any other result leaves the entry intact for editing.
                         if (preview.m_OrderpreviewResult == DialogResult.OK)
                         {
-                            if (mh != null)
+                            if (OperationCompleted != null)
                             {
-                                mh.Invoke(m_Orders, "Order Requested ");
+                                OperationCompleted.Invoke(m_Orders, "Order Requested ");
                             }
                             this.OnClear();
                         }
                     }
                     else
                     {
-                        if (mh != null)
+                        if (OperationCompleted != null)
                         {
-                            mh.Invoke(m_Orders, "Order Requested ");                            
+                            OperationCompleted.Invoke(m_Orders, "Order Requested ");                            
                         }
                         this.OnClear();
                     }
@@ -290,10 +288,10 @@ namespace FenbeNor.BaseUI.Common
                 {
                     // isSymbolLTPUpdatedOnce is reset before the subscribe request, so the first
                     // LTP update after subscribing is treated as new.
-                    if ((this.mf != null) && !insThis.MarketItemData.TradeInfo.IsSubscribed)
+                    if ((this.ScriptEvent != null) && !insThis.MarketItemData.TradeInfo.IsSubscribed)
                     {
                         this.isSymbolLTPUpdatedOnce = false;
-                        this.mf(insThis.StockItemData.UniqueSymbol, "DEPTHADDSCRIPT");
+                        this.ScriptEvent(insThis.StockItemData.UniqueSymbol, "DEPTHADDSCRIPT");
                     }
                     // Only spread contracts allow negative prices.
                     if (insThis.StockItemData.IsSpreadContract)

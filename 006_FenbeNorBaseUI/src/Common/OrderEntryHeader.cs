@@ -6,7 +6,6 @@ using System.Drawing;
 using FenbeNor.ObjectFactory;
 using FenbeNor.BaseControls.Controls;
 
-using FenbeNor.Utilities.Util;
 using FenbeNor.CacheManager;
 
 namespace FenbeNor.BaseUI.Common

@@ -14,7 +14,6 @@ using DevExpress.XtraEditors.Controls;
 
 using FenbeNor.CacheManager;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.Utilities.Validations;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;

@@ -14,10 +14,10 @@ using FenbeNor.Utilities;
 using FenbeNor.BaseControls.Controls;
 using DevExpress.XtraGrid.Columns;
 using FenbeNor.Interfaces;
-using FenbeNor.ObjectFactory.Market;
 using FenbeNor.VersionControler;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid.Views.Grid;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 
 namespace FenbeNor.BaseUI.Common

@@ -45,7 +45,7 @@ namespace FenbeNor.BaseUI.Common
                     // Only the first list entry and its first Snapshot element are read. If either
                     // is not of the cast type, the null it yields throws here, and the catch below
                     // logs it.
-                    var SnapShot = ((m_DataBind[0] as SorMarketSnapshotParent).Snapshot[0] as SorSnapshot).SnapshotInfo;
+                    var SnapShot = ((m_DataBind[0] as SorMarketSnapshotParent).Snapshot[0] as SorMarketSnapshot).SnapshotInfo;
 
 
                     foreach (SorMarketSnapshotInfo s in SnapShot)
@@ -129,8 +129,8 @@ namespace FenbeNor.BaseUI.Common
                 item.Control = _gridCTR;
                 item.SizeConstraintsType = SizeConstraintsType.Custom;
                 // Giving MinSize and MaxSize the same value fixes the grid to one size.
-                item.MinSize = CacheManager.GetControlSize("SORMarketSnapshot");
-                item.MaxSize = CacheManager.GetControlSize("SORMarketSnapshot");
+                item.MinSize = CacheManager.CacheManager.GetControlSize("SORMarketSnapshot");
+                item.MaxSize = CacheManager.CacheManager.GetControlSize("SORMarketSnapshot");
 
 
                 lc.Root.Add(group);                

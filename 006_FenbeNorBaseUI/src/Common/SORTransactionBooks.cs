@@ -37,6 +37,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Docking;
 using FenbeNor.UIFocusHelper;
 using Brush = System.Drawing.SolidBrush;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 namespace FenbeNor.BaseUI.Common
 {
@@ -267,16 +268,7 @@ namespace FenbeNor.BaseUI.Common
             };
             // Until data arrives only Exit is usable. m_DataBind_ListChanged enables History once
             // rows exist.
-            headerBookDetails1.EnableDisableControls(
-                                               isHistoryEnable: false,
-                                               isModifyEnable: false,
-                                               isCancelEnable: false,
-                                               isCancelAllEnable: false,
-                                               isCloseFormEnable: false,
-                                               isBuyEnable: false,
-                                               isSellEnable: false,
-                                               isCloneEnable: false,
-                                               isExitEnable: true);
+            headerBookDetails1.EnableDisableControls(EnableHistory: false, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
             if (m_DataBind != null)
             {
                 m_DataBind.RaiseListChangedEvents = true;
@@ -741,16 +733,7 @@ namespace FenbeNor.BaseUI.Common
                 // replaces the old rows. The buttons go back to Exit-only until rows arrive.
                 m_DataBind.Clear();
                 srv.DataBinding = m_DataBind;
-                headerBookDetails1.EnableDisableControls(
-                                       isHistoryEnable: false,
-                                       isModifyEnable: false,
-                                       isCancelEnable: false,
-                                       isCancelAllEnable: false,
-                                       isCloseFormEnable: false,
-                                       isBuyEnable: false,
-                                       isSellEnable: false,
-                                       isCloneEnable: false,
-                                       isExitEnable: true);
+                headerBookDetails1.EnableDisableControls(EnableHistory: false, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                 srv.RequestType = m_sRequestType;
                 srv.UniqueRequestID = Utilities.UtilitiesBase.GetUniqueNumber();
                 ProcessCompleted(srv, new ProgressChangedEventArgs((int)sorBookHeader1.RequestObjectType, new object()));
@@ -922,16 +905,7 @@ namespace FenbeNor.BaseUI.Common
         {
             if (m_DataBind.Count > 0)
             {
-                headerBookDetails1.EnableDisableControls(
-                                                      isHistoryEnable: true,
-                                                      isModifyEnable: false,
-                                                      isCancelEnable: false,
-                                                      isCancelAllEnable: false,
-                                                      isCloseFormEnable: false,
-                                                      isBuyEnable: false,
-                                                      isSellEnable: false,
-                                                      isCloneEnable: false,
-                                                      isExitEnable: true);
+                headerBookDetails1.EnableDisableControls(EnableHistory: true, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
 
             }
         }
@@ -1080,27 +1054,27 @@ namespace FenbeNor.BaseUI.Common
                         {
                             if (_selectedSorOrder.OrderStatus == "AMO")
                             {
-                                headerBookDetails1.EnableDisableControls(isHistoryEnable: true, isModifyEnable: false, isCancelEnable: true, isCancelAllEnable: false, isCloseFormEnable: false, isBuyEnable: false, isSellEnable: false, isCloneEnable: false, isExitEnable: true);
+                                headerBookDetails1.EnableDisableControls(EnableHistory: true, EnableModify: false, EnableCancel: true, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                             }
                             else
                             {
-                                headerBookDetails1.EnableDisableControls(isHistoryEnable: true, isModifyEnable: false, isCancelEnable: false, isCancelAllEnable: false, isCloseFormEnable: false, isBuyEnable: false, isSellEnable: false, isCloneEnable: false, isExitEnable: true);
+                                headerBookDetails1.EnableDisableControls(EnableHistory: true, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                             }
                         }
                         else if (_selectedSorOrder.OrderSubStatus == "CANCEL REQUESTED" || _selectedSorOrder.OrderSubStatus == "MODIFY REQUESTED" )
                         {
-                            headerBookDetails1.EnableDisableControls(isHistoryEnable: true, isModifyEnable: false, isCancelEnable: false, isCancelAllEnable: false, isCloseFormEnable: false, isBuyEnable: false, isSellEnable: false, isCloneEnable: false, isExitEnable: true);
+                            headerBookDetails1.EnableDisableControls(EnableHistory: true, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                         }
                         else
                         {
-                            headerBookDetails1.EnableDisableControls(isHistoryEnable: true, isModifyEnable: true, isCancelEnable: true, isCancelAllEnable: true, isCloseFormEnable: false, isBuyEnable: false, isSellEnable: false, isCloneEnable: false, isExitEnable: true);
+                            headerBookDetails1.EnableDisableControls(EnableHistory: true, EnableModify: true, EnableCancel: true, EnableCancelAll: true, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                         }
                     }
                     else
                     {
                         // A row that is not a SOR order, such as a group row, disables everything
                         // except Exit.
-                        headerBookDetails1.EnableDisableControls(isHistoryEnable: false, isModifyEnable: false, isCancelEnable: false, isCancelAllEnable: false, isCloseFormEnable: false, isBuyEnable: false, isSellEnable: false, isCloneEnable: false, isExitEnable: true);
+                        headerBookDetails1.EnableDisableControls(EnableHistory: false, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                     }
                 }
             }
@@ -2148,16 +2122,7 @@ namespace FenbeNor.BaseUI.Common
                 }
                 else
                 {
-                    this.headerBookDetails1.EnableDisableControls(
-                        isHistoryEnable: false,
-                        isModifyEnable: false,
-                        isCancelEnable: false,
-                        isCancelAllEnable: false,
-                        isCloseFormEnable: false,
-                        isBuyEnable: false,
-                        isSellEnable: false,
-                        isCloneEnable: false,
-                        isExitEnable: true);
+                    this.headerBookDetails1.EnableDisableControls(EnableHistory: false, EnableModify: false, EnableCancel: false, EnableCancelAll: false, EnableAccept: false, EnableReject: false, EnableAssign: false, EnableReturn: false, EnableCopy: false);
                 }
                 
             }
@@ -2769,7 +2734,7 @@ namespace FenbeNor.BaseUI.Common
             this.QueryOB_Buy = new FenbeNor.BaseControls.Controls.TxGrid();
             this.QueryOB_Sell = new FenbeNor.BaseControls.Controls.TxGrid();
             this.headerBookDetails1 = new HeaderBookDetails();
-            this.sorBookHeader1 = new SORBookHeader();
+            this.sorBookHeader1 = new OrderBookHeader();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layoutControlItem1 = new DevExpress.XtraLayout.LayoutControlItem();
             this.layoutControlItem2 = new DevExpress.XtraLayout.LayoutControlItem();
@@ -3074,7 +3039,7 @@ namespace FenbeNor.BaseUI.Common
         private System.ComponentModel.IContainer components = null;
         private FenbeNor.BaseControls.Controls.TxLayoutControl txLayout;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private SORBookHeader sorBookHeader1;
+        private OrderBookHeader sorBookHeader1;
         private HeaderBookDetails headerBookDetails1;
         private FenbeNor.BaseControls.Controls.TxGrid QueryOB_Print;
         private DevExpress.XtraEditors.SplitContainerControl splitContainerControl1;

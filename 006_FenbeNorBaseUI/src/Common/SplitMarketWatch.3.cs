@@ -24,7 +24,6 @@ using System.Data.SqlClient;
 using System.IO.Compression;
 using DevExpress.XtraLayout.Utils;
 using Dapfor.Net.Ui;
-using FenbeNor.Processor;
 
 
 namespace FenbeNor.BaseUI.Common

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using Dapfor.Net.Ui;
 using Dapfor.Net.Data;
-using FenbeNor.ObjectFactory.BO;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using DevExpress.XtraRichEdit;

@@ -9,8 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Repository;
-using FenbeNor.ObjectFactory.Entities;
-using FenbeNor.BaseUI.Helper;
 using DBLayer = FenbeNor.ObjectFactory.DB_Layers;
 using DevExpress.XtraGrid;
 using Dapfor.Net.Ui;

@@ -22,16 +22,11 @@ using FenbeNor.BaseUI.Properties;
 using FenbeNor.ResourceManager;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
-using FenbeNor.BaseUI.Common.Dialog;
-using FenbeNor.BaseUI.BaseForms;
-using FenbeNor.BaseUI.Forms;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Interfaces;
-using FenbeNor.UIHelper;
 using FenbeNor.BaseControls.Controls;
 using Dapfor.Net.Ui;
 
-using CommandInfo = FenbeNor.ObjectFactory.CommandInfo;
 
 namespace FenbeNor.BaseUI.Common
 {
@@ -55,6 +50,12 @@ namespace FenbeNor.BaseUI.Common
         public event FenbeNor.ObjectFactory.OperationCompeled ProcessCompleted;
         public event FenbeNor.ObjectFactory.OperationCompeled LinkWindow;
         public event DevExpress.XtraBars.ItemClickEventHandler MarketWatchMenuClicked;
+        private FenbeNor.ObjectFactory.ScriptOperations dd { get { return ScriptEvent; } }
+        private FenbeNor.ObjectFactory.MarketWatchScriptLoad de { get { return LoadScript; } }
+        private FenbeNor.ObjectFactory.GridSelectionChanged df { get { return SelectionChanged; } }
+        private FenbeNor.ObjectFactory.OperationCompeled dg { get { return ProcessCompleted; } }
+        private FenbeNor.ObjectFactory.OperationCompeled dh { get { return LinkWindow; } }
+        private DevExpress.XtraBars.ItemClickEventHandler di { get { return MarketWatchMenuClicked; } }
         /// <summary>
         /// Subscriptions go straight to the inner split control, so add or remove handlers only
         /// after InitializeComponent has created it.

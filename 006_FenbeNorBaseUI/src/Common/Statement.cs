@@ -776,7 +776,7 @@ namespace FenbeNor.BaseUI.Common
                 }
             }
 
-            Int32 MarginGroupNo = CacheManager.CacheManager.ApplicationCache.MarginGroupInfoCacheDict[this.statementHeader1.GroupCombo.Text].MarginGroupNo;
+            long MarginGroupNo = CacheManager.CacheManager.ApplicationCache.MarginGroupInfoCacheDict[this.statementHeader1.GroupCombo.Text].MarginGroupNo;
             // Margin mode shows the margins-by-segment group. Limit mode collapses it again.
             grpMarginLimtsLay.Expanded = true;
             grpMarginLimtsLay.TextVisible = true;

@@ -16,12 +16,9 @@ using DevExpress.Utils;
 using DevExpress.XtraNavBar;
 using System.Drawing.Printing;
 using Dapfor.Net.Theming;
-using FenbeNor.BaseUI.DataCommunicator;
 using FenbeNor.ObjectFactory.Accounting;
 using DevExpress.XtraBars;
 using System.IO;
-using FenbeNor.BaseControls.Common;
-using FenbeNor.ObjectFactory.Setup;
 
 namespace FenbeNor.BaseUI.Common
 {

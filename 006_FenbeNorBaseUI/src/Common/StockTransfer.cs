@@ -14,9 +14,7 @@ using FenbeNor.BaseControls.Controls;
 using FenbeNor.Interfaces;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.SettingsManagement;
 using FenbeNor.Utilities;
-using FenbeNor.ObjectFactory.MarketInfo;
 using FenbeNor.ObjectFactory.Accounting;
 namespace FenbeNor.BaseUI.Common
 {

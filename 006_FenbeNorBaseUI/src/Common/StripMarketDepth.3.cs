@@ -10,12 +10,10 @@ using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.CacheManager;
-using FenbeNor.BaseUI.GoToPrintOrder;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory.Transactional;
 using Dapfor.Net.Data;
 using DevExpress.XtraEditors.Repository;
-using FenbeNor.ObjectFactory.ReferenceData;
 #endregion Namespaces
 
 namespace FenbeNor.BaseUI.Common

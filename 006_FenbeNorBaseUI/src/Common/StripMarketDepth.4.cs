@@ -19,7 +19,6 @@ using MarketDetails = FenbeNor.ObjectFactory.MarketDetails;
 using DevExpress.XtraBars.Docking;
 using Dapfor.Net.Data;
 using FenbeNor.Graph.Utilities;
-using FenbeNor.ObjectFactory.Common.Enumerations;
 using FenbeNor.BaseControls.Controls;
 using System.Linq;
 

@@ -11,9 +11,7 @@ using Dapfor.Net.Data;
 using System.ComponentModel;
 
 using DevExpress.Utils;
-using FenbeNor.BaseControls.Bind;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseControls.Constants;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ResourceManager;

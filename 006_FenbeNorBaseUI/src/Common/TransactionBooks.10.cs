@@ -9,8 +9,6 @@ using FenbeNor.ResourceManager;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.Framework;
-using FenbeNor.BaseControls.Controls.ExceptionConfig;
 using FenbeNor.Utilities;
 using FenbeNor.BaseControls;
 using DevExpress.XtraEditors.Repository;

@@ -9,7 +9,6 @@ using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.UserManagment;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
 using DevExpress.XtraEditors.Repository;
@@ -21,6 +20,7 @@ using System.Web.Script.Serialization;
 using System.IO;
 using DapferColumn = Dapfor.Net.Ui.Column;
 using DevExpress.XtraBars.Docking;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 #endregion
 
 namespace FenbeNor.BaseUI.Common

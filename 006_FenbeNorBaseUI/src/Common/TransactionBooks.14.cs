@@ -2,16 +2,13 @@ using System;
 using DevExpress.XtraEditors;
 using FenbeNor.Interfaces;
 using FenbeNor.Utilities;
-using FenbeNor.ObjectFactory.Settings.Layout;
 using FenbeNor.ObjectFactory;
 using System.Collections.Generic;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.CacheManager;
-using FenbeNor.ObjectFactory.XmlRadar;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
 using Dapfor.Net.Data;
-using FenbeNor.BaseUI.OrderbookRunTime;
 using FenbeNor.ResourceManager;
 
 namespace FenbeNor.BaseUI.Common

@@ -23,11 +23,13 @@ namespace FenbeNor.BaseUI.Common
     {
         #region************************* GLOBAL EVENT DECLARATION SECTION ***************************
 
+        private DevExpress.XtraBars.ItemClickEventHandler im;
         public event DevExpress.XtraBars.ItemClickEventHandler TransactionOrderClicked
         {
             add { im += value; }
             remove { im -= value; }
         }
+        private ProgressChangedEventHandler io;
         public event ProgressChangedEventHandler ProcessCompleted
         {
             add { io += value; }
@@ -37,6 +39,7 @@ namespace FenbeNor.BaseUI.Common
         public TxLayoutControl Layoutcontrol { get { return this.txLayoutControl1; } set { this.txLayoutControl1 = value; } }
         public bool IsMakeSelectEnabled { get { return _isMakeSelectEnabled; } set { _isMakeSelectEnabled = value; } }
 
+        private BatchUploadOperationCompeled ip;
         public event BatchUploadOperationCompeled OrdersCancel
         {
             add { ip += value; }
@@ -296,6 +299,7 @@ namespace FenbeNor.BaseUI.Common
             // result.
             return orderBookHeader1.AutoRefresh();
         }
+        private OperationCompeled iq;
         public event OperationCompeled OperationCompleted
         {
             add { iq += value; }

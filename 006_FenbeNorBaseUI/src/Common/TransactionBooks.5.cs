@@ -9,7 +9,6 @@ using Dapfor.Net.Ui;
 
 using DevExpress.XtraEditors;
 
-using FenbeNor.BaseControls.CellEditor;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;

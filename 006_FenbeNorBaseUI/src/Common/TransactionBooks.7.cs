@@ -11,8 +11,6 @@ using FenbeNor.ObjectFactory;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.ObjectFactory.Masters;
-using FenbeNor.BaseControls.Common;
 using Dapfor.Net.Ui;
 using FenbeNor.CacheManager;
 using DevExpress.XtraEditors.Repository;

@@ -32,12 +32,12 @@ namespace FenbeNor.BaseUI.Common
          /// decides which cached selected row is read: the local book, the local spread book, the
          /// query books, or the query spread book. Each block runs the same steps. It checks that a
          /// row is selected and that its status allows cancelling, asks for confirmation, resolves
-         /// the instrument, and then raises OrderCancleClicked with the Orders request it built.
+         /// the instrument, and then raises OperationCompleted with the Orders request it built.
          /// </summary>
          private void headerBookDetails1_OnCancelClicked_Old(object sender, EventArgs e)
         {
             // Any exception thrown while resolving the instrument or building the request is only
-            // logged in the catch below. The user sees no message, and OrderCancleClicked is not
+            // logged in the catch below. The user sees no message, and OperationCompleted is not
             // raised for that click.
             try
             {
@@ -124,9 +124,9 @@ namespace FenbeNor.BaseUI.Common
                                             #endregion
                                             // With no subscriber, the request is built and then
                                             // dropped without any notice.
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                             // Returning here keeps the derived-key lookup below
                                             // from running, which would raise a second request for
@@ -203,9 +203,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -255,9 +255,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (OrderCancleClicked != null)
+                                    if (iq != null)
                                     {
-                                        OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                        iq(cancelorder, "Order Cancellation Requested ");
                                     }
 
 
@@ -325,9 +325,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                             return;
                                         }
@@ -386,9 +386,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -432,9 +432,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (OrderCancleClicked != null)
+                                    if (iq != null)
                                     {
-                                        OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                        iq(cancelorder, "Order Cancellation Requested ");
                                     }
 
 
@@ -504,9 +504,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                             return;
                                         }
@@ -587,9 +587,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -634,9 +634,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (OrderCancleClicked != null)
+                                    if (iq != null)
                                     {
-                                        OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                        iq(cancelorder, "Order Cancellation Requested ");
                                     }
 
 
@@ -704,9 +704,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                             return;
                                         }
@@ -766,9 +766,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (OrderCancleClicked != null)
+                                            if (iq != null)
                                             {
-                                                OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                                iq(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -813,9 +813,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (OrderCancleClicked != null)
+                                    if (iq != null)
                                     {
-                                        OrderCancleClicked(cancelorder, "Order Cancellation Requested ");
+                                        iq(cancelorder, "Order Cancellation Requested ");
                                     }
 
 

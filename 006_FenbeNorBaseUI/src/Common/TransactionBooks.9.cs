@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using FenbeNor.ObjectFactory;
-using FenbeNor.Common;
 using System.ComponentModel;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

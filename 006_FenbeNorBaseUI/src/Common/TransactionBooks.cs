@@ -13,7 +13,6 @@ using Dapfor.Net.Ui;
 using System.Drawing;
 using System.Windows.Forms;
 using FenbeNor.Utilities;
-using FenbeNor.ObjectFactory.Utilities;
 using FenbeNor.Graph.Utilities;
 using AxSTOCKCHARTXLib;
 using STOCKCHARTXLib;

@@ -10,7 +10,6 @@ using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.MessageQuery;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.ResourceManager;
 using FenbeNor.Utilities;
@@ -317,7 +316,7 @@ namespace FenbeNor.BaseUI.Common
             BarButtonItem Button = new BarButtonItem();
             var args = new ItemClickEventArgs(Button, null);
             args.Item.Name = "MNU_TRADINGHOLIDAYS";
-            this.mg(sender, args);
+            this.OELinkClicked(sender, args);
 
         }
         /// <summary>

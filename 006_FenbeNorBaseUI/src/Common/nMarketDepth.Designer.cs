@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FenbeNor.BaseControls.Controls;
 using DevExpress.XtraEditors;
-using FenbeNor.ObjectFactory.Interfaces;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.ObjectFactory.StockMasters;
@@ -1843,7 +1842,7 @@ namespace FenbeNor.BaseUI.Common
 				        rdDetails.LastTradeQty = ObjItem.MarketItemData.TradeInfo.MarketTradeQty;
 				        rdDetails.LastTradePrice = ObjItem.MarketItemData.TradeInfo.MarketTradePrice;
 				        rdDetails.AverageTradePrice = ObjItem.MarketItemData.VWAPInfo.VWAPPrice;
-				        rdDetails.LastTradeTime = CacheManager.CacheManager.ConvertServerTimeToLocal(ObjItem.MarketItemData.TradeInfo.MarketLastTradeTime).ToString("HH:mm:ss");
+				        rdDetails.LastTradeTime = CacheManager.CacheManager.ConvertServerTimeToLocal((long)ObjItem.MarketItemData.TradeInfo.MarketLastTradeTime).ToString("HH:mm:ss");
 				        rdDetails.NetChangeValue = ObjItem.MarketItemData.TradeInfo.MarketNetChangeValue;
 				        rdDetails.NetChangePercentage = ObjItem.MarketItemData.TradeInfo.MarketNetChangePercentage;
 				        rdDetails.TotalTradeQty = ObjItem.MarketItemData.VolumeInfo.TotalTradeQty;
@@ -1909,7 +1908,7 @@ namespace FenbeNor.BaseUI.Common
 					        rdDetails.AverageTradePrice = ObjItem.MarketItemData.VWAPInfo.VWAPPrice;
 				        }
 				        if (e.DataField.Id.Equals("MarketLastTradeTime")) {
-					        rdDetails.LastTradeTime = CacheManager.CacheManager.ConvertServerTimeToLocal(ObjItem.MarketItemData.TradeInfo.MarketLastTradeTime).ToString("HH:mm:ss");
+					        rdDetails.LastTradeTime = CacheManager.CacheManager.ConvertServerTimeToLocal((long)ObjItem.MarketItemData.TradeInfo.MarketLastTradeTime).ToString("HH:mm:ss");
 				        }
 				        if (e.DataField.Id.Equals("MarketNetChangeValue")) {
 					        rdDetails.NetChangeValue = ObjItem.MarketItemData.TradeInfo.MarketNetChangeValue;

@@ -18,7 +18,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.BaseUI.Common.StartUp;
 
 
 namespace FenbeNor.BaseUI.Common
@@ -380,7 +379,7 @@ namespace FenbeNor.BaseUI.Common
                 {
                     // Handling of the picked items is left to the subscriber; with none attached
                     // the selection is dropped.
-                    ScriptCountValidate(Items, out ErrorCode);
+                    ScriptCountValidate(Items, ref ErrorCode);
                 }
             }
             catch (Exception ex)

@@ -12,7 +12,6 @@ using DevExpress.XtraEditors;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.BaseUI.Properties;
 using FenbeNor.CacheManager;
-using FenbeNor.DataLayer.Message;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.MarketDetails;

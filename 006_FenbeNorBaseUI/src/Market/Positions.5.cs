@@ -8,12 +8,9 @@ using FenbeNor.UIFocusHelper;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
 using FenbeNor.Interfaces;
-using FenbeNor.ObjectFactory.Reportable;
 using FenbeNor.ObjectFactory;
 using DevExpress.XtraGrid.Columns;
 using FenbeNor.CacheManager;
-using FenbeNor.ObjectFactory.WCF;
-using FenbeNor.ObjectFactory.Binary;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
@@ -27,7 +24,6 @@ using STOCKCHARTXLib;
  
 
 
-using FenbeNor.DataLayer.Wrapper;
 using FenbeNor.Graph.Utilities;
 
 
@@ -40,7 +36,6 @@ using FenbeNor.VersionControler;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using FenbeNor.ObjectFactory.Transactional.Generic;
 
 
 

@@ -56,9 +56,9 @@ namespace FenbeNor.BaseUI.Market
                 m_GridSettingMaster = null;
                 _gridSettingMasterPLView = null;
                 m_RequestObj = null;
-                _progressChanged = null;
-                _operationCompletedOrder = null;
-                _operationCompletedTrade = null;
+                cf = null;
+                cg = null;
+                ch = null;
                 _summaryFont.Dispose();
             }
             finally

@@ -6,19 +6,14 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
-using FenbeNor.BaseControls.Formaters;
 using FenbeNor.CacheManager;
 using FenbeNor.Graph.Utilities;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ResourceManager;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.DataLayer.PrintUtils;
-using FenbeNor.ObjectFactory.Common.AppManager;
 using DevExpress.XtraBars;
-using FenbeNor.ObjectFactory.Common.Compliance.UserViews;
 using Dapfor.Net.Ui;
-using FenbeNor.BaseUI.Common.Dialogs;
 
 namespace FenbeNor.BaseUI.Market
 {
@@ -30,9 +25,9 @@ namespace FenbeNor.BaseUI.Market
         /// so none of them is held after the screen closes.
         /// </summary>
         private ObjectFactory.BaseObject m_RequestObj;
-        private ProgressChangedEventHandler _progressChanged;
-        private ObjectFactory.OperationCompeled _operationCompletedOrder;
-        private ObjectFactory.OperationCompeled _operationCompletedTrade;
+        private ProgressChangedEventHandler cf;
+        private ObjectFactory.OperationCompeled cg;
+        private ObjectFactory.OperationCompeled ch;
         /// <summary>
         /// Readonly, so only a constructor or initializer can set it; Dispose frees this font, so
         /// it must be assigned by then.
@@ -46,8 +41,8 @@ namespace FenbeNor.BaseUI.Market
 
         #endregion
 
-        private ItemClickEventHandler _itemClickHandler;
-        private ObjectFactory.QuickOrderEntryProcess _quickOrderEntryProcess;
+        private ItemClickEventHandler ci;
+        private ObjectFactory.QuickOrderEntryProcess cj;
 
         #endregion
 

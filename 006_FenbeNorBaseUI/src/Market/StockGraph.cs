@@ -67,6 +67,11 @@ namespace FenbeNor.BaseUI.Market
         public event MarketWatchScriptLoad UnLoadScripts;
         public event ButtonClick EntireDayGraph;
         public event ButtonClick EntireDayIndexGraph;
+        private OperationCompeled sz { get { return OperationCompleted; } }
+        private ScriptOperations ta { get { return ScriptEvent; } }
+        private MarketWatchScriptLoad tb { get { return UnLoadScripts; } }
+        private ButtonClick tc { get { return EntireDayGraph; } }
+        private ButtonClick td { get { return EntireDayIndexGraph; } }
 
         private ChartType MyChartType;
 
@@ -97,7 +102,7 @@ namespace FenbeNor.BaseUI.Market
         private string _caption;
         private string _UniqueIndex;
         private string _index;
-        private BarData _bar = null;
+        private BarData _bar = new BarData();
         private int m_X;
         private int m_Y;
         private bool blnLeftButtonDownCapture;

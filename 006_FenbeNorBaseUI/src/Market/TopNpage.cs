@@ -8,25 +8,15 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using FenbeNor.BaseControls.Finder;
-using FenbeNor.BaseUI.UIFocusHelper;
 using FenbeNor.CacheManager;
-using FenbeNor.DataDefinition;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
-using FenbeNor.Pattern;
 using FenbeNor.BaseControls;
-using FenbeNor.Utilities.DataManage;
 using DevExpress.XtraLayout;
 using FenbeNor.BaseControls.Controls;
 using System.ComponentModel.Design;
-using FenbeNor.BaseControls.Design;
 using FenbeNor.ResourceManager;
-using FenbeNor.BaseControls.ReportDesign;
 using FenbeNor.Utilities;
-using FenbeNor.BaseControls.Renderer;
-using FenbeNor.DataLayer.BusinessObject;
-using FenbeNor.BaseControls.Chart;
 
 namespace FenbeNor.BaseUI.Market
 {

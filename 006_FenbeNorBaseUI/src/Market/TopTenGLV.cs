@@ -562,6 +562,24 @@ namespace FenbeNor.BaseUI.Market
                 UpdatePieChart(seriespoints, ref MyChart, strTitle, explodeMode = PieExplodeMode.None);
             }
         }
+
+        /// <summary>
+        /// Shows the points as the chart's only pie series, titled strTitle.
+        /// </summary>
+        private void UpdatePieChart(SeriesPoint[] seriespoints, ref TxXtraChart MyChart, string strTitle, PieExplodeMode explodeMode = PieExplodeMode.None)
+        {
+            if (MyChart == null)
+                return;
+            Series series = new Series(strTitle, DevExpress.XtraCharts.ViewType.Pie);
+            series.Points.AddRange(seriespoints);
+            ((PieSeriesView)series.View).ExplodeMode = explodeMode;
+            MyChart.Series.Clear();
+            MyChart.Series.Add(series);
+            MyChart.Titles.Clear();
+            ChartTitle title = new ChartTitle();
+            title.Text = strTitle;
+            MyChart.Titles.Add(title);
+        }
         #endregion
 
         #region ---------------SetRadioButtons-------------

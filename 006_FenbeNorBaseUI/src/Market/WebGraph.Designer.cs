@@ -18,7 +18,6 @@ using DevExpress.XtraBars.Docking;
 
 using Dapfor.Net.Data;
 using STOCKCHARTXLib;
-using VersionControler;
 
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.BaseUI.Common;

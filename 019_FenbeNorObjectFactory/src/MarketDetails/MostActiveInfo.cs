@@ -44,14 +44,14 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         public MostActiveInfo()
         {            
             m_GainerLosserVolumeValueInfoList = new BindingList<GainerLosserVolumeValueInfo>();
+            m_GainerLosserVolumeValueInfo = new GainerLosserVolumeValueInfo();
         }
 
         public String Product
         {
             get { return m_sProduct; }
             // Product, ExDestination and RequestType copy their value into
-            // GainerLosserVolumeValueInfo, which must be assigned first because the constructor
-            // leaves it null.
+            // GainerLosserVolumeValueInfo.
             set
             {
                 m_sProduct = value;

@@ -256,8 +256,18 @@ namespace Dapfor.Net.Ui
 
             internal void ApplyTo(Grid grid)
             {
-                for (int i = 0; i < Headers.Count && i < grid.Headers.Count; i++)
+                for (int i = 0; i < Headers.Count; i++)
+                {
+                    // A level the grid has no header for gets one with the columns the layout lists.
+                    if (i >= grid.Headers.Count)
+                    {
+                        Header header = new Header();
+                        foreach (Header.ColumnState s in Headers[i].Columns)
+                            header.Columns.Add(new Column(s.Id, string.IsNullOrEmpty(s.Name) ? s.Id : s.Name));
+                        grid.Headers.Add(header);
+                    }
                     grid.Headers[i].SerializationState = Headers[i];
+                }
             }
         }
 

@@ -138,6 +138,7 @@ namespace Dapfor.Net.Ui
                     state.Columns.Add(new ColumnState
                     {
                         Id = c.Id,
+                        Name = c.Name,
                         Width = c.Width,
                         Visible = c.Visible,
                         SortDirection = c.SortDirection,
@@ -181,6 +182,7 @@ namespace Dapfor.Net.Ui
         public class ColumnState
         {
             public string Id;
+            public string Name;
             public int Width;
             public bool Visible;
             public SortDirection SortDirection;

@@ -318,7 +318,8 @@ namespace Dapfor.Net.Ui
 
         public int Count { get { return _grid.Shown.Count; } }
 
-        public Row this[int visibleIndex] { get { return _grid.Shown[visibleIndex]; } }
+        /// <summary>The row at the visible index, or null outside the range (callers scan up to Count).</summary>
+        public Row this[int visibleIndex] { get { List<Row> shown = _grid.Shown; return visibleIndex >= 0 && visibleIndex < shown.Count ? shown[visibleIndex] : null; } }
 
         /// <summary>The first row in view, or null.</summary>
         public Row TopVisibleRow { get { return _grid.TopRow; } }

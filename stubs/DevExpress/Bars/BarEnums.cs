@@ -17,6 +17,21 @@ namespace DevExpress.XtraBars
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
+    public delegate void HighlightedLinkChangedEventHandler(object sender, HighlightedLinkChangedEventArgs e);
+
+    /// <summary>Raised when the mouse moves onto another link of a menu (Link) or off the menu (Link null).</summary>
+    public class HighlightedLinkChangedEventArgs : EventArgs
+    {
+        public HighlightedLinkChangedEventArgs(BarItemLink prevLink, BarItemLink link)
+        {
+            PrevLink = prevLink;
+            Link = link;
+        }
+
+        public BarItemLink PrevLink { get; private set; }
+        public BarItemLink Link { get; private set; }
+    }
+
     /// <summary>Raised when a bar item is clicked; Link is the link that was clicked, or null.</summary>
     public class ItemClickEventArgs : EventArgs
     {

@@ -41,6 +41,19 @@ namespace DevExpress.XtraBars
         }
 
         public event ItemClickEventHandler ItemClick;
+        public event HighlightedLinkChangedEventHandler HighlightedLinkChanged;
+
+        /// <summary>The menu link under the mouse, or null.</summary>
+        public BarItemLink HighlightedLink { get; private set; }
+
+        internal void SetHighlightedLink(BarItemLink link)
+        {
+            if (link == HighlightedLink) return;
+            HighlightedLinkChangedEventArgs e = new HighlightedLinkChangedEventArgs(HighlightedLink, link);
+            HighlightedLink = link;
+            HighlightedLinkChangedEventHandler handler = HighlightedLinkChanged;
+            if (handler != null) handler(this, e);
+        }
 
         public BarManagerItems Items { get { return _items; } }
         public Bars Bars { get { return _bars; } }

@@ -91,8 +91,20 @@ namespace DevExpress.XtraBars
             if (_strip == null || _strip.IsDisposed)
             {
                 _strip = new ContextMenuStrip();
+                // Leaving the menu (not into one of its open submenus) clears the highlighted link.
+                _strip.MouseLeave += delegate
+                {
+                    if (_manager == null) return;
+                    foreach (ToolStripItem view in _strip.Items)
+                    {
+                        ToolStripDropDownItem dropDownItem = view as ToolStripDropDownItem;
+                        if (dropDownItem != null && dropDownItem.DropDown.Visible) return;
+                    }
+                    _manager.SetHighlightedLink(null);
+                };
                 _strip.Closed += delegate
                 {
+                    if (_manager != null) _manager.SetHighlightedLink(null);
                     EventHandler closeUp = CloseUp;
                     if (closeUp != null) closeUp(this, EventArgs.Empty);
                 };
@@ -103,6 +115,11 @@ namespace DevExpress.XtraBars
                 BarLinksView.Clear(_strip.Items);
             }
             BarLinksView.Fill(_strip.Items, _itemLinks, true);
+            foreach (ToolStripItem view in _strip.Items)
+            {
+                BarItemLink link = view.Tag as BarItemLink;
+                if (link != null) view.MouseEnter += delegate { if (_manager != null) _manager.SetHighlightedLink(link); };
+            }
             EventHandler popup = Popup;
             if (popup != null) popup(this, EventArgs.Empty);
             if (_strip.Items.Count > 0) _strip.Show(point);

@@ -216,12 +216,19 @@ namespace DevExpress.XtraCharts
         internal override ViewType Kind { get { return ViewType.Pie; } }
     }
 
-    public class SeriesLabelBase
+    /// <summary>
+    /// The labels of a series. The designers bracket their settings with BeginInit/EndInit, which
+    /// have nothing to defer here.
+    /// </summary>
+    public class SeriesLabelBase : System.ComponentModel.ISupportInitialize
     {
         public SeriesLabelBase()
         {
             Visible = true;
         }
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public bool Visible { get; set; }
         public bool LineVisible { get; set; }

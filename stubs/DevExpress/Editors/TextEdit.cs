@@ -51,6 +51,8 @@ namespace DevExpress.XtraEditors
             set
             {
                 value = value ?? string.Empty;
+                // The text is shown first, so that the value's change events read the new text.
+                SetMaskBoxText(value);
                 SetEditValue(ParseEditValue(value), false);
                 SetMaskBoxText(value);
                 base.Text = value;

@@ -115,6 +115,10 @@ namespace DevExpress.XtraGrid
         /// <summary>Editors shared by the views' columns.</summary>
         public RepositoryItemCollection RepositoryItems { get; private set; }
 
+        /// <summary>The controller whose hints the grid's owner shows over the cells.</summary>
+        [DefaultValue(null)]
+        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+
         /// <summary>The registered kinds of view, filled by RegisterAvailableViewsCore.</summary>
         protected InfoCollection AvailableViews
         {

@@ -34,7 +34,7 @@ namespace DevExpress.XtraLayout
 
     public class OptionsCustomizationForm
     {
-        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
 
     /// <summary>The items hidden from a layout (the customization list).</summary>
@@ -475,7 +475,11 @@ namespace DevExpress.XtraLayout
                         control.Visible = controlItem.ContentVisible;
                         controlItem.ControlHiddenByLayout = !controlItem.ContentVisible;
                     }
-                    control.Enabled = EnabledInGroups(controlItem);
+                    // A disabled group disables its controls and enabling it gives them back; a
+                    // control the code itself disabled stays disabled.
+                    bool enabled = EnabledInGroups(controlItem);
+                    if (!enabled && control.Enabled) { control.Enabled = false; controlItem.ControlDisabledByLayout = true; }
+                    else if (enabled && controlItem.ControlDisabledByLayout) { control.Enabled = true; controlItem.ControlDisabledByLayout = false; }
                 }
                 foreach (BaseLayoutItem item in hidden)
                 {

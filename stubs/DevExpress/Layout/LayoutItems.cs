@@ -420,6 +420,8 @@ namespace DevExpress.XtraLayout
 
         internal bool ControlHiddenByLayout { get; set; }
 
+        internal bool ControlDisabledByLayout { get; set; }
+
         internal override void OnOwnerChanged(LayoutControl owner)
         {
             if (owner != null && _control != null && _control.Parent != owner) owner.Controls.Add(_control);

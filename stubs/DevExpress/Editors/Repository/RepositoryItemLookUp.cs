@@ -167,6 +167,12 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
 
+        /// <summary>The row whose DisplayMember text equals displayValue's text, or null.</summary>
+        public object GetDataSourceRowByDisplayValue(object displayValue)
+        {
+            return displayValue == null || displayValue is DBNull ? null : FindRowByDisplayText(Convert.ToString(displayValue));
+        }
+
         /// <summary>A field of the row at rowIndex of the data source.</summary>
         public object GetDataSourceValue(string fieldName, int rowIndex)
         {

@@ -474,7 +474,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetRow(rowHandle) as DataRow;
         }
 
-        internal object GetRowCellValue(int rowHandle, string fieldName)
+        public object GetRowCellValue(int rowHandle, string fieldName)
         {
             GridColumn column = Columns.ColumnByFieldName(fieldName);
             if (column != null) return GetRowCellValue(rowHandle, column);

@@ -1,0 +1,106 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AxSTOCKCHARTXLib;
+using Dapfor.Net.Data;
+using FenbeNor.BaseUI.Common;
+using FenbeNor.BaseUI.Market;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.MarketDetails;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class MarketWatchTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static InstrumentMaster Scrip(string uniqueSymbol)
+        {
+            InstrumentMaster item = new InstrumentMaster();
+            item.StockItemData.UniqueSymbol = uniqueSymbol;
+            item.StockItemData.DisplayName = uniqueSymbol;
+            item.StockItemData.ExDestination = "CSE";
+            Cache.GetInstrumentMaster[uniqueSymbol] = item;
+            return item;
+        }
+
+        [Fact]
+        public void The_header_adds_a_scrip_once_above_the_selected_row_and_no_more_scrips_than_the_watch_may_hold()
+        {
+            var old = new object[] { Cache.GetInstrumentMaster, Cache.MarketwatchScriptCount };
+            Form form = new Form();
+            Timer boxes = new Timer { Interval = 50 };
+            boxes.Tick += delegate { foreach (Form open in new System.Collections.ArrayList(Application.OpenForms)) if (open != form) open.Close(); };
+            try
+            {
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Scrip("CSE-5-AAA");
+                Scrip("CSE-5-BBB");
+                Scrip("CSE-5-CCC");
+                Cache.MarketwatchScriptCount = 2;
+                MarketWatch watch = new MarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), "W1") { Dock = DockStyle.Fill };
+                // The program gives a new watch its list (or the one read from its file) this way.
+                watch.SetDataSource = new ThreadSafeBindingList<InstrumentMaster>();
+                form.Controls.Add(watch);
+                form.Show();
+                MarketWatchHeader header = Field<MarketWatchHeader>(watch, "marketWatchHeader1");
+                boxes.Start();
+                foreach (string symbol in new[] { "CSE-5-AAA", "CSE-5-AAA", "CSE-5-BBB", "CSE-5-CCC" })
+                {
+                    header.ScriptCombo.EditValue = symbol;
+                    header.AddButton.PerformClick();
+                }
+                // Adding AAA again selects its row, and BBB goes in above the selected row.
+                Assert.Equal(new[] { "CSE-5-BBB", "CSE-5-AAA" }, watch.DataSource.Select(i => i.StockItemData.UniqueSymbol).ToArray());
+            }
+            finally
+            {
+                boxes.Dispose();
+                form.Dispose();
+                Cache.GetInstrumentMaster = (Dictionary<string, InstrumentMaster>)old[0];
+                Cache.MarketwatchScriptCount = (int)old[1];
+            }
+        }
+
+        [Fact]
+        public void The_price_graph_plots_the_trades_it_was_sent_oldest_first_with_their_volumes()
+        {
+            var old = new object[] { Cache.PriceGraphInitialDataSource, Cache.PriceGraphConfig, Cache.GridImageResource };
+            try
+            {
+                Cache.PriceGraphInitialDataSource = "TIMEINSALES";
+                Cache.PriceGraphConfig = null;
+                Cache.GridImageResource = new FenbeNor.ResourceManager.Manager();
+                StockGraph graph = new StockGraph(true, false);
+                Field<Control>(graph, "MyScriptSearch").Text = "ABC";
+                typeof(StockGraph).GetField("_insItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(graph, Scrip("CSE-5-ABC"));
+                // The trades arrive newest first, as the time and sales book holds them.
+                BindingList<BaseObject> trades = new BindingList<BaseObject>();
+                trades.Add(new TradeInfo { MarketLastTradeTime = 100500, MarketTradePrice = 102.5, MarketTradeQty = 5 });
+                trades.Add(new TradeInfo { MarketLastTradeTime = 100000, MarketTradePrice = 101, MarketTradeQty = 10 });
+                typeof(StockGraph).GetField("m_DataBind", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(graph, trades);
+
+                Cache.FireServerDataRecived(null, "PRICEGRAPHINITDATA", null);
+
+                AxStockChartX chart = Field<AxStockChartX>(graph, "AxChart");
+                Assert.Equal(2, chart.RecordCount);
+                Assert.Equal(new[] { 101, 102.5 }, new[] { chart.GetValue("ABC.close", 1), chart.GetValue("ABC.close", 2) });
+                Assert.Equal(new[] { 10.0, 5 }, new[] { chart.GetValue("ABC.volume", 1), chart.GetValue("ABC.volume", 2) });
+                Assert.True(chart.GetJDate("ABC.close", 1) < chart.GetJDate("ABC.close", 2));
+            }
+            finally
+            {
+                Cache.PriceGraphInitialDataSource = (string)old[0];
+                Cache.PriceGraphConfig = (FenbeNor.ObjectFactory.DB_Layers.TxPriceGraph)old[1];
+                Cache.GridImageResource = (FenbeNor.ResourceManager.Manager)old[2];
+            }
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using FenbeNor.BaseUI.Common;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.DB_Layers;
+using FenbeNor.ObjectFactory.Transactional;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class OrderEntryTests
+    {
+        static BindingList<FenbenorEnum> List(string name, short id = 0)
+        {
+            return new BindingList<FenbenorEnum> { new FenbenorEnum { DisplayString = name, APIValue = name, EnumId = id, Active = true, Type = "T" } };
+        }
+
+        static T Field<T>(OrderEntry entry, string name)
+        {
+            return (T)typeof(OrderEntry).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry);
+        }
+
+        static bool Valid(OrderEntry entry, int qty, double price)
+        {
+            Field<DevExpress.XtraEditors.BaseEdit>(entry, "txtQty").EditValue = qty;
+            Field<DevExpress.XtraEditors.BaseEdit>(entry, "txtPrice").EditValue = price;
+            return entry.CheckValidations();
+        }
+
+        [Fact]
+        public void An_order_needs_a_whole_number_of_lots_and_a_price_above_zero_that_fits_the_order_message()
+        {
+            var old = new object[] { Cache.Exchange, Cache.Product, Cache.PriceType, Cache.Segment, Cache.FillType, Cache.GetInstrumentMaster, Cache.ExchangeProdStockItems, Cache.ExchangeProdTradeItems, Cache.ApplicationSettings, Cache.ActiveLanguage };
+            Timer boxes = new Timer { Interval = 50 };
+            boxes.Tick += delegate
+            {
+                foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+                    open.Close();
+            };
+            try
+            {
+                Cache.ApplicationSettings = new ApplicationSettingsMaster();
+                Cache.ActiveLanguage = new LanguageMaster { LocalDescription = "English", NumberFormat = "n2" };
+                Cache.Exchange = List("CSE");
+                Cache.Product = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE", List("EQUITY") } };
+                Cache.PriceType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY", List("LMT", 1) } };
+                Cache.Segment = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY", List("NORMAL", 1) } };
+                Cache.FillType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY_LMT", List("DAY") } };
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Cache.ExchangeProdStockItems = new ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>();
+                Cache.ExchangeProdTradeItems = new ThreadSafeDictionary<string, IList<string>>();
+                InstrumentMaster script = new InstrumentMaster();
+                script.StockItemData.UniqueSymbol = "CSE-5-COMB";
+                script.StockItemData.Exchange_Product = "CSE_EQUITY";
+                script.StockItemData.DisplayName = "COMB";
+                script.StockItemData.Product = "EQUITY";
+                script.StockItemData.Status = "A";
+                script.StockItemData.LotSize = 100;
+                Cache.AddInstrumentItemToExchangeProdBindingList("CSE_EQUITY", script);
+                Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", script);
+                Cache.GetInstrumentMaster.Add("CSE-5-COMB", script);
+
+                OrderEntry entry = new OrderEntry("CSE", "EQUITY", "A", "NR");
+                Field<DevExpress.XtraEditors.BaseEdit>(entry, "cmbScript").EditValue = "CSE-5-COMB";
+                Field<Control>(entry, "cmbInvestor").Text = "INV001";
+                boxes.Start();
+
+                Assert.True(Valid(entry, 200, 10.25));
+                Assert.False(Valid(entry, 150, 10.25));      // not a whole number of lots of 100
+                Assert.False(Valid(entry, 0, 10.25));
+                Assert.False(Valid(entry, 200, 0));
+                Assert.False(Valid(entry, 200, 214748.37));  // price x 10000 does not fit an Int32
+            }
+            finally
+            {
+                boxes.Dispose();
+                Cache.Exchange = (BindingList<FenbenorEnum>)old[0];
+                Cache.Product = (SerializableDictionary<string, BindingList<FenbenorEnum>>)old[1];
+                Cache.PriceType = (SerializableDictionary<string, BindingList<FenbenorEnum>>)old[2];
+                Cache.Segment = (SerializableDictionary<string, BindingList<FenbenorEnum>>)old[3];
+                Cache.FillType = (SerializableDictionary<string, BindingList<FenbenorEnum>>)old[4];
+                Cache.GetInstrumentMaster = (Dictionary<string, InstrumentMaster>)old[5];
+                Cache.ExchangeProdStockItems = (ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>)old[6];
+                Cache.ExchangeProdTradeItems = (ThreadSafeDictionary<string, IList<string>>)old[7];
+                Cache.ApplicationSettings = (ApplicationSettingsMaster)old[8];
+                Cache.ActiveLanguage = (LanguageMaster)old[9];
+            }
+        }
+
+        [Fact]
+        public void An_order_notification_adds_the_order_to_the_local_book_and_a_later_one_updates_it_in_place_while_an_older_one_is_dropped()
+        {
+            BindingList<Orders> oldBook = Cache.GetLocalOrderBookCache;
+            SerializableDictionary<string, FenbenorEnum> oldExchanges = Cache.ExchangeDictonary;
+            try
+            {
+                Cache.ExchangeDictonary = new SerializableDictionary<string, FenbenorEnum>();
+                Cache.GetLocalOrderBookCache = new BindingList<Orders>();
+                string id = System.Guid.NewGuid().ToString("N");
+                Cache.AddLocalOrderBookCache(Notice(id, "PENDING", 100));
+                Orders shown = Assert.Single(Cache.GetLocalOrderBookCache);
+
+                Cache.AddLocalOrderBookCache(Notice(id, "EXECUTED", 200));
+                Cache.AddLocalOrderBookCache(Notice(id, "CANCELLED", 150));
+
+                Assert.Same(shown, Assert.Single(Cache.GetLocalOrderBookCache));
+                Assert.Equal("EXECUTED", shown.OrderStatus);
+            }
+            finally
+            {
+                Cache.GetLocalOrderBookCache = oldBook;
+                Cache.ExchangeDictonary = oldExchanges;
+            }
+        }
+
+        static Orders Notice(string id, string status, long time)
+        {
+            return new Orders { OrderID = id, ExDestination = "CSE", Symbol = "COMB", OrderStatus = status, TransactionDate = 20240102, TransactionTime = time };
+        }
+    }
+}
