@@ -98,24 +98,24 @@ namespace FenbeNor.Equity.NSE.Common
         { 
             try
             {
-                m_ValidSym = CacheManager.LanguageResource.GetString("VALID_SYM");
-                m_Validqty = CacheManager.LanguageResource.GetString("QTY_VALID");
-                m_typetrigger = CacheManager.LanguageResource.GetString("TYPE_TRIGGER");
-                m_TriggerlessValid = CacheManager.LanguageResource.GetString("TRIGGER_VALID");
-                m_typeinvestor = CacheManager.LanguageResource.GetString("ENTER_INV_ID");
-                m_disclosedqty = CacheManager.LanguageResource.GetString("DISCLOSED_ORD");
-                m_pricepercentage = CacheManager.LanguageResource.GetString("PRICE_PER");
-                m_ValidPrice = CacheManager.LanguageResource.GetString("PRICE_VALID");
-                m_ValidExchange = CacheManager.LanguageResource.GetString("VALID_EXCHANGE");
-                m_ValidProduct = CacheManager.LanguageResource.GetString("VALID_PRODUCT");
-                m_ValidPriceType = CacheManager.LanguageResource.GetString("VALID_PRICETYPE");
-                m_ValidSegment = CacheManager.LanguageResource.GetString("VALID_SEGMENT");
-                m_ValidFillType = CacheManager.LanguageResource.GetString("VALID_FILLTYPE");
-                m_ValidDisclosedQty = CacheManager.LanguageResource.GetString("ValidDisclosedQty");
-                m_strTriggerSellValid = CacheManager.LanguageResource.GetString("TRIGGER_SELLVALID");
-                m_strOrderDetails = CacheManager.LanguageResource.GetString("ORD_DETAILS");
-                m_InValidPrice = CacheManager.LanguageResource.GetString("PRICE_INVALID");
-                m_dtValidDate = CacheManager.LanguageResource.GetString("ExpiryDate_OB");
+                m_ValidSym = CacheManager.CacheManager.LanguageResource.GetString("VALID_SYM");
+                m_Validqty = CacheManager.CacheManager.LanguageResource.GetString("QTY_VALID");
+                m_typetrigger = CacheManager.CacheManager.LanguageResource.GetString("TYPE_TRIGGER");
+                m_TriggerlessValid = CacheManager.CacheManager.LanguageResource.GetString("TRIGGER_VALID");
+                m_typeinvestor = CacheManager.CacheManager.LanguageResource.GetString("ENTER_INV_ID");
+                m_disclosedqty = CacheManager.CacheManager.LanguageResource.GetString("DISCLOSED_ORD");
+                m_pricepercentage = CacheManager.CacheManager.LanguageResource.GetString("PRICE_PER");
+                m_ValidPrice = CacheManager.CacheManager.LanguageResource.GetString("PRICE_VALID");
+                m_ValidExchange = CacheManager.CacheManager.LanguageResource.GetString("VALID_EXCHANGE");
+                m_ValidProduct = CacheManager.CacheManager.LanguageResource.GetString("VALID_PRODUCT");
+                m_ValidPriceType = CacheManager.CacheManager.LanguageResource.GetString("VALID_PRICETYPE");
+                m_ValidSegment = CacheManager.CacheManager.LanguageResource.GetString("VALID_SEGMENT");
+                m_ValidFillType = CacheManager.CacheManager.LanguageResource.GetString("VALID_FILLTYPE");
+                m_ValidDisclosedQty = CacheManager.CacheManager.LanguageResource.GetString("ValidDisclosedQty");
+                m_strTriggerSellValid = CacheManager.CacheManager.LanguageResource.GetString("TRIGGER_SELLVALID");
+                m_strOrderDetails = CacheManager.CacheManager.LanguageResource.GetString("ORD_DETAILS");
+                m_InValidPrice = CacheManager.CacheManager.LanguageResource.GetString("PRICE_INVALID");
+                m_dtValidDate = CacheManager.CacheManager.LanguageResource.GetString("ExpiryDate_OB");
             }
             catch (Exception er)
             {
@@ -134,17 +134,17 @@ namespace FenbeNor.Equity.NSE.Common
           FenbenorEnum pricetype = this.PriceTypeCombo.SelectedItem;
             if (pricetype.EnumId == 1)
             {
-                if (CacheManager.MarketWatchSymbolSelectedNSE != null)
+                if (CacheManager.CacheManager.MarketWatchSymbolSelectedNSE != null)
                 {
                     // The button text may carry the '&' mnemonic prefix, so both spellings are
                     // compared.
                     if (this.BuyOrderBtn.Text == "BUY" || this.BuyOrderBtn.Text == "&BUY")
                     {
-                        this.TextBoxprice.Text = CacheManager.MarketWatchSymbolSelectedNSE.MarketItemData.TouchLineInfo.SellEntryPx.ToString();
+                        this.TextBoxprice.Text = CacheManager.CacheManager.MarketWatchSymbolSelectedNSE.MarketItemData.TouchLineInfo.SellEntryPx.ToString();
                     }
                     else
                     {
-                        this.TextBoxprice.Text = CacheManager.MarketWatchSymbolSelectedNSE.MarketItemData.TouchLineInfo.BuyEntryPx.ToString();
+                        this.TextBoxprice.Text = CacheManager.CacheManager.MarketWatchSymbolSelectedNSE.MarketItemData.TouchLineInfo.BuyEntryPx.ToString();
                     }
                 }
             }
@@ -211,7 +211,7 @@ namespace FenbeNor.Equity.NSE.Common
             // This lookup runs before the try block, so an exception from a missing exchange or
             // product selection is not caught or logged here and reaches the caller.
             string m_key = this.ExchangeCombo.SelectedItem.DisplayString + "_" + this.ProductCombo.SelectedItem.APIValue;
-            ExchangeProductInfo m_ExchangeProduct = CacheManager.ApplicationCache.GetSysInfoCache(m_key);
+            ExchangeProductInfo m_ExchangeProduct = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(m_key);
             if (m_ExchangeProduct != null)
             {
                 // If no cache entry matches the key, lDisscQty keeps the value from the previous
@@ -328,7 +328,7 @@ namespace FenbeNor.Equity.NSE.Common
                     {
                         if (m_typetrigger == null)
                             m_typetrigger = "Enter the valid Trigger price";
-                        XtraMessageBox.Show(CacheManager.UIManagerForm, m_typetrigger, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, m_typetrigger, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         TextBoxTrigPrice.Focus();
                         return valid;
                     }
@@ -377,7 +377,7 @@ namespace FenbeNor.Equity.NSE.Common
                                 {
                                     if(m_DiscloseValid == null)
                                         m_DiscloseValid = "Disclosed Qty Should be in Multiples of Lot size";
-                                    XtraMessageBox.Show(CacheManager.UIManagerForm, m_DiscloseValid, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                    XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, m_DiscloseValid, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     TextBoxDiscQty.Focus();
                                     return valid;
                                 }
@@ -444,11 +444,11 @@ namespace FenbeNor.Equity.NSE.Common
                         string strExpirydatefromdatetime = Convert.ToDateTime(DateValidityCtl.EditValue.ToString()).ToString("yyyyMMdd");
                         long iexpirydate = 0;
                         long.TryParse(strExpirydatefromdatetime, out iexpirydate);
-                        if (iexpirydate < CacheManager.ApplicationCache.SystemDate)
+                        if (iexpirydate < CacheManager.CacheManager.ApplicationCache.SystemDate)
                         {
                             if (m_dtValidDate == null)
                                 m_dtValidDate = "Invalid Validity Date";
-                            XtraMessageBox.Show(CacheManager.UIManagerForm, m_dtValidDate, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, m_dtValidDate, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             DateValidityCtl.Focus();
                             return valid; 
                         }

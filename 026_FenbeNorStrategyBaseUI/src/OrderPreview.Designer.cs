@@ -28,10 +28,10 @@ namespace FenbeNor.Strategy.BaseUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
-            this.btnCancel = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
-            this.btnConfirm = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
-            this.grdOrders = new FenbeNor.Strategy.BaseControls.TxXtraGrid();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
+            this.btnCancel = new FenbeNor.BaseControls.Controls.CommandButton();
+            this.btnConfirm = new FenbeNor.BaseControls.Controls.CommandButton();
+            this.grdOrders = new FenbeNor.BaseControls.Controls.TxXtraGrid();
             this.grdViewOrders = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.cmbInvestor = new FenbeNor.Strategy.BaseControls.TxInvestorCombo();
             this.txtOrderDate = new FenbeNor.Strategy.BaseControls.TxTextEdit();
@@ -431,7 +431,7 @@ namespace FenbeNor.Strategy.BaseUI
 
         #endregion
 
-        private FenbeNor.Strategy.BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private FenbeNor.Strategy.BaseControls.TxInvestorCombo cmbInvestor;
         private FenbeNor.Strategy.BaseControls.TxTextEdit txtOrderDate;
         private FenbeNor.Strategy.BaseControls.TxTextEdit txtScript;
@@ -445,12 +445,12 @@ namespace FenbeNor.Strategy.BaseUI
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        private FenbeNor.Strategy.BaseControls.TxXtraGrid grdOrders;
+        private FenbeNor.BaseControls.Controls.TxXtraGrid grdOrders;
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewOrders;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;
-        private FenbeNor.Strategy.BaseControls.TxSimpleButton btnCancel;
-        private FenbeNor.Strategy.BaseControls.TxSimpleButton btnConfirm;
+        private FenbeNor.BaseControls.Controls.CommandButton btnCancel;
+        private FenbeNor.BaseControls.Controls.CommandButton btnConfirm;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem9;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem10;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;

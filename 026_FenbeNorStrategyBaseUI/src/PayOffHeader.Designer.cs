@@ -28,10 +28,10 @@ namespace FenbeNor.Strategy.BaseUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
-            this.btnStratDetail = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
+            this.btnStratDetail = new FenbeNor.BaseControls.Controls.CommandButton();
             this.txtInfo = new DevExpress.XtraEditors.MemoEdit();
-            this.btnSubmit = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
+            this.btnSubmit = new FenbeNor.BaseControls.Controls.CommandButton();
             this.cmbExpDate = new FenbeNor.Strategy.BaseControls.TxDateCombo();
             this.cmbScript = new FenbeNor.Strategy.BaseControls.TxScriptCombo();
             this.cmbStrategys = new FenbeNor.Strategy.BaseControls.TxStrategyCombo();
@@ -372,7 +372,7 @@ namespace FenbeNor.Strategy.BaseUI
 
         #endregion
 
-        private FenbeNor.Strategy.BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private FenbeNor.Strategy.BaseControls.TxScriptCombo cmbScript;
         private FenbeNor.Strategy.BaseControls.TxStrategyCombo cmbStrategys;
@@ -384,12 +384,12 @@ namespace FenbeNor.Strategy.BaseUI
         private DevExpress.XtraLayout.LayoutControlItem layUnderlying;
         private FenbeNor.Strategy.BaseControls.TxDateCombo cmbExpDate;
         private DevExpress.XtraLayout.LayoutControlItem layExpiryDate;
-        private FenbeNor.Strategy.BaseControls.TxSimpleButton btnSubmit;
+        private FenbeNor.BaseControls.Controls.CommandButton btnSubmit;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
         private DevExpress.XtraLayout.EmptySpaceItem layUnderlyingPrice;
         private DevExpress.XtraEditors.MemoEdit txtInfo;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
-        private FenbeNor.Strategy.BaseControls.TxSimpleButton btnStratDetail;
+        private FenbeNor.BaseControls.Controls.CommandButton btnStratDetail;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
     }

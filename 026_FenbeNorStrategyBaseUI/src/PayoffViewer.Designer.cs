@@ -29,18 +29,18 @@ namespace FenbeNor.Strategy.BaseUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
             this.txTab = new FenbeNor.BaseControls.Controls.TxTabControl();
             this.axStream = new FenbeNor.Graph.UI.AxStreamGraph();
             this.axHistory = new FenbeNor.Graph.UI.AxGraph();
-            this.btnStockChart = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
-            this.btnRefresh = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
-            this.grdOrders = new FenbeNor.Strategy.BaseControls.TxXtraGrid();
+            this.btnStockChart = new FenbeNor.BaseControls.Controls.CommandButton();
+            this.btnRefresh = new FenbeNor.BaseControls.Controls.CommandButton();
+            this.grdOrders = new FenbeNor.BaseControls.Controls.TxXtraGrid();
             this.grdOrderView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.lblNetValue = new FenbeNor.Strategy.BaseControls.TxLabelControl();
-            this.btnBackTest = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
-            this.btnMarketOrder = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
-            this.btnLimitOrder = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
+            this.btnBackTest = new FenbeNor.BaseControls.Controls.CommandButton();
+            this.btnMarketOrder = new FenbeNor.BaseControls.Controls.CommandButton();
+            this.btnLimitOrder = new FenbeNor.BaseControls.Controls.CommandButton();
             this.payOffHeader1 = new FenbeNor.Strategy.BaseUI.PayOffHeader();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
             this.layGrpOrderDetails = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -546,13 +546,13 @@ namespace FenbeNor.Strategy.BaseUI
 
         #endregion
 
-        private BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private PayOffHeader payOffHeader1;
         private DevExpress.XtraLayout.LayoutControlItem layPayoffHeader;
-        private BaseControls.TxSimpleButton btnBackTest;
-        private BaseControls.TxSimpleButton btnMarketOrder;
-        private BaseControls.TxSimpleButton btnLimitOrder;
+        private FenbeNor.BaseControls.Controls.CommandButton btnBackTest;
+        private FenbeNor.BaseControls.Controls.CommandButton btnMarketOrder;
+        private FenbeNor.BaseControls.Controls.CommandButton btnLimitOrder;
         private DevExpress.XtraLayout.LayoutControlGroup layGrpDetails;
         private BaseControls.TxLabelControl lblNetValue;
         private DevExpress.XtraLayout.LayoutControlGroup layGrpOrderDetails;
@@ -562,14 +562,14 @@ namespace FenbeNor.Strategy.BaseUI
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem6;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem3;
-        private BaseControls.TxXtraGrid grdOrders;
+        private FenbeNor.BaseControls.Controls.TxXtraGrid grdOrders;
         private DevExpress.XtraGrid.Views.Grid.GridView grdOrderView;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        private BaseControls.TxAxChart AxChartIntra;
-        private BaseControls.TxAxChart AxChartHist;
+        private AxSTOCKCHARTXLib.AxStockChartX AxChartIntra;
+        private AxSTOCKCHARTXLib.AxStockChartX AxChartHist;
         private DevExpress.XtraLayout.LayoutControlGroup layStockChart;
-        private BaseControls.TxSimpleButton btnStockChart;
-        private BaseControls.TxSimpleButton btnRefresh;
+        private FenbeNor.BaseControls.Controls.CommandButton btnStockChart;
+        private FenbeNor.BaseControls.Controls.CommandButton btnRefresh;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem5;
         private DevExpress.XtraLayout.LayoutControlGroup layGrpPayoffHeader;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem8;

@@ -20,17 +20,12 @@ using AxSTOCKCHARTXLib;
 using DevExpress.XtraBars;
 using System.IO;
 using DevExpress.XtraGrid.Views.Base;
-using FenbeNor.Strategy.BaseControls.IndicatorSettings.Common;
-using FenbeNor.Strategy.BaseControls.IndicatorSettings;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using FenbeNor.Graph.UI;
 using FenbeNor.Graph.Utilities;
-using FenbeNor.Graph.Utilities.Business;
-using FenbeNor.Graph.Utilities.Constants;
-using FenbeNor.Graph.Utilities.Model;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.ResourceManager;
 using FenbeNor.BaseControls.Controls;
@@ -1186,6 +1181,59 @@ namespace FenbeNor.Strategy.BaseUI
         }
 
         /// <summary>
+        /// Event on submitting the header: the header's StrategyPayoffRequest becomes the payoff
+        /// request (a PAYOFF of the EQUITY underlying) and is sent to the MTAS server; the reply
+        /// comes to PayoffDllResponse, and the panel stays disabled until then.
+        /// </summary>
+        private void payOffHeader1_OnSubmitClick(object sender, EventArgs e)
+        {
+            StrategyPayoffRequest request = sender as StrategyPayoffRequest;
+            if (request == null)
+                return;
+
+            if (!Commons.ServerRequest.Complete)
+            {
+                Log4FenbeNor.LogInformation(Commons.ServerRequest.Info + " >> A request is in Progress...");
+                XtraMessageBox.Show("Please wait! A request is in Progress...", Commons.ServerRequest.Info, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            Commons.DoProgressPanel(this, MyProgressPanel, true);
+            Log4FenbeNor.LogInformation("Start Strategy Payoff Request...");
+
+            _payoffRequest = request;
+            _payoffRequest.RequestType = "PAYOFF";
+            _payoffRequest.Product = "EQUITY";
+            string packetData = _payoffRequest.PackData();
+
+            Commons.ServerRequest.Complete = false;
+            Commons.ServerRequest.Info = "Strategy Payoff";
+            Commons.ServerRequest.Type = _payoffRequest.RequestType;
+
+            RequestHandler.ClientCallback cc = new RequestHandler.ClientCallback(PayoffDllResponse);
+
+            if (RequestHandler.MTASRequest(packetData, _payoffRequest.RequestType, cc))
+            {
+                Log4FenbeNor.LogInformation("Sent web-params to MTASHandler.RequestHandler: " + packetData);
+                this.ThreadSafeEnableDisable(false);
+            }
+            else
+            {
+                XtraMessageBox.Show("Error in sending request to server! Please retry with valid connection.",
+                    "Request Strategies", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + packetData);
+
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
+
+                Commons.DoProgressPanel(this, MyProgressPanel, false);
+                this.ThreadSafeEnableDisable(true);
+            }
+        }
+
+        /// <summary>
         /// Function to open the charts
         /// </summary>
         private void OpenAxCharts()
@@ -1523,6 +1571,51 @@ namespace FenbeNor.Strategy.BaseUI
             }
         }
 
+        /// <summary>
+        /// Creates the stream chart of the underlying, as CreateHistoricalChart does the history
+        /// chart. The stream handler is started before the first one. The chart's tag names its
+        /// RATE request in the '|' fields that AxStreamGraph reads (request, exchange, product,
+        /// symbol, rate type, records, days, last date, last time, volume type, device, series
+        /// type, series text, price line), the series as the chart preferences set them. The first
+        /// call opens the chart in ObjGraph, later calls request its data again.
+        /// </summary>
+        /// <param name="ObjGraph">The stream chart control of the panel</param>
+        private void CreateStreaminigChart(AxStreamGraph ObjGraph)
+        {
+            try
+            {
+                if (!IsStreamHandlerInitialised)
+                    InitialiseStreamHandler();
+                if (!IsStreamHandlerInitialised)
+                    return;
+
+                ObjGraph.WorkspaceName = CacheManager.CacheManager.ActiveWSName;
+                ObjGraph.WsKey = ObjGraph.WorkspaceName + "#" + WidgetClassName;
+
+                StreamCharting.StreamingParams.WsKey = ObjGraph.WsKey;
+                StreamCharting.StreamingParams.Symbol = mtasSymbol;
+                StreamCharting.MakeChart.StreamAxChartTagText = string.Join("|", new object[] { "RATE", mtasExchange,
+                    StreamCharting.StreamingParams.Product, mtasSymbol, "1", "0", "1", "0", "0", Preferences.ChartParams.VolumeDisplayType, "AW",
+                    Preferences.ChartParams.SeriesType, Preferences.ChartParams.SeriesTypeInfo, Preferences.ChartParams.PriceLine });
+
+                if (!IsStreaminigChartCreated)
+                {
+                    IsStreaminigChartCreated = true;
+                    ObjGraph.OpenChart(null, null);
+                }
+                else
+                {
+                    ObjGraph.DoRequestDataBaseFile(ObjGraph.AxChart);
+                }
+
+                ObjGraph.OnActivated(ObjGraph.WsKey, false);
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
         #endregion Stream Chart
 
         private void grdOrderView_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -1816,6 +1909,21 @@ namespace FenbeNor.Strategy.BaseUI
             }
         }
 
+        private void riSpinEditQty_EditValueChanged(object sender, EventArgs e)
+        {
+            // The entered quantity is written straight to the bound leg object, as the expiry is.
+            if (((sender as SpinEdit).EditValue != null)
+            && (SelectedOrder != null))
+            SelectedOrder.quantity = Convert.ToInt64((sender as SpinEdit).EditValue);
+        }
+
+        private void riSpinEditPremium_EditValueChanged(object sender, EventArgs e)
+        {
+            if (((sender as SpinEdit).EditValue != null)
+            && (SelectedOrder != null))
+            SelectedOrder.premium = Convert.ToDouble((sender as SpinEdit).EditValue);
+        }
+
         private class LegValues
         { 
             public double StrikePrice;
@@ -1826,7 +1934,7 @@ namespace FenbeNor.Strategy.BaseUI
         {            
             // The key is Exchange-FOsegment-uniqueSymbol. Without a matching instrument-master
             // entry the editor keeps its current increment and limits.
-            string uID = SelectedOrder.Exchange + "-" + ((int)Exchanges.Enum.AcquisitionSegmentValues.FO) + "-" + SelectedOrder.uniqueSymbol;
+            string uID = SelectedOrder.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + SelectedOrder.uniqueSymbol;
 
             if (FenbeNor.CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(uID))
             {
@@ -1860,7 +1968,7 @@ namespace FenbeNor.Strategy.BaseUI
 
         private void SetPremiumLimits()
         {
-            string uID = SelectedOrder.Exchange + "-" + ((int)Exchanges.Enum.AcquisitionSegmentValues.FO) + "-" + SelectedOrder.uniqueSymbol;
+            string uID = SelectedOrder.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + SelectedOrder.uniqueSymbol;
 
             if (FenbeNor.CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(uID))
             {
@@ -2111,7 +2219,7 @@ namespace FenbeNor.Strategy.BaseUI
                         {
                             if (_control is GridChartControl)
                             {
-                                (_control as GridChartControl).ProcessData(this._payoffDetails,ref _inputChangedTabPage);
+                                (_control as GridChartControl).ProcessData(this._payoffDetails,out _inputChangedTabPage);
 
                                 break;
                             }
@@ -2119,7 +2227,7 @@ namespace FenbeNor.Strategy.BaseUI
                     }
                 }
 
-                // ProcessData reports which page it computed through the ref argument. Only that
+                // ProcessData reports which page it computed through the out argument. Only that
                 // page is marked done, and a null result leaves every flag unchanged.
                 if (_inputChangedTabPage != null && isDataComputed.ContainsKey(_inputChangedTabPage.ToString()))
                     isDataComputed[_inputChangedTabPage.ToString()] = true;

@@ -874,7 +874,7 @@ namespace FenbeNor.Strategy.BaseUI
         #region Component Designer generated code
 
         private System.ComponentModel.IContainer components = null;
-        private FenbeNor.Strategy.BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private finderResult finderResult1;
         private finderInput finderInput1;
@@ -901,7 +901,7 @@ namespace FenbeNor.Strategy.BaseUI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
             this.finderResult1 = new finderResult();
             this.finderInput1 = new finderInput();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();

@@ -28,8 +28,8 @@ namespace FenbeNor.Strategy.BaseUI
         /// </summary>
         private void InitializeComponent()
         {
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
-            this.grdOrderDetails = new FenbeNor.Strategy.BaseControls.TxXtraGrid();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
+            this.grdOrderDetails = new FenbeNor.BaseControls.Controls.TxXtraGrid();
             this.gridViewOrderDetails = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.trackStatergyHeader1 = new TrackStatergyHeader();
             this.layoutControlGroup1 = new DevExpress.XtraLayout.LayoutControlGroup();
@@ -146,11 +146,11 @@ namespace FenbeNor.Strategy.BaseUI
 
         #endregion
 
-        private FenbeNor.Strategy.BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private TrackStatergyHeader trackStatergyHeader1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem1;
-        private FenbeNor.Strategy.BaseControls.TxXtraGrid grdOrderDetails;
+        private FenbeNor.BaseControls.Controls.TxXtraGrid grdOrderDetails;
         private DevExpress.XtraGrid.Views.Grid.GridView gridViewOrderDetails;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
     }

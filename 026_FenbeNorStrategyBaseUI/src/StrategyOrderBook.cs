@@ -11,8 +11,6 @@ using FenbeNor.Strategies.CacheManager;
 
 using FenbeNor.Graph.Utilities;
 using FenbeNor.Interfaces;
-using FenbeNor.Utilities.Messaging;
-using FenbeNor.ObjectFactory.Serilization;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
@@ -23,6 +21,7 @@ using System.Reflection;
 
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 
 

@@ -17,8 +17,8 @@ namespace FenbeNor.Strategy.BaseUI
 
         private void InitializeComponent()
         {
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
-            this.cmdSubmit = new FenbeNor.Strategy.BaseControls.TxSimpleButton();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
+            this.cmdSubmit = new FenbeNor.BaseControls.Controls.CommandButton();
             this.cmbExpiryEndDate = new FenbeNor.Strategy.BaseControls.TxDateCombo();
             this.cmbExpiryStartDate = new FenbeNor.Strategy.BaseControls.TxDateCombo();
             this.cmbSortOn = new FenbeNor.Strategy.BaseControls.TxComboBoxEdit();
@@ -445,9 +445,9 @@ namespace FenbeNor.Strategy.BaseUI
 
         #endregion
 
-        private FenbeNor.Strategy.BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private FenbeNor.Strategy.BaseControls.TxSimpleButton cmdSubmit;
+        private FenbeNor.BaseControls.Controls.CommandButton cmdSubmit;
         private FenbeNor.Strategy.BaseControls.TxDateCombo cmbExpiryEndDate;
         private FenbeNor.Strategy.BaseControls.TxDateCombo cmbExpiryStartDate;
         private FenbeNor.Strategy.BaseControls.TxComboBoxEdit cmbSortOn;

@@ -16,8 +16,8 @@ namespace FenbeNor.Strategy.BaseUI
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.txLayoutControl1 = new FenbeNor.Strategy.BaseControls.TxLayoutControl();
-            this.grdResult = new FenbeNor.Strategy.BaseControls.TxXtraGrid();
+            this.txLayoutControl1 = new FenbeNor.BaseControls.Controls.TxLayoutControl();
+            this.grdResult = new FenbeNor.BaseControls.Controls.TxXtraGrid();
             this.grdViewResult = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.lnkOptionChain = new FenbeNor.Strategy.BaseControls.TxLinkLabel();
             this.lblLtp = new FenbeNor.Strategy.BaseControls.TxLabelControl();
@@ -194,7 +194,7 @@ namespace FenbeNor.Strategy.BaseUI
 
         }
 
-        private FenbeNor.Strategy.BaseControls.TxLayoutControl txLayoutControl1;
+        private FenbeNor.BaseControls.Controls.TxLayoutControl txLayoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private FenbeNor.Strategy.BaseControls.TxLabelControl lblLtp;
         private FenbeNor.Strategy.BaseControls.TxLabelControl lblSymbol;
@@ -202,7 +202,7 @@ namespace FenbeNor.Strategy.BaseUI
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
         private FenbeNor.Strategy.BaseControls.TxLinkLabel lnkOptionChain;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem3;
-        private FenbeNor.Strategy.BaseControls.TxXtraGrid grdResult;
+        private FenbeNor.BaseControls.Controls.TxXtraGrid grdResult;
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewResult;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem4;
         private DevExpress.Utils.ToolTipController FinderToolTip;

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using FenbeNor.Strategies.CacheManager;
-using FenbeNor.Strategies.Common;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory.MarketDetails;

@@ -670,7 +670,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     }
 
                     this.objOEHeader.EnableDisablePlaceOrder(true);
-                    this.m_Bind.Add(Item);
+                    this.m_Bind.Add((Orders)Item);
                 }
                 this.txGrdOrders.Enabled = true;
                 this.objOEHeader.Enabled = true;

@@ -14,8 +14,8 @@ using FenbeNor.ObjectFactory.DB_Layers;
 using Dapfor.Net.Data;
 using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory.StockMasters;
-using FenbeNor.ObjectFactory.Communication;
 using FenbeNor.CacheManager;
+using SIDE = FenbeNor.ObjectFactory.OrderVerb;
 using FenbeNor.BaseUI;
 using FenbeNor.UIFocusHelper;
 using DevExpress.XtraEditors.Controls;
@@ -319,7 +319,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 {
                     return;
                 }
-                switch (_OrderType.EnumId)
+                switch ((long)_OrderType.EnumId)
                 {
                     // MARKET clears and disables the trigger but keeps price enabled. STOP
                     // disables both. STOPMKT keeps only the trigger. STOPLMT enables both. Other

@@ -8,23 +8,11 @@ using FenbeNor.Interfaces;
 using DevExpress.Utils;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ResourceManager;
-using FenbeNor.BaseUI.Products.DALVEVIK;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.UIEnums;
-using FenbeNor.BaseUI.DALVEVIK.Pricing;
-using FenbeNor.Utilities.Resources;
-using FenbeNor.BaseUI.DALVEVIK.ActiveWindows;
-using FenbeNor.BaseUI.DALVEVIK.Supply_Management;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.BaseUI.DALVEVIK.Properties;
 using FenbeNor.BaseUI.Common;
-using FenbeNor.UIUtilities;
 using DevExpress.Utils.Drawing;
-using FenbeNor.BaseUI.DALVEVIK.Quote;
-using FenbeNor.Interfaces.DALVEVIK;
-using FenbeNor.BaseUI.DALVEVIK.Common.RFQWindow;
-using FenbeNor.BaseUI.DALVEVIK.UserEmailPage;
-using FenbeNor.Common.Exceptions;
 using FenbeNor.VersionControler;
 
 

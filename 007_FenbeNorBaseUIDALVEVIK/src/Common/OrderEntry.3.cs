@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using FenbeNor.CacheManager;
-using FenbeNor.Threading;
 using System.Drawing;
 using System.ComponentModel;
 using FenbeNor.VersionControler;

@@ -13,9 +13,7 @@ using DevExpress.XtraLayout.Utils;
 using FenbeNor.BaseControls;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
-using FenbeNor.CacheManager.PreDefinedCommands;
 using FenbeNor.Interfaces;
-using FenbeNor.Interfaces.Commands;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Utilities;
@@ -108,10 +106,6 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         /// Order Details label
         /// </summary>
         protected string m_strOrderDetails;
-        /// <summary>
-        /// The Order Entry Values
-        /// </summary>
-        private Orders m_Orders;
         /// <summary>
         /// Order Internal Type
         /// </summary>
@@ -215,7 +209,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     objRequest.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
                     _computeYieldUniqueRequestID = objRequest.UniqueRequestID;
 
-                    ca.Invoke(objRequest, "CMPYLDRQ");
+                    OperationCompleted.Invoke(objRequest, "CMPYLDRQ");
                     objRequest = null;
                 }
             }

@@ -8,8 +8,6 @@ using FenbeNor.BaseControls.Controls;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.Common;
-using FenbeNor.ObjectFactory.Databinding;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.ResourceManager;
 using FenbeNor.Utilities;

@@ -6,7 +6,6 @@ using FenbeNor.BaseControls.Controls;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using FenbeNor.BaseUI.Common;
-using FenbeNor.ObjectFactory.Messages.Holding;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
 using FenbeNor.ObjectFactory.Transactional;
@@ -221,7 +220,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                             // Price type with EnumId 1 fills the price box from the NSE
                             // market-watch selection; the BUY button reads the sell side and other
                             // button text reads BuyEntryPx.
-                            TextBoxprice.Text = CacheManager.MarketWatchSymbolSelectedNSE.MarketItemData.TouchLineInfo.SellEntrySize.ToString();
+                            TextBoxprice.Text = CacheManager.MarketWatchSymbolSelectedNSE.MarketItemData.TouchLineInfo.SellEntryPx.ToString();
 
                         }
                         else

@@ -219,7 +219,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                         // If no handler is attached, no request is built into a transaction and
                         // the buying power is not reset.
-                        if (ca != null)
+                        if (OperationCompleted != null)
                         {
                             // The old figure is cleared before the request goes out, so a stale
                             // value is not shown while the reply is pending.
@@ -229,7 +229,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                             // Each request gets a fresh unique number so its reply can be told
                             // apart from replies to earlier requests.
                             objTransactions.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
-                            ca(objTransactions, "MarginStatement");
+                            OperationCompleted(objTransactions, "MarginStatement");
                             Log4FenbeNor.LogInformation(string.Format("Holdings Request : UniqueSymbolAPI {0} ClientID {1} Product {2}",
                                 objAccountQueryRequest.UniqueSymbolAPI, objAccountQueryRequest.ClientID,objAccountQueryRequest.LastExDestination));
                         }
@@ -427,7 +427,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 {
                     // The button's mode decides the path. "Order Requested " places a new order
                     // and "Order Modification Requested " modifies one. Both strings end in a
-                    // space and must match exactly. The same strings are passed to ca as the
+                    // space and must match exactly. The same strings are passed to OperationCompleted as the
                     // request kind.
                     if (btnText == "Order Requested ")
                     {
@@ -507,7 +507,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                 // other result keeps the entries for editing.
                                 if (ctrlOrderPreview.m_OrderpreviewResult == DialogResult.OK)
                                 {
-                                    if (ca != null) ca(m_Orders, "Order Requested ");
+                                    if (OperationCompleted != null) OperationCompleted(m_Orders, "Order Requested ");
                                     OnClear();
                                 }
                             }
@@ -515,7 +515,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                             {
                                 // With preview disabled, the order is sent straight away and the
                                 // panel is cleared.
-                                if (ca != null) ca(m_Orders, "Order Requested ");
+                                if (OperationCompleted != null) OperationCompleted(m_Orders, "Order Requested ");
                                 OnClear();
                             }
 
@@ -652,13 +652,13 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                                 if (ctrlOrderPreview.m_OrderpreviewResult == DialogResult.OK)
                                 {
-                                    if (ca != null) ca(m_Orders, "Order Modification Requested ");
+                                    if (OperationCompleted != null) OperationCompleted(m_Orders, "Order Modification Requested ");
                                     OnClear();
                                 }
                             }
                             else
                             {
-                                if (ca != null) ca(m_Orders, "Order Modification Requested ");
+                                if (OperationCompleted != null) OperationCompleted(m_Orders, "Order Modification Requested ");
                                 OnClear();
                             }
 

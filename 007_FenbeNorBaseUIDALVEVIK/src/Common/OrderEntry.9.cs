@@ -17,7 +17,6 @@ using FenbeNor.CacheManager;
 
 using Dapfor.Net.Ui;
 using FenbeNor.BaseUI.Common;
-using FenbeNor.ObjectFactory.Reference;
 using System.ComponentModel;
 
 using FenbeNor.Interfaces;
@@ -241,7 +240,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
             {
                 // The shared request object is changed in place; later users of m_RequestObj see
                 // these order fields. The last-modified date and time are reset to zero.
-                TranscationsQueryRequest reqobj = (TranscationsQueryRequest)m_RequestObj;
+                FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest reqobj = (FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)m_RequestObj;
                 FenbenorEnum ExchProduct;
 
                 if (ObjOrderHistory != null)
@@ -257,9 +256,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                     OrderHistory OrderHistoryControl = new OrderHistory(m_HistoryDataBind, ObjOrderHistory);
 
-                    // History data is requested only when cb is set; the dialog is still shown
+                    // History data is requested only when ProcessCompleted is set; the dialog is still shown
                     // either way, bound to the cleared history list.
-                    if (cb != null)
+                    if (ProcessCompleted != null)
                     {
                         UIManagerTransactions objtran = new UIManagerTransactions();
                         objtran.RequestObject = m_RequestObj;
@@ -271,9 +270,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         objtran.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
                         objtran.ParamObject = OrderHistoryControl;
 
-                        if (ca != null)
+                        if (OperationCompleted != null)
                         {
-                            ca.Invoke(objtran, "Order History Requested");
+                            OperationCompleted.Invoke(objtran, "Order History Requested");
                         }
                     }
                     TxForm xtraFrm = new TxForm();
@@ -669,11 +668,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                 // board, not as the display value held on the order.
                                 objcan.BoardID = CacheManager.CacheManager.GetBoardEnumAPIValue(_selectedOrder.BoardID);
 
-                                // The cancel is handed to the ca callback; if ca is null the user
+                                // The cancel is handed to OperationCompleted; if it has no listener the user
                                 // has confirmed but no request is sent and no message is shown.
-                                if (ca != null)
+                                if (OperationCompleted != null)
                                 {
-                                    ca.Invoke(objcan, "Order Cancellation Requested ");
+                                    OperationCompleted.Invoke(objcan, "Order Cancellation Requested ");
                                 }
                             }
                             else
@@ -849,11 +848,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         /// <param name="Type"></param>
         private void BulkDelete_OnOperationCompleted(BaseObject Item, string Type)
         {
-            // Each completed bulk-delete item is passed on through ca, with the operation type
+            // Each completed bulk-delete item is passed on through OperationCompleted, with the operation type
             // used as the message.
-            if (ca != null)
+            if (OperationCompleted != null)
             {
-                ca.Invoke(Item, Type);
+                OperationCompleted.Invoke(Item, Type);
             }
         }
 

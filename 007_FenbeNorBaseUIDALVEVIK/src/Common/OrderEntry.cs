@@ -10,17 +10,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
     using FenbeNor.BaseControls.Controls;
     using FenbeNor.BaseUI.Common;
     using FenbeNor.CacheManager;
-    using FenbeNor.CacheManager.Sectors.Settings.Holiday;    
     using FenbeNor.Interfaces;
     using FenbeNor.ObjectFactory;
-    using FenbeNor.ObjectFactory.Management.Holidays;
-    using FenbeNor.ObjectFactory.OrderEntryAccess;
-    using FenbeNor.ObjectFactory.Settings;
     using FenbeNor.ObjectFactory.Transactional;
-    using FenbeNor.ObjectFactory.Transactional.Accounting;
-    using FenbeNor.ObjectFactory.Transactional.Insurance;
-    using FenbeNor.ObjectFactory.Valuation;
-    using FenbeNor.ObjectFactory.Valuation.InstrumentMaster.Equity;
     using FenbeNor.UIFocusHelper;
     using FenbeNor.Utilities;
     using System.ComponentModel;
@@ -38,34 +30,13 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         public bool CycleThroughOwnControls = true;
         private int _parentHeight;
         private string _oEKey;
-        private string m_ValidProduct;
-        private string m_ValidBoard;
-        private string m_ValidSym;
-        private string m_ValidPriceType;
-        private string m_ValidSegment;
         private string m_ValidSettlement;
-        private string m_ValidFillType;
-        private string m_Validqty;
-        private string m_ValidPrice;
-        private string m_InValidPrice;
-        private string m_typetrigger;
-        private string m_TriggerlessValid;
-        private string m_strTriggerSellValid;
-        private string m_typeinvestor;
-        private string m_disclosedqty;
-        private string m_disclosedqtyvalid;
-        private string m_pricepercentage;
-        private string m_ValidExchange;
-        private string m_ValidDisclosedQty;
-        private string m_strOrderDetails;
         private string m_strContraBrokerID;
         private string m_strAlphaNumeric;
         private string m_strBrokerReference;
         private string m_strInvalidValidityDate;
         private string m_strAlertPrice;
         private string m_strAlertQty;
-        private string m_strNonSmeUser;
-        private double dblprice;
         private double dbltrigprice;
         private double dblYield;
         private double dblEffYield;
@@ -142,7 +113,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         private LayoutControlItem lciSegment;
         private OrderEntryHeader OrderEntryHeader;
         private LayoutControlItem lciOrderEntryHeader;
-        private SettlementType cmbSettlement;
+        private FenbeNor.BaseControls.Controls.SettlementType cmbSettlement;
         private LayoutControlItem laySettlementType;
         private CommandButton cmdCompute;
         private LayoutControlItem layCompute;
@@ -211,13 +182,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         /// </summary>
         private Orders m_Orders = null;
         private bool isSymbolLTPUpdatedOnce;
-        private string _computeYieldUniqueRequestID;
         /// <summary>
         /// Created once at construction and reused. Callers can rely on it never being null unless
         /// it is reassigned elsewhere.
         /// </summary>
         private ComputeYield ObjCompute = new ComputeYield();
-        private OrderVerb m_OrderVerb;
         private InstrumentMaster _SelectedScript;
         private TxForm ObjBulkDeleteForm;
         /// <summary>

@@ -10,11 +10,11 @@ using FenbeNor.Utilities;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.TouchLineFeed;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.Interfaces;
 using System.Linq;
+using OrderPreview = FenbeNor.BaseUI.Common.OrderPreview;
 
 namespace FenbeNor.BaseUI.DALVEVIK.Common
 {

@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using FenbeNor.BaseUI.DALVEVIK.Common;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.DB_Layers;
+using FenbeNor.ObjectFactory.Transactional;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class ExchangeOrderEntryTests
+    {
+        static readonly string[] Seeded = { "ApplicationSettings", "ActiveLanguage", "ColorTemplate", "Exchange", "Product", "BoardType", "PriceType", "Segment", "FillType", "GetInstrumentMaster", "ExchangeProdStockItems", "ExchangeProdTradeItems", "OrderVerb" };
+
+        static BindingList<FenbenorEnum> List(params string[] names)
+        {
+            BindingList<FenbenorEnum> list = new BindingList<FenbenorEnum>();
+            foreach (string name in names)
+                list.Add(new FenbenorEnum { DisplayString = name.Split(':')[0], APIValue = name.Split(':')[name.Split(':').Length - 1], EnumId = (short)(list.Count + 1), Active = true, Type = "T" });
+            return list;
+        }
+
+        static T Field<T>(object entry, string name)
+        {
+            return (T)entry.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry);
+        }
+
+        static void Set(object entry, string name, object value)
+        {
+            Field<BaseEdit>(entry, name).EditValue = value;
+        }
+
+        /// <summary>
+        /// Runs a test on the CSE equity caches, with one symbol (lot 100) on the given board and
+        /// every message box closed as it opens; the caches are put back after.
+        /// </summary>
+        static void OnCse(string board, Action test)
+        {
+            object[] old = Array.ConvertAll(Seeded, name => typeof(Cache).GetProperty(name).GetValue(null));
+            Timer boxes = new Timer { Interval = 50 };
+            boxes.Tick += delegate
+            {
+                foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+                    open.Close();
+            };
+            try
+            {
+                Cache.ApplicationSettings = new ApplicationSettingsMaster();
+                Cache.ActiveLanguage = new LanguageMaster { LocalDescription = "English", NumberFormat = "n2" };
+                Cache.ColorTemplate = new ColorTemplate();
+                Cache.Exchange = List("CSE");
+                Cache.Product = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE", List("EQUITY:5") } };
+                Cache.BoardType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "EQUITY", List("Normal:NR", "ODDLOT:OD", "BULK:BK", "OM", "CM") } };
+                Cache.PriceType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY", List("LMT") } };
+                Cache.Segment = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY", List("NORMAL") } };
+                Cache.FillType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY_LMT", List("DAY", "IOC") } };
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Cache.ExchangeProdStockItems = new ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>();
+                Cache.ExchangeProdTradeItems = new ThreadSafeDictionary<string, IList<string>>();
+                Cache.OrderVerb = OrderVerb.SELL;
+                InstrumentMaster script = new InstrumentMaster();
+                script.StockItemData.UniqueSymbol = "CSE-5-COMB";
+                script.StockItemData.Exchange_Product = "CSE_EQUITY";
+                script.StockItemData.DisplayName = "COMB";
+                script.StockItemData.Product = "EQUITY";
+                script.StockItemData.Status = "A";
+                script.StockItemData.BoardType = board;
+                script.StockItemData.LotSize = 100;
+                Cache.AddInstrumentItemToExchangeProdBindingList("CSE_EQUITY", script);
+                Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", script);
+                Cache.GetInstrumentMaster.Add("CSE-5-COMB", script);
+                boxes.Start();
+                test();
+            }
+            finally
+            {
+                boxes.Dispose();
+                for (int i = 0; i < Seeded.Length; i++)
+                    typeof(Cache).GetProperty(Seeded[i]).SetValue(null, old[i]);
+            }
+        }
+
+        static bool Valid(OrderEntry entry, int qty, double price)
+        {
+            Set(entry, "txtQty", qty);
+            Set(entry, "txtPrice", price);
+            return entry.CheckValidations();
+        }
+
+        [Fact]
+        public void A_normal_board_order_is_whole_lots_at_a_price_and_a_short_sell_goes_out_with_its_broker_reference()
+        {
+            OnCse("NR", delegate
+            {
+                OrderEntry entry = new OrderEntry("CSE", "EQUITY", "A", "NR");
+                entry.SwapOrderEntryMode("SELL");
+                Set(entry, "cmbScript", "CSE-5-COMB");
+                Field<Control>(entry, "cmbInvestor").Text = "INV001";
+
+                Assert.True(Valid(entry, 200, 10.25));
+                Assert.False(Valid(entry, 150, 10.25));      // not a whole number of lots of 100
+                Assert.False(Valid(entry, 200, 0));
+
+                entry.EnableShortSell(true);
+                Field<CheckEdit>(entry, "chkShortSell").Checked = true;
+                Assert.False(Valid(entry, 200, 10.25));      // a short sell needs the broker reference
+                Set(entry, "txtRefID", "REF1");
+                Orders sent = null;
+                entry.OperationCompleted += (item, type) => { if (type == "Order Requested ") sent = (Orders)item; };
+                entry.btnPlaceOrder_Click(null, EventArgs.Empty);
+                Assert.Equal(OrderVerb.ShortSell.ToString(), sent.Side);
+                Assert.Equal("REF1", sent.ReferenceID);
+                Assert.False(Field<CheckEdit>(entry, "chkShortSell").Checked);
+            });
+        }
+
+        [Fact]
+        public void The_crossing_board_fixes_price_type_and_fill_type_and_takes_no_disclosed_quantity_while_the_order_matching_board_opens_them()
+        {
+            OnCse("NR", delegate
+            {
+                OrderEntry entry = new OrderEntry("CSE", "EQUITY", "A", "NR");
+                string[] terms = { "cmbPriceType", "cmbFillType", "txtDisscQty" };
+
+                Set(entry, "cmbBoard", "CM");
+                Assert.All(terms, name => Assert.False(Field<Control>(entry, name).Enabled, name));
+                Set(entry, "cmbBoard", "OM");
+                Assert.All(terms, name => Assert.True(Field<Control>(entry, name).Enabled, name));
+                Assert.False(Field<Control>(entry, "cmbBoard").Enabled);
+            });
+        }
+
+        [Fact]
+        public void An_odd_lot_order_may_be_less_than_a_lot_and_only_the_odd_lot_board_lets_the_fill_type_change()
+        {
+            OnCse("OD", delegate
+            {
+                OtherBoardOrderEntry entry = new OtherBoardOrderEntry();
+                entry.SetOEDefaultValues("BULK");
+                Assert.False(Field<Control>(entry, "cmbFillType").Enabled);
+                entry.SetOEDefaultValues("ODDLOT");
+                Assert.True(Field<Control>(entry, "cmbFillType").Enabled);
+
+                Set(entry, "cmbScript", "CSE-5-COMB");
+                Field<Control>(entry, "cmbInvestor").Text = "INV001";
+                Set(entry, "txtQuantity", 37);
+                Set(entry, "txtPrice", 10.25);
+                Assert.True(entry.CheckValidations());
+            });
+        }
+    }
+}

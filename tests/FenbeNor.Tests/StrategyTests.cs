@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using FenbeNor.BaseUI.Common;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.Strategies;
+using FenbeNor.ObjectFactory.Transactional;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class StrategyTests
+    {
+        static StrategyOrderDetails Leg(int legNo, string verb, double strike, string symbol)
+        {
+            return new StrategyOrderDetails { legNo = legNo, Verb = verb, OptionType = "Call", strikePrice = strike, premium = strike / 20,
+                Lot = 5, quantity = 2, expiryDate = "2000-01-27", Exchange = "CSE", uniqueSymbol = symbol };
+        }
+
+        [Fact]
+        public void The_payoff_viewers_pnl_page_shows_a_long_call_spread_at_expiry()
+        {
+            // Buy the 100 call at 5, sell the 110 call at 5.5: 2 lots of 5, net value 5 received.
+            StrategyPayoffDetails payoff = new StrategyPayoffDetails { NetValue = 5 };
+            payoff.OrderDetails.Add(Leg(1, "Buy", 100, "C100"));
+            payoff.OrderDetails.Add(Leg(2, "Sell", 110, "C110"));
+            double[] spots = { 90, 100, 104, 110, 125 };
+            foreach (double spot in spots)
+                payoff.OptionChainDetails.Add(new PayoffOptionChainDetails { Underlyingprice = spot });
+
+            // The P&L page as the viewer makes it; its legs expired long ago.
+            GridChartControl page = new GridChartControl { Name = "PNL", Tag = "CallOption,PutOption" };
+            object computed;
+            page.ProcessData(payoff, out computed);
+
+            Assert.Equal("PNL", computed);
+            GridView view = (GridView)((GridControl)page.Controls.Find("xGrid", true)[0]).MainView;
+            for (int i = 0; i < spots.Length; i++)
+                Assert.Equal(10 * (Math.Max(spots[i] - 100, 0) - Math.Max(spots[i] - 110, 0)) + 5, Convert.ToDouble(view.GetRowCellValue(i, "CurrentDayPrice")), 2);
+        }
+
+        [Fact]
+        public void A_confirmed_strategy_order_sends_one_order_per_known_leg_under_one_parent_code()
+        {
+            string[] keys = { "CSE-5-UND", "CSE-13-C100", "CSE-13-C110" };
+            foreach (string key in keys)
+                Cache.GetInstrumentMaster[key] = new InstrumentMaster { StockItemData = { UniqueSymbol = key, UniqueSymbolAPI = key + "API", ExDestination = "CSE", Product = "OPTSTK" } };
+            SerializableDictionary<string, FenbenorEnum> oldExchanges = Cache.ExchangeDictonary;
+            Cache.ExchangeDictonary = new SerializableDictionary<string, FenbenorEnum> { { "CSE", new FenbenorEnum { DisplayString = "CSE", APIValue = "CSE" } } };
+            EQInvesterDetails investor = new EQInvesterDetails { UserCode = "C1001", UserID = "Client One" };
+            Cache.InvestorDetailsBinding.Add(investor);
+            try
+            {
+                StrategyOrderRequest request = new StrategyOrderRequest { Underlying = "CSE-5-UND", Exchange = "CSE", StrategyID = "7" };
+                request.OrderDetails.AddRange(new[] { Leg(1, "Buy", 100, "C100"), Leg(2, "Sell", 110, "C110"), Leg(3, "Buy", 120, "C120") });
+                List<Orders> sent = null;
+                FenbeNor.Strategy.BaseUI.OrderPreview preview = new FenbeNor.Strategy.BaseUI.OrderPreview(request, "Limit");
+                preview.OrderConfirmed += (item, values) => sent = ((TxList<Orders>)item).ToList();
+                ((BaseEdit)preview.Controls.Find("cmbInvestor", true)[0]).EditValue = "C1001";
+                ((SimpleButton)preview.Controls.Find("btnConfirm", true)[0]).PerformClick();
+
+                // The leg that the instrument master lacks is left out.
+                Assert.Equal(2, sent.Count);
+                string parent = sent[0].StrategyOrderCode;
+                Assert.Matches("^7[A-Z0-9]{6}$", parent);
+                Assert.Equal(new[] { parent + "~1", parent + "~2" }, sent.Select(o => o.ClientOrderID));
+                Assert.Equal(new[] { "BUY", "SELL" }, sent.Select(o => o.Side));
+                Assert.Equal(new[] { 5.0, 5.5 }, sent.Select(o => o.Price));
+                Assert.All(sent, o => Assert.Equal(new object[] { 10L, "LMT", 7L, "C1001", "CSE" }, new object[] { o.OrderQty, o.OrderType, o.StrategyID, o.ClientID, o.ExDestination }));
+                Assert.Equal("CSE-13-C110API", sent[1].Symbol);
+            }
+            finally
+            {
+                foreach (string key in keys)
+                    Cache.GetInstrumentMaster.Remove(key);
+                Cache.InvestorDetailsBinding.Remove(investor);
+                Cache.ExchangeDictonary = oldExchanges;
+            }
+        }
+    }
+}
