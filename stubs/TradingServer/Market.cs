@@ -18,6 +18,11 @@ namespace FenbeNor.TradingServer
         public string Symbol;
         public string UniqueSymbol;
         public string Name;
+        /// <summary>
+        /// An equity's exchange symbol and index group; an option's contract (null for the others).
+        /// </summary>
+        public string ExchangeSymbol, IndexGroup;
+        public OptionContract Option;
         public long Lot;
         public double Tick;
         public double Low, High;
@@ -51,12 +56,15 @@ namespace FenbeNor.TradingServer
         /// Equity master: exchange|company|symbol|...|lot (13)|tick (14)|board|PE|price band high (17)|low (18);
         /// the walk starts in the middle of the band. Debt master: exchange|company|type|symbol|...|lot (9)|
         /// tick (10)|...|face value (18)|...|present value (22); the walk starts at the present value, within 10%.
+        /// Option master: exchange|company|symbol|contract|underlying exchange|underlying's exchange symbol (5)|
+        /// lot (6)|...|type (9)|strike (10)|expiry yyyy-MM-dd (11)|...|tick (21); its price follows the underlying.
         /// </summary>
         public Market(string MasterFolder, int Seed)
         {
             m_Random = new Random(Seed);
             Load(Path.Combine(MasterFolder, "INSEQ.dat"), "5");
             Load(Path.Combine(MasterFolder, "INSDEBT.dat"), "9");
+            Load(Path.Combine(MasterFolder, "INSFO.dat"), "13");
         }
 
         void Load(string File, string Product)
@@ -79,9 +87,24 @@ namespace FenbeNor.TradingServer
                     item.Low = middle * 0.9;
                     item.High = middle * 1.1;
                 }
+                else if (Product == "13")
+                {
+                    item.Symbol = f[2];
+                    item.Lot = (long)Number(f, 6, 1);
+                    item.Tick = Number(f, 21, 0.05);
+                    Instrument underlying = f.Length > 11 ? Instruments.Find(i => i.ExchangeSymbol == f[5] || i.Symbol == f[5]) : null;
+                    if (underlying == null)
+                        continue;
+                    item.Option = new OptionContract(underlying, Number(f, 10, 0), f[11], f[9]);
+                    item.Low = item.Tick;
+                    item.High = Math.Max(item.Option.Strike, underlying.High);
+                    middle = Math.Max(item.Low, item.Option.Value(DateTime.Now));
+                }
                 else
                 {
                     item.Symbol = f[2];
+                    item.ExchangeSymbol = f[3];
+                    item.IndexGroup = f.Length > 7 ? f[7] : null;
                     item.Lot = (long)Number(f, 13, 1);
                     item.Tick = Number(f, 14, 0.05);
                     item.High = Number(f, 17, 0);
@@ -121,13 +144,14 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// One step of the walk: each instrument moves up to two ticks and trades some lots.
+        /// One step of the walk: each instrument moves up to two ticks (an option to its price from its
+        /// underlying's) and trades some lots.
         /// </summary>
         public void Step(long Time)
         {
             foreach (Instrument item in Instruments)
             {
-                double next = item.Round(item.Last + m_Random.Next(-2, 3) * item.Tick);
+                double next = item.Option != null ? item.Round(item.Option.Value(DateTime.Now)) : item.Round(item.Last + m_Random.Next(-2, 3) * item.Tick);
                 item.Last = Math.Max(item.Round(item.Low), Math.Min(item.Round(item.High), next));
                 item.LastQty = m_Random.Next(1, 20) * item.Lot;
                 item.Volume += item.LastQty;

@@ -8,9 +8,14 @@
 //   a chunked POST stream carries the same messages without the middleware header (HttpStream price feed);
 // - GET is answered from TradingServerHttp/ beside it (masters/ for the terminal, gwsbin/ for the updater).
 // Users come from TradingServerUsers.txt beside it. Prices of the instruments of its master files move by a
-// seeded random walk (seed: the first argument, else 1); orders are kept in memory and fill against them.
+// seeded random walk (seed: the first argument, else 1) and are kept as history; orders are kept in memory and
+// fill against them.
+// A second port, named in the system information, serves the terminal's analytics (MTAS) requests (Mtas.cs):
+// that of the MTAS entry of TxServerDetails.xml (the enabled one, else the first) when there is one, else the
+// port after the first.
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -35,11 +40,19 @@ namespace FenbeNor.TradingServer
                 return 1;
             }
 
-            Server server = new Server(folder, active.IPAddress, active.Port, seed);
+            ServerConfig mtasConfig = CacheManager.CacheManager.ServerConfigMaster.MTASServerDetails.Values.FirstOrDefault(c => c.IsEnabled)
+                ?? CacheManager.CacheManager.ServerConfigMaster.MTASServerDetails.Values.FirstOrDefault();
+            string mtasHost = mtasConfig == null ? active.IPAddress : mtasConfig.IPAddress;
+            int mtasPort = mtasConfig == null ? active.Port + 1 : mtasConfig.Port;
+
+            Server server = new Server(folder, active.IPAddress, active.Port, mtasHost, mtasPort, seed);
             TcpListener listener = new TcpListener(IPAddress.Parse(active.IPAddress), active.Port);
             listener.Start();
             Console.WriteLine("TradingServer listening on {0}:{1}: {2} instruments, {3} users, seed {4}",
                 active.IPAddress, active.Port, server.Market.Instruments.Count, server.Users.Count, seed);
+            Mtas mtas = new Mtas(server, folder);
+            mtas.Start(mtasHost, mtasPort);
+            Console.WriteLine("MTAS listening on {0}:{1}: {2} indices, {3} strategies", mtasHost, mtasPort, server.History.Indices.Count, mtas.StrategyCount);
 
             Thread ticker = new Thread(() =>
             {
@@ -47,6 +60,7 @@ namespace FenbeNor.TradingServer
                 {
                     Thread.Sleep(1000);
                     server.Tick();
+                    mtas.Tick();
                 }
             });
             ticker.IsBackground = true;

@@ -30,27 +30,42 @@ namespace FenbeNor.TradingServer
         public readonly Users Users;
         public readonly Market Market;
         public readonly Files Files;
+        public readonly History History;
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
         readonly string m_Host;
         readonly int m_Port;
+        readonly string m_MtasHost;
+        readonly int m_MtasPort;
         readonly object m_Sync = new object();
         readonly List<Connection> m_Connections = new List<Connection>();
         readonly Dictionary<string, List<KeyValuePair<string, Change>>> m_Notes = new Dictionary<string, List<KeyValuePair<string, Change>>>();
         DateTime m_LastKey = DateTime.MinValue;
         int m_Sessions;
 
-        public Server(string Folder, string Host, int Port, int Seed)
+        public Server(string Folder, string Host, int Port, string MtasHost, int MtasPort, int Seed)
         {
             m_Host = Host;
             m_Port = Port;
+            m_MtasHost = MtasHost;
+            m_MtasPort = MtasPort;
             m_Codec = new Codec(Path.Combine(Folder, "CFG", "DataSource", "AppInterface.xml"));
             Users = new Users(Path.Combine(Folder, "TradingServerUsers.txt"));
             string http = Path.Combine(Folder, "TradingServerHttp");
             Market = new Market(Path.Combine(http, Files.MasterFolder), Seed);
             Files = new Files(http, Users);
             m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
+            History = new History(Market, Seed);
             Market.Step(Time());
+            History.Record(DateTime.Now);
+        }
+
+        /// <summary>
+        /// The lock of the server's state, which the MTAS listener reads under too.
+        /// </summary>
+        public object Sync
+        {
+            get { return m_Sync; }
         }
 
         static long Date()
@@ -64,13 +79,14 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// Every second: the prices move, the orders they reach fill.
+        /// Every second: the prices move and go into the history, the orders they reach fill.
         /// </summary>
         public void Tick()
         {
             lock (m_Sync)
             {
                 Market.Step(Time());
+                History.Record(DateTime.Now);
                 Notify(m_Book.Fill(Date(), Time()));
             }
         }
@@ -300,7 +316,7 @@ namespace FenbeNor.TradingServer
             info.LogonAllowed = "Y";
             info.ProductMap = User.ProductMap;
             info.OfficeID = "001";
-            info.IsMTASAllowed = "N";
+            info.IsMTASAllowed = User.Mtas ? "Y" : "N";
             info.IsSORAllowed = "N";
             info.PasswordExpiry = 30;
             info.AvailableAttempts = (short)User.AttemptsLeft;
@@ -311,7 +327,7 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The day, the master files and, per market of the master files, every endpoint pointing back at this
-        /// server; prices are polled with PRICQRYQ on the interactive connection.
+        /// server (MTAS at its MTAS listener); prices are polled with PRICQRYQ on the interactive connection.
         /// </summary>
         Reply SystemInfo(User User)
         {
@@ -337,13 +353,15 @@ namespace FenbeNor.TradingServer
                 market.MarketPhase = 2;
                 market.OrderCollectFlag = "N";
                 market.SettlementNo = Date();
-                market.FileNamePath = (first.Product == "9" ? "INSDEBT" : "INSEQ") + day + ".dat";
+                market.FileNamePath = (first.Product == "9" ? "INSDEBT" : first.Product == "13" ? "INSFO" : "INSEQ") + day + ".dat";
                 market.MasterModifyDate = Date();
                 market.MinDiscloseQtyPercent = 10;
                 market.PrimaryHostAddress = market.BackupHostAddress = market.DownLoadHostAddress = m_Host;
-                market.MultiCastAddress = market.PriceQueryAddress = market.StreamInterHostAddress = market.MTASHostAddress = m_Host;
+                market.MultiCastAddress = market.PriceQueryAddress = market.StreamInterHostAddress = m_Host;
+                market.MTASHostAddress = m_MtasHost;
+                market.MTASHostPort = (short)m_MtasPort;
                 market.PrimaryHostPort = market.BackupHostPort = market.DownLoadHostPort = (short)m_Port;
-                market.MultiCastPort = market.PriceQueryPort = market.StreamInterHostPort = market.MTASHostPort = market.WebPort = (short)m_Port;
+                market.MultiCastPort = market.PriceQueryPort = market.StreamInterHostPort = market.WebPort = (short)m_Port;
                 market.WebURL = "http://" + m_Host + ":" + m_Port + "/";
                 market.PriceQueryFlag = PriceFeedMode.MULTICAST_MARKETDATA.ToString();
                 market.SSLEnable = "N";

@@ -15,6 +15,10 @@ namespace FenbeNor.TradingServer
         public string ProductMap;
         public string Name;
         /// <summary>
+        /// Whether the user may use the analytics (MTAS) screens.
+        /// </summary>
+        public bool Mtas;
+        /// <summary>
         /// Logons left before the user is locked; a wrong password takes one, a logon resets them.
         /// </summary>
         public int AttemptsLeft = Users.MaxAttempts;
@@ -32,8 +36,8 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, User> m_Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// One user a line: UserID|Password|UserType|ProductMap|Name; blank lines and lines starting with # are
-        /// skipped.
+        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent); blank lines
+        /// and lines starting with # are skipped.
         /// </summary>
         public Users(string File)
         {
@@ -44,7 +48,8 @@ namespace FenbeNor.TradingServer
                     continue;
                 string[] fields = line.Split('|');
                 User user = new User { Id = fields[0].Trim().ToUpperInvariant(), Password = fields[1].Trim(), Type = fields[2].Trim(),
-                    ProductMap = fields[3].Trim(), Name = fields.Length > 4 ? fields[4].Trim() : fields[0].Trim() };
+                    ProductMap = fields[3].Trim(), Name = fields.Length > 4 ? fields[4].Trim() : fields[0].Trim(),
+                    Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase) };
                 m_Users[user.Id] = user;
             }
         }
