@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FenbeNor.DALVEVIK.UILayout;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
 using FenbeNor.ResourceManager;
@@ -20,12 +19,11 @@ using DevExpress.XtraBars.Docking;
 using System.Security.Principal;
 using FenbeNor.Interfaces;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.FOServices.DB_Layer;
 using FenbeNor.Graph.UI;
-using FenbeNor.UIManager;
-using FenbeNor.Utilities.Dev_Express_Utils;
 using FenbeNor.Strategies.CacheManager;
-using FenbeNor.ObjectFactory.Interfaces;
+using LogonSetting = FenbeNor.BaseUI.Common.LogonSetting;
+using IndexIndices = FenbeNor.BaseUI.Market.IndexIndices;
+using TickerTapePreference = FenbeNor.BaseUI.DALVEVIK.Market.TickerTapePreference;
 
 namespace FenbeNor.BaseUIManager
 {
@@ -99,7 +97,7 @@ namespace FenbeNor.BaseUIManager
                 }
                 else
                 {
-                    m_ObjLogon = new FenbeNor.BaseUI.DALVEVIK.Common.Logon();
+                    m_ObjLogon = new FenbeNor.BaseUI.Common.Logon();
                     m_ObjLogonSettings = new LogonSetting();
                     ObjLogon = new TxForm();
                     ObjLogon.Text = "Logon";

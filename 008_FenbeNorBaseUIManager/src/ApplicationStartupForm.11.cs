@@ -12,16 +12,11 @@ namespace FenbeNor.BaseUIManager
     using FenbeNor.BaseUI;
     using FenbeNor.BaseUI.DALVEVIK.Common;
     using FenbeNor.BaseUI.DALVEVIK.Market;
-    using FenbeNor.BaseUI.DALVEVIK.Reports;
     using FenbeNor.BaseUI.Common;
     using FenbeNor.BaseUI.Market;
     using FenbeNor.CacheManager;
     using FenbeNor.ObjectFactory;
     using FenbeNor.ResourceManager;
-    using FenbeNor.Strategy.BaseUI.Chart_Studies;
-    using FenbeNor.Strategy.BaseUI.OptionPrice;
-    using FenbeNor.Strategy.BaseUI.OptionsCalculator;
-    using FenbeNor.Strategy.CacheManager;
     using FenbeNor.UIFocusHelper;
     using FenbeNor.Utilities;
     using FenbeNor.VersionControler;
@@ -30,9 +25,11 @@ namespace FenbeNor.BaseUIManager
     using DevExpress.XtraBars.Docking2010.Views;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Docking;
-    using FenbeNor.BaseUI.DALVEVIK.Loans;
-    using FenbeNor.BaseUI.DALVEVIK.Loans.Forms;
-    using FenbeNor.Graph.BaseRender;
+    using CacheManager = FenbeNor.CacheManager;
+    using MarketNews = FenbeNor.BaseUI.DALVEVIK.Market.MarketNews;
+    using MarketPhase = FenbeNor.BaseUI.Market.MarketPhase;
+    using BulkOrder = FenbeNor.BaseUI.DALVEVIK.Common.BulkOrder;
+    using TopTenGLV = FenbeNor.BaseUI.DALVEVIK.Market.TopTenGLV;
 
     /// <summary>
     ///    Class to handle all the operations for starting up the appplication under dalvevik UI
@@ -226,7 +223,7 @@ namespace FenbeNor.BaseUIManager
                     // alerts window uses when it stacks itself below this one.
                     _marketPhaseForm.DoWithoutActivation = true;
                     MarketPhase ObjMktPhase = new MarketPhase();
-                    ObjMktPhase.WorkspaceName = CacheManager.ActiveWSName;
+                    ObjMktPhase.WorkspaceName = CacheManager.CacheManager.ActiveWSName;
                     SetControlSize(this._marketPhaseForm, "MarketPhase");
                     _marketPhaseForm.FormBorderStyle = FormBorderStyle.FixedDialog;
                     _marketPhaseForm.MinimizeBox = false;

@@ -13,6 +13,9 @@ using FenbeNor.ResourceManager;
 using FenbeNor.BaseUI;
 using FenbeNor.Workspace;
 using FenbeNor.BaseControls.Controls;
+using UIControlCreated = FenbeNor.Workspace.UIControlCreated;
+using MarketwatchDeleted = FenbeNor.Workspace.MarketwatchDeleted;
+using MarketwatchRenamed = FenbeNor.Workspace.MarketwatchRenamed;
 
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -184,10 +187,10 @@ namespace FenbeNor.BaseUIManager
                                 string oldXMLName = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\" + oldFileName + m_sXMLName;
                                 string newXMLName = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\" + strData + m_sXMLName;
 
-                                // DockManagerFileName is set to the full path here. When a
-                                // workspace is first created in WSViewQueryControl, only the bare
-                                // file name is stored.
-                                wkspceManager.DockManagerFileName = newXMLName;
+                                // DockManagerFileName holds the bare file name, as when a
+                                // workspace is first created in WSViewQueryControl; the workspace
+                                // prefixes the user's folder when it reads it.
+                                wkspceManager.DockManagerFileName = strData + m_sXMLName;
 
                                 CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser].Add(strData, wkspceManager);
 

@@ -125,7 +125,7 @@ namespace FenbeNor.BaseUIManager
             
             try
             {
-                FenbeNor.BaseUI.DALVEVIK.Common.MarketWatch ObjMktWatch = new MarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), e.Document.Caption);
+                FenbeNor.BaseUI.Common.SplitMarketWatch ObjMktWatch = new FenbeNor.BaseUI.Common.SplitMarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), e.Document.Caption);
                 if (File.Exists(Application.StartupPath + "\\CFG\\Layout\\" + "\\" + "MarketWatch_HeaderBookSetting" + ".xml"))
                     ObjMktWatch.RestoreMarketWatchHeaderBookSetting(Application.StartupPath + "\\CFG\\Layout\\" + "\\" + "MarketWatch_HeaderBookSetting" + ".xml");
                 if (File.Exists(Application.StartupPath + "\\CFG\\Layout\\" + "\\" + "MarketWatch_HeaderSetting" + ".xml"))

@@ -71,7 +71,7 @@ namespace FenbeNor.BaseUIManager
                         _gotxmarketWatch = ((System.Windows.Forms.Control)(sender)).Controls[0].Controls[0] as FenbeNor.BaseUI.Common.SplitMarketWatch;
                         _gotxstockstatement = ((System.Windows.Forms.Control)(sender)).Controls[0].Controls[0] as FenbeNor.BaseUI.Common.StockStatement;
                         _fenbenorMargins = ((System.Windows.Forms.Control)(sender)).Controls[0].Controls[0] as FenbeNor.BaseUI.Common.Margins;
-                        _gotxstatement = ((System.Windows.Forms.Control)(sender)).Controls[0].Controls[0] as FenbeNor.BaseUI.DALVEVIK.Common.Statement;
+                        _gotxstatement = ((System.Windows.Forms.Control)(sender)).Controls[0].Controls[0] as FenbeNor.BaseUI.Common.Statement;
                         _cashstatement = ((System.Windows.Forms.Control)(sender)).Controls[0].Controls[0] as FenbeNor.BaseUI.Common.CashStatement;
                     }
                 }

@@ -16,52 +16,33 @@ using System.ServiceProcess;
 using System.Resources;
 
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.UIParentObjects;
-using FenbeNor.ObjectFactory.AdminControl;
-using FenbeNor.ObjectFactory.AdminControl.Workspace;
 using FenbeNor.ObjectFactory.Accounting;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.Transactional.EquityTransaction;
 using FenbeNor.ObjectFactory.DB_Layers;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 using FenbeNor.BaseUI;
 using FenbeNor.BaseUI.DALVEVIK;
 using FenbeNor.VersionControler;
-using FenbeNor.BaseCharts;
 using FenbeNor.BaseUI.DALVEVIK.Common;
 using FenbeNor.CacheManager;
 using FenbeNor.Graph.UI;
 using FenbeNor.Graph.Utilities;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.Strategy.Utils;
 
 
-using FenbeNor.Workspace.UIManager;
 using FenbeNor.ResourceManager;
-using WScanManager = FenbeNor.Workspace.UIManager.ScannerManager;
 using FenbeNor.Workspace;
 
 
 using System.Reflection;
 using System.Security.Permissions;
-using System.Windows.Automation.Peers;
-using System.Windows.Automation.Provider;
-using System.Windows.Automation;
-using System.ServiceModel;
 using FenbeNor.Utilities;
 using FenbeNor.CustomEditors;
 using FenbeNor.BaseControls;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseControls.Objects;
-using FenbeNor.ObjectFactory.Investor.MarginAccount;
 using FenbeNor.BaseUI.DALVEVIK.Common;
-using FenbeNor.ObjectFactory.Query;
-using FenbeNor.ObjectFactory.OtherObjects;
-using FenbeNor.ObjectFactory.CustomizableUI;
-using FenbeNor.Report.Utilities.UIManager;
 
-using FenbeNor.Utilities.Interfaces;
-using FenbeNor.ObjectFactory.Billing;
 
 using System.Diagnostics.CodeAnalysis;
 
@@ -164,11 +145,11 @@ namespace FenbeNor.BaseUIManager
                         TabPage_CSE_DEBT.Text = "CSE DEBT";
                         TabPage_CSE_DEBT.Tag = "CSE_DEBT";
 
-                        _tabCtrlOrderEntry.Size = ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).Size;
-                        TabPage_CSE_DEBT.Controls.Add(((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]));
+                        _tabCtrlOrderEntry.Size = ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).Size;
+                        TabPage_CSE_DEBT.Controls.Add(((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]));
 
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OrderVerb = Side;
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).Dock = DockStyle.Fill;
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OrderVerb = Side;
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).Dock = DockStyle.Fill;
 
                         // The caption was already set to "CSE DEBT" above; this only replaces it
                         // when "CSEDebtOrderEntry" is configured.
@@ -180,13 +161,13 @@ namespace FenbeNor.BaseUIManager
                             TabPage_CSE_DEBT.Text = UI_Parent.DisplayName;
                         }
 
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).FillSelectedRow(null, Mode);
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).FillSelectedRow(null, Mode);
 
                         _tabCtrlOrderEntry.TabPages.Add(TabPage_CSE_DEBT);
 
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).UpdateInvCache();
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).ForceClearFields();
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OEKey = "DEBT";
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).UpdateInvCache();
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).ForceClearFields();
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OEKey = "DEBT";
 
                         #endregion
                     }
@@ -254,18 +235,18 @@ namespace FenbeNor.BaseUIManager
                     #region Debt CSE
                     if (CacheManager.OrderEntry.ContainsKey("CSE_DEBT"))
                     {
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OrderVerb = Side;
-                        ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).EnableSettlorID();
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OrderVerb = Side;
+                        ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).EnableSettlorID();
                         // The debt tab is not refilled here with FillSelectedRow or
                         // UpdateInvCache, unlike the equity tabs; only side, settlor ID and short
                         // sell are reset.
                         if (Side == OrderVerb.SELL)
                         {
-                            ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).EnableShortSell(true);
+                            ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).EnableShortSell(true);
                         }
                         else
                         {
-                            ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).EnableShortSell(false);
+                            ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).EnableShortSell(false);
                         }
                     }
                     #endregion
@@ -335,13 +316,13 @@ namespace FenbeNor.BaseUIManager
                 #region Debt CSE
                 if (CacheManager.OrderEntry.ContainsKey("CSE_DEBT"))
                 {
-                    ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).MakeTransactionBooks(new BindingList<BaseObject>(), new TranscationsQueryRequest(), null, "MNU_LOCALORDERBOOK");
+                    ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).MakeTransactionBooks(new BindingList<BaseObject>(), new TranscationsQueryRequest(), null, "MNU_LOCALORDERBOOK");
 
-                    ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).ProcessCompleted -= new ProgressChangedEventHandler(QueryOB_ProcessCompleted);
-                    ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).ProcessCompleted += new ProgressChangedEventHandler(QueryOB_ProcessCompleted);
+                    ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).ProcessCompleted -= new ProgressChangedEventHandler(QueryOB_ProcessCompleted);
+                    ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).ProcessCompleted += new ProgressChangedEventHandler(QueryOB_ProcessCompleted);
 
-                    ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OperationCompleted -= new OperationCompeled(UI_OperationCompleted);
-                    ((Equity.Debt.CSE.Common.OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OperationCompleted += new OperationCompeled(UI_OperationCompleted);
+                    ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OperationCompleted -= new OperationCompeled(UI_OperationCompleted);
+                    ((OrderEntry)CacheManager.OrderEntry["CSE_DEBT"]).OperationCompleted += new OperationCompeled(UI_OperationCompleted);
 
                 }
                 #endregion

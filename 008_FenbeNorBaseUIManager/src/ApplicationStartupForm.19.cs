@@ -12,18 +12,12 @@ using DevExpress.XtraBars;
 using FenbeNor.Workspace;
 using FenbeNor.BaseUI.DALVEVIK.Common;
 using FenbeNor.Interfaces;
-using FenbeNor.BaseUI.DALVEVIK.CategoryA;
-using FenbeNor.Strategy.EquityStrategies;
-using FenbeNor.BaseUI.DALVEVIK.CategoryB;
 using FenbeNor.ObjectFactory.DB_Layers;
-using FenbeNor.BaseUI.DALVEVIK.CategoryD;
 using DevExpress.Utils;
 using FenbeNor.Utilities;
-using FenbeNor.BaseUI.DALVEVIK.CategoryC;
 using FenbeNor.CacheManager;
 using FenbeNor.BaseUI.DALVEVIK;
 using FenbeNor.BaseUI.Common;
-using FenbeNor.BaseUI.DALVEVIK.CategoryManager;
 using DevExpress.XtraBars.Docking;
 using FenbeNor.DataLayer;
 

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseControls.Event;
-using FenbeNor.iPoints.BaseUI;
 using FenbeNor.BaseUI.DALVEVIK.Common;
 using FenbeNor.CacheManager;
 using FenbeNor.Interfaces;
@@ -17,7 +15,6 @@ using FenbeNor.Utilities;
 using Dapfor.Net.Data;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Strategies.CacheManager;
-using FenbeNor.Equity.Debt.CSE;
 using FenbeNor.BaseUI;
 using FenbeNor.Strategy.BaseUI;
 using System.Reflection;
@@ -25,18 +22,17 @@ using System.Xml.XPath;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using FenbeNor.VersionControler;
-using FenbeNor.BaseUIWorkspace;
 using FenbeNor.Workspace;
 using AxSTOCKCHARTXLib;
 using STOCKCHARTXLib;
 using DevExpress.XtraBars.Docking;
 using System.Security;
 using System.Security.Permissions;
-using FenbeNor.ObjectFactory.Interfaces;
-using FenbeNor.iPoints.BaseUI.Management;
-using FenbeNor.ObjectFactory.Utilities;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.Base;
+using ApplicationSettings = FenbeNor.BaseUI.Common.ApplicationSettings;
+using BulkDelete = FenbeNor.BaseUI.Common.BulkDelete;
+using ErrorCodes = FenbeNor.BaseUI.Common.ErrorCodes;
+using MessageCenterViewerContainer = FenbeNor.BaseUI.Common.MessageCenter;
 
 namespace FenbeNor.BaseUIManager
 {

@@ -4,11 +4,6 @@ using DevExpress.XtraBars.Ribbon;
 using FenbeNor.BaseUI;
 using FenbeNor.BaseUI.DALVEVIK.Market;
 using FenbeNor.BaseUI.Query;
-using FenbeNor.BaseUI.ConfigurationUI;
-using FenbeNor.BaseUI.Administration.UserGroupPermissionSetup;
-using FenbeNor.BaseUI.Administration.UserManagementUIs;
-using FenbeNor.MMQDTXEqt.BaseUI;
-using FenbeNor.BaseUI.Analytics;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -16,77 +11,30 @@ using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraLayout.Utils;
 using FenbeNor.Workspace;
 using FenbeNor.BaseUI.Common;
-using FenbeNor.UIServiceHelper;
 using DevExpress.XtraEditors;
-using FenbeNor.Language.ResourceManager;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using FenbeNor.BaseUI.DALVEVIK.Common;
-using FenbeNor.UIWorkspaceHelper;
-using FenbeNor.BaseUI.Utilites;
-using FenbeNor.BaseObjects.UserManagement;
 using System.IO;
-using FenbeNor.DataAccessLayer;
 using FenbeNor.Utilities;
-using FenbeNorStrategy.Dashboard;
-using FenbeNor.BaseUI.NotificationUI;
 using FenbeNor.BaseUI.DALVEVIK;
 using DevExpress.Utils;
-using FenbeNor.VersionControlerProxy;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.BaseUI.Administration.MasterCodeMaintains;
-using FenbeNor.BaseUI.Administration.AdditionalMasterCodeMaintenance;
 using FenbeNor.ObjectFactory;
-using FenbeNor.BaseUI.Administration;
-using FenbeNor.TransactionHelper;
-using FenbeNor.Graph.UI.Configuration;
-using FenbeNor.SystemInformation;
-using FenbeNor.BaseUI.Administration.ConfigurationUIs;
-using FenbeNor.Transaction;
 using FenbeNor.CacheManager;
-using FenbeNor.ObjectFactory.Markets;
-using FenbeNor.Appservice;
-using FenbeNorStrategy.BaseUI;
-using FenbeNorStrategy.BaseUI.TradeHelper;
-using FenbeNor.Appservice.ControlsDetails;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.BaseUI.Workspace;
-using FenbeNor.BaseUI.DALVEVIK.BasketBuilder;
-using FenbeNor.PortfolioManager.BaseUI;
-using FenbeNor.BaseUI.DALVEVIK.PortfolioMaintenance;
-using FenbeNor.BaseUI.DALVEVIK.ShortSelling;
-using FenbeNor.Transaction.QDataRequest;
-using FenbeNor.ObjectFactory.Genral.InvestmentClass;
 using FenbeNor.Strategies.CacheManager;
-using FenbeNorStrategy.BaseUI.ExcludeEngineUI;
-using FenbeNor.AppServiceHelper;
-using FenbeNor.ObjectFactory.TradingApplication.BuySell;
-using FenbeNor.RDS.Dashboard;
-using FenbeNor.PortfolioManager.Dashboard;
 using FenbeNor.Graph.Utilities;
-using FenbeNor.BaseUI.ECB.DataService;
-using FenbeNorStrategy.BaseUI.Forwards;
-using FenbeNor.Strategies.ExcludeApplicationManager;
-using FenbeNor.BaseUI.DALVEVIK.Blotter;
-using FenbeNor.BaseUI.Administration.MarketInfomationUIs;
-using FenbeNor.BaseUI.Admin;
 using System.ComponentModel;
-using FenbeNor.BaseUI.ManagementUserPerformance;
-using FenbeNor.PerformanceHelper;
-using FenbeNorStrategy.BaseUI.Basket;
-using FenbeNor.BaseUI.Administration.AutoDownloadCSV;
-using FenbeNorStrategy.BaseUI.Models;
 using System.Collections.Concurrent;
-using FenbeNor.MarketSchangeConnector;
-using FenbeNor.Utilities.StandardQueryFormat;
-using FenbeNor.Equity.Debt.CSE;
-using FenbeNorStrategy.BaseUI.EQTFICapabilities;
 
 namespace FenbeNor.BaseUIManager
 {
     using CacheManager = FenbeNor.CacheManager.CacheManager;
-    using TransactionBooks = FenbeNor.BaseUI.DALVEVIK.Common.TransactionBooks;
-    using Margins = FenbeNor.BaseUI.DALVEVIK.Common.Margins;
+    using TransactionBooks = FenbeNor.BaseUI.Common.TransactionBooks;
+    using Margins = FenbeNor.BaseUI.Common.Margins;
+    using Positions = FenbeNor.BaseUI.Market.Positions;
+    using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
     public partial class ApplicationStartupForm : RibbonForm, IMessageFilter, IUIManager
     {
@@ -133,14 +81,14 @@ namespace FenbeNor.BaseUIManager
             }
             return CT ;
         }
-        private FenbeNor.BaseUI.DALVEVIK.Market.Positions CreateEquityPositionBaseControl(ItemClickEventArgs e)       
+        private FenbeNor.BaseUI.Market.Positions CreateEquityPositionBaseControl(ItemClickEventArgs e)       
         {
             Positions CT = null;            
             try
             {
                 // Every book starts with an empty BindingList and a new query request; rows arrive
                 // only after InvokeAutoRefresh at the end of setup starts the refresh.
-                CT = new FenbeNor.BaseUI.DALVEVIK.Market.Positions(new BindingList<BaseObject>(), new TranscationsQueryRequest(), e);
+                CT = new FenbeNor.BaseUI.Market.Positions(new BindingList<BaseObject>(), new TranscationsQueryRequest(), e);
                 if (File.Exists(Application.StartupPath + @"\CFG\Layout\LocalEquityTradePositionLay.xml"))
                 {
                     CT.Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + @"\CFG\Layout\LocalEquityTradePositionLay.xml");
@@ -209,12 +157,12 @@ namespace FenbeNor.BaseUIManager
             }
             return CT;
         }
-        private FenbeNor.BaseUI.DALVEVIK.Common.Margins CreateEquityMarginBaseControl(ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.Margins CreateEquityMarginBaseControl(ItemClickEventArgs e)
         {
             Margins CT = null;
             try
             {
-                CT = new FenbeNor.BaseUI.DALVEVIK.Common.Margins(new BindingList<BaseObject>(), new TranscationsQueryRequest(), e);
+                CT = new FenbeNor.BaseUI.Common.Margins(new BindingList<BaseObject>(), new TranscationsQueryRequest(), e);
                 CT.WorkspaceName = CacheManager.ActiveWSName;
                 
                 #region Restore layout
@@ -310,7 +258,7 @@ namespace FenbeNor.BaseUIManager
             return CT;
         }
 
-        private FenbeNor.BaseUI.DALVEVIK.Common.TransactionBooks CreateQueryTradeBookBaseControl(ItemClickEventArgs e, string UID = null)
+        private FenbeNor.BaseUI.Common.TransactionBooks CreateQueryTradeBookBaseControl(ItemClickEventArgs e, string UID = null)
         {
             TransactionBooks CT = null;
             try
@@ -354,7 +302,7 @@ namespace FenbeNor.BaseUIManager
         }
 
 
-        private FenbeNor.BaseUI.DALVEVIK.Common.TransactionBooks CreateMMQueryTradeBookBaseControl(ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.TransactionBooks CreateMMQueryTradeBookBaseControl(ItemClickEventArgs e)
         {
             TransactionBooks CT = null;
             try
@@ -474,7 +422,7 @@ namespace FenbeNor.BaseUIManager
             }
             return CT;
         }
-        private FenbeNor.BaseUI.DALVEVIK.Common.TransactionBooks CreateLocalOrderBookBaseControl(ItemClickEventArgs e, string UID = null)
+        private FenbeNor.BaseUI.Common.TransactionBooks CreateLocalOrderBookBaseControl(ItemClickEventArgs e, string UID = null)
         {
             TransactionBooks CT = null;
             try
@@ -610,7 +558,7 @@ namespace FenbeNor.BaseUIManager
         /// <returns></returns>
         private Control CreateMarketNews(ItemClickEventArgs e)
         {
-            FenbeNor.BaseUI.DALVEVIK.Query.MarketNews CT = null;
+            FenbeNor.BaseUI.Query.MarketNews CT = null;
             try
             {
                 if (this.viewWorkspace.ActiveDocument != null && this.viewWorkspace.ActiveDocument.Control != null)
@@ -643,7 +591,7 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         /// <param name="e"></param>
         /// <returns></returns>
-        private FenbeNor.BaseUI.DALVEVIK.Common.TransactionBooks CreateLocalTradeBookBaseControl(ItemClickEventArgs e, string UID = null)
+        private FenbeNor.BaseUI.Common.TransactionBooks CreateLocalTradeBookBaseControl(ItemClickEventArgs e, string UID = null)
         {
             TransactionBooks CT = null;
             try

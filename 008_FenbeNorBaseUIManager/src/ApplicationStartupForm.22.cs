@@ -12,23 +12,13 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
 using FenbeNor.Workspace;
 using FenbeNor.BaseUI.DALVEVIK.Common;
-using FenbeNor.BaseUI.DALVEVIK.Trading;
-using FenbeNor.BaseUI.DALVEVIK.Query;
+using FenbeNor.BaseUI.Query;
+using FenbeNor.BaseUI.Common;
 using System.IO;
 using FenbeNor.Graph.UI;
-using FenbeNor.BaseUI.Portfolio;
-using FenbeNor.BaseUI.Channel;
-using FenbeNor.Alert;
 using FenbeNor.VersionControler;
 using FenbeNor.CacheManager;
-using FenbeNor.Equity.Debt.CSE.PreOrderCPS;
-using FenbeNor.Equity.Debt.CSE.EODOrderCPS;
-using FenbeNor.BaseControls.Helper;
 using FenbeNor.Strategy.BaseUI;
-using FenbeNor.BaseUI.DALVEVIK.PeopleTransfer;
-using FenbeNor.BaseUI.DALVEVIK.Identity;
-using FenbeNor.BaseUI.DALVEVIK.Transfers;
-using FenbeNor.BaseUI.DALVEVIK.ST;
 
 namespace FenbeNor.BaseUIManager
 {
@@ -173,7 +163,7 @@ namespace FenbeNor.BaseUIManager
             return StockStatement;
         }
 
-        private FenbeNor.BaseUI.DALVEVIK.Common.Statement CreateMarginStatementBaseControl(ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.Statement CreateMarginStatementBaseControl(ItemClickEventArgs e)
         {
             Statement MarginStatement = null;
             try
@@ -292,7 +282,7 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         private Control CreateStockStatement(ItemClickEventArgs e, ref DockPanel refPanel)
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.StockStatement StockStatement = null;
+            FenbeNor.BaseUI.Common.StockStatement StockStatement = null;
             try
             {
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null)
@@ -321,7 +311,7 @@ namespace FenbeNor.BaseUIManager
 
         private Control CreateStockTrasfer(ItemClickEventArgs e)
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.StockTransfer objStockTransfer = null;
+            FenbeNor.BaseUI.Common.StockTransfer objStockTransfer = null;
             try
             {
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null)
@@ -348,12 +338,12 @@ namespace FenbeNor.BaseUIManager
             return objStockTransfer;
         }
 
-        private FenbeNor.BaseUI.DALVEVIK.Common.StockStatement CreateStockStatementBaseControl(ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.StockStatement CreateStockStatementBaseControl(ItemClickEventArgs e)
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.StockStatement StockStatement = null;
+            FenbeNor.BaseUI.Common.StockStatement StockStatement = null;
             try
             {
-                StockStatement = new FenbeNor.BaseUI.DALVEVIK.Common.StockStatement(new System.ComponentModel.BindingList<BaseObject>() { new FenbeNor.ObjectFactory.Accounting.StockStatementDetailInfo() }, new FenbeNor.ObjectFactory.Accounting.StockStatement(), e);
+                StockStatement = new FenbeNor.BaseUI.Common.StockStatement(new System.ComponentModel.BindingList<BaseObject>() { new FenbeNor.ObjectFactory.Accounting.StockStatementDetailInfo() }, new FenbeNor.ObjectFactory.Accounting.StockStatement(), e);
                 if (File.Exists(Application.StartupPath + @"\CFG\Layout\" + "Exp_Prt_Header_Layout.xml"))
                 {
                     StockStatement.HeaderorderBookSettings(Application.StartupPath + @"\CFG\Layout\" + "Exp_Prt_Header_Layout.xml");
@@ -393,12 +383,12 @@ namespace FenbeNor.BaseUIManager
         /// Builds the stock transfer control with print header and statement header layouts, then
         /// starts its auto refresh.
         /// </summary>
-        private FenbeNor.BaseUI.DALVEVIK.Common.StockTransfer CreateStockTrasferBaseControl(ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.StockTransfer CreateStockTrasferBaseControl(ItemClickEventArgs e)
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.StockTransfer StockTransfer = null;
+            FenbeNor.BaseUI.Common.StockTransfer StockTransfer = null;
             try
             {
-                StockTransfer = new FenbeNor.BaseUI.DALVEVIK.Common.StockTransfer(new System.ComponentModel.BindingList<BaseObject>() { new FenbeNor.ObjectFactory.Accounting.StockStatementDetailInfo() }, new FenbeNor.ObjectFactory.Accounting.StockDetailQuery(), e);
+                StockTransfer = new FenbeNor.BaseUI.Common.StockTransfer(new System.ComponentModel.BindingList<BaseObject>() { new FenbeNor.ObjectFactory.Accounting.StockStatementDetailInfo() }, new FenbeNor.ObjectFactory.Accounting.StockDetailQuery(), e);
                 if (File.Exists(Application.StartupPath + @"\CFG\Layout\" + "Exp_Prt_Header_Layout.xml"))
                 {
                     StockTransfer.HeaderorderBookSettings(Application.StartupPath + @"\CFG\Layout\" + "Exp_Prt_Header_Layout.xml");

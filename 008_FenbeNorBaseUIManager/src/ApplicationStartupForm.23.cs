@@ -31,8 +31,6 @@ using FenbeNor.ResourceManager;
 using Common = FenbeNor.BaseUI.Common;
 using FenbeNor.BaseControls.Controls;
 
-using FenbeNor.BaseUI.DALVEVIK.Options.Views;
-using FenbeNor.BaseUI.DALVEVIK.Options;
 
 namespace FenbeNor.BaseUIManager
 {
@@ -43,12 +41,12 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         /// <param name="e"></param>
         /// <returns>CircuitFilterTracker</returns>
-        private FenbeNor.BaseUI.DALVEVIK.Common.CircuitFilterTracker CreateCircuitFilterTrackerBaseControl( DevExpress.XtraBars.ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.CircuitFilterTracker CreateCircuitFilterTrackerBaseControl( DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.CircuitFilterTracker control = null;
+            FenbeNor.BaseUI.Common.CircuitFilterTracker control = null;
             try
             {
-                control = new FenbeNor.BaseUI.DALVEVIK.Common.CircuitFilterTracker(new BindingList<BaseObject>(), new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), e);
+                control = new FenbeNor.BaseUI.Common.CircuitFilterTracker(new BindingList<BaseObject>(), new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), e);
                 // Removing the handler before adding it keeps it attached exactly once. Removing a
                 // handler that was never attached does nothing.
                 control.OperationCompleted -= new OperationCompeled(UI_OperationCompleted);
@@ -107,8 +105,9 @@ namespace FenbeNor.BaseUIManager
                         _lockScreenForm = new TxForm();
                         _lockScreenForm.FormClosing += new FormClosingEventHandler(_lockScreenForm_FormClosing);
                         _lockScreenForm.FormClosed += new FormClosedEventHandler(_lockScreenForm_FormClosed);
+                        _lockScreenForm.SizeChanged += new EventHandler(_lockScreenForm_SizeChanged);
 
-                        FenbeNor.BaseUI.DALVEVIK.Common.Lock lockControl = new FenbeNor.BaseUI.DALVEVIK.Common.Lock();
+                        FenbeNor.BaseUI.Common.Lock lockControl = new FenbeNor.BaseUI.Common.Lock();
                         lockControl.Dock = DockStyle.Fill;
                         _lockScreenForm.ControlBox = false;
                         // The extra 50 pixels of height leave room for the dialog caption and
@@ -305,13 +304,13 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         /// <param name="e"></param>
         /// <returns></returns>
-        private FenbeNor.BaseUI.DALVEVIK.Common.StockStatement CreatePayInPayOutBaseControl( DevExpress.XtraBars.ItemClickEventArgs e)
+        private FenbeNor.BaseUI.Common.StockStatement CreatePayInPayOutBaseControl( DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.StockStatement control = null;
+            FenbeNor.BaseUI.Common.StockStatement control = null;
 
             try
             {
-                control = new FenbeNor.BaseUI.DALVEVIK.Common.StockStatement(new BindingList<BaseObject> { new FenbeNor.ObjectFactory.Accounting.PayInPayOutSummary() }, new FenbeNor.ObjectFactory.Accounting.StockStatement(), e);
+                control = new FenbeNor.BaseUI.Common.StockStatement(new BindingList<BaseObject> { new FenbeNor.ObjectFactory.Accounting.PayInPayOutSummary() }, new FenbeNor.ObjectFactory.Accounting.StockStatement(), e);
                 // Each saved layout is applied only if its file exists. When a file is missing,
                 // the control keeps its built-in layout.
                 if (File.Exists(Application.StartupPath + "\\CFG\\Layout\\\\PayInPayoutLay.xml"))
@@ -351,13 +350,13 @@ namespace FenbeNor.BaseUIManager
         /// helper funtion to show close day merger data in grouping
         /// </summary>
         /// <returns>CtoDQueryCarryForward</returns>
-        private FenbeNor.BaseUI.DALVEVIK.Common.CtoDQueryCarryForward CreateCtoDQueryCarryForwardBaseControl()
+        private FenbeNor.BaseUI.Common.CtoDQueryCarryForward CreateCtoDQueryCarryForwardBaseControl()
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.CtoDQueryCarryForward control = null;
+            FenbeNor.BaseUI.Common.CtoDQueryCarryForward control = null;
             try
             {
                 // The null third argument means this control is not opened from a menu click.
-                control = new FenbeNor.BaseUI.DALVEVIK.Common.CtoDQueryCarryForward(new BindingList<BaseObject>(), new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), null);
+                control = new FenbeNor.BaseUI.Common.CtoDQueryCarryForward(new BindingList<BaseObject>(), new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), null);
                 control.WorkspaceName = CacheManager.CacheManager.ActiveWSName;
                 control.OperationCompleted += new OperationCompeled(UI_OperationCompleted);
                 control.Dock = DockStyle.Fill;
@@ -414,7 +413,7 @@ namespace FenbeNor.BaseUIManager
         /// <returns></returns>
         private Control CreateMarketAlerts()
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.AlertSettings control = null;
+            FenbeNor.BaseUI.Common.AlertSettings control = null;
             try
             {
                 // Without an active workspace document nothing is created and the method returns
@@ -452,12 +451,12 @@ namespace FenbeNor.BaseUIManager
         /// Helper function to create the alert settings control
         /// </summary>
         /// <returns></returns>
-        private FenbeNor.BaseUI.DALVEVIK.Common.AlertSettings CreateMarketAlertsBaseControl()
+        private FenbeNor.BaseUI.Common.AlertSettings CreateMarketAlertsBaseControl()
         {
-            FenbeNor.BaseUI.DALVEVIK.Common.AlertSettings control = null;
+            FenbeNor.BaseUI.Common.AlertSettings control = null;
             try
             {
-                control = new FenbeNor.BaseUI.DALVEVIK.Common.AlertSettings();
+                control = new FenbeNor.BaseUI.Common.AlertSettings();
                 control.Dock = DockStyle.Fill;
                 control.ScriptEvent += new ScriptOperations(ObjMktWatch_ScriptEvent);
                 control.UIProcessCompleted += new OperationCompeled(AlertSettings_UIProcessCompleted);
@@ -563,7 +562,7 @@ namespace FenbeNor.BaseUIManager
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null)
                 {
                     (viewWorkspace.ActiveDocument.Control as TxWorkspace).CreateMarketwatch(WatchName);
-                    MarketWatch m = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as MarketWatch;
+                    SplitMarketWatch m = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as SplitMarketWatch;
                     if (m != null)
                     {
                         // The watch takes the document caption as its workspace name, which keeps
@@ -610,7 +609,7 @@ namespace FenbeNor.BaseUIManager
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null && (viewWorkspace.ActiveDocument.Control as TxWorkspace).OpenMarketwatch(WatchName, FileName))
                 {
                     returrn = true;
-                    MarketWatch m = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as MarketWatch;
+                    SplitMarketWatch m = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as SplitMarketWatch;
                     if (m != null)
                     {
                         // The selected market watch item is cleared so a selection from a previous

@@ -11,33 +11,26 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraBars.Ribbon;
 
 using FenbeNor.Workspace;
-using FenbeNor.Graph.UI.UI;
 using FenbeNor.Graph.UI;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.ResourceManager;
 using FenbeNor.Utilities;
-using FenbeNor.Chart.Utilities;
 using FenbeNor.BaseUI;
-using FenbeNor.BaseControls.Common;
 using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.BaseControls.Controls;
 
 using FenbeNor.BaseUI.DALVEVIK.Common;
-using FenbeNor.BaseUI.DALVEVIK.Util;
 using FenbeNor.BaseUI.DALVEVIK.Market;
 using DevExpress.XtraGrid.Views.Grid;
 using FenbeNor.Strategies.CacheManager;
-using FenbeNor.BaseUI.DALVEVIK.Order;
-using FenbeNor.BaseUI.DALVEVIK.DebtMarket;
-using GridViewTagUtility = FenbeNor.BaseControls.Controls.GridViewTagUtility;
 using FenbeNor.BaseUI.DALVEVIK;
 
 namespace FenbeNor.BaseUIManager
 {
     using CacheManager = FenbeNor.CacheManager.CacheManager;
-    using Common = FenbeNor.BaseUI.DALVEVIK.Common;
-    using Market = FenbeNor.BaseUI.DALVEVIK.Market;
+    using Common = FenbeNor.BaseUI.Common;
+    using Market = FenbeNor.BaseUI.Market;
 
     /// <summary>
     /// ApplicationStartupForm
@@ -405,6 +398,12 @@ namespace FenbeNor.BaseUIManager
         /// <returns></returns>
         public bool PreFilterMessage(ref System.Windows.Forms.Message m)
         {
+            // Keyboard and mouse input (WM_KEYFIRST..WM_KEYLAST, WM_MOUSEFIRST..WM_MOUSELAST) is
+            // the user activity that the idle timer measures the lock time from.
+            if ((m.Msg >= 0x0100 && m.Msg <= 0x0109) || (m.Msg >= 0x0200 && m.Msg <= 0x020E))
+            {
+                CacheManager.LastUserInputTime = DateTime.Now;
+            }
             // Returning true stops the message from reaching other filters and the target control.
             bool closed = DockPanelESCCloseHelper.ProcessMessage(m);
             return closed;

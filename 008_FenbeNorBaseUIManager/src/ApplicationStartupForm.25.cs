@@ -50,9 +50,9 @@ namespace FenbeNor.BaseUIManager
                 this.MaximizeBox = true;
                 this.MinimizeBox = true;
                 this.CloseBox = true;
-                m_ObjLogon = new BaseUI.DALVEVIK.Common.Logon();
+                m_ObjLogon = new BaseUI.Common.Logon();
                 m_ObjLogon.SetServerIP();
-                m_ObjLogonSettings = new BaseUI.DALVEVIK.Common.LogonSetting();
+                m_ObjLogonSettings = new BaseUI.Common.LogonSetting();
 
                 ObjLogon = new TxForm();
 

@@ -36,12 +36,7 @@ namespace FenbeNor.BaseUIManager
 
     // from FenbeNorBaseControls
     using FenbeNor.BaseControls;
-    using FenbeNor.BaseControls.Panels;
-    using FenbeNor.BaseControls.MsgForms;
-    using FenbeNor.BaseControls.Forms;
     using FenbeNor.BaseControls.Controls;
-    using FenbeNor.BaseControls.Views;
-    using FenbeNor.BaseControls.Validators;
 
     // from FenbeNor \ BaseUI.DALVEVIK
     using FenbeNor.BaseUI;
@@ -57,7 +52,6 @@ namespace FenbeNor.BaseUIManager
     using FenbeNor.DataLayer;
 
     using FenbeNor.CustomEditors;
-    using FenbeNor.BaseUI.DALVEVIK.Notification;
     using FenbeNor.Graph.UI;
     using FenbeNor.Graph.Utilities;
     using FenbeNor.Strategy.BaseUI;
@@ -492,9 +486,9 @@ namespace FenbeNor.BaseUIManager
 
                         CacheManager.ActiveMarketwatch = _oMW;
                     }
-                    else if (_panel.Controls[0].Controls[0] is MarketWatch)
+                    else if (_panel.Controls[0].Controls[0] is SplitMarketWatch)
                     {
-                        MarketWatch _MW = _panel.Controls[0].Controls[0] as MarketWatch;
+                        SplitMarketWatch _MW = _panel.Controls[0].Controls[0] as SplitMarketWatch;
                         if (_MW.MarketWatchSelectedRow != null)
                         {
                             CacheManager.MarketWatchSelectedItem = _MW.MarketWatchSelectedRow;

@@ -17,11 +17,9 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors.ViewInfo;
 
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.Enumerations;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Utilities;
 using FenbeNor.Graph.Utilities;
-using FenbeNor.Equity.Debt.CSE;
 using FenbeNor.Workspace;
 using FenbeNor.CacheManager;
 using FenbeNor.Strategies.CacheManager;

@@ -35,6 +35,9 @@ using FenbeNor.Graph.UI;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Workspace;
 using System.Collections.Generic;
+using StockStatement = FenbeNor.BaseUI.Common.StockStatement;
+using Margins = FenbeNor.BaseUI.Common.Margins;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 namespace FenbeNor.BaseUIManager
 {

@@ -235,7 +235,7 @@ namespace FenbeNor.BaseUIManager
                 }
 
                 //Getting markerwatch control from active window
-                FenbeNor.BaseUI.DALVEVIK.Common.MarketWatch _Wactive;
+                FenbeNor.BaseUI.Common.SplitMarketWatch _Wactive;
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null)
                 {
                     // The workspace checked for the book limit above is replaced by the active
@@ -247,7 +247,7 @@ namespace FenbeNor.BaseUIManager
                     // The newly opened watch is expected to be the active one right after
                     // OpenMarketwatch; if it is not a MarketWatch the watch stays open but gets no
                     // data source or handlers, while the result is still true.
-                    _Wactive = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as FenbeNor.BaseUI.DALVEVIK.Common.MarketWatch;
+                    _Wactive = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as FenbeNor.BaseUI.Common.SplitMarketWatch;
 
                     if (_Wactive != null)
                     {

@@ -17,31 +17,16 @@ using FenbeNor.Strategy.BaseUI;
 using FenbeNor.ObjectFactory;
 using FenbeNor.CacheManager;
 using FenbeNor.Workspace;
-using FenbeNor.ObjectFactory.Orders;
 using FenbeNor.Utilities;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.BaseUI.DALVEVIK;
-using FenbeNor.BaseUI.DALVEVIK.BackOffice;
-using FenbeNor.BaseUI.BackOffice.Reports;
-using FenbeNor.BaseUI.DALVEVIK.PreferenceMenu;
-using FenbeNor.BaseUI.DALVEVIK.OrderSnap;
-using FenbeNor.BaseUI.BackOffice.GridReporting;
-using FenbeNor.BaseUI.DALVEVIK.Portfolio;
-using FenbeNor.BaseUI.DALVEVIK.WatchList;
-using FenbeNor.BaseUI.DALVEVIK.OrderMapping;
-using FenbeNor.BaseUI.Backoffice;
-using FenbeNor.Graph.UI.HistoricalChart;
 using FenbeNor.Graph.UI;
 using FenbeNor.Graph.Utilities;
 using FenbeNor.BaseUI.DALVEVIK.Market;
-using FenbeNor.BaseUI.AdditionalExchanges.CDS;
-using FenbeNor.BaseUI.AdditionalExchanges.Currency;
-using FenbeNor.BaseUI.BackOffice.OrderBook;
 using FenbeNor.Strategies.CacheManager;
 using FenbeNor.BaseControls.Controls;
 
 using FenbeNor.ObjectFactory.MarketDetails;
-using FenbeNor.Equity.Debt.CSE;
 
 
 namespace FenbeNor.BaseUIManager

@@ -28,9 +28,6 @@ using DevExpress.LookAndFeel;
 using FenbeNor.CacheManager;
 using FenbeNor.Utilities;
 using Environment = System.Environment;
-using PopupMessageWindow = FenbeNor.BaseControls.PopupMessageWindow.PopupMessageWindow;
-using PopupShowMode = FenbeNor.ObjectFactory.PopupShowMode;
-using AccessStatus = FenbeNor.BaseControls.AccessStatus;
 
 namespace FenbeNor.BaseUIManager
 {
@@ -49,7 +46,7 @@ namespace FenbeNor.BaseUIManager
                         // created, so the same watch name is never opened twice in one workspace.
                         if (pnlMarketWatch.Controls[0].Controls[0] is IMarketwatch)
                         {
-                            ((pnlMarketWatch.Controls[0].Controls[0] as MarketWatch) as SplitMarketWatch).ActivateControls();
+                            (pnlMarketWatch.Controls[0].Controls[0] as SplitMarketWatch).ActivateControls();
                         }
                     }
                     else // Marketwatch control creation
@@ -108,9 +105,9 @@ namespace FenbeNor.BaseUIManager
             }
         }
 
-        private MarketWatch CreatePanelMarketwatchControl(string WatchName, string WorkspaceName = null)
+        private SplitMarketWatch CreatePanelMarketwatchControl(string WatchName, string WorkspaceName = null)
         {
-            MarketWatch objMarketWatch = null;
+            SplitMarketWatch objMarketWatch = null;
             try
             {
                 // ActiveWSName is set here, before any path is built. When WorkspaceName is null,
@@ -120,7 +117,7 @@ namespace FenbeNor.BaseUIManager
 
                 #region Creating the marketwatch control
 
-                objMarketWatch = new MarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), WatchName);
+                objMarketWatch = new SplitMarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), WatchName);
 
                 /// Setting the property default values 
                 if (File.Exists(Application.StartupPath + @"\CFG\Layout\\MarketWatch_HeaderBookSetting.xml"))
@@ -369,7 +366,7 @@ namespace FenbeNor.BaseUIManager
                     item.BeginGroup = true;
                     // Rename is shown but disabled for volatile watches, whose names select the
                     // built-in or sector data.
-                    if ((((e.Control as DockPanel).Controls[0].Controls[0] as MarketWatch) as SplitMarketWatch).IsVolatile)
+                    if (((e.Control as DockPanel).Controls[0].Controls[0] as SplitMarketWatch).IsVolatile)
                     {
                         item.Enabled = false;
                     }

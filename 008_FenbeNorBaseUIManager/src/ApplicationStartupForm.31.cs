@@ -22,16 +22,16 @@ using FenbeNor.Strategy.BaseUI;
 using FenbeNor.Interfaces;
 using FenbeNor.Workspace;
 using FenbeNor.VersionControler;
-using FenbeNor.BaseControls.Utilities;
-using FenbeNor.Equity.Debt.CSE;
 using FenbeNor.Strategies.CacheManager;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Graph.UI;
 using FenbeNor.CustomEditors;
 using FenbeNor.BaseUI.DALVEVIK.Market;
 using FenbeNor.BaseUI.DALVEVIK.Common;
-using TxMessageCenter = FenbeNor.BaseUI.DALVEVIK.Common.MessageCenter;
+using TxMessageCenter = FenbeNor.BaseUI.Common.MessageCenter;
 using FenbeNor.BaseUI.DALVEVIK;
+using Positions = FenbeNor.BaseUI.Market.Positions;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 using AxSTOCKCHARTXLib;
 

@@ -13,26 +13,13 @@ using DevExpress.XtraEditors.ViewInfo;
 using System.Data.OleDb;
 using System.Resources;
 using DevExpress.XtraGrid.Columns;
-using FenbeNor.BaseUI.DALVEVIK.Equity;
 using FenbeNor.BaseUI.DALVEVIK.Common;
-using FenbeNor.BaseUI.DALVEVIK.Report;
 using FenbeNor.BaseUI.DALVEVIK.Market;
-using FenbeNor.BaseUI.DALVEVIK.User;
-using FenbeNor.BaseUI.DALVEVIK.Surveillance;
-using FenbeNor.BaseUI.DALVEVIK.Message;
-using FenbeNor.BaseUI.DALVEVIK.Messaging;
-using FenbeNor.BaseUI.DALVEVIK.Debt;
 using FenbeNor.BaseUI.Common;
-using FenbeNor.BaseUI.DALVEVIK.PMS;
-using FenbeNor.BaseUI.DALVEVIK.Corporate;
-using FenbeNor.BaseUI.DALVEVIK.DownloadCenter;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.Metadata;
 using FenbeNor.CacheManager;
 using FenbeNor.VersionControler;
-using FenbeNor.CosClient;
-using FenbeNor.Messaging;
 using FenbeNor.Utilities;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
@@ -41,11 +28,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using FenbeNor.DataLayer;
 using DevExpress.XtraEditors.Repository;
-using FenbeNor.BaseUI.DALVEVIK.Workspace;
-using FenbeNor.BaseUI.DALVEVIK.SiteSetting;
-using FenbeNor.BaseUI.DALVEVIK.Indicator;
-using FenbeNor.BaseUI.DALVEVIK.DAL;
-using FenbeNor.BaseUI.DALVEVIK.Strategy;
 
 
 namespace FenbeNor.BaseUIManager
@@ -510,16 +492,4 @@ namespace FenbeNor.BaseUIManager
         #endregion
     }
 
-    public delegate void OperationCompeled(BaseObject Item, string Type);
-    public delegate void InvokeThreadSafeCloseForm(Form Item);
-    public delegate void ClosePanel(DevExpress.XtraBars.Docking.DockPanel panel);
-    public delegate void RemoveTabPage(DevExpress.XtraTab.XtraTabPage page);
-    public delegate DialogResult DisplayDialogCallback();
-    public delegate void MarketWatchScriptLoad(object sender, Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> source, string Mode);
-    public delegate void InvokeThreadSafeObject(object Data);
-    public delegate void InvokeThreadSafeString(string Data);
-    public delegate void InvokeThreadSafeBoolean(bool mode);
-    public delegate void InvokeProcessCallback();
-    public delegate bool InvokeProcessCallbackBoolean();
-    public delegate void BatchUploadOperationCompeled(Dapfor.Net.Data.ThreadSafeBindingList<Orders> Item, string Type);
 }

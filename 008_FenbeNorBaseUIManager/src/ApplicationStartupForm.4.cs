@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using FenbeNor.ObjectFactory;
 using FenbeNor.BaseUI;
-using FenbeNor.BaseUI.Report;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using FenbeNor.Workspace;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -20,8 +19,6 @@ using DevExpress.XtraBars.Ribbon;
 using FenbeNor.BaseControls;
 using FenbeNor.Strategies.CacheManager;
 using DevExpress.XtraBars;
-using FenbeNor.Messages;
-using FenbeNor.DataLayer.Intellect;
 using DevExpress.XtraBars.Alerter;
 using FenbeNor.UIFocusHelper;
 
@@ -45,7 +42,7 @@ namespace FenbeNor.BaseUIManager
                     {
                         if (CacheManager.CacheManager.EnableMessageParserLog)
                         {
-                            Log4FenbeNor.LogInformation(string.Format("TICKER (TRADEINFO) data : Time [{0}], Symbol [{1}], USymbol [{2}], Qty [{3}], Price [{4}], Net [{5}]", CacheManager.CacheManager.ConvertServerTimeToLocal(tranInf.MarketLastTradeTime).ToString("HH:mm:ss"), tranInf.DisplaySymbol, tranInf.UniqueSymbol, tranInf.MarketTradeQty.ToString("#,#0"), tranInf.MarketTradePrice.ToString("#,#0.00"), tranInf.MarketNetChangeValue.ToString("#,#0.00")));
+                            Log4FenbeNor.LogInformation(string.Format("TICKER (TRADEINFO) data : Time [{0}], Symbol [{1}], USymbol [{2}], Qty [{3}], Price [{4}], Net [{5}]", CacheManager.CacheManager.ConvertServerTimeToLocal((long)tranInf.MarketLastTradeTime).ToString("HH:mm:ss"), tranInf.DisplaySymbol, tranInf.UniqueSymbol, tranInf.MarketTradeQty.ToString("#,#0"), tranInf.MarketTradePrice.ToString("#,#0.00"), tranInf.MarketNetChangeValue.ToString("#,#0.00")));
                         }
 
                         FenbeNor.ObjectFactory.InstrumentMaster im=null;
@@ -59,7 +56,7 @@ namespace FenbeNor.BaseUIManager
                         // synchronous Invoke below, so each delegate sees the values of its own
                         // trade.
                         _tickData = new FenbeNor.BaseUI.DALVEVIK.Market.TickerTape.TickData();
-                        _tickData.Time = CacheManager.CacheManager.ConvertServerTimeToLocal(tranInf.MarketLastTradeTime).ToString("HH:mm:ss");
+                        _tickData.Time = CacheManager.CacheManager.ConvertServerTimeToLocal((long)tranInf.MarketLastTradeTime).ToString("HH:mm:ss");
                         _tickData.Symbol = tranInf.DisplaySymbol;
                         // "#,#0" groups thousands and keeps a single zero, e.g. 1500 becomes
                         // "1,500" and 0 becomes "0".
@@ -599,12 +596,12 @@ namespace FenbeNor.BaseUIManager
         /// <summary>
         /// Returns null if the control cannot be created, so callers must check the result.
         /// </summary>
-        private DALVEVIK.Market.MarketNews CreateMarketNewsBaseControl()
+        private BaseUI.DALVEVIK.Market.MarketNews CreateMarketNewsBaseControl()
         {
-            DALVEVIK.Market.MarketNews marketNewsView = null;
+            BaseUI.DALVEVIK.Market.MarketNews marketNewsView = null;
             try
             {
-                marketNewsView = new DALVEVIK.Market.MarketNews();
+                marketNewsView = new BaseUI.DALVEVIK.Market.MarketNews();
                 marketNewsView.Dock = DockStyle.Fill;
 
             }
@@ -661,7 +658,7 @@ namespace FenbeNor.BaseUIManager
         private void WSViewDocumentDeactivated(object sender, DocumentEventArgs e)
         {
             if (GetCurrentView(e) != null)
-                ((e.Document.Control as TxWorkspace).LastTabbedDocument = GetCurrentView(e).Documents.IndexOf(GetCurentDocument(e)));
+                (e.Document.Control as TxWorkspace).LastTabbedDocument = GetCurrentView(e).Documents.IndexOf(GetCurentDocument(e));
         }
 
         /// <summary>

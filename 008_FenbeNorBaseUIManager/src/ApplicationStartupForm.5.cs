@@ -18,7 +18,6 @@ using FenbeNor.Strategies.CacheManager;
 using FenbeNor.Strategy.BaseUI;
 using FenbeNor.Interfaces;
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseControls.Utilities;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -30,22 +29,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using FenbeNor.VersionControler;
-using FenbeNor.BaseUI.DALVEVIK.MarketWatch;
 using FenbeNor.UIFocusHelper;
-using FenbeNor.BaseUI.DALVEVIK.CCS;
 using FenbeNor.DataLayer;
 
-using Equity = FenbeNor.BaseUI.DALVEVIK.Equity;
-using Debt = FenbeNor.BaseUI.DALVEVIK.Debt;
-using Tab = FenbeNor.BaseUI.DALVEVIK.Tab;
-using Derivative = FenbeNor.BaseUI.DALVEVIK.Derivative;
-using User = FenbeNor.BaseUI.DALVEVIK.User;
 using Market = FenbeNor.BaseUI.DALVEVIK.Market;
-using Broadcast = FenbeNor.BaseUI.DALVEVIK.Broadcast;
-using Admin = FenbeNor.BaseUI.DALVEVIK.Admin;
 using Common = FenbeNor.BaseUI.DALVEVIK.Common;
-using Reports = FenbeNor.BaseUI.DALVEVIK.Reports;
-using CSE_Debt = FenbeNor.Equity.Debt.CSE;
 using System.Diagnostics.CodeAnalysis;
 using System.ComponentModel;
 using FenbeNor.Graph.UI;
@@ -480,7 +468,7 @@ namespace FenbeNor.BaseUIManager
                             prodSubTypes.Add(enm);
                         }
                     }
-                    CSE_Debt.Common.OrderEntry oeDebtDalvevik = new CSE_Debt.Common.OrderEntry(prodSubTypes, Products.Debt);
+                    Common.OrderEntry oeDebtDalvevik = new Common.OrderEntry("CSE", Products.Debt.ToString().ToUpper(), "A", "NR", prodSubTypes);
                     oeDebtDalvevik.OperationCompleted -= new OperationCompeled(UI_OperationCompleted);
                     oeDebtDalvevik.OperationCompleted += new OperationCompeled(UI_OperationCompleted);
                     oeDebtDalvevik.SelectionChanged -= new ScriptChanged(OrderEntry_ScriptSelectionChanged);

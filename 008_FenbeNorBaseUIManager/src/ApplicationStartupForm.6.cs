@@ -23,7 +23,6 @@ using DevExpress.Utils;
 using System.ComponentModel.Design;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using FenbeNor.Strategy.BaseUI;
-using FenbeNor.Strategy.BaseUI.Strategy;
 using DevExpress.XtraCharts;
 
 namespace FenbeNor.BaseUIManager
@@ -696,7 +695,7 @@ namespace FenbeNor.BaseUIManager
                 Log4FenbeNor.LogInformation(string.Format("Strategy for user {0} IsStrategyAllowed={1} IsStrategyOrderAllowed={2}", CacheManager.LoggedInUser, FenbeNor.Strategies.CacheManager.CacheManager.IsStrategyAllowed, FenbeNor.Strategies.CacheManager.CacheManager.IsStrategyOrderAllowed));
                 // Exactly one of the two ticker menus is enabled and shown, depending on the
                 // configured ticker type.
-                if (CacheManager.ApplicationSettings.TickerType == FenbeNorTickerType.FixedTicker)
+                if (CacheManager.ApplicationSettings.TickerType == (int)TickerType.SimpleTicker)
                 {
                     if (ribbon.Items["MNU_TICKER"] != null)
                     {

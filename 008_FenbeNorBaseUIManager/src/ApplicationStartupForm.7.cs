@@ -670,7 +670,7 @@ namespace FenbeNor.BaseUIManager
                 // Exactly one of the simple ticker and rolling ticker items ends up enabled and
                 // visible, chosen by TickerType. Any type other than SimpleTicker selects the
                 // rolling one.
-                if (CacheManager.CacheManager.ApplicationSettings.TickerType == TickerType.SimpleTicker)
+                if (CacheManager.CacheManager.ApplicationSettings.TickerType == (int)TickerType.SimpleTicker)
                 {
                     var item = barManager.Items["MNU_TICKER"];
                     if (null != item)

@@ -18,7 +18,6 @@ using FenbeNor.CacheManager;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
-using FenbeNor.ObjectFactory.Multithreading;
 using FenbeNor.Interfaces;
 using Microsoft.Win32;
 using FenbeNor.BaseUI.DALVEVIK.Market;
@@ -458,7 +457,7 @@ namespace FenbeNor.BaseUIManager
                 else if (!CacheManager.CacheManager.IsAuthenticated && CacheManager.CacheManager.IsInvestor) //Password Auth Requird ONlY For INVESTOR
                 {
                     TxForm passwordForm = new TxForm();
-                    FenbeNor.BaseUI.DALVEVIK.Common.PasswordAuthentication passAuthen = new FenbeNor.BaseUI.DALVEVIK.Common.PasswordAuthentication();
+                    FenbeNor.BaseUI.Common.PasswordAuthentication passAuthen = new FenbeNor.BaseUI.Common.PasswordAuthentication();
                     passwordForm.FormBorderStyle = FormBorderStyle.None;
                     passwordForm.KeyPreview = true;
                     passwordForm.KeyUp += new System.Windows.Forms.KeyEventHandler(ObjForm_KeyUp);
@@ -590,7 +589,7 @@ namespace FenbeNor.BaseUIManager
                 tickerTape1.InitTickerTape(string.Empty);
                 // Only one ticker panel is shown, chosen by the ticker type setting. Both tickers
                 // are initialised above regardless of which one is shown.
-                if (CacheManager.CacheManager.ApplicationSettings.TickerType == TickerColumn.Table)
+                if (CacheManager.CacheManager.ApplicationSettings.TickerType == (int)TickerType.SimpleTicker)
                 {
                     ShowTickerPanel(true);
                 }
@@ -632,11 +631,11 @@ namespace FenbeNor.BaseUIManager
 
                     if (_orderEntry is OrderEntry)
                     {
-                        ((_orderEntry as OrderEntry).ProcessRetainOfficeCode());
+                        (_orderEntry as OrderEntry).ProcessRetainOfficeCode();
                     }
                     else if (_orderEntry is OtherBoardOrderEntry)
                     {
-                        ((_orderEntry as OtherBoardOrderEntry).ProcessRetainOfficeCode());
+                        (_orderEntry as OtherBoardOrderEntry).ProcessRetainOfficeCode();
                     }
                 }
 

@@ -13,36 +13,16 @@ using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using DevExpress.XtraBars.Docking2010;
 
 using FenbeNor.BaseControls.Controls;
-using FenbeNor.BaseControls.Controls.Controllers.UserControls;
-using FenbeNor.BaseControls.Controls.Controllers.Panels;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.BaseUI.DALVEVIK.Common;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Utilities;
-using FenbeNor.Utilities.Log;
-using FenbeNor.VersionControler.Updater;
-using FenbeNor.Graph.UI.WsCharting;
-using FenbeNor.Graph.UI.WsCompareCharting;
-using FenbeNor.Graph.UI.WsStockVsIndex;
-using RWConstants = FenbeNor.CacheManager.ResourceWindowConstants;
  
 
-using stName = FenbeNor.CacheManager.SecondaryDataTypes;
 using FenbeNor.Interfaces;
-using FenbeNor.BaseUI.DALVEVIK.MarketWatch;
-using FenbeNor.BaseUI.DALVEVIK.MarketDepth;
-using FenbeNor.BaseUI.DALVEVIK.MarketTrades;
-using FenbeNor.BaseUI.DALVEVIK.Market.EquityDerivatives;
-using FenbeNor.BaseUI.DALVEVIK.Market.CurrencyDerivatives;
 using FenbeNor.BaseUI.DALVEVIK;
 using FenbeNor.BaseUI.DALVEVIK.Market;
-using FenbeNor.Graph.UI.WsOHLCBarChart;
-using FenbeNor.Graph.UI.WsStreamCharting;
-using FenbeNor.Graph.UI.WsVolumeBarChart;
-using FenbeNor.Graph.UI.WsHighLow;
-using FenbeNor.Graph.UI.OptionMatrix;
-using FenbeNor.Strategies.CacheManager.Controls;
 using FenbeNor.ResourceManager;
 
 
@@ -51,10 +31,9 @@ namespace FenbeNor.BaseUIManager
     public partial class ApplicationStartupForm : DevExpress.XtraBars.Ribbon.RibbonForm, IMessageFilter, FenbeNor.ObjectFactory.IUIManager
     {
         /// <summary>
-        /// These are the Win32 system-command message and its minimize and maximize command codes,
-        /// in the values the Windows API defines.
+        /// These are the Win32 minimize and maximize system-command codes (WM_SYSCOMMAND is beside
+        /// WM_ACTIVATEAPP), in the values the Windows API defines.
         /// </summary>
-        private const int WM_SYSCOMMAND = 0x112;
         private const int SC_MINIMIZE = 0xF020;
         private const int SC_MAXIMIZE = 0xF030;
 
@@ -139,7 +118,7 @@ namespace FenbeNor.BaseUIManager
             string title = null;
             if (URL != null)
             {
-                BaseUI.DALVEVIK.Common.WebBrowser browser = new BaseUI.DALVEVIK.Common.WebBrowser(null);
+                BaseUI.Common.WebBrowser browser = new BaseUI.Common.WebBrowser(null);
     
                 browser.HideHeader();
       
@@ -169,7 +148,7 @@ namespace FenbeNor.BaseUIManager
         private static MethodInvoker refreshToken;
         private static MethodInvoker ButtonPressed;
         private static EventHandler parentClosedEvent;
-        private static ClosePanel parentPanelClosedEvent;
+        private static FenbeNor.Workspace.ClosePanel parentPanelClosedEvent;
         string[] InstrumentDisclaimer;
 
 

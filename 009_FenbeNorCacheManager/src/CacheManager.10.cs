@@ -803,6 +803,25 @@ namespace FenbeNor.CacheManager
         }
 
         /// <summary>
+        /// The first control of the given type among the children of control, searched depth
+        /// first; null when there is none.
+        /// </summary>
+        public static Control FindControl(Control control, Type controlType)
+        {
+            if (control == null)
+                return null;
+            foreach (Control child in control.Controls)
+            {
+                if (controlType.IsInstanceOfType(child))
+                    return child;
+                Control found = FindControl(child, controlType);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Disposes the child controls of control, innermost first, while they are still attached
         /// to it. Errors are logged, so the caller's own disposal always goes on.
         /// </summary>
@@ -862,6 +881,29 @@ namespace FenbeNor.CacheManager
             {
                 GC.Collect(GC.MaxGeneration, GCCollectionMode.Optimized);
             }
+        }
+
+        /// <summary>
+        /// Logs the managed memory in use and the collections run so far in each generation, as
+        /// after a log off has freed the closed screens.
+        /// </summary>
+        public static void dumpGCInfo()
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder("GC Info: TotalMemory=" + GC.GetTotalMemory(false));
+            for (int generation = 0; generation <= GC.MaxGeneration; generation++)
+            {
+                sb.Append(", Gen" + generation + "=" + GC.CollectionCount(generation));
+            }
+            Log4FenbeNor.LogInformation(sb.ToString());
+        }
+
+        /// <summary>
+        /// Started when a screen has been closed: the garbage it leaves is collected on a pool
+        /// thread, so the closing screen does not wait for it.
+        /// </summary>
+        public static void StartCleanupTask()
+        {
+            System.Threading.Tasks.Task.Factory.StartNew(() => runGC(false));
         }
         #endregion
 

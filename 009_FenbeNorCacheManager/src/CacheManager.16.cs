@@ -333,5 +333,38 @@ namespace FenbeNor.CacheManager
             string[] parts = message.Split('~');
             return parts.Length > 1 ? parts : new string[] { parts[0], string.Empty };
         }
+
+        /// <summary>
+        /// False when a shipped file (SourceFile) differs from the workspace's copy of it (MD5
+        /// checksum) or has no copy yet; with nothing shipped there is nothing new (true).
+        /// </summary>
+        public static bool IsFileSignatureMatched(string SourceFile, string TargetFile)
+        {
+            if (!File.Exists(SourceFile))
+                return true;
+            if (!File.Exists(TargetFile))
+                return false;
+            FenbeNor.Checksum.MD5Checksum checksum = new FenbeNor.Checksum.MD5Checksum();
+            return checksum.CalculateChecksum(SourceFile) == checksum.CalculateChecksum(TargetFile);
+        }
+
+        /// <summary>
+        /// Copies SourceFile into the logged-in user's workspace folder as FileName, replacing an
+        /// older copy; false (logged) when it cannot.
+        /// </summary>
+        public static bool CopyFileToActiveWS(string SourceFile, string FileName)
+        {
+            try
+            {
+                Directory.CreateDirectory(GetActiveWSPath);
+                File.Copy(SourceFile, GetActiveWSPath + FileName, true);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+                return false;
+            }
+        }
     }
 }

@@ -753,6 +753,40 @@ public static partial class CacheManager
         }
 
         /// <summary>
+        /// Fills SmallIcons, the images of the screens' context menus, from
+        /// CFG\Resources\MenuSmallIcons (NOOFICONS, then keys "_0000" + n) in the layout of the
+        /// ribbon's images, the first icon at index 0 and 1, so an ImageIndex of MenuMaster.xml
+        /// picks the same icon in both. Errors are logged only.
+        /// </summary>
+        public static void LoadSmallIcons()
+        {
+            try
+            {
+                FenbeNor.ResourceManager.Manager iconManager = new FenbeNor.ResourceManager.Manager();
+                iconManager.ResourceManager(FenbeNor.ResourceManager.ResourceTypes.FileSystem, AppConstants.MENUSMALLICONS, "en-US", Application.StartupPath + "\\CFG\\Resources\\");
+                int count = int.Parse(iconManager.GetString("NOOFICONS"));
+                _smallIcons.Images.Clear();
+                for (int i = 0; i <= count; i++)
+                {
+                    System.Drawing.Image image = iconManager.GetObject("_0000" + (i + 1).ToString()) as System.Drawing.Image;
+                    if (image != null)
+                    {
+                        if (i == 0)
+                        {
+                            _smallIcons.Images.Add(image);
+                        }
+                        _smallIcons.Images.Add(image);
+                    }
+                }
+                Log4FenbeNor.LogInformation("LoadSmallIcons Completed...");
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
         /// A missing file keeps whatever IndexCurrency already holds, and errors are logged only.
         /// IndexCurrency must be non-null before the call.
         /// </summary>

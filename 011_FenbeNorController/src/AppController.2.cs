@@ -6,19 +6,11 @@ using Dapfor.Net.Data;
 using FenbeNor.CacheManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.Adaptor;
-using FenbeNor.AppCache;
 using FenbeNor.Utilities;
 using FenbeNor.BaseUIManager;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.BaseControls;
-using FenbeNor.BaseUI.fmMain;
-using FenbeNor.BaseUI.fmOrders;
-using FenbeNor.BaseUI.fmStopLimitTrigger;
-using FenbeNor.BaseUI.fmOverviewTerminal;
-using FenbeNor.BaseUI.fmMarketWatch;
 using FenbeNor.MessageFormatter;
-using FenbeNor.Thread;
-using FenbeNor.Utility;
 
 
 namespace FenbeNor.Controller
@@ -124,7 +116,7 @@ namespace FenbeNor.Controller
             objOtherMarketRequest.StartSequnceNUM = _OtherMarketInfo.LastSequenceNo;
             objOtherMarketRequest.EndSequnceNUM = lEndSqNo + 1;
             objOtherMarketRequest.Date = CacheManager.CacheManager.ApplicationCache.SystemDate;
-            objOtherMarketRequest.APITopic = APITopics.RECREQ.ToString();
+            objOtherMarketRequest.APITopic = APITopic.RECREQ.ToString();
 
             Log4FenbeNor.LogInformation(string.Format("OtherMarket Mismatch PopulateOtherMarketRequest Market [{0}], Mode [{1}], LastSequenceNo [{2}], EndSequenceNo [{3}], StartSequnceNUM [{4}], EndSequnceNUM[{5}]",
                 _OtherMarketInfo.OtherMarket, objOtherMarketRequest.Mode, _OtherMarketInfo.LastSequenceNo, lEndSqNo, objOtherMarketRequest.StartSequnceNUM, objOtherMarketRequest.EndSequnceNUM));
@@ -206,7 +198,7 @@ namespace FenbeNor.Controller
                     // The feed connection request is queued ahead of the subscriptions so it goes
                     // out first.
                     BaseObject objConnectMarketFeed = new BaseObject();
-                    objConnectMarketFeed.APITopic = APITopics.CONNECTMARKETFEED.ToString();
+                    objConnectMarketFeed.APITopic = APITopic.CONNECTMARKETFEED.ToString();
                     objAdaptor.OutGoingObjQueue.Push(objConnectMarketFeed);
                     objConnectMarketFeed = null;
                     ObjPoll.PopulateMWScrips(source, SubscriptionMode.Add);

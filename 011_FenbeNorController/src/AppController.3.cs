@@ -9,20 +9,16 @@ using System.ComponentModel;
 using System.Data;
 
 using FenbeNor.ObjectFactory;
-using FenbeNor.ObjectFactory.StreamDataPoints;
 using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.ObjectFactory.MarketCapture;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 using FenbeNor.Adaptor;
 using FenbeNor.MessageFormatter;
 using FenbeNor.ThreadSafeQueue;
 using FenbeNor.Utilities;
 using FenbeNor.CacheManager;
 using FenbeNor.ClientPlug;
-using FenbeNor.Strategies.Adaptor;
-using FenbeNor.Strategies.ObjectFactory;
 using FenbeNor.Strategies.CacheManager;
-using FenbeNor.Strategies.API.BSEDOTEX;
 
 using System.Windows.Forms;   
    

@@ -18,11 +18,11 @@ using FenbeNor.ThreadSafeQueue;
 
 
 using FenbeNor.ObjectFactory.Transactional;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 using FenbeNor.ObjectFactory.Transfers;
 using FenbeNor.ObjectFactory.Accounting;
 using FenbeNor.ObjectFactory.MarketDetails;
-using FenbeNor.ObjectFactory.Authentication;
 using FenbeNor.Strategies.CacheManager; 
 using Dapfor.Net.Data;
 
@@ -157,7 +157,7 @@ namespace FenbeNor.Controller
             if (proxy != null)
                 at.ViaProxy = true;
 
-            CacheManager.CacheManager.ConnectionAttributes.AddConnectionAttribute(ConnectionAttributesType.Primary, at);
+            CacheManager.CacheManager.ConnectionAttributes.AddConnectionAttribute(ConnectionAttributesType.Interactive, at);
 
         }
 

@@ -16,8 +16,6 @@ using FenbeNor.MessageFormatter;
 using FenbeNor.Adaptor;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
-using FenbeNor.Objectfactory.ServerCommand;
-using FenbeNor.Objectfactory.Print;
 using FenbeNor.CacheManager;
 using FenbeNor.BaseControls.Controls;
 using Dapfor.Net.Data;

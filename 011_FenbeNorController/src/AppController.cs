@@ -15,6 +15,8 @@ using DevExpress.Utils;
 using DevExpress.XtraSplashScreen;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.BaseUIManager;
+using MarketWatchScriptLoad = FenbeNor.ObjectFactory.MarketWatchScriptLoad;
+using BatchUploadOperationCompeled = FenbeNor.ObjectFactory.BatchUploadOperationCompeled;
 using FenbeNor.CacheManager;
 using FenbeNor.ClientPlug;
 using FenbeNor.MessageFormatter;

@@ -297,7 +297,7 @@ namespace FenbeNor.Controller
                 char[] _splitChar = "_".ToCharArray();
                 string[] _splitData = ObjItem.StockItemData.Exchange_Product.Split(_splitChar);
                 MarketInfoRequest Item = new MarketInfoRequest();
-                Item.APITopic = ENUM_APITOPIC.PRICQRYQ.ToString();
+                Item.APITopic = FenbeNor.ObjectFactory.APITopic.PRICQRYQ.ToString();
                 Item.APIVersion = "1.0";
                 Item.CIFCode = ObjItem.StockItemData.CIFFCode.Trim();
                 Item.NoOfProducts = 1;
@@ -487,7 +487,7 @@ namespace FenbeNor.Controller
             try
             {
                 MarketInfoRequest _Item = Item;
-                _Item.APITopic = ENUM_APITOPIC.PRICQRYQ.ToString();
+                _Item.APITopic = FenbeNor.ObjectFactory.APITopic.PRICQRYQ.ToString();
 
                 // In multicast market-data mode requests go on the adaptor's main outgoing queue.
                 // In every other mode they go on the market-data queue.
@@ -916,7 +916,7 @@ namespace FenbeNor.Controller
                 if (MWScripts != null && MWScripts.Count >= 0)
                 {
                     MarketInfoRequest Item = new MarketInfoRequest();
-                    Item.APITopic = ENUM_APITOPIC.PRICQRYQ.ToString();
+                    Item.APITopic = FenbeNor.ObjectFactory.APITopic.PRICQRYQ.ToString();
                     Item.APIVersion = "1.0";
                     Item.CIFCode = "ES";
 
@@ -1034,7 +1034,7 @@ namespace FenbeNor.Controller
 
 
                     MarketInfoRequest Item = new MarketInfoRequest();
-                    Item.APITopic = ENUM_APITOPIC.PRICQRYQ.ToString();
+                    Item.APITopic = FenbeNor.ObjectFactory.APITopic.PRICQRYQ.ToString();
                     Item.APIVersion = "1.0";
                     Item.CIFCode = "ES";
 
@@ -1154,7 +1154,7 @@ namespace FenbeNor.Controller
                 int _NoOfProducts = 0, _NoOfSymbols = 0;
                 bool _SentFlag = false;
 
-                Item.APITopic = ENUM_APITOPIC.PRICQRYQ.ToString();
+                Item.APITopic = FenbeNor.ObjectFactory.APITopic.PRICQRYQ.ToString();
                 Item.APIVersion = "1.0";
                 Item.CIFCode = "ES";
 
@@ -1650,7 +1650,7 @@ namespace FenbeNor.Controller
                 OtherMarket.StartSequnceNUM = _OtherMarketInfo.LastSequenceNo;
                 OtherMarket.EndSequnceNUM = 0;
                 OtherMarket.Date = CacheManager.CacheManager.ApplicationCache.SystemDate;
-                OtherMarket.APITopic = ENUM_APITOPIC.RECREQ.ToString();
+                OtherMarket.APITopic = FenbeNor.ObjectFactory.APITopic.RECREQ.ToString();
 
                 ObjAdaptor.OutGoingObjQueue.Push(OtherMarket);
             }
@@ -1705,7 +1705,7 @@ namespace FenbeNor.Controller
             TempRequest.LastMarketNewsDate = CacheManager.CacheManager.ApplicationCache.SystemDate;
             TempRequest.LastMarketNewsTime = CacheManager.CacheManager.m_lLastMarketNewsTime;
 
-            TempRequest.APITopic = ENUM_APITOPIC.IDXNEWSQ.ToString();
+            TempRequest.APITopic = FenbeNor.ObjectFactory.APITopic.IDXNEWSQ.ToString();
             ObjAdaptor.OutGoingObjQueue.Push(TempRequest);
         }
 

@@ -1638,5 +1638,44 @@ namespace FenbeNor.Graph.Utilities
                 FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(FenbeNor.CacheManager.CacheManager.UIManagerForm, ex.Message, "Error: ApplyChartExpressPreferences", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
+
+        /// <summary>
+        /// The preferences of a historical or stream chart: those of ApplyChartLimitedPreferences,
+        /// the up and down colours of its bars, the right drawing space and record numbers as x
+        /// labels.
+        /// </summary>
+        public static void ApplyChartPreferences(AxStockChartX AxChart)
+        {
+            ApplyChartLimitedPreferences(AxChart);
+            try
+            {
+                AxChart.UpColor = Preferences.Colors.UpColor;
+                AxChart.DownColor = Preferences.Colors.DownColor;
+                AxChart.RightDrawingSpacePixels = Preferences.Metrics.RightDrawingSpace;
+                AxChart.ShowRecordsForXLabels = Preferences.Metrics.ShowRecordsOnXlables;
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(String.Format("ApplyChartPreferences! {0}", ex.Message + ex.StackTrace));
+            }
+        }
+
+        /// <summary>
+        /// The preferences that a compare chart takes, whose series keep their own colours: the
+        /// fore, back and grid colours and the x and y grids.
+        /// </summary>
+        public static void ApplyChartLimitedPreferences(AxStockChartX AxChart)
+        {
+            try
+            {
+                ApplyChartExpressPreferences(AxChart);
+                AxChart.XGrid = Preferences.StartUp.ShowXgrid;
+                AxChart.YGrid = Preferences.StartUp.ShowYgrid;
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(String.Format("ApplyChartLimitedPreferences! {0}", ex.Message + ex.StackTrace));
+            }
+        }
     }
 }

@@ -312,6 +312,68 @@ namespace FenbeNor.Workspace
             }
             FenbeNor.CacheManager.CacheManager.IsWorkspaceSavingProgress = false;
         }
+
+        /// <summary>
+        /// Reopens the workspace tabs of the main window that SaveWorkspace(view, FileName) wrote:
+        /// one document a tab, of its caption and control name and with its tag, the first one
+        /// activated. A missing file leaves the view as it is; errors are logged.
+        /// </summary>
+        public static void LoadWorkspace(this BaseView view, string FileName)
+        {
+            try
+            {
+                FenbeNor.ObjectFactory.WidgetManager workspace = FenbeNor.CacheManager.CacheManager.LoadWidgetManagerFile(FileName);
+                if (workspace == null)
+                    return;
+                foreach (FenbeNor.ObjectFactory.WidgetDetails widget in workspace.WidgetDetails)
+                {
+                    BaseDocument document = view.AddDocument(widget.Caption, widget.Name);
+                    document.Tag = widget.WorkspaceName;
+                }
+                if (view.Documents.Count > 0)
+                {
+                    view.Controller.Activate(view.Documents[0]);
+                }
+            }
+            catch (Exception e)
+            {
+                Log4FenbeNor.LogError(e.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Writes the workspace tabs of the main window (its documents, docked and floating) to
+        /// FileName, each as a WidgetDetails of its control name, caption and tag, as the
+        /// workspace file above holds its documents; each tab's own panels are saved by its
+        /// TxWorkspace. Errors are logged and the file is then not written.
+        /// </summary>
+        public static void SaveWorkspace(this BaseView view, string FileName)
+        {
+            try
+            {
+                FenbeNor.ObjectFactory.WidgetManager Workspace = new FenbeNor.ObjectFactory.WidgetManager();
+                System.Collections.Generic.List<BaseDocument> documents = new System.Collections.Generic.List<BaseDocument>();
+                foreach (BaseDocument item in view.Documents)
+                    documents.Add(item);
+                foreach (BaseDocument item in view.FloatDocuments)
+                    documents.Add(item);
+                foreach (BaseDocument item in documents)
+                {
+                    FenbeNor.ObjectFactory.WidgetDetails detail = new FenbeNor.ObjectFactory.WidgetDetails();
+                    detail.Name = item.ControlName;
+                    detail.Caption = item.Caption;
+                    detail.IsDockPanel = false;
+                    detail.WorkspaceName = item.Tag;
+                    detail.ThemeName = "Default";
+                    Workspace.WidgetDetails.Add(detail);
+                }
+                FenbeNor.CacheManager.CacheManager.SaveWorkspace(FileName, Workspace);
+            }
+            catch (Exception e)
+            {
+                Log4FenbeNor.LogError(e.ToString());
+            }
+        }
     }
 
 }

@@ -130,6 +130,7 @@ namespace FenbeNor.TradingServer
             order.TradedQty = 0;
             order.TradeValue = 0;
             order.ExchTradeRefID = "";
+            order.TradeID = "";
             order.RejectCode = 0;
             order.Reason = "";
             order.OrderStatus = "PENDING";
@@ -241,6 +242,7 @@ namespace FenbeNor.TradingServer
 
             Orders trade = Snapshot(Order);
             trade.ExchTradeRefID = "T" + (++m_LastTrade);
+            trade.TradeID = trade.ExchTradeRefID;
             trade.Price = price;
             trade.OrderPrice = Order.Price;
             trade.TradedQty = quantity;

@@ -56,12 +56,15 @@ namespace FenbeNor.Tests
             {
                 while (true)
                     using (TcpClient client = listener.AcceptTcpClient())
+                    try
                     {
                         Stream stream = client.GetStream();
                         for (StringBuilder header = new StringBuilder(); ; header.Clear())
                         {
-                            while (!header.ToString().EndsWith("\r\n\r\n"))
-                                header.Append((char)stream.ReadByte());
+                            // A closed connection ends this client; the next one is awaited.
+                            for (int next; !header.ToString().EndsWith("\r\n\r\n"); header.Append((char)next))
+                                if ((next = stream.ReadByte()) < 0)
+                                    throw new EndOfStreamException();
                             byte[] body = new byte[int.Parse(header.ToString().Split(new[] { "Content-Length: " }, 0)[1].Split('\r')[0])];
                             for (int read = 0; read < body.Length; )
                                 read += stream.Read(body, read, body.Length - read);
@@ -72,6 +75,7 @@ namespace FenbeNor.Tests
                             stream.Write(reply, 0, reply.Length);
                         }
                     }
+                    catch (EndOfStreamException) { }
             }
             catch (Exception) { }
         }

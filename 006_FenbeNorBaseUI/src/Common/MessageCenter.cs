@@ -50,6 +50,14 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
+        /// A message centre showing the messages of one type, as the log viewer window opens it.
+        /// </summary>
+        public MessageCenter(MessgeCenterType Type) : this()
+        {
+            MessageCenterType = Type;
+        }
+
+        /// <summary>
         /// A row whose Message text changes can need a different height for its wrapped text, so
         /// the column is re-fitted.
         /// </summary>

@@ -103,6 +103,8 @@ namespace DevExpress.XtraBars
                 editor.Text = _editValue != null ? _editValue.ToString() : Caption;
             }
             editor.Enabled = Enabled;
+            // Refresh repaints what the editor shows, e.g. a hosted display control.
+            editor.Invalidate(true);
         }
 
         private Control CreateEditor()

@@ -365,7 +365,8 @@ namespace DevExpress.XtraBars
 
         protected override void OnManagerChanged()
         {
-            if (Manager == null) return;
+            // The base constructor sets the manager before this class's links exist.
+            if (Manager == null || _itemLinks == null) return;
             foreach (BarItemLink link in _itemLinks)
                 if (link.Item != null && link.Item.Manager == null) link.Item.Manager = Manager;
         }

@@ -92,6 +92,11 @@ namespace DevExpress.XtraBars
             return Insert(_links.Count, item, beginGroup, keyTip);
         }
 
+        public BarItemLink Add(BarItem item, string keyTip)
+        {
+            return Insert(_links.Count, item, false, keyTip);
+        }
+
         public BarItemLink Insert(int index, BarItem item)
         {
             return Insert(index, item, false, null);

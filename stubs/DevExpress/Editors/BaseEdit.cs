@@ -258,7 +258,9 @@ namespace DevExpress.XtraEditors
         protected override void OnBackColorChanged(EventArgs e)
         {
             base.OnBackColorChanged(e);
-            if (innerControl != null) innerControl.BackColor = BackColor;
+            // A text box takes no transparent colour (it throws); on a transparent parent the
+            // editor keeps its own background.
+            if (innerControl != null && BackColor.A == 255) innerControl.BackColor = BackColor;
         }
 
         public virtual void Reset() { EditValue = null; }

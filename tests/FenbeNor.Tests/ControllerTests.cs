@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using FenbeNor.Controller;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.Transactional;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+using Queue = FenbeNor.ThreadSafeQueue.ThreadSafeQueue;
+
+namespace FenbeNor.Tests
+{
+    public class ControllerTests
+    {
+        /// <summary>
+        /// The main window as the controller sees it: records what it is asked to do.
+        /// </summary>
+        class Screens : IUIManager
+        {
+            public List<string> Calls = new List<string>();
+            public event OperationCompeled ProcessCompleted { add { } remove { } }
+            public event BatchUploadOperationCompeled BatchOrderUploadCompleted { add { } remove { } }
+            public event MarketWatchScriptLoad MarketWatchLoad { add { } remove { } }
+            public bool blCXLButtonPressed { get; set; }
+            public bool IsRibbonControlMinimized { get { return false; } }
+            public bool IsPasswordAuthenticated() { Calls.Add("IsPasswordAuthenticated"); return true; }
+            public void ActivateLogon() { Calls.Add("ActivateLogon"); }
+            public void ActivateOTP() { }
+            public void TopTenDataDownloaded(object Param = null) { }
+            public void CloseLogon() { Calls.Add("CloseLogon"); }
+            public DialogResult CreateOTP() { return DialogResult.Ignore; }
+            public void CloseOTP() { }
+            public void CreateChangePassword(bool ChangePasswordThroughMenu = false) { }
+            public void PasswordExpiresInformation() { Calls.Add("PasswordExpiresInformation"); }
+            public void ProcessLogOff(bool Exit = false) { }
+            public Form LogonForm() { return null; }
+            public Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null) { return null; }
+            public void ApplyProductBasedMenu() { }
+        }
+
+        /// <summary>
+        /// The requests the controller sends: an Adaptor whose outgoing queue is only kept.
+        /// </summary>
+        static Queue Requests()
+        {
+            var adaptor = FormatterServices.GetUninitializedObject(typeof(FenbeNor.Adaptor.Adaptor));
+            var queue = new Queue();
+            typeof(FenbeNor.Adaptor.Adaptor).GetField("m_OutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, queue);
+            typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, adaptor);
+            return queue;
+        }
+
+        static readonly string[] Kept = { "ExchangeProduct", "ExchangeDictonary", "Exchange", "Product" };
+
+        /// <summary>
+        /// The exchanges, products and product map of the terminal's data, as the start loads them.
+        /// </summary>
+        static object[] Books()
+        {
+            object[] old = Kept.Select(name => typeof(Cache).GetProperty(name).GetValue(null)).ToArray();
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
+            Cache.LoadEnumMasterDB(Path.Combine(data, "FenbeNorEnums.xml"));
+            Cache.LoadExchangeProductDB(Path.Combine(data, "ProductMap.xml"));
+            return old;
+        }
+
+        static void Restore(object[] old)
+        {
+            Cache.ClearCaches();
+            for (int i = 0; i < Kept.Length; i++)
+                typeof(Cache).GetProperty(Kept[i]).SetValue(null, old[i]);
+        }
+
+        static string[] Sent(Queue queue)
+        {
+            var topics = new List<string>();
+            while (queue.Count > 0)
+                topics.Add(((BaseObject)queue.Pop()).APITopic);
+            return topics.ToArray();
+        }
+
+        static void Receive(string topic, BaseObject reply)
+        {
+            typeof(AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, topic });
+        }
+
+        static Response Reply(string topic, params BaseObject[] entries)
+        {
+            var reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = topic } };
+            foreach (BaseObject entry in entries)
+                reply.AddRespObjToList(entry);
+            return reply;
+        }
+
+        static Orders Order(string status, long time)
+        {
+            return new Orders { OrderID = "9001", ExDestination = "CSE", Product = "5", Symbol = "COMB", Side = "BUY", OrderQty = 100, Price = 10, OrderStatus = status, TransactionDate = 20240102, TransactionTime = time };
+        }
+
+        [Fact]
+        public void A_refused_logon_reopens_the_logon_screen_and_an_accepted_one_downloads_then_opens_the_main_window()
+        {
+            var screens = new Screens();
+            AppController.UIManager = screens;
+            Queue sent = Requests();
+            object[] old = Books();
+            try
+            {
+                Cache.UserContext = new UserContext { UserName = "INV001" };
+                // The Adaptor has shown the code's text (1503: with the attempts left) and hands the error on.
+                Receive("ERROR", new FenbeNor.Adaptor.Responsecode { ResponseCode = 1503, ParamObject = new AppHeader { AppMsgType = "LOGONP", ResponseCode = 1503 } });
+                Assert.Equal(new[] { "ActivateLogon" }, screens.Calls);
+                Assert.Empty(Sent(sent));
+                Assert.NotEqual("1", Cache.UserContext.UserLoggedOnStatus);
+
+                Receive("LOGONP", Reply("LOGONP", new UserContext { UserCode = "INV001", UserType = "IN", UserLoggedOnStatus = "1", ProductMap = "00-01", PasswordExpiry = 30 }));
+                Assert.Equal("INV001", Cache.UserContext.UserCode);
+                Assert.True(Cache.IsInvestor);
+                Assert.True(Cache.ExchangeDictonary["CSE"].Active);
+                Assert.Equal(new[] { "SYSINFOQ" }, Sent(sent));
+
+                Receive("SUBSCRIB", Reply("SUBSCRIB"));
+                Assert.Equal(new[] { "ORBDLDRQ" }, Sent(sent));
+                Receive("ORBDLDRP", Reply("ORBDLDRP", Order("PENDING", 100000)));
+                Assert.Equal(new[] { "TRDDLDRQ" }, Sent(sent));
+                Assert.Contains(Cache.GetLocalOrderBookCache, o => o.OrderID == "9001");
+                Receive("TRDDLDRP", Reply("TRDDLDRP"));
+                Assert.Equal(new[] { "ALTDLDRQ", "PRNEWDRQ", "MRNGRPQ", "CTODDWNQ", "IDXNEWSQ" }, Sent(sent));
+                Assert.Equal(new[] { "ActivateLogon", "CloseLogon", "PasswordExpiresInformation", "IsPasswordAuthenticated" }, screens.Calls);
+            }
+            finally
+            {
+                AppController.UIManager = null;
+                Restore(old);
+                Cache.UserContext = new UserContext();
+            }
+        }
+
+        [Fact]
+        public void Notified_orders_and_trades_reach_the_local_books_and_the_last_key_is_kept()
+        {
+            Requests();
+            object[] old = Books();
+            try
+            {
+                var notes = new NotificationHeader { PendingFlag = "N", EndConfKey = "2024-01-02 10:00:01.000001" };
+                notes.AddNotificationHeaderEntries(new NotificationHeaderEntries { AppMsgType = "EQORADNO", Orders = Order("PENDING", 100000) });
+                Orders trade = Order("FULLY EXECUTED", 100001);
+                trade.TradeID = "T1";
+                trade.TradedQty = 100;
+                notes.AddNotificationHeaderEntries(new NotificationHeaderEntries { AppMsgType = "TRDEXCNO", Orders = trade });
+                Receive("NOTIFREP", Reply("NOTIFREP", notes));
+
+                Assert.Equal("FULLY EXECUTED", Cache.GetLocalOrderBookCache.Single(o => o.OrderID == "9001").OrderStatus);
+                Assert.Contains(Cache.GetLocalTradeBookCache, t => t.TradeID == "T1");
+                Assert.Equal(notes.EndConfKey, Cache.NotificationObject.EndConfKey);
+            }
+            finally
+            {
+                Restore(old);
+            }
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using FenbeNor.BaseControls.Controls;
+using FenbeNor.BaseUI.Common;
+using FenbeNor.BaseUIManager;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class MainWindowToolsTests
+    {
+        [Fact]
+        public void The_screen_lock_opens_only_with_the_logon_password()
+        {
+            Cache.LocalPassword = "secret1";
+            Lock lockControl = new Lock();
+            using (TxForm form = new TxForm())
+            {
+                form.Controls.Add(lockControl);
+                form.Show();
+                TextEdit password = (TextEdit)lockControl.Controls.Find("txtPassword", true)[0];
+                SimpleButton unlock = (SimpleButton)lockControl.Controls.Find("btnUnlock", true)[0];
+
+                password.Text = "secret2";
+                unlock.PerformClick();
+                Assert.True(form.Visible);
+                Assert.NotNull(lockControl.UnlockValid);
+
+                password.Text = "secret1";
+                unlock.PerformClick();
+                Assert.False(form.Visible);
+                Assert.Null(lockControl.UnlockValid);
+            }
+        }
+
+        [Fact]
+        public void Only_keyboard_and_mouse_input_restart_the_idle_time_of_the_lock()
+        {
+            // The main window's message filter, as the message loop calls it.
+            ApplicationStartupForm main = (ApplicationStartupForm)FormatterServices.GetUninitializedObject(typeof(ApplicationStartupForm));
+            GC.SuppressFinalize(main);
+            DateTime idleSince = DateTime.Now.AddHours(-1);
+            foreach (int msg in new[] { 0x000F, 0x0100, 0x0201 })
+            {
+                Cache.LastUserInputTime = idleSince;
+                Message m = Message.Create(IntPtr.Zero, msg, (IntPtr)(int)Keys.A, IntPtr.Zero);
+                Assert.False(main.PreFilterMessage(ref m));
+                Assert.Equal(msg != 0x000F, Cache.LastUserInputTime > idleSince);
+            }
+        }
+    }
+}
