@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using DevExpress.XtraBars.Ribbon;
+using FenbeNor.BaseUIManager;
+using FenbeNor.Interfaces;
+using FenbeNor.ObjectFactory;
+using FenbeNor.Workspace;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class MainWindowTests : IDisposable
+    {
+        readonly MainWindows windows = new MainWindows();
+
+        public void Dispose()
+        {
+            windows.Dispose();
+        }
+
+        [Fact]
+        public void The_ribbon_is_built_from_the_menu_master_set_of_the_users_type()
+        {
+            string cfg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG");
+            // The ribbon's icons are read beside the program.
+            string icons = Path.Combine(Application.StartupPath, "CFG", "Resources", "MenuSmallIcons.resources");
+            bool made = !File.Exists(icons);
+            Directory.CreateDirectory(Path.GetDirectoryName(icons));
+            if (made) File.Copy(Path.Combine(cfg, "Resources", "MenuSmallIcons.resources"), icons);
+            string mtas = Cache.UserContext.IsMTASAllowed;
+            try
+            {
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Path.Combine(cfg, "DataSource", "ApplicationSetings.xml"));
+                Cache.UserContext.IsMTASAllowed = "Y"; // else the Analysis page is dropped
+                foreach (string user in new[] { "INVESTOR", "DEALER" })
+                {
+                    Cache.LoadMenuMasterDB(Path.Combine(cfg, "DataSource", "MenuMaster.xml"));
+                    Dictionary<string, FenbeNorMenuMaster> menu = Cache.MenuDB.Menu[user];
+                    ApplicationStartupForm main = windows.New();
+                    main.LoadRibbonMenu(menu);
+                    RibbonControl ribbon = (RibbonControl)typeof(ApplicationStartupForm).GetField("ribbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                    foreach (FenbeNorMenuMaster item in menu.Values)
+                    {
+                        if (item.MenuType == MenuTypes.RibbonPage)
+                            Assert.Same(item.Item, ribbon.Pages[item.Name]);
+                        else if (item.MenuType == MenuTypes.PageGroup)
+                            Assert.Same(item.Item, ((RibbonPage)menu[item.ParentMenuID].Item).Groups[item.Name]);
+                        else if (item.MenuType == MenuTypes.BarButton)
+                            Assert.Same(item.Item, ribbon.Items[item.MenuID]);
+                    }
+                    Assert.Equal(user == "INVESTOR", ribbon.Items["MNU_CASHWITHDRAWAL"] != null);
+                    Assert.Equal(user == "DEALER", ribbon.Items["MNU_TRADERLIMIT"] != null);
+                }
+            }
+            finally
+            {
+                if (made) File.Delete(icons);
+                Cache.UserContext.IsMTASAllowed = mtas;
+            }
+        }
+
+        [Fact]
+        public void A_workspace_panel_gets_back_the_screen_saved_under_its_key()
+        {
+            ApplicationStartupForm main = windows.New();
+            using (Form form = new Form())
+            {
+                DockPanel panel = new DockManager(form).AddPanel(DockingStyle.Left);
+                foreach (string key in new[] { "INSTRUMENTDETAILS", "OPTIONCALCULATOR", "MNU_SHORTCUTKEYS" })
+                    Assert.Equal(key, ((IPersistentWidget)main.GetUIControl(key, null, panel)).WidgetClassName);
+                Assert.Null(main.GetUIControl("NOSUCHSCREEN", null, panel));
+                Assert.Null(main.GetUIControl("OPTIONCALCULATOR", null, null));
+            }
+        }
+
+        [Fact]
+        public void The_workspace_tabs_come_from_the_users_file_else_from_the_default_one()
+        {
+            string folder = Path.Combine(Application.StartupPath, "CFG", "Workspace");
+            string first = Path.Combine(folder, "Default", "Default_Workspaces.xml");
+            bool made = !File.Exists(first);
+            Directory.CreateDirectory(Path.GetDirectoryName(first));
+            if (made) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Workspace", "Default", "Default_Workspaces.xml"), first);
+            Cache.LoggedInUser = "mwtest" + Guid.NewGuid().ToString("N");
+            Cache.WorkspaceCount = 10;
+            Cache.WorkspacesManager = new SerializableDictionary<string, SerializableDictionary<string, WorkspaceManager>>();
+            Cache.WorkspacesManager.Add(Cache.LoggedInUser, new SerializableDictionary<string, WorkspaceManager>());
+            FieldInfo field = typeof(ApplicationStartupForm).GetField("viewWorkspace", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                ApplicationStartupForm main = windows.New();
+                TabbedView view = (TabbedView)field.GetValue(main);
+                main.OpenWorkspace();
+                Assert.Equal("DEFAULT", view.ActiveDocument.Caption);
+                view.AddDocument("TRADING", "Workspace_1");
+                view.SaveWorkspace(Path.Combine(folder, Cache.LoggedInUser, "Workspaces.xml"));
+
+                main = windows.New();
+                view = (TabbedView)field.GetValue(main);
+                main.OpenWorkspace();
+                Assert.Equal(new[] { "DEFAULT", "TRADING" }, view.Documents.Select(d => d.Caption));
+            }
+            finally
+            {
+                if (made) File.Delete(first);
+                Directory.Delete(Path.Combine(folder, Cache.LoggedInUser), true);
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FenbeNor.BaseUIManager;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    /// <summary>
+    /// The main windows (ApplicationStartupForm) of a test. One is never disposed: its Dispose is
+    /// the quit, whose Application.Exit closes every open form and leaves a quit message behind
+    /// that ends the next message box of a later test at once, its owner left disabled. Dispose
+    /// undoes instead what the windows and the test set for the whole program: every static of
+    /// the cache (the flags the constructor sets, the handlers on the cache's events, the loaded
+    /// data) and the windows' message filters.
+    /// </summary>
+    sealed class MainWindows : IDisposable
+    {
+        static readonly FieldInfo[] Statics = typeof(Cache).GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsInitOnly && !f.IsLiteral).ToArray();
+        readonly object[] old = Statics.Select(f => f.GetValue(null)).ToArray();
+        readonly List<ApplicationStartupForm> made = new List<ApplicationStartupForm>();
+
+        public ApplicationStartupForm New()
+        {
+            ApplicationStartupForm main = new ApplicationStartupForm();
+            GC.SuppressFinalize(main); // the finalizer would quit as well
+            made.Add(main);
+            return main;
+        }
+
+        public void Dispose()
+        {
+            foreach (ApplicationStartupForm main in made)
+                Application.RemoveMessageFilter(main);
+            for (int i = 0; i < Statics.Length; i++)
+                Statics[i].SetValue(null, old[i]);
+        }
+    }
+}

@@ -1,0 +1,156 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraBars.Docking2010.Views.Tabbed;
+using FenbeNor.BaseUIManager;
+using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.Accounting;
+using FenbeNor.Workspace;
+using Xunit;
+using Cache = FenbeNor.CacheManager.CacheManager;
+
+namespace FenbeNor.Tests
+{
+    public class MenuDispatcherTests
+    {
+        /// <summary>
+        /// The main window after a logon: the start's data loaded, the user's products switched on
+        /// by his product map, workspace WS1 open. The requests it sends are kept.
+        /// </summary>
+        sealed class Terminal : IDisposable
+        {
+            public readonly ApplicationStartupForm Main;
+            public readonly List<string> Sent = new List<string>();
+            readonly MainWindows windows = new MainWindows();
+            readonly Form[] open = Application.OpenForms.Cast<Form>().ToArray();
+            readonly string productMap = Cache.UserContext.ProductMap;
+            // A screen's failure on the missing terminal data is only logged, as the log of the
+            // program keeps it, not shown in a dialog.
+            readonly ThreadExceptionEventHandler logged = (s, e) => { };
+
+            public Terminal()
+            {
+                string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
+                Cache.LoadEnumMasterDB(Path.Combine(data, "FenbeNorEnums.xml"));
+                Cache.LoadUIMasterDB(Path.Combine(data, "UIMasters.xml"));
+                Cache.LoadExchangeProductDB(Path.Combine(data, "ProductMap.xml"));
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Cache.GetDefaultAppSettingsPath());
+                Cache.UserContext.ProductMap = "00-07";
+                typeof(FenbeNor.Controller.AppController).GetMethod("ApplyProductMap", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                Cache.EnbaledProductList();
+                Cache.LoggedInUser = "menutest";
+                Cache.WorkspaceBooksCount = 10;
+                Cache.WorkspaceCount = 5;
+                Cache.WorkspacesManager = new SerializableDictionary<string, SerializableDictionary<string, WorkspaceManager>>();
+                Cache.WorkspacesManager.Add(Cache.LoggedInUser, new SerializableDictionary<string, WorkspaceManager>());
+                Cache.WorkspacesManager[Cache.LoggedInUser].Add("WS1", new WorkspaceManager { Name = "WS1", DockManagerFileName = "WS1.xml" });
+                Application.ThreadException += logged;
+                Main = windows.New();
+                ((IUIManager)Main).ProcessCompleted += (item, type) => Sent.Add(type);
+                Main.OpenWorkspace("WS1");
+            }
+
+            public TxWorkspace Workspace
+            {
+                get { return (TxWorkspace)((TabbedView)typeof(ApplicationStartupForm).GetField("viewWorkspace", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).ActiveDocument.Control; }
+            }
+
+            public DockPanel[] Panels(string name)
+            {
+                return Workspace.DockControlManager.Panels.Cast<DockPanel>().Where(p => p.Name == name).ToArray();
+            }
+
+            /// <summary>A click on a menu item of that name, as the ribbon and the screens raise it.</summary>
+            public void Click(string name, object tag = null)
+            {
+                typeof(ApplicationStartupForm).GetMethod("MenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Main, new object[] { null, new ItemClickEventArgs(new BarButtonItem { Name = name, Tag = tag }, null) });
+            }
+
+            public void Dispose()
+            {
+                Application.ThreadException -= logged;
+                // The windows of the panels and of the order entry.
+                foreach (Form form in Application.OpenForms.Cast<Form>().Except(open).Where(f => !(f is ApplicationStartupForm)).ToList())
+                    form.Dispose();
+                Cache.OrderEntry.Clear();
+                Cache.UserContext.ProductMap = productMap;
+                windows.Dispose();
+            }
+        }
+
+        [Fact]
+        public void The_cash_statement_docks_once_and_its_free_cash_link_opens_the_withdrawal_of_its_investor()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Click("MNU_CASH");
+                terminal.Click("MNU_CASH");
+                Assert.IsType<FenbeNor.BaseUI.Common.CashStatement>(terminal.Panels("CashStatement").Single().ControlContainer.Controls[0]);
+
+                // What the statement's free cash row raises.
+                terminal.Click("MNU_CASHWITHDRAWAL", new AccoutingQueryRequest { ClientID = "INV001" });
+                var withdrawal = (FenbeNor.BaseUI.Common.CashWithdrawal)terminal.Panels("CashWithdrawal").Single().ControlContainer.Controls[0];
+                var header = (FenbeNor.BaseUI.Common.StatementHeader)typeof(FenbeNor.BaseUI.Common.CashWithdrawal).GetField("StatementHeader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(withdrawal);
+                Assert.Equal("INV001", header.GetInvestorObject.EditValue);
+            }
+        }
+
+        [Fact]
+        public void Market_statistics_dock_once_and_ask_for_the_top_lists()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Click("MNU_MARKETSTATISTICS");
+                terminal.Click("MNU_MARKETSTATISTICS");
+                Assert.IsType<FenbeNor.BaseUI.DALVEVIK.Market.TopNpage>(terminal.Panels("MarketStatistics").Single().ControlContainer.Controls[0]);
+                Assert.Equal(new[] { "MOSTACTIVEREQ" }, terminal.Sent);
+            }
+        }
+
+        [Fact]
+        public void The_board_and_sector_buttons_open_their_watches()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Cache.ApplicationSettings.CreatePanelMarketwatch = true;
+                Cache.SectorInstrumentList["BANKS"] = new List<string>();
+                try
+                {
+                    terminal.Click("MNU_SME_MARKETS");
+                    terminal.Click("MNU_BANKS");
+                    Assert.Equal(CustomisedWatchType.SMEWATCH, ((FenbeNor.BaseUI.Common.SplitMarketWatch)terminal.Panels("SMEWATCH").Single().ControlContainer.Controls[0]).WatchType);
+                    Assert.Equal(CustomisedWatchType.SECTORWATCH, ((FenbeNor.BaseUI.Common.SplitMarketWatch)terminal.Panels("BANKS").Single().ControlContainer.Controls[0]).WatchType);
+                }
+                finally
+                {
+                    Cache.SectorInstrumentList.Remove("BANKS");
+                }
+            }
+        }
+
+        [Fact]
+        public void The_sell_button_shows_the_order_entry_on_the_sell_side_and_log_off_asks_the_server()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                terminal.Click("MNU_SELLORDERENTRY");
+                Assert.Equal(OrderVerb.SELL, Cache.OrderVerb);
+                Form orderEntry = (Form)typeof(ApplicationStartupForm).GetField("_OrderEntry", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(terminal.Main);
+                Assert.True(orderEntry.Visible);
+                Assert.Same(orderEntry, ((Control)Cache.OrderEntry["CSE_EQUITY"]).FindForm());
+
+                terminal.Click("MNU_LOGOFF");
+                Assert.True(Cache.LogoffRequested);
+                Assert.Equal(new[] { "LOGOFFQ" }, terminal.Sent.Where(t => t == "LOGOFFQ"));
+            }
+        }
+    }
+}
