@@ -54,7 +54,9 @@ namespace FenbeNor.BaseControls.Controls
         }
 
         /// <summary>
-        /// Binds the rows given; a failure is logged and leaves the previous binding.
+        /// Binds the rows given and, when nothing is chosen yet, selects the first (the hierarchy
+        /// of a statement or book header is read at its refresh); a failure is logged and leaves
+        /// the previous binding.
         /// </summary>
         public void BindControl(BindingList<FenbenorEnum> Data)
         {
@@ -72,6 +74,10 @@ namespace FenbeNor.BaseControls.Controls
                 this.Properties.ShowHeader = false;
                 this.Properties.AutoSearchColumnIndex = 0;
                 this.Properties.ForceInitialize();
+                if (this.EditValue == null && Data != null && Data.Count > 0)
+                {
+                    SetDefaultValue();
+                }
             }
             catch (Exception ex)
             {

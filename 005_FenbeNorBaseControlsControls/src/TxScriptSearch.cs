@@ -69,6 +69,12 @@ namespace FenbeNor.BaseControls.Controls
                 this.Properties.DataSource = m_DataBinding;
                 this.Properties.DisplayMember = displayMember;
                 this.Properties.ValueMember = valueMember;
+                // Until an instrument is picked, the exchange and product are the first of their
+                // lists: a query screen reads them for a query on every instrument.
+                m_ExchangeControl.BindControl();
+                m_ExchangeControl.EditValue = m_ExchangeControl.Properties.GetDataSourceValue(m_ExchangeControl.Properties.ValueMember, 0);
+                m_ProductControl.BindControl(Convert.ToString(m_ExchangeControl.EditValue), !m_RemoveIPO);
+                m_ProductControl.EditValue = m_ProductControl.Properties.GetDataSourceValue(m_ProductControl.Properties.ValueMember, 0);
             }
             catch (Exception ex)
             {

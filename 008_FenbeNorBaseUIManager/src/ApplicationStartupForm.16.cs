@@ -82,6 +82,24 @@ namespace FenbeNor.BaseUIManager
                     ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MarginReport.ToString());
                 }
             }
+            // The statements' refresh (their headers' book types), read likewise under the names
+            // of their requests.
+            _ObjectFactory.BookType Request;
+            switch ((_ObjectFactory.BookType)e.ProgressPercentage)
+            {
+                case _ObjectFactory.BookType.BookStockStmt: Request = _ObjectFactory.BookType.StockStatement; break;
+                case _ObjectFactory.BookType.BookPayInPayOut: Request = _ObjectFactory.BookType.StockPayInPayOut; break;
+                case _ObjectFactory.BookType.CASHSTATEMENT: Request = _ObjectFactory.BookType.CashStatement; break;
+                case _ObjectFactory.BookType.CashStement: Request = _ObjectFactory.BookType.CashTransferQuery; break;
+                case _ObjectFactory.BookType.MarginLimitOrder: Request = _ObjectFactory.BookType.MarginStatement; break;
+                case _ObjectFactory.BookType.SERIES_SEARCH: Request = _ObjectFactory.BookType.StockTransferQuery; break;
+                case _ObjectFactory.BookType.STOCK_TRANSFER: Request = _ObjectFactory.BookType.StockTransfer; break;
+                default: return;
+            }
+            if (ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, Request.ToString());
+            }
         }
 
         //Market Depth
@@ -253,6 +271,23 @@ namespace FenbeNor.BaseUIManager
                 {
                     ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.FundTransferQuery.ToString());
                 }
+            }
+            // The query books' refresh: the controller reads these under its own book names.
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.ORDERBOOK && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.OrderBook.ToString());
+            }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADEBOOK && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
+            }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYORDERBOOK && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMOrderBook.ToString());
+            }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYTRADEBOOK && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMTradeBook.ToString());
             }
         }
 

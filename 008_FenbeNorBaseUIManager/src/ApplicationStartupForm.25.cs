@@ -610,6 +610,11 @@ namespace FenbeNor.BaseUIManager
                         CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.SME, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
                         CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.MFSS, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
                         CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.DEBT, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
+                        // The watches of the other boards of the ribbon (OtherBoardMarketWatch) read theirs too.
+                        CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.Oddlot, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
+                        CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.Bulk, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
+                        CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.FRNEG, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
+                        CacheManager.CacheManager.OtherMarketDataSource.Add(OtherMarket.Auction, new BindingList<FenbeNor.ObjectFactory.Transactional.OtherMarketWatch>());
                     }
                     catch (Exception ex)
                     {

@@ -436,6 +436,12 @@ namespace FenbeNor.BaseUIManager
                     case "CTODQUERYCARRYFORWARD":
                         DockMenuControl(CreateCtoDQueryCarryForward(), "CtoDQueryCarryForward");
                         break;
+                    case "MNU_INVESTORMAPPINGDETAILS":
+                        if (FindMenuPanel("InvestorMappingDetails", true) == null)
+                        {
+                            DockMenuControl(CreateInvestorMappingDetails(e), "InvestorMappingDetails", TransPanel_ClosingPanel);
+                        }
+                        break;
                     #endregion
 
                     #region Analysis
@@ -454,6 +460,24 @@ namespace FenbeNor.BaseUIManager
                         break;
                     case "MNU_MTAS_PREFERENCES":
                         ShowMtasPreferences(e);
+                        break;
+                    case "MNU_MTAS_GAINERS_LOSERS":
+                        if (FindMenuPanel("MTAS_GAINERS_LOSERS", false) == null)
+                        {
+                            DockMenuControl(new FenbeNor.Graph.UI.GainersLosers { WorkspaceName = CacheManager.ActiveWSName }, "MTAS_GAINERS_LOSERS");
+                        }
+                        break;
+                    case "MNU_MTAS_PRICE_SHOCKERS":
+                        DockMenuControl(CreateMtasPriceShockers(e), "MTAS_PRICE_SHOCKERS");
+                        break;
+                    case "MNU_MTAS_VOLUME_SHOCKERS":
+                        DockMenuControl(CreateMtasVolumeShockers(e), "MTAS_VOLUME_SHOCKERS");
+                        break;
+                    case "MNU_MTAS_ONLY_BUYERS_SELLERS":
+                        DockMenuControl(CreateMtasBuyerSeller(e), "MTAS_ONLY_BUYERS_SELLERS");
+                        break;
+                    case "MNU_MTAS_INDEX_DATA":
+                        DockMenuControl(CreateMtasIndexData(e), "MTAS_INDEX_DATA");
                         break;
                     case "STRATEGYFINDER":
                         DockMenuControl(CreateStrategyFinder(), "StrategyFinder");
@@ -946,6 +970,18 @@ namespace FenbeNor.BaseUIManager
         }
 
         /// <summary>
+        /// The investors mapped to the dealer, asked for as the statements are.
+        /// </summary>
+        private Control CreateInvestorMappingDetails(ItemClickEventArgs e)
+        {
+            FenbeNor.BaseUI.Common.InvestorMappingDetails details = new FenbeNor.BaseUI.Common.InvestorMappingDetails(new BindingList<BaseObject>(), new AccoutingQueryRequest(), e);
+            details.ProcessCompleted -= ObjStatement_ProcessCompleted;
+            details.ProcessCompleted += ObjStatement_ProcessCompleted;
+            details.InvokeAutoRefresh();
+            return details;
+        }
+
+        /// <summary>
         /// Builds the market statistics page with all five top lists and asks for them.
         /// </summary>
         private TopNpage CreateMarketStatisticsBaseControl()
@@ -1031,6 +1067,13 @@ namespace FenbeNor.BaseUIManager
                     return null;
                 }
                 FenbenorEnum _Product = CacheManager.GetProduct(market.DisplayString, _marketWatchSelectedItem.StockItemData.Product);
+                // The live prices come over the stream handler, started once as the payoff viewer
+                // starts it for its stream chart.
+                if (FenbeNor.DataLayer.StreamHandler.WebInteractiveContext == null && !FenbeNor.DataLayer.StreamHandler.initstreamHandler(
+                    FenbeNor.Graph.Utilities.Commons.HandlerParams.StreamUserCode, FenbeNor.Graph.Utilities.Commons.HandlerParams.StreamSession, CacheManager.MtasHttpParams))
+                {
+                    return null;
+                }
 
                 ofrm = new FenbeNor.Graph.UI.AxStreamGraph();
                 ofrm.WorkspaceName = CacheManager.ActiveWSName;
@@ -1053,6 +1096,11 @@ namespace FenbeNor.BaseUIManager
                 FenbeNor.Graph.UI.StreamCharting.StreamingParams.UniqueSymbol = symbol;
                 FenbeNor.Graph.UI.StreamCharting.StreamingParams.Exchange = market.APIValue;
                 FenbeNor.Graph.UI.StreamCharting.StreamingParams.Product = _Product.DisplayString;
+                // The chart subscribes to the stream with these once the RATE reply is in, which
+                // can be before its Load copies them from the streaming parameters.
+                ofrm.UniqueSymbol = symbol;
+                ofrm.Exchange = market.APIValue;
+                ofrm.Product = _Product.DisplayString;
                 FenbeNor.Graph.UI.StreamCharting.MakeChart.StreamAxChartTagText = string.Join("|", new object[] { "RATE", market.APIValue,
                     _Product.DisplayString, symbol, "1", "0", "1", "0", "0", FenbeNor.Graph.Utilities.Preferences.ChartParams.VolumeDisplayType, "AW",
                     FenbeNor.Graph.Utilities.Preferences.ChartParams.SeriesType, FenbeNor.Graph.Utilities.Preferences.ChartParams.SeriesTypeInfo,

@@ -378,6 +378,11 @@ namespace FenbeNor.CacheManager
 
 
                         }
+                        // Only these kinds of message have a log file.
+                        if (LogFileName.Length == 0)
+                        {
+                            return;
+                        }
                         string fileName = Application.StartupPath + @"\Logs\MessageCenterLogs\" + LogFileName;
                         // The file is opened for Append, so restarting on the same day adds to
                         // that day's file. FileShare.Read lets other programs read the file while

@@ -295,7 +295,7 @@ namespace FenbeNor.Controller
 			{
 				EquityPositionQueryRequest(Item);
 			}
-			else if (Type == "Equity Margin Requested")
+			else if (Type == "Equity Margin Requested" || Type == "Debt Margin Requested")
 			{
 				ProcessEquityMarginQueryRequest(Item);
 			}

@@ -86,8 +86,14 @@ namespace FenbeNor.Controller
                 }
                 else if (Topic == "MRNGPRP")
                 {
+                    // The statements pick the groups by name from the application cache.
                     foreach (BaseObject Item in ObjResponse.RespList)
+                    {
                         CacheManager.CacheManager.AddMarginGroupCache(Item);
+                        MarginGroup Group = Item as MarginGroup;
+                        if (Group != null)
+                            CacheManager.CacheManager.ApplicationCache.AddMarginInfoCache(Group.MarginGroupName.Trim(), new MarginGroupInfo { MarginGroupNo = Group.MarginGroupNo });
+                    }
                 }
                 else if (Topic == "NOTIFREP" || Topic == "NOTIFRCP")
                 {
@@ -123,6 +129,8 @@ namespace FenbeNor.Controller
                 else if (Topic == "ORBQRYRP" || Topic == "MMORQRYP")
                 {
                     string UID = FillQueryBinding(m_RequestObject, Topic == "ORBQRYRP" ? "ORBQRYRQ" : "MMORQRYQ", ObjResponse.RespList);
+                    // The book headers refresh again once their reply is in.
+                    CacheManager.CacheManager.SuccessDownload = true;
                     CacheManager.CacheManager.FireServerDataRecived(null, AppConstants.ORBQRYDOWNLOADCOMPLET, UID);
                 }
                 else if (Topic == "TRDQRYRP" || Topic == "MMTRQRYP")
@@ -134,6 +142,7 @@ namespace FenbeNor.Controller
                             CacheManager.CacheManager.UpdateTradeSummary((Orders)Item, true);
                     }
                     string UID = FillQueryBinding(m_TradeRequestObject, Topic == "TRDQRYRP" ? "TRDQRYRQ" : "MMTRQRYQ", ObjResponse.RespList);
+                    CacheManager.CacheManager.SuccessDownload = true;
                     CacheManager.CacheManager.FireServerDataRecived(null, Topic, UID);
                 }
                 else if (Topic == "MRGNDP")
@@ -152,10 +161,13 @@ namespace FenbeNor.Controller
                         string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjResponse.RespList);
                         CacheManager.CacheManager.FireServerDataRecived(null, RequestKey == "UI_STMTACCVIEWQ" ? "STOCKSTMT" : Topic, UID);
                     }
+                    // The statement headers refresh again once their reply is in.
+                    CacheManager.CacheManager.SuccessDownload = true;
                 }
                 else if (Topic == "DSTKSTRP")
                 {
                     string UID = FillQueryBinding(m_RequestObject, "UI_STMTACCVIEWQ", ObjResponse.RespList);
+                    CacheManager.CacheManager.SuccessDownload = true;
                     CacheManager.CacheManager.FireServerDataRecived(null, "STOCKSTMT", UID);
                 }
                 else if (Topic == "STKTRDRP")
@@ -186,6 +198,7 @@ namespace FenbeNor.Controller
                     else
                         RequestKey = "UI_" + Topic.Substring(0, Topic.Length - 1) + "Q";
                     string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjResponse.RespList);
+                    CacheManager.CacheManager.SuccessDownload = true;
                     CacheManager.CacheManager.FireServerDataRecived(null, Topic, UID);
                 }
                 else if (Topic == "DTLQRYRP" || Topic == "CMPYLDRP")
@@ -713,6 +726,8 @@ namespace FenbeNor.Controller
                     if (EntryType == AppConstants.TRDEXCNO)
                     {
                         Orders ObjOrderState = ObjectCopier.Clone(ObjEntry.Orders);
+                        // The trade's Price is the fill's; the order keeps its own (OrderPrice).
+                        ObjOrderState.Price = ObjOrderState.OrderPrice;
                         CacheManager.CacheManager.AddLocalTradeBookCache(ObjEntry.Orders);
                         CacheManager.CacheManager.AddLocalOrderBookCache(ObjOrderState);
                     }

@@ -526,9 +526,10 @@ namespace FenbeNor.Controller
                     }
 
 
-                    // The adaptor is built after the API loader thread was started, and its
-                    // incoming buffer handler is attached once, using the same remove-then-add
-                    // pattern.
+                    // The adaptor is built once the API loader thread has read the message
+                    // templates (it sizes the AppHeader from them), and its incoming buffer
+                    // handler is attached once, using the same remove-then-add pattern.
+                    APIClassProcessThrd.Join();
                     objAdaptor = new Adaptor.Adaptor(ObjAPIParser, Application.StartupPath + @"\CFG\DataSource\APIClass.xml");
                     objAdaptor.OnInComingBuffer -= new ProcessIncomingBuffer(Adaptor_OnInComingBuffer);
                     objAdaptor.OnInComingBuffer += new ProcessIncomingBuffer(Adaptor_OnInComingBuffer);

@@ -432,8 +432,8 @@ namespace FenbeNor.Graph.UI
                 CompareCharting.MakeChart.CompareAxChartTagText = sAxTag;
                 frmCompareChart oCompareChartForm;
                 // With no external handler, a compare form is opened here as an MDI sibling of
-                // this control's form. Otherwise the external handler receives the click, with the
-                // item renamed so that it can tell which command was invoked.
+                // this control's form. Otherwise the OnMenuCompareChart handlers receive the click,
+                // with the item renamed so that they can tell which command was invoked.
                 if (_external == null)
                 {
                     if (CompareCharting.MakeChart.InitNewChartForm(_WsKey))
@@ -447,14 +447,14 @@ namespace FenbeNor.Graph.UI
                         oCompareChartForm.Show();
                     }
                 }
-                else if (_external is EventHandler)
+                else if (aa != null)
                 {
                     if (CompareCharting.MakeChart.InitNewChartForm(_WsKey))
                     {
                         CompareCharting.MakeChart.CompareDone = false;
                         CompareCharting.MakeChart.WsKey = _WsKey;
                         e.Item.Name = "MNU_MTAS_COMPARECHART";
-                        (_external as EventHandler).Invoke(sender, e);
+                        aa(sender, e);
                     }
                 }
                 

@@ -334,10 +334,12 @@ using Config1 = DevExpress.XtraEditors.Repository;
     {
         Subscribe = 0,
         Unsubscribe = 1,
-        Add = 2,
-        Remove = 3,
-        UnSubscribe = 4,
-        Add_Instrument = 5
+        // The names the watch and alert loaders use for the same two modes, which the polling
+        // controller reads as Subscribe and UnSubscribe.
+        Add = Subscribe,
+        Remove = Unsubscribe,
+        UnSubscribe = Unsubscribe,
+        Add_Instrument = Subscribe
     }
     
     public enum SysOrdstatus

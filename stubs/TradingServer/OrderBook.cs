@@ -174,8 +174,8 @@ namespace FenbeNor.TradingServer
             order.OrderPrice = order.Price;
             if (!string.IsNullOrWhiteSpace(Request.TimeInForce))
                 order.TimeInForce = Request.TimeInForce;
-            if (Request.DisclosedQty >= 0)
-                order.DisclosedQty = Request.DisclosedQty;
+            if (Request.MaxFloor >= 0)
+                order.MaxFloor = Request.MaxFloor;
             order.RemainingQty = order.OrderQty - order.ExecutedQty;
             order.OrderEvent = "MODIFY";
             Stamp(order, Date, Time);

@@ -186,6 +186,10 @@ namespace FenbeNor.TradingServer
                 case "MRGNDQ":
                     Send(Connection, "MRGNDP", 0, List(m_Book.Margins(user)));
                     return;
+                case "MRNGRPQ":
+                    // One margin group, the first, for every user (the statements query group 1).
+                    Send(Connection, "MRNGPRP", 0, new Reply().Add(new MarginGroup { MarginGroupNo = 1, MarginGroupName = "DEFAULT" }));
+                    return;
                 case "TRDLIMRQ":
                     Reply limits = new Reply();
                     limits.Add(m_Book.Limits(user, Date(), Time(), limits));

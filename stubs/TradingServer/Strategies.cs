@@ -106,8 +106,8 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// Reads the definitions: a StrategiesDetails item a strategy, with its StrategyID, MarketType (BU, BE, NE),
-        /// StrategyName, ProfitPotential and RiskPotential (UL, SB, LM) and its StrategyLegDetails: Verb (BUY or
-        /// SELL), OptionType (CE or PE), StrikePriceType (ATM, OTM or ITM), AllowedMonths (ALL, CM, NM, FM) and
+        /// StrategyName, ProfitPotential and RiskPotential (UL, SB, LM) and its StrategyLegDetails: Verb (B or
+        /// S), OptionType (CE or PE), StrikePriceType (ATM, OTM or ITM), AllowedMonths (ALL, CM, NM, FM) and
         /// MinLots.
         /// </summary>
         public Strategies(Market Market, string File)

@@ -142,6 +142,44 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_watch_that_loads_subscribes_its_instruments_for_prices()
+        {
+            Queue sent = Requests();
+            object adaptor = typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            typeof(FenbeNor.Adaptor.Adaptor).GetField("m_MarketDataOutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
+            FieldInfo poll = typeof(AppController).GetField("ObjPoll", BindingFlags.NonPublic | BindingFlags.Static);
+            poll.SetValue(null, new PollingController((FenbeNor.Adaptor.Adaptor)adaptor));
+            object[] old = Books();
+            try
+            {
+                InstrumentMaster acme = new InstrumentMaster();
+                acme.StockItemData.UniqueSymbol = "ACME";
+                acme.StockItemData.Exchange_Product = "CSE_EQUITY";
+                typeof(AppController).GetMethod("BaseUIManager_MarketWatchLoad", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { null, new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> { acme }, "LoadWatch" });
+                Assert.True(acme.MarketItemData.TradeInfo.IsSubscribed);
+                Assert.Equal(new[] { "CONNECTMARKETFEED", "PRICQRYQ" }, Sent(sent));
+            }
+            finally
+            {
+                poll.SetValue(null, null);
+                Restore(old);
+            }
+        }
+
+        [Fact]
+        public void A_query_book_reply_lets_the_books_refresh_again()
+        {
+            Requests();
+            foreach (string topic in new[] { "ORBQRYRP", "TRDQRYRP" })
+            {
+                Cache.SuccessDownload = false;
+                Receive(topic, Reply(topic));
+                Assert.True(Cache.SuccessDownload, topic);
+            }
+        }
+
+        [Fact]
         public void Notified_orders_and_trades_reach_the_local_books_and_the_last_key_is_kept()
         {
             Requests();
@@ -153,10 +191,13 @@ namespace FenbeNor.Tests
                 Orders trade = Order("FULLY EXECUTED", 100001);
                 trade.TradeID = "T1";
                 trade.TradedQty = 100;
+                trade.Price = 9.5;      // the fill's price; the order's stays in OrderPrice
+                trade.OrderPrice = 10;
                 notes.AddNotificationHeaderEntries(new NotificationHeaderEntries { AppMsgType = "TRDEXCNO", Orders = trade });
                 Receive("NOTIFREP", Reply("NOTIFREP", notes));
 
                 Assert.Equal("FULLY EXECUTED", Cache.GetLocalOrderBookCache.Single(o => o.OrderID == "9001").OrderStatus);
+                Assert.Equal(10, Cache.GetLocalOrderBookCache.Single(o => o.OrderID == "9001").Price);
                 Assert.Contains(Cache.GetLocalTradeBookCache, t => t.TradeID == "T1");
                 Assert.Equal(notes.EndConfKey, Cache.NotificationObject.EndConfKey);
             }

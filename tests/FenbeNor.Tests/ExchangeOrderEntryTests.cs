@@ -120,6 +120,31 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void An_order_of_the_book_comes_back_with_its_board_and_fill_type_for_its_modification()
+        {
+            OnCse("NR", delegate
+            {
+                Cache.FillType["CSE_EQUITY_LMT"] = List("GFD:0", "IOC:3");
+                OrderEntry entry = new OrderEntry("CSE", "EQUITY", "A", "NR");
+                // As the local book keeps it: the board's display text, the fill type's API value.
+                Orders booked = new Orders { OrderID = "7", ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-COMB", OrderType = "LMT", TimeInForce = "3", OrderQty = 200, RemainingQty = 200, Price = 10, MaxFloor = 0, MktProtectionPercent = 0, ClientID = "INV001" };
+                entry.FillTransactionalSelectedRow(booked, "BUY");
+                Assert.Equal("Normal", Field<Control>(entry, "cmbBoard").Text);
+                Assert.Equal("IOC", Field<Control>(entry, "cmbFillType").Text);
+                Set(entry, "txtQty", 300);
+                var exchanges = Cache.ExchangeDictonary;
+                Cache.ExchangeDictonary = new SerializableDictionary<string, FenbenorEnum>();
+                bool built = (bool)typeof(OrderEntry).GetMethod("PopulateTransactionObjectData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, null);
+                Cache.ExchangeDictonary = exchanges;
+                Assert.True(built);
+                Orders sent = entry.RequestOrderObject;
+                Assert.Equal("7", sent.OrderID);
+                Assert.Equal(300, sent.OrderQty);
+                Assert.Equal("3", sent.TimeInForce);
+            });
+        }
+
+        [Fact]
         public void The_crossing_board_fixes_price_type_and_fill_type_and_takes_no_disclosed_quantity_while_the_order_matching_board_opens_them()
         {
             OnCse("NR", delegate

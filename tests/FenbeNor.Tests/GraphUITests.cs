@@ -156,6 +156,27 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_terminals_historical_chart_hands_its_compare_menu_to_the_terminal_as_the_compare_chart_item()
+        {
+            Preferences.Metrics.MaximumCharts = 10;
+            CompareCharting.MakeChart.CompareDone = true;
+            WsCompareCharting.SetWS("GUITEST");
+            AxGraph graph = new AxGraph("GWS") { WsKey = "GUITEST" };
+            graph.AxChart.Tag = "1|ABC|1|6|M|NSE|1|ABC-EQ|stLineChart|4|Volume|5|Line";
+            string item = null;
+            graph.OnMenuCompareChart += (sender, e) => item = e.Item.Name;
+
+            ((DevExpress.XtraBars.BarItem)typeof(AxGraph).GetField("mnuCompareChart", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(graph)).PerformClick();
+
+            Assert.Equal("MNU_MTAS_COMPARECHART", item);
+            Assert.StartsWith("1|ABC|1|6|M|NSE|1|ABC-EQ|", CompareCharting.MakeChart.CompareAxChartTagText);
+            WsCharting.RemoveWS("GUITEST");
+            WsStreamCharting.RemoveWS("GUITEST");
+            WsCompareCharting.RemoveWS("GUITEST");
+        }
+
+        [Fact]
         public void Price_shockers_list_the_shockers_of_the_exchange_of_their_tab()
         {
             Commons.ExchangeProduct = new List<ProductMap> { new ProductMap { Exchange = "NSE", DisplayName = "NSE EQ", Active = true } };

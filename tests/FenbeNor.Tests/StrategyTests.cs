@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -80,6 +81,28 @@ namespace FenbeNor.Tests
                 Cache.InvestorDetailsBinding.Remove(investor);
                 Cache.ExchangeDictonary = oldExchanges;
             }
+        }
+
+        [Fact]
+        public void Strategy_legs_read_Buy_or_Sell_and_Call_or_Put_from_the_master_and_from_a_payoff_reply()
+        {
+            // The shipped master names the sides B and S: the bull call spread sells its second call.
+            FenbeNor.Strategies.CacheManager.CacheManager.LoadStrategiesFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Strategies", "Strategies_Details.xml"));
+            StrategyLegDetails sold = FenbeNor.Strategies.CacheManager.CacheManager.StrategiesDetails[3].LegDetails[1];
+            Assert.Equal(new[] { "Sell", "Call" }, new[] { sold.Verb, sold.OptionType });
+
+            // A payoff reply's leg carries S and PE (header, one leg, no option chain rows).
+            MemoryStream reply = new MemoryStream();
+            foreach (object part in new object[] { "Y", 0, "UP", 3, new byte[24], 0, 0, 1, "CSE\0", "13\0", "P90".PadRight(12, '\0'), "2027-03-25",
+                "S", "PE", "ATM", 1, 100, 900000, 25000, new byte[8], 0 })
+            {
+                byte[] bytes = part as byte[] ?? (part is string ? System.Text.Encoding.ASCII.GetBytes((string)part) : BitConverter.GetBytes(System.Net.IPAddress.HostToNetworkOrder((int)part)));
+                reply.Write(bytes, 0, bytes.Length);
+            }
+            byte[] data = reply.ToArray();
+            StrategyPayoffDetails payoff = new StrategyPayoffDetails();
+            Assert.True(payoff.UnPackData(ref data));
+            Assert.Equal(new[] { "Sell", "Put" }, new[] { payoff.OrderDetails[0].Verb, payoff.OrderDetails[0].OptionType });
         }
     }
 }

@@ -368,7 +368,7 @@ namespace FenbeNor.BaseUI.Common
                 #endregion
 
                 //Product Combobox : Default
-                cmbExchange.EditValue = this.cmbExchange.Properties.GetDataSourceValue(this.cmbExchange.Properties.ValueMember,1);
+                cmbExchange.EditValue = this.cmbExchange.Properties.GetDataSourceValue(this.cmbExchange.Properties.ValueMember,0);
                 cmbProduct.EditValue = this.cmbProduct.Properties.GetDataSourceValue(this.cmbProduct.Properties.ValueMember,0);
 
                 //Board Combobox : Default

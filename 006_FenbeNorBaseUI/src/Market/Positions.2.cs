@@ -156,7 +156,7 @@ namespace FenbeNor.BaseUI.Market
                 EQPositionPLV.DataSource = EQPositionPLView;
                 // The header uses this book type together with RequestObject to decide which
                 // position book it requests.
-                positionHeader1.RequestObjectType = BookType.BookEQPosition;
+                positionHeader1.RequestObjectType = BookType.Portfolio;
             }
 
             if (e.Item.Name == "MNU_DEBTPOSITIONS")
@@ -167,7 +167,7 @@ namespace FenbeNor.BaseUI.Market
                 EQPositionTV.DataSource = DEBTPositionTradeView;
                 EQPositionOV.DataSource = DEBTPositionOrderView;
                 EQPositionPLV.DataSource = DEBTPositionPLView;
-                positionHeader1.RequestObjectType = BookType.BookDEBTPosition;
+                positionHeader1.RequestObjectType = BookType.BOH;
             }
 
             if (e.Item.Name == "MNU_EQUITYDERIVATIVEPOSITION")
@@ -178,7 +178,7 @@ namespace FenbeNor.BaseUI.Market
                 EQPositionTV.DataSource = EQDerivPositionTradeView;
                 EQPositionOV.DataSource = EQDerivPositionOrderView;
                 EQPositionPLV.DataSource = EQDerivPositionPLView;
-                positionHeader1.RequestObjectType = BookType.BookEQDNRPosition;
+                positionHeader1.RequestObjectType = BookType.FutureAndOption;
             }
 
             if (e.Item.Name == "MNU_COMMODITYDERIVATIVEPOSITION")
@@ -189,7 +189,7 @@ namespace FenbeNor.BaseUI.Market
                 EQPositionTV.DataSource = CommodityPositionTradeView;
                 EQPositionOV.DataSource = CommodityPositionOrderView;
                 EQPositionPLV.DataSource = CommodityPositionPLView;
-                positionHeader1.RequestObjectType = BookType.BookCommodityPosition;
+                positionHeader1.RequestObjectType = BookType.Commodities;
             }
             if (e.Item.Name == "MNU_CURRENCYDERIVATIVEPOSITION")
             {
@@ -199,7 +199,7 @@ namespace FenbeNor.BaseUI.Market
                 EQPositionTV.DataSource = CurrencyPositionTradeView;
                 EQPositionOV.DataSource = CurrencyPositionOrderView;
                 EQPositionPLV.DataSource = CurrencyPositionPLView;
-                positionHeader1.RequestObjectType = BookType.BookCurrencyPosition;
+                positionHeader1.RequestObjectType = BookType.CurrencyDerivative;
                 // This must come after the assignment at the top of the constructor, or the number
                 // format would overwrite it.
                 _sumFormat = CacheManager.CacheManager.ActiveLanguage.CurrencyFormat;

@@ -105,7 +105,8 @@ namespace FenbeNor.BaseUI.Market
                 {
                     UIManagerTransactions request = new UIManagerTransactions();
                     request.RequestObject = positionHeader1.RequestObject;
-                    request.DataBinding = m_DataBind;
+                    // The reply's positions go to the list the trade view shows (ClearDatas binds it).
+                    request.DataBinding = EQPositionTV.DataSource as System.ComponentModel.BindingList<BaseObject> ?? m_DataBind;
                     request.RequestType = m_sRequestType;
                     request.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
                     cg(request, "EquityPosition");

@@ -306,7 +306,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 }
                 cmbExchange.EditValue = ObjTransaction.ExDestination;
                 cmbProduct.EditValue = ObjTransaction.Product;
-                cmbBoard.EditValue = FenbeNor.CacheManager.CacheManager.GetBoardEnumStringValue(ObjTransaction.BoardID);
+                // The local book keeps the board's display string (CacheManager.AddLocalOrderBookCache).
+                cmbBoard.EditValue = ObjTransaction.BoardID;
                 if (string.IsNullOrEmpty(ObjTransaction.UniqueSymbol))
                 {
                     cmbScript.EditValue = ObjTransaction.ExchangeSymbol;
@@ -315,12 +316,17 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 else
                     cmbScript.EditValue = ObjTransaction.UniqueSymbol;
                 cmbPriceType.Text = ObjTransaction.OrderType;
-                cmbFillType.Text = ObjTransaction.TimeInForce;
+                // The order holds the fill type's API value, as PopulateObjectData sent it.
+                FenbenorEnum fillType = null;
+                foreach (FenbenorEnum item in (System.Collections.IEnumerable)cmbFillType.Properties.DataSource ?? new FenbenorEnum[0])
+                    if (item.APIValue == ObjTransaction.TimeInForce) fillType = item;
+                cmbFillType.Text = fillType != null ? fillType.DisplayString : ObjTransaction.TimeInForce;
                 txtQty.Text = (IsCopyOrder ? ObjTransaction.OrderQty : ObjTransaction.RemainingQty).ToString();
                 txtPrice.Text = ObjTransaction.Price.ToString();
                 if (txtTriggerPrice.Enabled)
                     txtTriggerPrice.Text = ObjTransaction.StopPrice.ToString();
                 txtDisscQty.EditValue = ObjTransaction.MaxFloor;
+                txtProtectPercent.EditValue = ObjTransaction.MktProtectionPercent;
                 cmbCommission.EditValue = ObjTransaction.Commission;
                 if (!string.IsNullOrEmpty(ObjTransaction.BrokerClientType))
                     cmbBrokerClient.EditValue = SetBrokerClientValue(ObjTransaction.BrokerClientType);

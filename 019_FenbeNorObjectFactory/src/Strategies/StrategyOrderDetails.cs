@@ -61,16 +61,28 @@ namespace FenbeNor.ObjectFactory.Strategies
             set { m_expiryDate = value; }
         }
 
+        /// <summary>
+        /// Buy or Sell, as the payoff grid, the Greeks and the order preview read it; the finder and
+        /// payoff replies carry B or S.
+        /// </summary>
         public string Verb
         {
             get { return m_Verb; }
-            set { m_Verb = value; }
+            set { m_Verb = value == "B" ? "Buy" : value == "S" ? "Sell" : value; }
         }
 
+        /// <summary>
+        /// Call or Put, as StrategyLegDetails keeps it; the replies carry CE or PE, and the payoff
+        /// viewer sets CE or PE for a finder leg.
+        /// </summary>
         public string OptionType
         {
             get { return m_OptionType; }
-            set { m_OptionType = value; }
+            set
+            {
+                OptionType type;
+                m_OptionType = value != null && Enum.TryParse(value.Trim(), true, out type) ? Extensions.GetEnumStringValue(type) : value;
+            }
         }
 
         public string MoneyNess

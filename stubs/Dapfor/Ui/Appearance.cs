@@ -240,7 +240,7 @@ namespace Dapfor.Net.Ui
         }
 
         public Font CaptionFont { get { return _captionFont; } set { _captionFont = value; _column.Invalidate(); } }
-        public Font CellFont { get { return _cellFont; } set { _cellFont = value; _column.InvalidateCells(); } }
+        public Font CellFont { get { return _cellFont ?? (_column.Header != null ? _column.Header.Appearance.RowFont : System.Windows.Forms.Control.DefaultFont); } set { _cellFont = value; _column.InvalidateCells(); } }
         public ContentAlignment? CaptionTextAlignment { get { return _captionTextAlignment; } set { _captionTextAlignment = value; _column.Invalidate(); } }
         public ContentAlignment? CellTextAlignment { get { return _cellTextAlignment; } set { _cellTextAlignment = value; _column.InvalidateCells(); } }
         public Color CellBackColor { get { return _cellBackColor; } set { _cellBackColor = value; _column.InvalidateCells(); } }

@@ -155,10 +155,18 @@ namespace Dapfor.Net.Ui
                 try
                 {
                     int position = 0;
+                    // The layout's columns are the ones shown: one it names that the header lacks
+                    // is added, and one it does not name (as a designer's placeholder) is hidden.
+                    foreach (Column other in header.Columns.ToList())
+                        if (!Columns.Any(x => x.Id == other.Id)) other.Visible = false;
                     foreach (ColumnState s in Columns)
                     {
                         Column c = header[s.Id];
-                        if (c == null) continue;
+                        if (c == null)
+                        {
+                            c = new Column(s.Id, string.IsNullOrEmpty(s.Name) ? s.Id : s.Name);
+                            header.Columns.Add(c);
+                        }
                         header.Columns.Move(c, position++);
                         c.Width = s.Width;
                         c.Visible = s.Visible;
@@ -356,7 +364,8 @@ namespace Dapfor.Net.Ui
         }
 
         public int Count { get { return _headers.Count; } }
-        public Header this[int index] { get { return _headers[index]; } }
+        /// <summary>The header of that level, or null where the grid has none (callers test Headers[0] for null).</summary>
+        public Header this[int index] { get { return index >= 0 && index < _headers.Count ? _headers[index] : null; } }
 
         public void Add(Header header)
         {

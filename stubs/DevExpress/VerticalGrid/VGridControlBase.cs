@@ -279,11 +279,44 @@ namespace DevExpress.XtraVerticalGrid
         }
 
         /// <summary>
-        /// Layout files are not read by the stand-in (none ships with the project); the rows stay as
-        /// the designer or the selected object made them.
+        /// Takes the rows from a layout file: &lt;Layout&gt; holds &lt;Row Name FieldName Caption&gt;
+        /// elements, each holding its child rows. The rows replace the grid's, and a property grid
+        /// keeps them for the objects it is given afterwards.
         /// </summary>
         public void RestoreLayoutFromXml(string xmlFile)
         {
+            if (!System.IO.File.Exists(xmlFile)) return;
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.Load(xmlFile);
+            BeginUpdate();
+            try
+            {
+                Rows.Clear();
+                AddLayoutRows(Rows, document.DocumentElement);
+                RowsFromLayout = true;
+            }
+            finally
+            {
+                EndUpdate();
+            }
+        }
+
+        /// <summary>Whether the rows came from a layout file.</summary>
+        internal bool RowsFromLayout;
+
+        private static void AddLayoutRows(VGridRows rows, System.Xml.XmlElement parent)
+        {
+            foreach (System.Xml.XmlNode node in parent.ChildNodes)
+            {
+                System.Xml.XmlElement element = node as System.Xml.XmlElement;
+                if (element == null || element.Name != "Row") continue;
+                EditorRow row = new EditorRow();
+                row.Name = element.GetAttribute("Name");
+                row.Properties.FieldName = element.GetAttribute("FieldName");
+                if (element.HasAttribute("Caption")) row.Properties.Caption = element.GetAttribute("Caption");
+                rows.Add(row);
+                AddLayoutRows(row.ChildRows, element);
+            }
         }
 
         #endregion

@@ -97,7 +97,7 @@ namespace DevExpress.XtraVerticalGrid
             get { return _optionsBehavior; }
         }
 
-        /// <summary>The object shown; rows are made from its properties when its type differs from the last one's.</summary>
+        /// <summary>The object shown; rows are made from its properties when its type differs from the last one's (not when a layout file gave them).</summary>
         [DefaultValue(null)]
         public object SelectedObject
         {
@@ -106,7 +106,7 @@ namespace DevExpress.XtraVerticalGrid
             {
                 Type oldType = _selectedObject != null ? _selectedObject.GetType() : null;
                 _selectedObject = value;
-                if (value != null && (value.GetType() != oldType || Rows.Count == 0))
+                if (value != null && !RowsFromLayout && (value.GetType() != oldType || Rows.Count == 0))
                 {
                     BeginUpdate();
                     PopulateRows(value);

@@ -181,7 +181,8 @@ namespace DevExpress.XtraBars.Docking
             base.OnFormClosing(e);
             if (e.CloseReason != CloseReason.UserClosing || Panel == null || Panel.IsDisposed) return;
             e.Cancel = true;
-            Panel.Close();
+            // The panel closes (and may take this form away) once the close box's click is over.
+            BeginInvoke((MethodInvoker)(() => { if (Panel != null && !Panel.IsDisposed) Panel.Close(); }));
         }
 
         protected override void OnActivated(EventArgs e)

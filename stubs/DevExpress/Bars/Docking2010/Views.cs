@@ -228,6 +228,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         private bool _mdi;
         private BaseDocument _activeDocument;
         private int _updateCount;
+        private bool _adding;
 
         protected BaseView()
         {
@@ -297,7 +298,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
             _documents.Add(document);
             TabPage page = new TabPage(document.Caption);
             page.Tag = document;
-            _tabs.TabPages.Add(page);
+            // The first page selects itself; the document is activated (and its control asked
+            // for) only by Activate, after the caller has set it up.
+            _adding = true;
+            try { _tabs.TabPages.Add(page); }
+            finally { _adding = false; }
             HostDocument(document);
             RefreshMdiTabs();
             DocumentEventHandler handler = DocumentAdded;
@@ -553,7 +558,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
         private void Tabs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (_mdi) return;
+            if (_mdi || _adding) return;
             SetActive(_tabs.SelectedTab != null ? _tabs.SelectedTab.Tag as BaseDocument : null);
         }
 
