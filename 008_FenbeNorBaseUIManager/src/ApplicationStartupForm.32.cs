@@ -45,6 +45,11 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         private static readonly object _idleTimeLocker = new object();
 
+        /// <summary>
+        /// Set while Dispose runs.
+        /// </summary>
+        private bool _isInDispose;
+
         #endregion
 
         #endregion
@@ -56,6 +61,13 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            // Mono's Application.Exit (below) closes the open forms again, this one too, which
+            // comes back here; only the first pass does the work.
+            if (_isInDispose)
+            {
+                return;
+            }
+            _isInDispose = true;
             try
             {
                
@@ -140,6 +152,10 @@ namespace FenbeNor.BaseUIManager
                 // Every failure during shutdown is logged and swallowed, so an exception here
                 // never propagates out of Dispose.
                 Log4FenbeNor.LogError(ex.ToString());
+            }
+            finally
+            {
+                _isInDispose = false;
             }
         }
 

@@ -361,13 +361,14 @@ namespace FenbeNor.Controller
         {
             if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus == "LogggedOff")
                 return;
+            m_IsLogonInProgress = false;
+            // The watches the main window closes give their instruments back to the poll first.
+            InvokeUIManager(HandleLogOff);
             if (ObjPoll != null)
             {
                 ObjPoll.StopPolling();
                 ObjPoll = null;
             }
-            m_IsLogonInProgress = false;
-            InvokeUIManager(HandleLogOff);
             CacheManager.CacheManager.UserContext = new UserContext();
             CacheManager.CacheManager.UserContext.UserLoggedOnStatus = "LogggedOff";
             m_ObjCache.Clear();

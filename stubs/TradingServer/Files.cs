@@ -51,9 +51,10 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// A master file asked for by its dated name, e.g. INSEQ1214.dat: the first line dd/MM/yyyy|name|records
-        /// (the line the terminal checks the download by), then the records of masters/INSEQ.dat. CUST<mmdd>.dat
-        /// lists the investors of the users file, INV<user><mmdd>.dat the investors that user trades for.
+        /// A master file asked for by its dated name, e.g. INSEQ1214.dat: the first line yyyy-MM-dd|name|records
+        /// (the line the terminal checks the download by, with a date it parses in any culture), then the records of
+        /// masters/INSEQ.dat. CUST<mmdd>.dat lists the investors of the users file, INV<user><mmdd>.dat the investors
+        /// that user trades for.
         /// </summary>
         string Master(string Name)
         {
@@ -80,7 +81,7 @@ namespace FenbeNor.TradingServer
                 records = File.ReadAllLines(file).Where(l => l.Trim().Length > 0).ToArray();
             }
             StringBuilder text = new StringBuilder();
-            text.AppendLine(DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|" + Name + "|" + records.Length);
+            text.AppendLine(DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "|" + Name + "|" + records.Length);
             foreach (string record in records)
                 text.AppendLine(record);
             return text.ToString();

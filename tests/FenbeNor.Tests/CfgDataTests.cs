@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Serialization;
+using FenbeNor.MessageFormatter;
 using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.MarketDetails;
+using FenbeNor.ObjectFactory.Transactional;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
 
@@ -27,6 +31,38 @@ namespace FenbeNor.Tests
                 }
                 Assert.Contains("MNU_LOGON", built.Keys);
                 Assert.Contains(built.Values, m => m.MenuType == MenuTypes.RibbonPage && m.Name == "Analysis");
+            }
+        }
+
+        /// <summary>
+        /// The requests of the market screens (top lists, other boards, time and sales, circuit filter, news)
+        /// pack from the shipped templates, as the Adaptor packs them: under the class APIClass.xml names.
+        /// </summary>
+        [Fact]
+        public void Market_screen_requests_pack_from_the_shipped_templates()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
+            APIParser parser = new APIParser { APIFilename = Path.Combine(data, "AppInterface.xml") };
+            parser.ReloadParser();
+            long header = parser.GetAppHeaderSize();
+            SerializableDictionary<string, string> classes;
+            using (Stream file = File.OpenRead(Path.Combine(data, "APIClass.xml")))
+                classes = (SerializableDictionary<string, string>)new XmlSerializer(typeof(SerializableDictionary<string, string>)).Deserialize(file);
+            Dictionary<string, BaseObject> requests = new Dictionary<string, BaseObject>
+            {
+                { "TOPTENRQ", new MostActiveRequest { ExDestination = "CSE", Product = "EQUITY", RequestType = "GAINERS" } },
+                { "RECREQ", new OtherMarketOrder { SubjectId = (short)OtherMarket.Oddlot, Mode = "0" } },
+                { "STKTRDRQ", new TimeinSales { ExDestination = "CSE", Product = "5", Symbol = "ACME" } },
+                { "CFTPRICQ", new CircutFilterTrackerInfo { ExDestination = "CSE" } },
+                { "GMSGDLRQ", new NewsInfo { ExDestination = "CSE" } },
+            };
+            foreach (KeyValuePair<string, BaseObject> request in requests)
+            {
+                APIParser.ObjectData["AppHeader"] = new AppHeader { AppMsgType = request.Key };
+                APIParser.ObjectData[classes[request.Key]] = request.Value;
+                DataPacker packer = new DataPacker();
+                parser.PackData(APIParser.ObjectData, request.Key, ref packer);
+                Assert.True(packer.DataStreamList.Count > header, request.Key);
             }
         }
     }

@@ -37,7 +37,8 @@ namespace FenbeNor.Tests
             public void CloseOTP() { }
             public void CreateChangePassword(bool ChangePasswordThroughMenu = false) { }
             public void PasswordExpiresInformation() { Calls.Add("PasswordExpiresInformation"); }
-            public void ProcessLogOff(bool Exit = false) { }
+            public Action LogOff = delegate { };
+            public void ProcessLogOff(bool Exit = false) { LogOff(); }
             public Form LogonForm() { return null; }
             public Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null) { return null; }
             public void ApplyProductBasedMenu() { }
@@ -142,6 +143,34 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_log_off_reply_closes_the_watches_while_the_poll_still_takes_their_instruments_back()
+        {
+            var screens = new Screens();
+            AppController.UIManager = screens;
+            object adaptor = FormatterServices.GetUninitializedObject(typeof(FenbeNor.Adaptor.Adaptor));
+            FieldInfo poll = typeof(AppController).GetField("ObjPoll", BindingFlags.NonPublic | BindingFlags.Static);
+            poll.SetValue(null, new PollingController((FenbeNor.Adaptor.Adaptor)adaptor));
+            object pollAtClose = null;
+            // The main window's log off closes the workspaces; their watches unload through the poll.
+            screens.LogOff = () => pollAtClose = poll.GetValue(null);
+            object[] old = Books();
+            try
+            {
+                Cache.UserContext = new UserContext { UserLoggedOnStatus = "1" };
+                Receive("LOGOFFP", Reply("LOGOFFP"));
+                Assert.NotNull(pollAtClose);
+                Assert.Null(poll.GetValue(null));
+            }
+            finally
+            {
+                poll.SetValue(null, null);
+                AppController.UIManager = null;
+                Restore(old);
+                Cache.UserContext = new UserContext();
+            }
+        }
+
+        [Fact]
         public void A_watch_that_loads_subscribes_its_instruments_for_prices()
         {
             Queue sent = Requests();
@@ -171,11 +200,26 @@ namespace FenbeNor.Tests
         public void A_query_book_reply_lets_the_books_refresh_again()
         {
             Requests();
-            foreach (string topic in new[] { "ORBQRYRP", "TRDQRYRP" })
+            foreach (string topic in new[] { "ORBQRYRP", "TRDQRYRP", "ACCVIEWP", "CASHQRYP" })
             {
                 Cache.SuccessDownload = false;
                 Receive(topic, Reply(topic));
                 Assert.True(Cache.SuccessDownload, topic);
+            }
+        }
+
+        [Fact]
+        public void The_margin_groups_of_the_logon_are_the_groups_that_the_statements_offer()
+        {
+            Requests();
+            try
+            {
+                Receive("MRNGPRP", Reply("MRNGPRP", new MarginGroup { MarginGroupNo = 1, MarginGroupName = "DEFAULT " }));
+                Assert.Equal(1, Cache.ApplicationCache.MarginGroupInfoCacheDict["DEFAULT"].MarginGroupNo);
+            }
+            finally
+            {
+                Cache.ApplicationCache.MarginGroupInfoCacheDict.Remove("DEFAULT");
             }
         }
 

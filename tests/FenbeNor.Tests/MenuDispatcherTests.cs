@@ -103,6 +103,21 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_statements_and_query_books_refresh_under_the_names_that_the_controller_reads()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                MethodInfo refresh = typeof(ApplicationStartupForm).GetMethod("ObjStatement_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (BookType book in new[] { BookType.BookStockStmt, BookType.CASHSTATEMENT, BookType.MarginLimitOrder, BookType.SERIES_SEARCH, BookType.Nothing })
+                    refresh.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
+                MethodInfo books = typeof(ApplicationStartupForm).GetMethod("QueryOB_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (BookType book in new[] { BookType.ORDERBOOK, BookType.TRADEBOOK })
+                    books.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
+                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "OrderBook", "TradeBook" }, terminal.Sent);
+            }
+        }
+
+        [Fact]
         public void Market_statistics_dock_once_and_ask_for_the_top_lists()
         {
             using (Terminal terminal = new Terminal())
