@@ -266,6 +266,10 @@ namespace FenbeNor.BaseUIManager {
                 CacheManager.SuccessDownload = false;
                 var _mostActiveObj = new MostActiveInfo();
                 //Should clear values before sending the request
+                CacheManager.TopGainers.Clear();
+                CacheManager.TopLosers.Clear();
+                CacheManager.TopVolume.Clear();
+                CacheManager.TopValue.Clear();
                 CacheManager.TopTrade.Clear();
 
                 _mostActiveObj.ExDestination = "CSE";

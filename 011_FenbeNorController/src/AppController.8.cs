@@ -112,6 +112,15 @@ namespace FenbeNor.Controller
                 {
                     ProcessIndexNewsResponse(ObjResponse);
                 }
+                else if (Topic == "TOPTENRP")
+                {
+                    // The rows are in the cache's top lists already (MostActiveInfo adds them as the
+                    // reply is read); the lists' screens redraw, headed by the server's compute time,
+                    // and may ask again.
+                    MostActiveInfo ObjTopTen = ObjResponse.RespList.OfType<MostActiveInfo>().FirstOrDefault();
+                    CacheManager.CacheManager.SuccessDownload = true;
+                    InvokeUIManager(() => m_BaseUIManager.TopTenDataDownloaded(ObjTopTen == null ? null : (object)ObjTopTen.LastComputeTime));
+                }
                 else if (Topic == "USERNAMP")
                 {
                     ProcessUserNameResponse(ObjResponse);

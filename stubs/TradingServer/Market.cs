@@ -28,6 +28,10 @@ namespace FenbeNor.TradingServer
         public double Low, High;
         public double PreviousClose, Open, DayHigh, DayLow, Last;
         public long LastQty, Volume, BuyQty, SellQty, BidQty, AskQty;
+        /// <summary>
+        /// The day's trades: each step's quantity trades in lots of up to five lots a trade.
+        /// </summary>
+        public long Trades;
         public long LastTradeTime;
 
         public double Bid
@@ -155,6 +159,7 @@ namespace FenbeNor.TradingServer
                 item.Last = Math.Max(item.Round(item.Low), Math.Min(item.Round(item.High), next));
                 item.LastQty = m_Random.Next(1, 20) * item.Lot;
                 item.Volume += item.LastQty;
+                item.Trades += (item.LastQty / item.Lot + 4) / 5;
                 if (m_Random.Next(2) == 0)
                     item.BuyQty += item.LastQty;
                 else

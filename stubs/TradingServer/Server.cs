@@ -195,6 +195,9 @@ namespace FenbeNor.TradingServer
                     limits.Add(m_Book.Limits(user, Date(), Time(), limits));
                     Send(Connection, "TRDLIMRP", 0, limits);
                     return;
+                case "TOPTENRQ":
+                    Send(Connection, "TOPTENRP", 0, TopTen(Read<MostActiveRequest>(Body, Topic)));
+                    return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
                     Send(Connection, "USERNAMP", 0, investor != null && investor.IsInvestor && (!user.IsInvestor || investor == user) ? new Reply().Add(UserInfo(investor)) : new Reply());
@@ -408,6 +411,40 @@ namespace FenbeNor.TradingServer
                 }
             }
             Send(Connection, "PRICQRYP", 0, reply);
+        }
+
+        // ------------------------------------------------------------------ top lists
+
+        /// <summary>
+        /// The ten instruments of the exchange and product asked for (EQUITY, DEBT or a product code) that gained
+        /// and lost most since the previous close, and that traded most quantity, value and trades today: the
+        /// lists 1 to 5 of the reply, whatever list the request names.
+        /// </summary>
+        Reply TopTen(MostActiveRequest Request)
+        {
+            string exchange = (Request.ExDestination ?? "").Trim(), name = (Request.Product ?? "").Trim();
+            string product = name.ToUpperInvariant() == "EQUITY" ? "5" : name.ToUpperInvariant() == "DEBT" ? "9" : name;
+            List<Instrument> items = Market.Instruments.Where(i => string.Equals(i.Exchange, exchange, StringComparison.OrdinalIgnoreCase) && i.Product == product).ToList();
+            Func<Instrument, double> change = i => Math.Round((i.Last - i.PreviousClose) * 100 / i.PreviousClose, 2);
+            Func<Instrument, double> value = i => History.Of(i).Days.Where(d => d.Date == Series.Today).Sum(d => d.Value);
+            IEnumerable<Instrument>[] lists =
+            {
+                items.Where(i => change(i) > 0).OrderByDescending(change), items.Where(i => change(i) < 0).OrderBy(change),
+                items.OrderByDescending(i => i.Volume), items.OrderByDescending(value), items.OrderByDescending(i => i.Trades)
+            };
+            Reply reply = new Reply();
+            for (int list = 0; list < lists.Length; list++)
+            {
+                MostActiveInfo info = new MostActiveInfo { ExDestination = exchange, Product = name, RequestType = (list + 1).ToString(), MktWatchGroup = Request.MktWatchGroup ?? " " };
+                info.RequestDate = Date();
+                info.RequestTime = info.LastComputeTime = Time();
+                reply.List(info, "NoOfRecords", lists[list].Take(10).Select(i => new GainerLosserVolumeValueInfo
+                {
+                    Symbol = i.UniqueSymbol, DisplayName = i.Symbol, Product = name, NetChangePercentage = change(i), LastTradeQty = i.Volume, TotalTradedValue = value(i), TotalNoofTrades = i.Trades
+                }).ToList());
+                reply.Add(info);
+            }
+            return reply;
         }
 
         // ------------------------------------------------------------------ orders

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
 using FenbeNor.Controller;
 using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.ObjectFactory.Transactional;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
@@ -31,7 +32,7 @@ namespace FenbeNor.Tests
             public bool IsPasswordAuthenticated() { Calls.Add("IsPasswordAuthenticated"); return true; }
             public void ActivateLogon() { Calls.Add("ActivateLogon"); }
             public void ActivateOTP() { }
-            public void TopTenDataDownloaded(object Param = null) { }
+            public void TopTenDataDownloaded(object Param = null) { Calls.Add("TopTenDataDownloaded " + Param); }
             public void CloseLogon() { Calls.Add("CloseLogon"); }
             public DialogResult CreateOTP() { return DialogResult.Ignore; }
             public void CloseOTP() { }
@@ -205,6 +206,29 @@ namespace FenbeNor.Tests
                 Cache.SuccessDownload = false;
                 Receive(topic, Reply(topic));
                 Assert.True(Cache.SuccessDownload, topic);
+            }
+        }
+
+        [Fact]
+        public void A_top_ten_reply_fills_the_trade_list_too_and_tells_the_lists_with_the_compute_time()
+        {
+            var screens = new Screens();
+            AppController.UIManager = screens;
+            try
+            {
+                // As the reply's template reads it: each list's rows go to the list of its RequestType.
+                var trades = new MostActiveInfo { ExDestination = "CSE", Product = "EQUITY", RequestType = "5", LastComputeTime = 101500 };
+                trades.AddGainerLosserVolumeValueInfoList(new GainerLosserVolumeValueInfo { Symbol = "CSE-5-ACME", DisplayName = "ACME", TotalNoofTrades = 40 });
+                Cache.SuccessDownload = false;
+                Receive("TOPTENRP", Reply("TOPTENRP", trades));
+                Assert.Equal("ACME", Cache.TopTrade.Single().DisplayName);
+                Assert.True(Cache.SuccessDownload);
+                Assert.Equal(new[] { "TopTenDataDownloaded 101500" }, screens.Calls);
+            }
+            finally
+            {
+                AppController.UIManager = null;
+                Cache.TopTrade.Clear();
             }
         }
 

@@ -124,8 +124,16 @@ namespace FenbeNor.Tests
             {
                 terminal.Click("MNU_MARKETSTATISTICS");
                 terminal.Click("MNU_MARKETSTATISTICS");
-                Assert.IsType<FenbeNor.BaseUI.DALVEVIK.Market.TopNpage>(terminal.Panels("MarketStatistics").Single().ControlContainer.Controls[0]);
+                Control page = terminal.Panels("MarketStatistics").Single().ControlContainer.Controls[0];
+                Assert.IsType<FenbeNor.BaseUI.DALVEVIK.Market.TopNpage>(page);
                 Assert.Equal(new[] { "MOSTACTIVEREQ" }, terminal.Sent);
+
+                // Once the reply is in, a refresh asks again for all five lists, the shown rows let go.
+                Cache.TopGainers.Add(new FenbeNor.ObjectFactory.MarketDetails.GainerLosserVolumeValueInfo());
+                Cache.SuccessDownload = true;
+                ((DevExpress.XtraEditors.SimpleButton)page.Controls.Find("btnGainerRefresh", true)[0]).PerformClick();
+                Assert.Equal(new[] { "MOSTACTIVEREQ", "MOSTACTIVEREQ" }, terminal.Sent);
+                Assert.Empty(Cache.TopGainers);
             }
         }
 

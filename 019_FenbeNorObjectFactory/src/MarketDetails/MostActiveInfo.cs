@@ -130,8 +130,8 @@ namespace FenbeNor.ObjectFactory.MarketDetails
             lGainerLosserVolumeValueInfo.Symbol = CacheManager.CacheManager.GetInstrumentMaster[lGainerLosserVolumeValueInfo.Symbol].StockItemData.DisplayName;
             }
             // m_sRequestType must be set before any entry is added, or Equals throws on null. "1"
-            // to "4" route to gainers, losers, volume and value; any other type still lands in the
-            // local list below.
+            // to "5" route to gainers, losers, volume, value and trades; any other type still lands
+            // in the local list below.
             if (m_sRequestType.Equals("1"))
             {
                 CacheManager.CacheManager.TopGainers.Add(lGainerLosserVolumeValueInfo);
@@ -147,6 +147,10 @@ namespace FenbeNor.ObjectFactory.MarketDetails
             else if (m_sRequestType.Equals("4"))
             {
                 CacheManager.CacheManager.TopValue.Add(lGainerLosserVolumeValueInfo);
+            }
+            else if (m_sRequestType.Equals("5"))
+            {
+                CacheManager.CacheManager.TopTrade.Add(lGainerLosserVolumeValueInfo);
             }
             // Every entry goes into this object's own list, whether or not it also went into a
             // shared cache list.

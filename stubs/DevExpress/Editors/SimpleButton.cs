@@ -20,7 +20,7 @@ namespace DevExpress.XtraEditors
 
         public SimpleButton()
         {
-            button = new Button();
+            button = new CaptionButton();
             button.Dock = DockStyle.Fill;
             button.UseVisualStyleBackColor = true;
             button.Click += delegate (object s, EventArgs e) { OnClick(e); };
@@ -105,6 +105,28 @@ namespace DevExpress.XtraEditors
         public void PerformClick()
         {
             if (Enabled) OnClick(EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Mono leaves out a caption that is a little taller than the room inside the border (a 10pt
+        /// font on a 23-pixel button), where Windows draws it; the caption of a button without an
+        /// image is drawn here, centred, instead.
+        /// </summary>
+        private sealed class CaptionButton : Button
+        {
+            private bool painting;
+
+            public override string Text { get { return painting ? string.Empty : base.Text; } set { base.Text = value; } }
+
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                if (Image != null) { base.OnPaint(e); return; }
+                painting = true;
+                try { base.OnPaint(e); }
+                finally { painting = false; }
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+            }
         }
 
         protected override void OnClick(EventArgs e)

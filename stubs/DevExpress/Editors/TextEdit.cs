@@ -22,6 +22,7 @@ namespace DevExpress.XtraEditors
         private readonly TextBox maskBox;
         private bool settingText;
         private bool showingNullText;
+        private bool showingPrompt;
         private string lastAcceptedText = string.Empty;
 
         public TextEdit()
@@ -51,6 +52,7 @@ namespace DevExpress.XtraEditors
             set
             {
                 value = value ?? string.Empty;
+                EndNullText();
                 // The text is shown first, so that the value's change events read the new text.
                 SetMaskBoxText(value);
                 SetEditValue(ParseEditValue(value), false);
@@ -85,6 +87,19 @@ namespace DevExpress.XtraEditors
         protected virtual void OnEditorEnter(EventArgs e)
         {
             if (showingNullText) SetMaskBoxText(string.Empty);
+            EndNullText();
+        }
+
+        /// <summary>The null text or prompt gives way to the value: the mask and colours come back.</summary>
+        private void EndNullText()
+        {
+            if (!showingNullText) return;
+            showingNullText = false;
+            if (!showingPrompt) return;
+            showingPrompt = false;
+            maskBox.PasswordChar = Properties.PasswordChar;
+            maskBox.ResetForeColor();
+            ApplyAppearance();
         }
 
         /// <summary>The focus left the editor: the text is shown formatted again.</summary>
@@ -109,7 +124,7 @@ namespace DevExpress.XtraEditors
         private void OnMaskBoxTextChanged(object sender, EventArgs e)
         {
             if (settingText) return;
-            showingNullText = false;
+            EndNullText();
             if (!AcceptsTyping)
             {
                 SetMaskBoxText(lastAcceptedText);
@@ -149,13 +164,17 @@ namespace DevExpress.XtraEditors
         {
             if (maskBox == null) return;
             object v = EditValue;
-            if (v == null && !maskBox.Focused && Properties.NullText.Length > 0)
+            // The prompt stands in grey and unmasked in an empty editor without the focus.
+            bool prompt = Properties.NullValuePrompt.Length > 0 && (v == null || Properties.NullValuePromptShowForEmptyValue && string.Empty.Equals(v));
+            if (!maskBox.Focused && (prompt || v == null && Properties.NullText.Length > 0))
             {
-                SetMaskBoxText(Properties.NullText);
                 showingNullText = true;
+                showingPrompt = prompt;
+                if (prompt) { maskBox.PasswordChar = '\0'; maskBox.ForeColor = SystemColors.GrayText; }
+                SetMaskBoxText(prompt ? Properties.NullValuePrompt : Properties.NullText);
                 return;
             }
-            showingNullText = false;
+            EndNullText();
             if (maskBox.Focused && v != null && !(v is string) && ParseEditValue(maskBox.Text) != null && Equals(ParseEditValue(maskBox.Text), v))
                 return;
             SetMaskBoxText(v == null ? string.Empty : GetDisplayText(v));
