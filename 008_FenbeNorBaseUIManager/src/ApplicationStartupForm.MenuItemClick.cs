@@ -118,7 +118,7 @@ namespace FenbeNor.BaseUIManager
                     #endregion
 
                     #region Workspace
-                    case "MNU_USER_DEFINED_WORKSPACE":
+                    case "MNU_NEW_WORKSPACE":
                         CreateNewWorkspace();
                         break;
                     case "MNU_SAVE_WORKSPACE":
@@ -520,7 +520,7 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_STATUSBAR":
                         ShowHideStatusBar();
                         break;
-                    case "ALERTSETTINGS":
+                    case "MNU_ALERTSETTINGS":
                         DockMenuControl(CreateMarketAlerts(), "UIMaster_AlertSettings");
                         break;
                     case "MNU_SHORTCUTKEYS":
@@ -765,7 +765,8 @@ namespace FenbeNor.BaseUIManager
                     graph.OperationCompleted -= UI_OperationCompleted;
                     graph.OperationCompleted += UI_OperationCompleted;
                 }
-                graph.CreateStockGraphStrip(Instrument.StockItemData.UniqueSymbol);
+                // "SYMBOL~SYMBOL", as a saved graph is listed, opens the symbol's tab selected.
+                graph.CreateStockGraphStrip(Instrument.StockItemData.UniqueSymbol + "~" + Instrument.StockItemData.UniqueSymbol);
                 graph.WorkspaceName = CacheManager.ActiveWSName;
                 graph.EntireDayGraph -= StockGraph_EntireDayGraph;
                 graph.EntireDayGraph += StockGraph_EntireDayGraph;

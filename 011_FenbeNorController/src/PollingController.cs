@@ -388,9 +388,9 @@ namespace FenbeNor.Controller
                                 {
                                     MarketSubcribtionInfo scrbinfo = new MarketSubcribtionInfo();
                                     // The entry is replaced by a new object rather than changed in
-                                    // place, so any other state on the old entry is lost.
+                                    // place; it keeps the old entry's SentFlag, so the symbol stays in the poll.
                                     scrbinfo.SubscriptionCount = TempRequest.NoOfSubscription[USymbol].SubscriptionCount + 1;
-                                    scrbinfo.SentFlag = false;
+                                    scrbinfo.SentFlag = TempRequest.NoOfSubscription[USymbol].SentFlag;
 
                                     TempRequest.NoOfSubscription.Remove(USymbol);
                                     TempRequest.NoOfSubscription.Add(USymbol, scrbinfo);

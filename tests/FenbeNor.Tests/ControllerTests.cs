@@ -189,9 +189,17 @@ namespace FenbeNor.Tests
                     .Invoke(null, new object[] { null, new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> { acme }, "LoadWatch" });
                 Assert.True(acme.MarketItemData.TradeInfo.IsSubscribed);
                 Assert.Equal(new[] { "CONNECTMARKETFEED", "PRICQRYQ" }, Sent(sent));
+
+                // A depth of the same instrument subscribes it again; the poll still asks for it.
+                Cache.GetInstrumentMaster["ACME"] = acme;
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { new BaseObject { APITopic = "ACME" }, "DEPTHADDSCRIPT" });
+                ((PollingController)poll.GetValue(null)).SendStockQuery(0, 0);
+                Assert.Equal(new[] { "PRICQRYQ" }, Sent(sent));
             }
             finally
             {
+                Cache.GetInstrumentMaster.Remove("ACME");
                 poll.SetValue(null, null);
                 Restore(old);
             }

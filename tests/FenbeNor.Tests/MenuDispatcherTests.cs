@@ -175,5 +175,34 @@ namespace FenbeNor.Tests
                 Assert.Equal(new[] { "LOGOFFQ" }, terminal.Sent.Where(t => t == "LOGOFFQ"));
             }
         }
+
+        [Fact]
+        public void A_ribbon_click_opens_time_and_sales_on_the_selected_instrument_and_the_price_graph_on_its_tab()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                InstrumentMaster acme = new InstrumentMaster();
+                acme.StockItemData.UniqueSymbol = acme.StockItemData.DisplayName = "ACME";
+                Cache.MarketWatchSelectedItem = acme;
+                Cache.GetInstrumentMaster["ACME"] = acme;
+                try
+                {
+                    // A ribbon button is one of a bar manager's items, whose click names the manager.
+                    BarButtonItem item = new BarButtonItem(new BarManager(), "Time and Sales") { Name = "MNU_TIMEANDSALES" };
+                    item.ItemClick += (ItemClickEventHandler)Delegate.CreateDelegate(typeof(ItemClickEventHandler), terminal.Main, "MenuItemClick");
+                    item.PerformClick();
+                    Control sales = terminal.Panels("TimeinSales").Single().ControlContainer.Controls[0];
+                    Assert.Equal("ACME", ((DevExpress.XtraEditors.BaseEdit)sales.Controls.Find("ScriptSearch", true)[0]).EditValue);
+
+                    terminal.Click("MNU_PRICEGRAPH");
+                    var graph = terminal.Workspace.DockControlManager.Panels.Cast<DockPanel>().Select(p => p.ControlContainer.Controls[0]).OfType<FenbeNor.BaseUI.Market.StockGraph>().Single();
+                    Assert.Equal("ACME", ((DevExpress.XtraEditors.BaseEdit)graph.Controls.Find("MyScriptSearch", true)[0]).EditValue);
+                }
+                finally
+                {
+                    Cache.GetInstrumentMaster.Remove("ACME");
+                }
+            }
+        }
     }
 }

@@ -137,7 +137,8 @@ namespace DevExpress.XtraBars
             if (!Enabled) return;
             ItemClickEventArgs e = new ItemClickEventArgs(this, link);
             ItemClickEventHandler handler = ItemClick;
-            if (handler != null) handler(this, e);
+            // The item's handlers get its manager as the sender, as the manager's handlers do.
+            if (handler != null) handler(Manager ?? (object)this, e);
             if (Manager != null) Manager.RaiseItemClick(e);
         }
 
