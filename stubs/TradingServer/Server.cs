@@ -33,6 +33,7 @@ namespace FenbeNor.TradingServer
         public readonly History History;
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
+        readonly Tape m_Tape = new Tape();
         readonly string m_Host;
         readonly int m_Port;
         readonly string m_MtasHost;
@@ -57,6 +58,7 @@ namespace FenbeNor.TradingServer
             m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
             History = new History(Market, Seed);
             Market.Step(Time());
+            m_Tape.Record(Market, Date());
             History.Record(DateTime.Now);
         }
 
@@ -86,6 +88,7 @@ namespace FenbeNor.TradingServer
             lock (m_Sync)
             {
                 Market.Step(Time());
+                m_Tape.Record(Market, Date());
                 History.Record(DateTime.Now);
                 Notify(m_Book.Fill(Date(), Time()));
             }
@@ -134,8 +137,8 @@ namespace FenbeNor.TradingServer
             }
             if (Topic == "IDXNEWSQ")
             {
-                // No index or news is kept: an empty list, logged on or not.
-                Send(Connection, "IDXNEWSP", 0, new Reply());
+                // The index and market board statistics, logged on or not; no news is kept.
+                Send(Connection, "IDXNEWSP", 0, Statistics.IndexNews(Market, History, Date(), Time()));
                 return;
             }
             if (session == null)
@@ -195,8 +198,20 @@ namespace FenbeNor.TradingServer
                     limits.Add(m_Book.Limits(user, Date(), Time(), limits));
                     Send(Connection, "TRDLIMRP", 0, limits);
                     return;
+                case "STKTRDRQ":
+                    TimeinSales sales = Read<TimeinSales>(Body, Topic);
+                    Send(Connection, "STKTRDRP", 0, List(m_Tape.Trades(Market.Find(sales.ExDestination + "-" + sales.Product + "-" + sales.Symbol) ?? Market.Find(sales.Symbol), sales)));
+                    return;
+                case "INSINFOQ":
+                    FenbeNor.ObjectFactory.StockMasters.StockInfoRequest asked = Read<FenbeNor.ObjectFactory.StockMasters.StockInfoRequest>(Body, Topic);
+                    Instrument instrument = Market.Find(asked.ExDestination + "-" + asked.ProductType + "-" + asked.UniqueSymbolAPI) ?? Market.Find(asked.UniqueSymbolAPI);
+                    Send(Connection, "INSINFOP", 0, instrument == null ? new Reply() : new Reply().Add(Tape.Details(instrument, History.Of(instrument), user, Date())));
+                    return;
                 case "TOPTENRQ":
                     Send(Connection, "TOPTENRP", 0, TopTen(Read<MostActiveRequest>(Body, Topic)));
+                    return;
+                case "CFTPRICQ":
+                    Send(Connection, "CFTPRICP", 0, Statistics.CircuitFilters(Market, Read<CircutFilterTrackerInfo>(Body, Topic)));
                     return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);

@@ -282,5 +282,110 @@ namespace FenbeNor.Tests
                 Restore(old);
             }
         }
+
+        /// <summary>
+        /// Time and sales and instrument details: the screen's request keeps its list, and the reply's entries, read
+        /// with the shipped template, fill it with the objects the screen shows (the grid's trades, the details).
+        /// </summary>
+        [Fact]
+        public void Time_and_sales_and_instrument_details_replies_fill_the_lists_of_their_requests()
+        {
+            Requests();
+            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
+            parser.ReloadParser();
+            Func<string, BaseObject, string, string, BaseObject, BaseObject> ask = (request, asked, reply, template, entry) =>
+            {
+                var rows = new System.ComponentModel.BindingList<BaseObject>();
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { new UIManagerTransactions { RequestObject = asked, DataBinding = rows, UniqueRequestID = Guid.NewGuid().ToString() }, request });
+                var wire = new FenbeNor.MessageFormatter.DataPacker();
+                wire.PackShort(1, Swap);
+                string key = entry.GetType().FullName.Substring("FenbeNor.ObjectFactory.".Length);
+                parser.PackData(new Dictionary<string, BaseObject> { { key, entry } }, template, ref wire);
+                Receive(reply, Unpack(reply, wire));
+                return rows.Single();
+            };
+            var trade = (TradeInfo)ask("STKTRDRQ", new TimeinSales(), "STKTRDRP", "TIMESALE", new TradeInfo { BoardID = "", MarketLastTradeTime = 101500, MarketTradePrice = 102.5, MarketTradeQty = 300 });
+            Assert.Equal(new[] { 101500, 102.5, 300 }, new[] { trade.MarketLastTradeTime, trade.MarketTradePrice, trade.MarketTradeQty });
+            var details = (FenbeNor.ObjectFactory.StockMasters.StockInfo)ask("INSINFOQ", new FenbeNor.ObjectFactory.StockMasters.StockInfoRequest(), "INSINFOP", "INSINFO",
+                new FenbeNor.ObjectFactory.StockMasters.StockInfo { SendingDate = 20261215, TickSize = 0.05m, PriceFilterHigh = 120 });
+            Assert.Equal(20261215, details.SendingDate);
+            Assert.Equal(new[] { 0.05, 120 }, new[] { (double)details.TickSize, details.PriceFilterHigh });
+        }
+
+        static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
+
+        /// <summary>
+        /// A reply body read with the shipped templates, as the Adaptor reads it.
+        /// </summary>
+        static Response Unpack(string topic, FenbeNor.MessageFormatter.DataPacker wire)
+        {
+            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
+            parser.ReloadParser();
+            BaseObject reply = Reply(topic);
+            parser.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = wire.DataStreamList.ToArray() }, ref reply, topic);
+            return (Response)reply;
+        }
+
+        [Fact]
+        public void An_index_reply_fills_the_configured_index_by_its_sector_ID_and_the_board_figures_of_the_status_bar()
+        {
+            var index = new IndexStatDetailInfo { IndexName = "ALLSHARE", ExDestination = "DALVEVIK" };
+            Cache.IndexCacheDict["ALLSHARE_DALVEVIK"] = index;
+            Cache.SectorIdDetails["ASI"] = new SectorDetails { SectorID = "ASI", SectorName = "ALLSHARE" };
+            try
+            {
+                var wire = new FenbeNor.MessageFormatter.DataPacker();
+                wire.PackShort(1, Swap);
+                wire.PackString("DALVEVIK", 8);
+                wire.PackShort(2, Swap);
+                wire.PackString("2", 1);
+                wire.PackString("ASI", 32);
+                wire.PackString("DALVEVIK", 8);
+                wire.PackLongLong(10123400, Swap);
+                wire.PackLongLong(123400, Swap);
+                wire.PackInt(122, Swap);
+                for (int i = 0; i < 12; i++)
+                    wire.PackLongLong(0, Swap);
+                wire.PackString("6", 1);
+                wire.PackString("NR", 2);
+                wire.PackLongLong(40, Swap);
+                wire.PackLongLong(900, Swap);
+                wire.PackLongLong(1234500000, Swap);
+                foreach (short count in new short[] { 3, 1, 1 })
+                    wire.PackShort(count, Swap);
+                Receive("IDXNEWSP", Unpack("IDXNEWSP", wire));
+                Assert.Equal(new[] { 1012.34, 12.34, 1.22 }, new[] { index.IndexValue, index.NetChangeValue, index.NetChangePercentage });
+                MktBrdStatsInfo board = Cache.MktBrdStatsInfo;
+                Assert.Equal(new double[] { 123450, 3, 1, 1 }, new double[] { board.TotalTurnover, board.Gainers, board.Losers, board.Unchanged });
+            }
+            finally
+            {
+                Cache.IndexCacheDict.Remove("ALLSHARE_DALVEVIK");
+                Cache.SectorIdDetails.Remove("ASI");
+            }
+        }
+
+        [Fact]
+        public void The_circuit_filter_tracker_asks_on_refresh_and_lists_the_instruments_of_the_reply()
+        {
+            Queue sent = Requests();
+            var rows = new System.ComponentModel.BindingList<BaseObject>();
+            var screen = new FenbeNor.BaseUI.Common.CircuitFilterTracker(rows, null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Name = "MNU_CIRCUITFILTERTRACKER" }, null));
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            screen.OperationCompleted += (item, type) => toController.Invoke(null, new object[] { item, type });
+            screen.GetType().GetMethod("cmdRefresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { "CFTPRICQ" }, Sent(sent));
+
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.PackString("ACME", 32);
+            foreach (long price in new long[] { 1195000, 800000, 1200000 })
+                wire.PackLongLong(price, Swap);
+            Receive("CFTPRICP", Unpack("CFTPRICP", wire));
+            var row = (CircuitFilterTracker)rows.Single();
+            Assert.Equal("ACME", row.Symbol);
+            Assert.Equal(new[] { 119.5, 80, 120 }, new[] { row.LastTradePrice, row.LowerCktLimit, row.UpperCktLimit });
+        }
     }
 }
