@@ -289,6 +289,10 @@ namespace FenbeNor.BaseUIManager
             {
                 ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMTradeBook.ToString());
             }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.StrategyOrderBook && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, "STRATEGYORDERBOOK");
+            }
         }
 
         #region Start and Login Related

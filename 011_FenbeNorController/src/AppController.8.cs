@@ -207,6 +207,11 @@ namespace FenbeNor.Controller
                     else
                         RequestKey = "UI_" + Topic.Substring(0, Topic.Length - 1) + "Q";
                     string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjResponse.RespList);
+                    // The strategy order book sends no list of its own: it shows the strategies'
+                    // shared list, which it clears before it asks.
+                    if (Topic == "SOBQRYRP")
+                        foreach (Orders Item in ObjResponse.RespList.OfType<Orders>())
+                            Strategies.CacheManager.CacheManager.StrategyOrderBookDataBinding.Add(Item);
                     CacheManager.CacheManager.SuccessDownload = true;
                     CacheManager.CacheManager.FireServerDataRecived(null, Topic, UID);
                 }

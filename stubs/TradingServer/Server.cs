@@ -41,6 +41,8 @@ namespace FenbeNor.TradingServer
         readonly object m_Sync = new object();
         readonly List<Connection> m_Connections = new List<Connection>();
         readonly Dictionary<string, List<KeyValuePair<string, Change>>> m_Notes = new Dictionary<string, List<KeyValuePair<string, Change>>>();
+        // The orders placed as strategy orders (SOORARQ), which the strategy order book (SOBQRYRQ) lists.
+        readonly HashSet<string> m_StrategyOrders = new HashSet<string>();
         DateTime m_LastKey = DateTime.MinValue;
         int m_Sessions;
 
@@ -173,6 +175,10 @@ namespace FenbeNor.TradingServer
                     TranscationsQueryRequest orders = Read<TranscationsQueryRequest>(Body, Topic);
                     Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Orders.Where(o => OrderBook.Sees(user, o) && Selected(orders, o)).Select(m_Book.Snapshot)));
                     return;
+                case "SOBQRYRQ":
+                    TranscationsQueryRequest strategyOrders = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "SOBQRYRP", 0, List(m_Book.Orders.Where(o => m_StrategyOrders.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(strategyOrders, o)).Select(m_Book.Snapshot)));
+                    return;
                 case "ORDHISRQ":
                     TranscationsQueryRequest order = Read<TranscationsQueryRequest>(Body, Topic);
                     Send(Connection, "ORDHISRP", 0, List(m_Book.Find(user, order.OrderID) == null ? new Orders[0] : m_Book.History(order.OrderID).ToArray()));
@@ -232,6 +238,11 @@ namespace FenbeNor.TradingServer
         /// LastModifiedTime (a download resumed after its last record), and of its OrderID, Symbol (or
         /// instrument key) and OrderStatus, each when given ("ALL" is any status).
         /// </summary>
+        static readonly Dictionary<string, string> StatusNames = new Dictionary<string, string>
+        {
+            { "0", "PENDING" }, { "1", "PARTIALLY EXECUTED" }, { "2", "FULLY EXECUTED" }, { "4", "CANCELLED" }, { "8", "REJECTED" }
+        };
+
         static bool Selected(TranscationsQueryRequest Query, Orders Record)
         {
             if (Query.LastModifiedDate > 0 && Record.TransactionDate * 1000000 + Record.TransactionTime <= Query.LastModifiedDate * 1000000 + Math.Max(Query.LastModifiedTime, 0))
@@ -242,6 +253,10 @@ namespace FenbeNor.TradingServer
                 && !string.Equals(Query.Symbol.Trim(), Record.Symbol, StringComparison.OrdinalIgnoreCase))
                 return false;
             string status = (Query.OrderStatus ?? "").Trim();
+            // The books ask by the status's API value (FenbeNorEnums.xml OrderStatus); the records carry its name.
+            string name;
+            if (StatusNames.TryGetValue(status, out name))
+                status = name;
             return status.Length == 0 || status.Equals("ALL", StringComparison.OrdinalIgnoreCase) || status.Equals(Record.OrderStatus, StringComparison.OrdinalIgnoreCase);
         }
 
@@ -488,6 +503,8 @@ namespace FenbeNor.TradingServer
                 changes = m_Book.Modify(user, Request, Date(), Time(), out reply, out code);
             else
                 changes = m_Book.Cancel(user, Request, Date(), Time(), out reply, out code);
+            if (Topic == "SOORARQ" && code == 0)
+                m_StrategyOrders.Add(reply.OrderID);
             Console.WriteLine(Topic + " " + user.Id + " " + (code == 0 ? reply.OrderID + " " + reply.Side + " " + reply.OrderQty + " " + reply.UniqueSymbol + " @ " + reply.Price : (reply.OrderID ?? reply.UniqueSymbol) + " refused " + code));
             Send(Connection, ReplyTopic(Topic), code, new Reply().Add(reply));
             Notify(changes);

@@ -313,6 +313,44 @@ namespace FenbeNor.Tests
             Assert.Equal(new[] { 0.05, 120 }, new[] { (double)details.TickSize, details.PriceFilterHigh });
         }
 
+        /// <summary>
+        /// The strategy order book's request goes out as SOBQRYRQ and packs from the shipped template under the class
+        /// that APIClass.xml names; the orders of the SOBQRYRP reply, read with its template, fill the book's list.
+        /// </summary>
+        [Fact]
+        public void The_strategy_order_book_asks_with_its_template_and_the_reply_fills_the_book()
+        {
+            Queue queue = Requests();
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
+            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(data, "AppInterface.xml") };
+            parser.ReloadParser();
+            SerializableDictionary<string, string> classes;
+            using (Stream file = File.OpenRead(Path.Combine(data, "APIClass.xml")))
+                classes = (SerializableDictionary<string, string>)new System.Xml.Serialization.XmlSerializer(typeof(SerializableDictionary<string, string>)).Deserialize(file);
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] {
+                new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ExDestination = "CSE", OrderStatus = "ALL" }, UniqueRequestID = Guid.NewGuid().ToString() }, "STRATEGYORDERBOOK" });
+            var request = (BaseObject)queue.Pop();
+            Assert.Equal("SOBQRYRQ", request.APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            parser.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = "SOBQRYRQ" } }, { classes["SOBQRYRQ"], request } }, "SOBQRYRQ", ref packed);
+            Assert.True(packed.DataStreamList.Count > parser.GetAppHeaderSize());
+
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackString("Y", 1);
+            wire.PackShort(1, Swap);
+            parser.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", new Orders { OrderID = "1000001", ClientOrderID = "2AB12CD~1", OrderStatus = "PENDING", OrderQty = 100 } } }, "ORDERINFO", ref wire);
+            try
+            {
+                Receive("SOBQRYRP", Unpack("SOBQRYRP", wire));
+                Orders row = Strategies.CacheManager.CacheManager.StrategyOrderBookDataBinding.Single();
+                Assert.Equal(new[] { "1000001", "2AB12", "PENDING" }, new[] { row.OrderID, row.StrategyNo, row.OrderStatus });
+            }
+            finally
+            {
+                Strategies.CacheManager.CacheManager.StrategyOrderBookDataBinding.Clear();
+            }
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>
