@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors;
 using FenbeNor.ObjectFactory;
 using FenbeNor.UIFocusHelper;
 using FenbeNor.Utilities;
@@ -26,26 +25,12 @@ namespace FenbeNor.BaseUIManager
         }
 
         /// <summary>
-        /// Escape is left to the KeyPress handlers of the order entry windows; other keys of a
-        /// non-modal order entry window are forwarded as ribbon shortcuts.
+        /// Keys of an order entry window are handled as a web form's (WebFormKeyUp): Escape is
+        /// left to its KeyPress handlers; other keys of a non-modal one are ribbon shortcuts.
         /// </summary>
         void OEForm_KeyDown(object sender, KeyEventArgs e)
         {
-            try
-            {
-                if (sender != null && e.KeyCode != Keys.Escape)
-                {
-                    XtraForm UI = sender as XtraForm;
-                    if (UI != null && !UI.Modal)
-                    {
-                        PerformRibbonMenuClick(e);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                Log4FenbeNor.LogError(ex.ToString());
-            }
+            WebFormKeyUp(sender, e);
         }
 
         /// <summary>

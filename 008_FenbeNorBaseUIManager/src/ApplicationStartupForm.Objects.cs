@@ -264,19 +264,8 @@ namespace FenbeNor.BaseUIManager {
                     return;
                 }
                 CacheManager.SuccessDownload = false;
-                var _mostActiveObj = new MostActiveInfo();
-                //Should clear values before sending the request
-                CacheManager.TopGainers.Clear();
-                CacheManager.TopLosers.Clear();
-                CacheManager.TopVolume.Clear();
-                CacheManager.TopValue.Clear();
-                CacheManager.TopTrade.Clear();
-
-                _mostActiveObj.ExDestination = "CSE";
-                _mostActiveObj.Product = "EQUITY";
-                // APITopic is a single space, not empty; the opening request sends the same value.
-                _mostActiveObj.APITopic = " ";
-                this.ObjMktStat_RefreshedClicked(_mostActiveObj, "MOSTACTIVEREQ");
+                // The same request as the opening one, the five lists cleared first.
+                TopTen_OpeningRequest();
             } catch (Exception) {
             }
         }

@@ -168,14 +168,17 @@ namespace FenbeNor.TradingServer
 
         // ------------------------------------------------------------------ market movers
 
-        static double Change(Instrument Item)
+        internal static double Change(Instrument Item)
         {
             return Item.PreviousClose == 0 ? 0 : Math.Round((Item.Last - Item.PreviousClose) * 100 / Item.PreviousClose, 2);
         }
 
-        double DayValue(Instrument Item)
+        /// <summary>
+        /// The instrument's traded value today (0 before its first trade of the day).
+        /// </summary>
+        internal static double DayValue(History History, Instrument Item)
         {
-            Bar day = m_History.Of(Item).Days.LastOrDefault();
+            Bar day = History.Of(Item).Days.LastOrDefault();
             return day != null && day.Date == Series.Today ? day.Value : 0;
         }
 
@@ -214,10 +217,10 @@ namespace FenbeNor.TradingServer
                 {
                     exchange = g.Key,
                     topNMoversRecList = (action == "LOSERS" ? g.Where(i => Change(i) < 0).OrderBy(Change) : action == "VOLUME" ? g.OrderByDescending(i => i.Volume)
-                        : action == "VALUE" ? g.OrderByDescending(DayValue) : g.Where(i => Change(i) > 0).OrderByDescending(Change)).Take(Count(Query)).Select(i => new
+                        : action == "VALUE" ? g.OrderByDescending(i => DayValue(m_History, i)) : g.Where(i => Change(i) > 0).OrderByDescending(Change)).Take(Count(Query)).Select(i => new
                         {
                             symbol = i.Symbol, lastTradePrice = i.Last, changePct = Change(i), prevClosPric = i.PreviousClose, totalTradeQty = (int)i.Volume,
-                            totalTradeValue = DayValue(i), lastTradeTime = (int)(i.LastTradeTime * 1000)
+                            totalTradeValue = DayValue(m_History, i), lastTradeTime = (int)(i.LastTradeTime * 1000)
                         }).ToList()
                 }).ToList()
             });

@@ -148,6 +148,14 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
+        /// The instrument of an exchange, product and symbol (its key), or else of the symbol alone.
+        /// </summary>
+        public Instrument Find(string Exchange, string Product, string Symbol)
+        {
+            return Find(Exchange + "-" + Product + "-" + Symbol) ?? Find(Symbol);
+        }
+
+        /// <summary>
         /// One step of the walk: each instrument moves up to two ticks (an option to its price from its
         /// underlying's) and trades some lots.
         /// </summary>

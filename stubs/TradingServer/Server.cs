@@ -206,11 +206,11 @@ namespace FenbeNor.TradingServer
                     return;
                 case "STKTRDRQ":
                     TimeinSales sales = Read<TimeinSales>(Body, Topic);
-                    Send(Connection, "STKTRDRP", 0, List(m_Tape.Trades(Market.Find(sales.ExDestination + "-" + sales.Product + "-" + sales.Symbol) ?? Market.Find(sales.Symbol), sales)));
+                    Send(Connection, "STKTRDRP", 0, List(m_Tape.Trades(Market.Find(sales.ExDestination, sales.Product, sales.Symbol), sales)));
                     return;
                 case "INSINFOQ":
                     FenbeNor.ObjectFactory.StockMasters.StockInfoRequest asked = Read<FenbeNor.ObjectFactory.StockMasters.StockInfoRequest>(Body, Topic);
-                    Instrument instrument = Market.Find(asked.ExDestination + "-" + asked.ProductType + "-" + asked.UniqueSymbolAPI) ?? Market.Find(asked.UniqueSymbolAPI);
+                    Instrument instrument = Market.Find(asked.ExDestination, asked.ProductType, asked.UniqueSymbolAPI);
                     Send(Connection, "INSINFOP", 0, instrument == null ? new Reply() : new Reply().Add(Tape.Details(instrument, History.Of(instrument), user, Date())));
                     return;
                 case "TOPTENRQ":
@@ -234,15 +234,18 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// Whether an order or trade is one that the query asks for: changed after its LastModifiedDate and
-        /// LastModifiedTime (a download resumed after its last record), and of its OrderID, Symbol (or
-        /// instrument key) and OrderStatus, each when given ("ALL" is any status).
+        /// The order statuses by their API value (FenbeNorEnums.xml OrderStatus), by which the books ask.
         /// </summary>
         static readonly Dictionary<string, string> StatusNames = new Dictionary<string, string>
         {
             { "0", "PENDING" }, { "1", "PARTIALLY EXECUTED" }, { "2", "FULLY EXECUTED" }, { "4", "CANCELLED" }, { "8", "REJECTED" }
         };
 
+        /// <summary>
+        /// Whether an order or trade is one that the query asks for: changed after its LastModifiedDate and
+        /// LastModifiedTime (a download resumed after its last record), and of its OrderID, Symbol (or
+        /// instrument key) and OrderStatus, each when given ("ALL" is any status).
+        /// </summary>
         static bool Selected(TranscationsQueryRequest Query, Orders Record)
         {
             if (Query.LastModifiedDate > 0 && Record.TransactionDate * 1000000 + Record.TransactionTime <= Query.LastModifiedDate * 1000000 + Math.Max(Query.LastModifiedTime, 0))
@@ -253,7 +256,6 @@ namespace FenbeNor.TradingServer
                 && !string.Equals(Query.Symbol.Trim(), Record.Symbol, StringComparison.OrdinalIgnoreCase))
                 return false;
             string status = (Query.OrderStatus ?? "").Trim();
-            // The books ask by the status's API value (FenbeNorEnums.xml OrderStatus); the records carry its name.
             string name;
             if (StatusNames.TryGetValue(status, out name))
                 status = name;
@@ -455,8 +457,8 @@ namespace FenbeNor.TradingServer
             string exchange = (Request.ExDestination ?? "").Trim(), name = (Request.Product ?? "").Trim();
             string product = name.ToUpperInvariant() == "EQUITY" ? "5" : name.ToUpperInvariant() == "DEBT" ? "9" : name;
             List<Instrument> items = Market.Instruments.Where(i => string.Equals(i.Exchange, exchange, StringComparison.OrdinalIgnoreCase) && i.Product == product).ToList();
-            Func<Instrument, double> change = i => Math.Round((i.Last - i.PreviousClose) * 100 / i.PreviousClose, 2);
-            Func<Instrument, double> value = i => History.Of(i).Days.Where(d => d.Date == Series.Today).Sum(d => d.Value);
+            Func<Instrument, double> change = Analytics.Change;
+            Func<Instrument, double> value = i => Analytics.DayValue(History, i);
             IEnumerable<Instrument>[] lists =
             {
                 items.Where(i => change(i) > 0).OrderByDescending(change), items.Where(i => change(i) < 0).OrderBy(change),

@@ -40,7 +40,7 @@ namespace FenbeNor.TradingServer
             entries.Add(new KeyValuePair<string, BaseObject>("6", new MktBrdStatsInfo
             {
                 BoardId = "NR", TotalTrades = equities.Sum(i => i.Trades), TotalVolume = equities.Sum(i => i.Volume),
-                TotalTurnover = Math.Round(equities.Sum(i => History.Of(i).Days.Last().Value), 2),
+                TotalTurnover = Math.Round(equities.Sum(i => Analytics.DayValue(History, i)), 2),
                 Gainers = (short)equities.Count(i => i.Last > i.PreviousClose), Losers = (short)equities.Count(i => i.Last < i.PreviousClose),
                 Unchanged = (short)equities.Count(i => i.Last == i.PreviousClose)
             }));
