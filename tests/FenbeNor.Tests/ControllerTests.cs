@@ -21,28 +21,17 @@ namespace FenbeNor.Tests
         /// <summary>
         /// The main window as the controller sees it: records what it is asked to do.
         /// </summary>
-        class Screens : IUIManager
+        class Screens : UIManagerStub
         {
             public List<string> Calls = new List<string>();
-            public event OperationCompeled ProcessCompleted { add { } remove { } }
-            public event BatchUploadOperationCompeled BatchOrderUploadCompleted { add { } remove { } }
-            public event MarketWatchScriptLoad MarketWatchLoad { add { } remove { } }
-            public bool blCXLButtonPressed { get; set; }
-            public bool IsRibbonControlMinimized { get { return false; } }
-            public bool IsPasswordAuthenticated() { Calls.Add("IsPasswordAuthenticated"); return true; }
-            public void ActivateLogon() { Calls.Add("ActivateLogon"); }
-            public void ActivateOTP() { }
-            public void TopTenDataDownloaded(object Param = null) { Calls.Add("TopTenDataDownloaded " + Param); }
-            public void CloseLogon() { Calls.Add("CloseLogon"); }
-            public DialogResult CreateOTP() { return DialogResult.Ignore; }
-            public void CloseOTP() { }
-            public void CreateChangePassword(bool ChangePasswordThroughMenu = false) { }
-            public void PasswordExpiresInformation() { Calls.Add("PasswordExpiresInformation"); }
+            public override bool IsPasswordAuthenticated() { Calls.Add("IsPasswordAuthenticated"); return true; }
+            public override void ActivateLogon() { Calls.Add("ActivateLogon"); }
+            public override void TopTenDataDownloaded(object Param = null) { Calls.Add("TopTenDataDownloaded " + Param); }
+            public override void CloseLogon() { Calls.Add("CloseLogon"); }
+            public override DialogResult CreateOTP() { return DialogResult.Ignore; }
+            public override void PasswordExpiresInformation() { Calls.Add("PasswordExpiresInformation"); }
             public Action LogOff = delegate { };
-            public void ProcessLogOff(bool Exit = false) { LogOff(); }
-            public Form LogonForm() { return null; }
-            public Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null) { return null; }
-            public void ApplyProductBasedMenu() { }
+            public override void ProcessLogOff(bool Exit = false) { LogOff(); }
         }
 
         /// <summary>

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars.Docking;
 using FenbeNor.BaseUIManager;
+using FenbeNor.ObjectFactory;
 using Cache = FenbeNor.CacheManager.CacheManager;
 
 namespace FenbeNor.Tests
@@ -37,5 +39,31 @@ namespace FenbeNor.Tests
             for (int i = 0; i < Statics.Length; i++)
                 Statics[i].SetValue(null, old[i]);
         }
+    }
+
+    /// <summary>
+    /// The main window as the controller and the workspaces call it, with nothing behind it; a test overrides what
+    /// it watches.
+    /// </summary>
+    class UIManagerStub : IUIManager
+    {
+        public event OperationCompeled ProcessCompleted { add { } remove { } }
+        public event BatchUploadOperationCompeled BatchOrderUploadCompleted { add { } remove { } }
+        public event MarketWatchScriptLoad MarketWatchLoad { add { } remove { } }
+        public bool blCXLButtonPressed { get; set; }
+        public bool IsRibbonControlMinimized { get { return false; } }
+        public virtual bool IsPasswordAuthenticated() { return true; }
+        public virtual void ActivateLogon() { }
+        public void ActivateOTP() { }
+        public virtual void TopTenDataDownloaded(object Param = null) { }
+        public virtual void CloseLogon() { }
+        public virtual DialogResult CreateOTP() { return DialogResult.OK; }
+        public void CloseOTP() { }
+        public void CreateChangePassword(bool ChangePasswordThroughMenu = false) { }
+        public virtual void PasswordExpiresInformation() { }
+        public virtual void ProcessLogOff(bool Exit = false) { }
+        public Form LogonForm() { return null; }
+        public void ApplyProductBasedMenu() { }
+        public virtual Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null) { return null; }
     }
 }

@@ -36,27 +36,10 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>The main window's part: it builds the books of the modules it still has.</summary>
-        class Main : IUIManager
+        class Main : UIManagerStub
         {
             public List<string> Built = new List<string>();
-            public event OperationCompeled ProcessCompleted { add { } remove { } }
-            public event BatchUploadOperationCompeled BatchOrderUploadCompleted { add { } remove { } }
-            public event MarketWatchScriptLoad MarketWatchLoad { add { } remove { } }
-            public bool blCXLButtonPressed { get; set; }
-            public bool IsRibbonControlMinimized { get { return false; } }
-            public bool IsPasswordAuthenticated() { return true; }
-            public void ActivateLogon() { }
-            public void ActivateOTP() { }
-            public void TopTenDataDownloaded(object Param = null) { }
-            public void CloseLogon() { }
-            public DialogResult CreateOTP() { return DialogResult.OK; }
-            public void CloseOTP() { }
-            public void CreateChangePassword(bool ChangePasswordThroughMenu = false) { }
-            public void PasswordExpiresInformation() { }
-            public void ProcessLogOff(bool Exit = false) { }
-            public Form LogonForm() { return null; }
-            public void ApplyProductBasedMenu() { }
-            public Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null)
+            public override Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null)
             {
                 Built.Add(ControlType + ":" + UID + ":" + WorkspaceName);
                 return ControlType == "ORDERBOOK" ? new Book() : null;
