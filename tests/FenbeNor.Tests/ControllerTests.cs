@@ -280,8 +280,7 @@ namespace FenbeNor.Tests
         public void Time_and_sales_and_instrument_details_replies_fill_the_lists_of_their_requests()
         {
             Requests();
-            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
-            parser.ReloadParser();
+            var parser = Shipped.Value;
             Func<string, BaseObject, string, string, BaseObject, BaseObject> ask = (request, asked, reply, template, entry) =>
             {
                 var rows = new System.ComponentModel.BindingList<BaseObject>();
@@ -310,11 +309,9 @@ namespace FenbeNor.Tests
         public void The_strategy_order_book_asks_with_its_template_and_the_reply_fills_the_book()
         {
             Queue queue = Requests();
-            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
-            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(data, "AppInterface.xml") };
-            parser.ReloadParser();
+            var parser = Shipped.Value;
             SerializableDictionary<string, string> classes;
-            using (Stream file = File.OpenRead(Path.Combine(data, "APIClass.xml")))
+            using (Stream file = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "APIClass.xml")))
                 classes = (SerializableDictionary<string, string>)new System.Xml.Serialization.XmlSerializer(typeof(SerializableDictionary<string, string>)).Deserialize(file);
             typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] {
                 new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ExDestination = "CSE", OrderStatus = "ALL" }, UniqueRequestID = Guid.NewGuid().ToString() }, "STRATEGYORDERBOOK" });
@@ -342,15 +339,21 @@ namespace FenbeNor.Tests
 
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
+        /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>
+        static readonly Lazy<FenbeNor.MessageFormatter.APIParser> Shipped = new Lazy<FenbeNor.MessageFormatter.APIParser>(() =>
+        {
+            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
+            parser.ReloadParser();
+            return parser;
+        });
+
         /// <summary>
         /// A reply body read with the shipped templates, as the Adaptor reads it.
         /// </summary>
         static Response Unpack(string topic, FenbeNor.MessageFormatter.DataPacker wire)
         {
-            var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
-            parser.ReloadParser();
             BaseObject reply = Reply(topic);
-            parser.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = wire.DataStreamList.ToArray() }, ref reply, topic);
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = wire.DataStreamList.ToArray() }, ref reply, topic);
             return (Response)reply;
         }
 
