@@ -138,6 +138,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnEditorLeave()
         {
+            if (PopupHasFocus) return;
             DoValidate();
             base.OnEditorLeave();
         }

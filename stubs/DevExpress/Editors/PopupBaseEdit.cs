@@ -21,6 +21,7 @@ namespace DevExpress.XtraEditors
         private PopupBaseForm popupForm;
         private Control popupContent;
         private bool closing;
+        private bool showing;
 
         public override string EditorTypeName { get { return "PopupBaseEdit"; } }
 
@@ -109,11 +110,16 @@ namespace DevExpress.XtraEditors
             if (p.Y + size.Height > screen.Bottom) p.Y = Math.Max(screen.Top, PointToScreen(Point.Empty).Y - size.Height);
             if (p.X + size.Width > screen.Right) p.X = Math.Max(screen.Left, screen.Right - size.Width);
             popupForm.Bounds = new Rectangle(p, size);
-            popupForm.ShowUnder(FindForm());
+            showing = true;
+            try { popupForm.ShowUnder(FindForm()); }
+            finally { showing = false; }
             Properties.RaisePopup(this, EventArgs.Empty);
             OnPopupShown();
             if (!MaskBox.Focused) MaskBox.Focus();
         }
+
+        /// <summary>Whether the dropdown holds the focus (Mono's Show gives it the focus): the editor is not left.</summary>
+        protected bool PopupHasFocus { get { return showing || (popupForm != null && popupForm.ContainsFocus); } }
 
         /// <summary>The dropdown was shown.</summary>
         protected virtual void OnPopupShown() { }

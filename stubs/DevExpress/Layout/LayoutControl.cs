@@ -414,6 +414,12 @@ namespace DevExpress.XtraLayout
                 List<Placed> leaves = new List<Placed>();
                 List<BaseLayoutItem> hidden = new List<BaseLayoutItem>();
                 Collect(_root, new Rectangle(Point.Empty, design), true, groups, leaves, hidden);
+                // The customization list's items are out of the layout: their controls are not shown.
+                foreach (BaseLayoutItem item in _hiddenItems)
+                {
+                    if (item is LayoutGroup) HideAll((LayoutGroup)item, hidden);
+                    else hidden.Add(item);
+                }
 
                 AxisMap mapX = BuildMap(leaves, groups, design.Width, ClientSize.Width, true);
                 AxisMap mapY = BuildMap(leaves, groups, design.Height, ClientSize.Height, false);

@@ -345,11 +345,17 @@ namespace DevExpress.XtraLayout
             Changed();
         }
 
-        /// <summary>Shows the item again, beside the given item when it has no place of its own.</summary>
+        /// <summary>
+        /// Shows the item again, beside the given item when it has no place of its own (made in code,
+        /// or taken from the customization list).
+        /// </summary>
         public void RestoreFromCustomization(BaseLayoutItem baseItem, InsertType insertType)
         {
             HiddenToCustomization = false;
-            if (baseItem != null && baseItem != this && _size.IsEmpty)
+            LayoutControl owner = baseItem != null ? baseItem.Owner : null;
+            bool listed = owner != null && owner.HiddenItems.Contains(this);
+            if (listed) owner.HiddenItems.Remove(this);
+            if (baseItem != null && baseItem != this && (_size.IsEmpty || listed))
             {
                 if (baseItem.Parent != null && Parent != baseItem.Parent) baseItem.Parent.Items.Add(this);
                 PlaceRelativeTo = baseItem;
