@@ -304,7 +304,7 @@ namespace FenbeNor.BaseUIManager
                 // text and no icon. A missing image leaves the current panel image unchanged.
                 switch (MessageCenterType)
                 {
-                    case MessgeCenterType.IntellectLog:
+                    case MessgeCenterType.Status:
                         Image = ImageLoader.GetImage("_000056");
                         if (Image != null)
                         {
@@ -312,7 +312,7 @@ namespace FenbeNor.BaseUIManager
                         }
                         panel.Text = "Alert";
                         break;
-                    case MessgeCenterType.AlgoInformationMessages:
+                    case MessgeCenterType.Information:
                         Image = ImageLoader.GetImage("_000054");
                         if (Image != null)
                         {
@@ -320,7 +320,7 @@ namespace FenbeNor.BaseUIManager
                         }
                         panel.Text = "Exchange Confirmation";
                         break;
-                    case MessgeCenterType.TradingStatistics:
+                    case MessgeCenterType.SystemInfoInDetail:
                         Image = ImageLoader.GetImage("_000055");
                         if (Image != null)
                         {
@@ -328,7 +328,7 @@ namespace FenbeNor.BaseUIManager
                         }
                         panel.Text = "Intellect Log";
                         break;
-                    case MessgeCenterType.FeedNews:
+                    case MessgeCenterType.MarketNews:
                         Image = ImageLoader.GetImage("_000029");
                         if (Image != null)
                         {

@@ -502,20 +502,23 @@ namespace FenbeNor.BaseUIManager
                     #endregion
 
                     #region Tools
+                    // Each list opens under the type its messages are stored under: the orders'
+                    // and alerts' messages (Information), errors and refusals (Status), the
+                    // requests' log (SystemInfoInDetail) and the market's news (MarketNews).
                     case "MNU_EXCHANGECONFIRM":
-                        CreatePanelMessageCenter(MessgeCenterType.AlgoInformationMessages);
+                        CreatePanelMessageCenter(MessgeCenterType.Information);
                         break;
                     case "MNU_MSGCENTERMARKETNEWS":
-                        CreatePanelMessageCenter(MessgeCenterType.FeedNews);
+                        CreatePanelMessageCenter(MessgeCenterType.MarketNews);
                         break;
                     case "MNU_ALERT":
-                        CreatePanelMessageCenter(MessgeCenterType.IntellectLog);
+                        CreatePanelMessageCenter(MessgeCenterType.Status);
                         break;
                     case "MNU_GOTXLOG":
-                        CreatePanelMessageCenter(MessgeCenterType.TradingStatistics);
+                        CreatePanelMessageCenter(MessgeCenterType.SystemInfoInDetail);
                         break;
                     case "MNU_MNU_MESSAGECENTER":
-                        CreateLogViewer(MessgeCenterType.FenbeNorLog);
+                        CreateLogViewer(MessgeCenterType.Information);
                         break;
                     case "MNU_STATUSBAR":
                         ShowHideStatusBar();

@@ -177,6 +177,25 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_message_lists_open_once_each_on_the_messages_of_their_type()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                var lists = new Dictionary<string, MessgeCenterType> { { "MNU_EXCHANGECONFIRM", MessgeCenterType.Information },
+                    { "MNU_ALERT", MessgeCenterType.Status }, { "MNU_GOTXLOG", MessgeCenterType.SystemInfoInDetail }, { "MNU_MSGCENTERMARKETNEWS", MessgeCenterType.MarketNews } };
+                foreach (var list in lists)
+                {
+                    terminal.Click(list.Key);
+                    terminal.Click(list.Key);
+                    Cache.AddMessageCenterData(list.Value, list.Key + " said");
+                    Control center = terminal.Panels("MessageCenter_" + list.Value).Single().ControlContainer.Controls[0];
+                    Dapfor.Net.Ui.Grid grid = (Dapfor.Net.Ui.Grid)center.Controls.Find("grdMessageCenter", true)[0];
+                    Assert.Contains(grid.Rows.Cast<Dapfor.Net.Ui.Row>(), r => ((MessageCenter)r.DataObject).Message == list.Key + " said");
+                }
+            }
+        }
+
+        [Fact]
         public void A_ribbon_click_opens_time_and_sales_on_the_selected_instrument_and_the_price_graph_on_its_tab()
         {
             using (Terminal terminal = new Terminal())

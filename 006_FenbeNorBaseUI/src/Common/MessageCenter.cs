@@ -323,11 +323,12 @@ namespace FenbeNor.BaseUI.Common
                     ObjSettings.GridHeaderSettings.Add("Subject", setting);
                     grdMessageCenter.Headers[0]["Subject"].Appearance.CellTextSettings.Wrapping = true;
 
+                    // Every list shows the messages stored under its own type.
+                    m_ObjBind = CacheManager.CacheManager.GetMessageCenterDataSource(m_MessageCenterType);
                     // The exchange list hides Source. The designer comment at the top names its
                     // source as the exchange id.
                     if (m_MessageCenterType == MessgeCenterType.ExchangeMessageCenter)
                     {
-                        m_ObjBind = CacheManager.CacheManager.GetMessageCenterDataSource(MessgeCenterType.ExchangeMessageCenter);
                         ObjSettings.GridHeaderSettings["Source"].Visible = false;
                         ObjSettings.GridHeaderSettings["Source"].Configurable = false;
                     }
@@ -335,7 +336,6 @@ namespace FenbeNor.BaseUI.Common
                     // configure both.
                     if (m_MessageCenterType == MessgeCenterType.SystemMessageCenter)
                     {
-                        m_ObjBind = CacheManager.CacheManager.GetMessageCenterDataSource(MessgeCenterType.SystemMessageCenter);
                         ObjSettings.GridHeaderSettings["ExchangeTime"].Visible = false;
                         ObjSettings.GridHeaderSettings["ExchangeTime"].Configurable = false;
                         ObjSettings.GridHeaderSettings["Source"].Visible = true;
@@ -344,7 +344,6 @@ namespace FenbeNor.BaseUI.Common
                         ObjSettings.GridHeaderSettings["Subject"].Configurable = true;
                     }
                     // Business and news lists share one layout without Source or Exchange Time.
-                    // For any other type, m_ObjBind keeps whatever it held before.
                     if ((m_MessageCenterType == MessgeCenterType.BusinessMessageCenter)||
                         (m_MessageCenterType == MessgeCenterType.NewsMessageCenter))
                     {
@@ -352,7 +351,6 @@ namespace FenbeNor.BaseUI.Common
                         ObjSettings.GridHeaderSettings["ExchangeTime"].Configurable = false;
                         ObjSettings.GridHeaderSettings["Source"].Visible = false;
                         ObjSettings.GridHeaderSettings["Source"].Configurable = false;
-                        m_ObjBind = CacheManager.CacheManager.GetMessageCenterDataSource(m_MessageCenterType);
                     }
 
                     // The data source is bound before the header settings are applied and fonts
