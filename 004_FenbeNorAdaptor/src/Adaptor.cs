@@ -1720,7 +1720,7 @@ namespace FenbeNor.Adaptor
                                     if (AvailableAttempts >= 0 && ObjAppHeader.ResponseCode == 1503)
                                     {
                                         CacheManager.CacheManager.InvalidAttempts = m_CreateUC.AvailableAttempts;
-                                        m_ErrorReceived += "\n Available Attempts {" + AvailableAttempts + "}";
+                                        m_ErrorReceived += "\n Available Attempts [" + AvailableAttempts + "]";
                                     }
                                 }
                                 // 2fa error only

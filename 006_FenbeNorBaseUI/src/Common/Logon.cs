@@ -1320,6 +1320,10 @@ namespace FenbeNor.BaseUI.Common
                 // The connection label sits 5 pixels under the version label, which itself sits 10
                 // pixels under the Settings button.
                 lblConnected.Top = lblVersion.Top + lblVersion.Height + 5;
+                // The links' row goes 5 pixels under the connection label, which lies on the
+                // designer's row of the links, and the panel grows to hold it.
+                lnkRegNow.Top = lnkForgetPWD.Top = lblConnected.Top + lblConnected.Height + 5;
+                Logon_panel.Height = Math.Max(Logon_panel.Height, lnkForgetPWD.Top + lnkForgetPWD.Height + 5);
                 lblVersion.ForeColor = Color.DarkSlateGray;
                 lblConnected.ForeColor = Color.DarkSlateGray;
                 
