@@ -78,7 +78,6 @@ namespace FenbeNor.BaseUI.Common
             this.txLayoutControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txLayoutControl1.HiddenItems.AddRange(new DevExpress.XtraLayout.BaseLayoutItem[] {
             this.layoutControlItem1,
-            this.LayoutControl4,
             this.layFilterInfo,
             this.layFilterButton,
             this.layoutControlItem2,
@@ -342,7 +341,7 @@ namespace FenbeNor.BaseUI.Common
             // 
             this.LayoutControl4.Control = this.headerBookDetails1;
             this.LayoutControl4.CustomizationFormText = "layoutControlItem4";
-            this.LayoutControl4.Location = new System.Drawing.Point(675, 0);
+            this.LayoutControl4.Location = new System.Drawing.Point(613, 0);
             this.LayoutControl4.MaxSize = new System.Drawing.Size(0, 60);
             this.LayoutControl4.MinSize = new System.Drawing.Size(112, 60);
             this.LayoutControl4.Name = "LayoutControl4";
@@ -405,7 +404,8 @@ namespace FenbeNor.BaseUI.Common
             this.layGrpTradeSummary,
             this.splitTradeSummary,
             this.splitOrderEntry,
-            this.LayoutControl3});
+            this.LayoutControl3,
+            this.LayoutControl4});
             this.LayoutGroup.Location = new System.Drawing.Point(0, 0);
             this.LayoutGroup.Name = "Root";
             this.LayoutGroup.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
@@ -462,7 +462,7 @@ namespace FenbeNor.BaseUI.Common
             this.layoutControlItem3.MaxSize = new System.Drawing.Size(0, 60);
             this.layoutControlItem3.MinSize = new System.Drawing.Size(104, 60);
             this.layoutControlItem3.Name = "layoutControlItem3";
-            this.layoutControlItem3.Size = new System.Drawing.Size(806, 60);
+            this.layoutControlItem3.Size = new System.Drawing.Size(613, 60);
             this.layoutControlItem3.SizeConstraintsType = DevExpress.XtraLayout.SizeConstraintsType.Custom;
             this.layoutControlItem3.Text = "layoutControlItem3";
             this.layoutControlItem3.TextSize = new System.Drawing.Size(0, 0);
