@@ -37,6 +37,20 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_logon_shows_its_links_below_the_server_it_connects_to()
+        {
+            Cache.LoadServerConfigMasterDB(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "TxServerDetails.xml"));
+            using (Logon logon = new Logon())
+            {
+                logon.SetServerIP();
+                Control connected = logon.Controls.Find("lblConnected", true)[0];
+                Control forgot = logon.Controls.Find("lnkForgetPWD", true)[0];
+                Assert.True(connected.Visible);
+                Assert.True(forgot.Top >= connected.Bottom && forgot.Bottom <= forgot.Parent.ClientSize.Height);
+            }
+        }
+
+        [Fact]
         public void Only_keyboard_and_mouse_input_restart_the_idle_time_of_the_lock()
         {
             // The main window's message filter, as the message loop calls it.

@@ -196,6 +196,27 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_order_book_header_shows_cancel_all_and_refresh_where_no_other_control_lies()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                terminal.Click("MNU_LOCALORDERBOOK");
+                Control book = terminal.Workspace.DockControlManager.Panels.Cast<DockPanel>().Select(p => p.ControlContainer.Controls[0]).OfType<FenbeNor.BaseUI.Common.TransactionBooks>().Single();
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+                foreach (string name in new[] { "cmdCancelAll", "cmdRefresh" })
+                {
+                    Control button = book.Controls.Find(name, true)[0];
+                    System.Drawing.Rectangle place = button.RectangleToScreen(button.ClientRectangle);
+                    Assert.True(button.Visible);
+                    Assert.DoesNotContain(all(book), c => c.Visible && c != button && !c.Contains(button) && !button.Contains(c)
+                        && c.RectangleToScreen(c.ClientRectangle).IntersectsWith(place));
+                }
+            }
+        }
+
+        [Fact]
         public void A_ribbon_click_opens_time_and_sales_on_the_selected_instrument_and_the_price_graph_on_its_tab()
         {
             using (Terminal terminal = new Terminal())
