@@ -177,6 +177,46 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_message_lists_open_once_each_on_the_messages_of_their_type()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                var lists = new Dictionary<string, MessgeCenterType> { { "MNU_EXCHANGECONFIRM", MessgeCenterType.Information },
+                    { "MNU_ALERT", MessgeCenterType.Status }, { "MNU_GOTXLOG", MessgeCenterType.SystemInfoInDetail }, { "MNU_MSGCENTERMARKETNEWS", MessgeCenterType.MarketNews } };
+                foreach (var list in lists)
+                {
+                    terminal.Click(list.Key);
+                    terminal.Click(list.Key);
+                    Cache.AddMessageCenterData(list.Value, list.Key + " said");
+                    Control center = terminal.Panels("MessageCenter_" + list.Value).Single().ControlContainer.Controls[0];
+                    Dapfor.Net.Ui.Grid grid = (Dapfor.Net.Ui.Grid)center.Controls.Find("grdMessageCenter", true)[0];
+                    Assert.Contains(grid.Rows.Cast<Dapfor.Net.Ui.Row>(), r => ((MessageCenter)r.DataObject).Message == list.Key + " said");
+                }
+            }
+        }
+
+        [Fact]
+        public void The_order_book_header_shows_cancel_all_and_refresh_where_no_other_control_lies()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                terminal.Click("MNU_LOCALORDERBOOK");
+                Control book = terminal.Workspace.DockControlManager.Panels.Cast<DockPanel>().Select(p => p.ControlContainer.Controls[0]).OfType<FenbeNor.BaseUI.Common.TransactionBooks>().Single();
+                Func<Control, IEnumerable<Control>> all = null;
+                all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+                foreach (string name in new[] { "cmdCancelAll", "cmdRefresh" })
+                {
+                    Control button = book.Controls.Find(name, true)[0];
+                    System.Drawing.Rectangle place = button.RectangleToScreen(button.ClientRectangle);
+                    Assert.True(button.Visible);
+                    Assert.DoesNotContain(all(book), c => c.Visible && c != button && !c.Contains(button) && !button.Contains(c)
+                        && c.RectangleToScreen(c.ClientRectangle).IntersectsWith(place));
+                }
+            }
+        }
+
+        [Fact]
         public void A_ribbon_click_opens_time_and_sales_on_the_selected_instrument_and_the_price_graph_on_its_tab()
         {
             using (Terminal terminal = new Terminal())
