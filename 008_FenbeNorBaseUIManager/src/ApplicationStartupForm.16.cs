@@ -281,6 +281,14 @@ namespace FenbeNor.BaseUIManager
             {
                 ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
             }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.DEALERORDERBOOK && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DealerQueryOrderBook.ToString());
+            }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.SPREADORDERBOOK && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.QuerySpreadOrderBook.ToString());
+            }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYORDERBOOK && ba != null)
             {
                 ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMOrderBook.ToString());

@@ -708,6 +708,41 @@ namespace FenbeNor.BaseUIManager
             }
             return timeinsalesObj;
         }
+
+        /// <summary>
+        /// The reports hub: the query order and trade books, the stock and margin statements and
+        /// the positions of the enabled products in one panel, each wired as its own screen is.
+        /// </summary>
+        private FenbeNor.BaseUI.Common.Reports CreateReports()
+        {
+            FenbeNor.BaseUI.Common.Reports ReportsHub = null;
+            try
+            {
+                ReportsHub = new FenbeNor.BaseUI.Common.Reports();
+                ReportsHub.Text = "Reports";
+                ReportsHub.QueryOrderBookProcessCompleted += QueryOB_ProcessCompleted;
+                ReportsHub.QueryOrderBookOperationCompleted += UI_OperationCompleted;
+                ReportsHub.QueryTradeBookProcessCompleted += QueryOB_ProcessCompleted;
+                ReportsHub.StockStatementProcessCompleted += ObjStatement_ProcessCompleted;
+                ReportsHub.StockSellClicked += MenuItemClick;
+                ReportsHub.MarginStatementProcessCompleted += ObjStatement_ProcessCompleted;
+                ReportsHub.CashLinkClicked += ObjStatement_CashLinkClicked;
+                ReportsHub.MarginLinksClicked += ObjStatement_MarginLinksClicked;
+                ReportsHub.EquityPossitionProcessCompleted += QueryOB_ProcessCompleted;
+                ReportsHub.EquityPossitionUIRequestRaised += UI_OperationCompleted;
+                ReportsHub.EquityDerivativePossitionProcessCompleted += QueryOB_ProcessCompleted;
+                ReportsHub.EquityDerivativePossitionUIRequestRaised += UI_OperationCompleted;
+                ReportsHub.CurrencyPossitionProcessCompleted += QueryOB_ProcessCompleted;
+                ReportsHub.CurrencyPossitionUIRequestRaised += UI_OperationCompleted;
+                ReportsHub.CommodityPossitionProcessCompleted += QueryOB_ProcessCompleted;
+                ReportsHub.CommodityPossitionUIRequestRaised += UI_OperationCompleted;
+            }
+            catch (Exception ex)
+            {
+                FenbeNor.Utilities.Log4FenbeNor.LogError(ex.ToString());
+            }
+            return ReportsHub;
+        }
         #endregion
     }
 }

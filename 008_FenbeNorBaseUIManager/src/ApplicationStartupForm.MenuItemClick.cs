@@ -315,6 +315,28 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_LOCALTRADEBOOK":
                         CreateFilteredLocalTradeBook(e);
                         break;
+                    case "MNU_LOCALORDERBOOK_EQUITY":
+                    case "MNU_LOCALORDERBOOK_DEBT":
+                        // The book shows the orders of the product its menu id names.
+                        if (FindMenuPanel(Name, false) == null)
+                        {
+                            DockMenuControl(CreateLocalOrderBookBaseControl(e), Name, TransPanel_ClosingPanel);
+                        }
+                        break;
+                    case "MNU_LOCALTRADEBOOK_EQUITY":
+                    case "MNU_LOCALTRADEBOOK_DEBT":
+                        if (FindMenuPanel(Name, false) == null)
+                        {
+                            DockMenuControl(CreateLocalTradeBookBaseControl(e), Name, TransPanel_ClosingPanel);
+                        }
+                        break;
+                    case "MNU_LOCALORDERBOOK_FILTER":
+                        // The local book, opened or brought forward, filtered to the instrument in use.
+                        CreateFilteredLocalOrderBook(new ItemClickEventArgs(new BarButtonItem { Name = "MNU_LOCALORDERBOOK" }, null));
+                        break;
+                    case "MNU_LOCALTRADEBOOK_FILTER":
+                        CreateFilteredLocalTradeBook(new ItemClickEventArgs(new BarButtonItem { Name = "MNU_LOCALTRADEBOOK" }, null));
+                        break;
                     case "MNU_SPEADORDERBOOK":
                         if (FindMenuPanel("SpreadOrderBook", false) == null)
                         {
@@ -400,6 +422,20 @@ namespace FenbeNor.BaseUIManager
                         if (e.Item.Tag != null)
                         {
                             SetInvestorID(refPanel, control, e.Item.Tag);
+                        }
+                        break;
+                    case "MNU_STOCK_EQUITY":
+                    case "MNU_STOCK_DEBT":
+                        // The statement lists the holdings of the product its menu id names.
+                        if (FindMenuPanel(Name, true) == null)
+                        {
+                            DockMenuControl(CreateStockStatementBaseControl(e), Name, TransPanel_ClosingPanel);
+                        }
+                        break;
+                    case "MNU_REPORTS":
+                        if (FindMenuPanel("Reports", false) == null)
+                        {
+                            DockMenuControl(CreateReports(), "Reports", TransPanel_ClosingPanel);
                         }
                         break;
                     case "MNU_CASH":

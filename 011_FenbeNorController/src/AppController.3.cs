@@ -123,6 +123,14 @@ namespace FenbeNor.Controller
 			{
 				ProcessMMQueryBookRequest(Item);
 			}
+			else if (Type == BookType.DealerQueryOrderBook.ToString())
+			{
+				ProcessQueryBookRequest(Item, "DORBQYRQ");
+			}
+			else if (Type == BookType.QuerySpreadOrderBook.ToString())
+			{
+				ProcessQueryBookRequest(Item, "SPORQYRQ");
+			}
 			else if (Type == BookType.TradeBook.ToString())
 			{
 				ProcessTradeQueryBookRequest(Item);

@@ -657,9 +657,10 @@ namespace FenbeNor.Controller
         /// <summary>
         /// The order book and the MM order book replace both the ID entry and the fixed key entry,
         /// so the newest request wins. The strategy book keeps the first binding per ID but the
-        /// newest request per key.
+        /// newest request per key. The dealer's and the spread order books ask on their own topics
+        /// (DORBQYRQ, SPORQYRQ), keyed by them.
         /// </summary>
-        private static void ProcessQueryBookRequest(BaseObject Item)
+        private static void ProcessQueryBookRequest(BaseObject Item, string Topic = "ORBQRYRQ")
         {
             try
             {
@@ -669,15 +670,15 @@ namespace FenbeNor.Controller
                     m_ObjCache.Remove(QueryObj.UniqueRequestID);
                 }
                 m_ObjCache.Add(QueryObj.UniqueRequestID, QueryObj.DataBinding);
-                if (m_RequestObject.ContainsKey("ORBQRYRQ"))
+                if (m_RequestObject.ContainsKey(Topic))
                 {
-                    m_RequestObject.Remove("ORBQRYRQ");
+                    m_RequestObject.Remove(Topic);
                 }
-                m_RequestObject.Add("ORBQRYRQ", Item);
+                m_RequestObject.Add(Topic, Item);
                 
 
                 TranscationsQueryRequest Msg = (TranscationsQueryRequest)QueryObj.RequestObject;
-                Msg.APITopic = "ORBQRYRQ";
+                Msg.APITopic = Topic;
                 objAdaptor.OutGoingObjQueue.Push(Msg);
 
             }

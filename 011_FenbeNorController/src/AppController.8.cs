@@ -11,6 +11,7 @@ using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Utilities;
 using FenbeNor.BaseControls.Controls;
+using AccountingInfo = FenbeNor.ObjectFactory.Accounting.AccountingInfo;
 
 namespace FenbeNor.Controller
 {
@@ -135,20 +136,23 @@ namespace FenbeNor.Controller
                     ObjNotifier._control = UIManagerForm;
                     InvokeUIManager(ObjNotifier.ShowPasswordChangedAndLogOff);
                 }
-                else if (Topic == "ORBQRYRP" || Topic == "MMORQRYP")
+                else if (Topic == "ORBQRYRP" || Topic == "MMORQRYP" || Topic == "DORBQYRP" || Topic == "SPORQYRP")
                 {
-                    string UID = FillQueryBinding(m_RequestObject, Topic == "ORBQRYRP" ? "ORBQRYRQ" : "MMORQRYQ", ObjResponse.RespList);
+                    string UID = FillQueryBinding(m_RequestObject, Topic == "MMORQRYP" ? "MMORQRYQ" : Topic.Substring(0, 6) + "RQ", ObjResponse.RespList);
                     // The book headers refresh again once their reply is in.
                     CacheManager.CacheManager.SuccessDownload = true;
                     CacheManager.CacheManager.FireServerDataRecived(null, AppConstants.ORBQRYDOWNLOADCOMPLET, UID);
                 }
                 else if (Topic == "TRDQRYRP" || Topic == "MMTRQRYP")
                 {
-                    // The query trade book shows the summary of what the query returned.
-                    foreach (BaseObject Item in ObjResponse.RespList)
+                    // The query trade book shows the summary of what the query returned; the
+                    // summary names products as the local trades do (EQUITY), the reply by code.
+                    foreach (Orders Item in ObjResponse.RespList.OfType<Orders>())
                     {
-                        if (Item is Orders)
-                            CacheManager.CacheManager.UpdateTradeSummary((Orders)Item, true);
+                        FenbenorEnum Product = CacheManager.CacheManager.GetProductByAPI(Item.ExDestination, Item.Product);
+                        if (Product != null)
+                            Item.Product = Product.DisplayString;
+                        CacheManager.CacheManager.UpdateTradeSummary(Item, true);
                     }
                     string UID = FillQueryBinding(m_TradeRequestObject, Topic == "TRDQRYRP" ? "TRDQRYRQ" : "MMTRQRYQ", ObjResponse.RespList);
                     CacheManager.CacheManager.SuccessDownload = true;
@@ -161,13 +165,15 @@ namespace FenbeNor.Controller
                 else if (Topic == "ACCVIEWP")
                 {
                     // Cash, stock, pay-in/pay-out and margin statements all ask on ACCVIEWQ; the
+                    // reply's entries name the query type whose statement they carry, else the
                     // reply belongs to the one asked last.
-                    string RequestKey = new string[] { "UI_CASTMTACCVIEWQ", "UI_STMTACCVIEWQ", "UI_STKPIPOACCVIEWQ", "ACCVIEWQ" }
+                    List<AccountingInfo> ObjAccounts = ObjResponse.RespList.OfType<AccountingInfo>().ToList();
+                    string RequestKey = ObjAccounts.Count > 0 && AccountViewKeys.ContainsKey(ObjAccounts[0].AccountQueryType ?? "") ? AccountViewKeys[ObjAccounts[0].AccountQueryType] : new string[] { "UI_CASTMTACCVIEWQ", "UI_STMTACCVIEWQ", "UI_STKPIPOACCVIEWQ", "ACCVIEWQ" }
                         .Where(Key => m_RequestObject.ContainsKey(Key) && m_RequestObject[Key] is UIManagerTransactions)
                         .OrderBy(Key => ((UIManagerTransactions)m_RequestObject[Key]).UniqueRequestID).LastOrDefault();
                     if (RequestKey != null)
                     {
-                        string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjResponse.RespList);
+                        string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjAccounts.Count > 0 ? ObjAccounts.SelectMany(AccountDetails) : ObjResponse.RespList, RequestKey == "ACCVIEWQ");
                         CacheManager.CacheManager.FireServerDataRecived(null, RequestKey == "UI_STMTACCVIEWQ" ? "STOCKSTMT" : Topic, UID);
                     }
                     // The statement headers refresh again once their reply is in.
@@ -206,7 +212,18 @@ namespace FenbeNor.Controller
                         RequestKey = Topic.Substring(0, 6) + "RQ";
                     else
                         RequestKey = "UI_" + Topic.Substring(0, Topic.Length - 1) + "Q";
-                    string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjResponse.RespList);
+                    string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjResponse.RespList, Topic == "CASHQRYP");
+                    // A cash withdrawal or stock transfer is answered with the server's message,
+                    // shown as a refusal is.
+                    if (Topic == "CASHTRP" || Topic == "STOCKTRP")
+                    {
+                        foreach (FenbeNor.ObjectFactory.Transfers.Transfers Item in ObjResponse.RespList.OfType<FenbeNor.ObjectFactory.Transfers.Transfers>())
+                        {
+                            string Message = CacheManager.CacheManager.LanguageResource.GetString(Topic) + "; " + Item.ResponseMessage + "; " + Item.TxnReferenceNo;
+                            CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Status, Message);
+                            CacheManager.CacheManager.ShowAlertMessage("Notification", Message, false);
+                        }
+                    }
                     // The strategy order book sends no list of its own: it shows the strategies'
                     // shared list, which it clears before it asks.
                     if (Topic == "SOBQRYRP")
@@ -823,9 +840,10 @@ namespace FenbeNor.Controller
         #region Queries
         /// <summary>
         /// Adds the items to the list that the request kept under the key was made with (by its
-        /// request ID, or by the key itself), and returns the request ID.
+        /// request ID, or by the key itself), and returns the request ID. A statement that shows
+        /// the list's first item (Replace) has its earlier statement taken out first.
         /// </summary>
-        private static string FillQueryBinding(Dictionary<string, BaseObject> Requests, string RequestKey, IEnumerable<BaseObject> Items)
+        private static string FillQueryBinding(Dictionary<string, BaseObject> Requests, string RequestKey, IEnumerable<BaseObject> Items, bool Replace = false)
         {
             UIManagerTransactions ObjTrans = null;
             if (Requests.ContainsKey(RequestKey))
@@ -839,10 +857,32 @@ namespace FenbeNor.Controller
                 ObjBinding = m_ObjCache[RequestKey];
             if (ObjBinding != null)
             {
+                if (Replace)
+                    ObjBinding.Clear();
                 foreach (BaseObject Item in Items)
                     ObjBinding.Add(Item);
             }
             return UID;
+        }
+
+        /// <summary>
+        /// The request key of each account view query type: 0 the cash statement, 1 the margin
+        /// statement, 2 the stock statement, 8 the pay-in and pay-out.
+        /// </summary>
+        private static readonly Dictionary<string, string> AccountViewKeys = new Dictionary<string, string>
+        {
+            { "0", "UI_CASTMTACCVIEWQ" }, { "1", "ACCVIEWQ" }, { "2", "UI_STMTACCVIEWQ" }, { "8", "UI_STKPIPOACCVIEWQ" }
+        };
+
+        /// <summary>
+        /// The statement an account view entry carries, as its screen lists it: the cash summary,
+        /// the margin statement, a stock, or the pay-in and pay-out's stocks.
+        /// </summary>
+        private static IEnumerable<BaseObject> AccountDetails(AccountingInfo Info)
+        {
+            if (Info.PayInPayOut != null)
+                return Info.PayInPayOut.ExchWiseCashOrStockPayInPayOutInfoList.SelectMany(Exchange => Exchange.DateWisePayInPayOutStockSummaryInfoList).SelectMany(Day => Day.PayInPayOutSummaryInfoList);
+            return new BaseObject[] { Info.CashStament, Info.MarginStatementDetailInfo, Info.StockStatementDetailInfo }.Where(Item => Item != null);
         }
 
         /// <summary>
@@ -853,6 +893,8 @@ namespace FenbeNor.Controller
         {
             List<BaseObject> ObjEquityMargins = ObjResponse.RespList.Where(Item => !(Item is DerivativeMarginDetailInfo)).ToList();
             FillQueryBinding(m_RequestObject, "UI_EQMRGNDQ", ObjEquityMargins);
+            // The margin headers refresh again once their reply is in.
+            CacheManager.CacheManager.SuccessDownload = true;
             if (m_RequestObject.ContainsKey("UI_EQDERMRGNDQ"))
             {
                 string UID = ((UIManagerTransactions)m_RequestObject["UI_EQDERMRGNDQ"]).UniqueRequestID;

@@ -393,16 +393,15 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// The user's limits per product of the market, and what today's orders and trades have used of them.
         /// </summary>
-        public TraderLimit Limits(User User, long Date, long Time, Reply Reply)
+        public List<TraderLimit> Limits(User User, long Date, long Time)
         {
-            TraderLimit head = new TraderLimit { LastModifiedDate = Date, LastModifiedTime = Time };
             List<TraderLimit> products = new List<TraderLimit>();
             foreach (string product in m_Market.Instruments.Select(i => i.Product).Distinct())
             {
                 List<Orders> orders = Orders.Where(o => Sees(User, o) && (m_Market.Find(o.UniqueSymbol) ?? new Instrument()).Product == product).ToList();
                 List<Orders> trades = Trades.Where(t => Sees(User, t) && (m_Market.Find(t.UniqueSymbol) ?? new Instrument()).Product == product).ToList();
                 double perOrder = LimitPerOrder(User);
-                TraderLimit limit = new TraderLimit();
+                TraderLimit limit = new TraderLimit { LastModifiedDate = Date, LastModifiedTime = Time };
                 limit.Product = product;
                 limit.CashMargin = "";
                 limit.MaxQtyPerOrder = MaxQtyPerOrder;
@@ -420,8 +419,7 @@ namespace FenbeNor.TradingServer
                 limit.CurrCumGrossTradeVal = Math.Round(limit.CurrCumBuyTradeVal + limit.CurrCumSellTradeVal, 4);
                 products.Add(limit);
             }
-            Reply.List(head, "NoOfProducts", products);
-            return head;
+            return products;
         }
 
         static double Price(Orders Order, Instrument Item)

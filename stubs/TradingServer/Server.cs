@@ -31,6 +31,7 @@ namespace FenbeNor.TradingServer
         public readonly Market Market;
         public readonly Files Files;
         public readonly History History;
+        public readonly Accounts Accounts;
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
         readonly Tape m_Tape = new Tape();
@@ -43,6 +44,8 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, List<KeyValuePair<string, Change>>> m_Notes = new Dictionary<string, List<KeyValuePair<string, Change>>>();
         // The orders placed as strategy orders (SOORARQ), which the strategy order book (SOBQRYRQ) lists.
         readonly HashSet<string> m_StrategyOrders = new HashSet<string>();
+        // The orders placed as spread orders (xxSPADRQ), which the spread order history (SPORQYRQ) lists.
+        readonly HashSet<string> m_SpreadOrders = new HashSet<string>();
         DateTime m_LastKey = DateTime.MinValue;
         int m_Sessions;
 
@@ -59,6 +62,7 @@ namespace FenbeNor.TradingServer
             Files = new Files(http, Users);
             m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
             History = new History(Market, Seed);
+            Accounts = new Accounts(Path.Combine(Folder, "TradingServerAccounts.txt"), Users, Market, m_Book);
             Market.Step(Time());
             m_Tape.Record(Market, Date());
             History.Record(DateTime.Now);
@@ -172,8 +176,13 @@ namespace FenbeNor.TradingServer
                     return;
                 case "ORBDLDRQ":
                 case "ORBQRYRQ":
+                case "DORBQYRQ":
                     TranscationsQueryRequest orders = Read<TranscationsQueryRequest>(Body, Topic);
                     Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Orders.Where(o => OrderBook.Sees(user, o) && Selected(orders, o)).Select(m_Book.Snapshot)));
+                    return;
+                case "SPORQYRQ":
+                    TranscationsQueryRequest spreadOrders = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "SPORQYRP", 0, List(m_Book.Orders.Where(o => m_SpreadOrders.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(spreadOrders, o)).Select(m_Book.Snapshot)));
                     return;
                 case "SOBQRYRQ":
                     TranscationsQueryRequest strategyOrders = Read<TranscationsQueryRequest>(Body, Topic);
@@ -190,19 +199,42 @@ namespace FenbeNor.TradingServer
                     Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t))));
                     return;
                 case "EQPOSIRQ":
-                    Send(Connection, "EQPOSIRP", 0, List(m_Book.Positions(user)));
+                    string positions = Read<TranscationsQueryRequest>(Body, Topic).Product;
+                    Send(Connection, "EQPOSIRP", 0, List(m_Book.Positions(user).Where(p => OfProduct(p.UniqueSymbol, positions))));
                     return;
                 case "MRGNDQ":
-                    Send(Connection, "MRGNDP", 0, List(m_Book.Margins(user)));
+                    string margins = Read<TranscationsQueryRequest>(Body, Topic).Product;
+                    Send(Connection, "MRGNDP", 0, List(m_Book.Margins(user).Where(m => OfProduct(m.UniqueSymbol, margins))));
                     return;
                 case "MRNGRPQ":
                     // One margin group, the first, for every user (the statements query group 1).
                     Send(Connection, "MRNGPRP", 0, new Reply().Add(new MarginGroup { MarginGroupNo = 1, MarginGroupName = "DEFAULT" }));
                     return;
                 case "TRDLIMRQ":
-                    Reply limits = new Reply();
-                    limits.Add(m_Book.Limits(user, Date(), Time(), limits));
-                    Send(Connection, "TRDLIMRP", 0, limits);
+                    string limits = Read<TraderLimit>(Body, Topic).Product;
+                    Send(Connection, "TRDLIMRP", 0, List(m_Book.Limits(user, Date(), Time()).Where(l => string.IsNullOrWhiteSpace(limits) || l.Product == limits.Trim())));
+                    return;
+                case "ACCVIEWQ":
+                    Send(Connection, "ACCVIEWP", 0, AccountView(user, Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic)));
+                    return;
+                case "DSTKSTRQ":
+                    Send(Connection, "DSTKSTRP", 0, List(Accounts.Holders(user, Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic).UniqueSymbolAPI)));
+                    return;
+                case "CASHQRYQ":
+                case "STOCQRYQ":
+                    FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest query = Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic);
+                    User holder;
+                    Account account = Accounts.Find(user, query.ClientID, out holder);
+                    Reply balances = account == null ? new Reply() : Topic == "CASHQRYQ" ? new Reply().Add(Accounts.Cash(holder, account, Date())) : List(Accounts.TransferList(holder, account));
+                    Send(Connection, ReplyTopic(Topic), account == null ? Accounts.UnknownAccount : 0, balances);
+                    return;
+                case "CASHTRQ":
+                case "STOCKTRQ":
+                    FenbeNor.ObjectFactory.Transfers.Transfers transfer = Read<FenbeNor.ObjectFactory.Transfers.Transfers>(Body, Topic);
+                    int refused;
+                    FenbeNor.ObjectFactory.Transfers.Transfers done = Topic == "CASHTRQ" ? Accounts.Withdraw(user, transfer, out refused) : Accounts.Transfer(user, transfer, out refused);
+                    Console.WriteLine(Topic + " " + user.Id + " " + transfer.ClientID + " " + (Topic == "CASHTRQ" ? transfer.TransactionType + " " + transfer.Amount : transfer.TransactionType + " " + transfer.Quantity + " " + transfer.TradingCode) + (refused == 0 ? " " + done.TxnReferenceNo : " refused " + refused));
+                    Send(Connection, ReplyTopic(Topic), refused, new Reply().Add(done));
                     return;
                 case "STKTRDRQ":
                     TimeinSales sales = Read<TimeinSales>(Body, Topic);
@@ -260,6 +292,43 @@ namespace FenbeNor.TradingServer
             if (StatusNames.TryGetValue(status, out name))
                 status = name;
             return status.Length == 0 || status.Equals("ALL", StringComparison.OrdinalIgnoreCase) || status.Equals(Record.OrderStatus, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// Whether the instrument is of the product asked for (5 equity, 9 debt, 13 options); no product is any.
+        /// </summary>
+        bool OfProduct(string UniqueSymbol, string Product)
+        {
+            return string.IsNullOrWhiteSpace(Product) || (Market.Find(UniqueSymbol) ?? new Instrument()).Product == Product.Trim();
+        }
+
+        /// <summary>
+        /// The account view of the investor asked for, by the query's AccountQueryType: 0 the cash statement,
+        /// 1 the margin statement, 2 the stock statement (an entry a stock), 8 the pay-in and pay-out. Each entry
+        /// carries its statement under that type.
+        /// </summary>
+        Reply AccountView(User User, FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest Query)
+        {
+            Reply reply = new Reply();
+            User investor;
+            Account account = Accounts.Find(User, Query.ClientID, out investor);
+            string type = (Query.AccountQueryType ?? "").Trim();
+            List<BaseObject> details = new List<BaseObject>();
+            if (account != null && type == "0")
+                details.Add(Accounts.Cash(investor, account, Date()));
+            else if (account != null && type == "1")
+                details.Add(Accounts.Margin(investor, account, reply));
+            else if (account != null && type == "2")
+                details.AddRange(Accounts.Holdings(investor, account));
+            else if (account != null && type == "8")
+                details.Add(Accounts.PayIn(investor, Date(), reply));
+            foreach (BaseObject detail in details)
+            {
+                FenbeNor.ObjectFactory.Accounting.AccountingInfo entry = new FenbeNor.ObjectFactory.Accounting.AccountingInfo { AccountQueryType = type };
+                reply.List(entry, "RefSeqNoOfRecords", new[] { new KeyValuePair<string, BaseObject>(type, detail) });
+                reply.Add(entry);
+            }
+            return reply;
         }
 
         T Read<T>(DataPacker Body, string Topic) where T : BaseObject, new()
@@ -507,6 +576,8 @@ namespace FenbeNor.TradingServer
                 changes = m_Book.Cancel(user, Request, Date(), Time(), out reply, out code);
             if (Topic == "SOORARQ" && code == 0)
                 m_StrategyOrders.Add(reply.OrderID);
+            if (Topic.Length == 8 && Topic.Substring(2, 4) == "SPAD" && code == 0)
+                m_SpreadOrders.Add(reply.OrderID);
             Console.WriteLine(Topic + " " + user.Id + " " + (code == 0 ? reply.OrderID + " " + reply.Side + " " + reply.OrderQty + " " + reply.UniqueSymbol + " @ " + reply.Price : (reply.OrderID ?? reply.UniqueSymbol) + " refused " + code));
             Send(Connection, ReplyTopic(Topic), code, new Reply().Add(reply));
             Notify(changes);

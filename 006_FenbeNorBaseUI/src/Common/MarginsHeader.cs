@@ -203,6 +203,7 @@ namespace FenbeNor.BaseUI.Common
                     switch (m_ReqBookType)
                     {
                         case BookType.Margin:
+                        case BookType.EQMRGS:
 
                             // With a Margin book, a product whose APIValue is "9" uses the debt
                             // request, the same value PopulateDebtRequestObject writes to Product.
@@ -224,6 +225,7 @@ namespace FenbeNor.BaseUI.Common
                             }
                             break;
                         case BookType.DebtMargin:
+                        case BookType.DEBTMRGS:
                             PopulateDebtRequestObject();
                             break;
                     }
@@ -336,9 +338,11 @@ namespace FenbeNor.BaseUI.Common
                 switch (m_ReqBookType)
                 {
                     case BookType.Margin:
+                    case BookType.EQMRGS:
                         blnSearch = true;
                         break;
                     case BookType.DebtMargin:
+                    case BookType.DEBTMRGS:
                         blnSearch = true;
                         break;
                     default:

@@ -392,6 +392,12 @@ namespace FenbeNor.BaseUI.Common
                     {
                         case BookType.NormalOrderBook:
                         case BookType.SpecialOrderBook:
+                        case BookType.ORDERBOOK:
+                        case BookType.DEALERORDERBOOK:
+                        case BookType.SPREADORDERBOOK:
+                        case BookType.TRADEBOOK:
+                        case BookType.MMQUERYORDERBOOK:
+                        case BookType.MMQUERYTRADEBOOK:
                             #region Normal and Special Order Book
 
                             // m_RequestObject must already hold a TranscationsQueryRequest

@@ -591,8 +591,8 @@ namespace FenbeNor.BaseUI.Common
 
         public event OperationCompeled EquityPossitionUIRequestRaised
         {
-            add { equityPositions.OperationCompleted += value; }
-            remove { equityPositions.OperationCompleted -= value; }
+            add { equityPositions.UIRequestRaised += value; }
+            remove { equityPositions.UIRequestRaised -= value; }
         }
 
         public event ProgressChangedEventHandler EquityDerivativePossitionProcessCompleted
@@ -603,8 +603,8 @@ namespace FenbeNor.BaseUI.Common
 
         public event OperationCompeled EquityDerivativePossitionUIRequestRaised
         {
-            add { equityDerivPosition.OperationCompleted += value; }
-            remove { equityDerivPosition.OperationCompleted -= value; }
+            add { equityDerivPosition.UIRequestRaised += value; }
+            remove { equityDerivPosition.UIRequestRaised -= value; }
         }
 
         public event ProgressChangedEventHandler CurrencyPossitionProcessCompleted
@@ -615,8 +615,8 @@ namespace FenbeNor.BaseUI.Common
 
         public event OperationCompeled CurrencyPossitionUIRequestRaised
         {
-            add { currencyPosition.OperationCompleted += value; }
-            remove { currencyPosition.OperationCompleted -= value; }
+            add { currencyPosition.UIRequestRaised += value; }
+            remove { currencyPosition.UIRequestRaised -= value; }
         }
 
         public event ProgressChangedEventHandler CommodityPossitionProcessCompleted
@@ -627,8 +627,8 @@ namespace FenbeNor.BaseUI.Common
 
         public event OperationCompeled CommodityPossitionUIRequestRaised
         {
-            add { commodityPosition.OperationCompleted += value; }
-            remove { commodityPosition.OperationCompleted -= value; }
+            add { commodityPosition.UIRequestRaised += value; }
+            remove { commodityPosition.UIRequestRaised -= value; }
         }
 
         #region [ Constructors ]

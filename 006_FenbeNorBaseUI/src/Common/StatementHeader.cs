@@ -597,6 +597,20 @@ namespace FenbeNor.BaseUI.Common
                             {
                                 break;
                             }
+                        // The statements of the account view name theirs by AccountQueryType:
+                        // CashStmt 0, MrgnLmtStmt 1, StockStmt 2, StkPayInOut 8.
+                        case BookType.CASHSTATEMENT:
+                            objRequest.AccountQueryType = "0";
+                            break;
+                        case BookType.MarginLimitOrder:
+                            objRequest.AccountQueryType = "1";
+                            break;
+                        case BookType.BookStockStmt:
+                            objRequest.AccountQueryType = "2";
+                            break;
+                        case BookType.BookPayInPayOut:
+                            objRequest.AccountQueryType = "8";
+                            break;
                     }
 
                     // These common fields are assigned after the switch, so they override any

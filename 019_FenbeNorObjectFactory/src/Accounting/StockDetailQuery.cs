@@ -31,10 +31,6 @@ namespace FenbeNor.ObjectFactory.Accounting
             set { m_sINSCode = value; }
         }
 
-        /// <summary>
-        /// Can be replaced later by the PoolOpeningQty setter, which copies its own value into this
-        /// property.
-        /// </summary>
         public long POAOPeningQty
         {
             get { return m_lPOAOPeningQty; }
@@ -70,11 +66,7 @@ namespace FenbeNor.ObjectFactory.Accounting
             get { return m_lPoolOpeningQty; }
             set 
             { 
-                // Setting the pool opening quantity also overwrites the POA opening quantity, so
-                // of the two setters the one called last decides POAOPeningQty. Assign
-                // PoolOpeningQty first if the POA value must differ.
                 m_lPoolOpeningQty = value;
-                POAOPeningQty = value;
             }
         }
 
