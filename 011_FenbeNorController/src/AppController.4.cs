@@ -300,8 +300,7 @@ namespace FenbeNor.Controller
         /// <summary>
         /// Request handlers share one pattern. m_ObjCache maps the request ID to the UI binding
         /// that will receive the reply. m_RequestObject maps a fixed UI key to the originating
-        /// request. Here both use add-if-absent, so the first request stored under each key is kept
-        /// and later ones are not recorded.
+        /// request. Here the ID entry is added if absent and the key keeps the newest request.
         /// </summary>
         private static void ProcessStockPayInPayOutRequest(BaseObject Item)
         {
@@ -313,10 +312,9 @@ namespace FenbeNor.Controller
                 {
                     m_ObjCache.Add(AcctObj.UniqueRequestID, AcctObj.DataBinding);
                 }
-                if (!m_RequestObject.ContainsKey("UI_STKPIPOACCVIEWQ"))
-                {
-                    m_RequestObject.Add("UI_STKPIPOACCVIEWQ", Item);
-                }
+                // A screen opened again is answered in its own list: the newest request is kept.
+                m_RequestObject.Remove("UI_STKPIPOACCVIEWQ");
+                m_RequestObject.Add("UI_STKPIPOACCVIEWQ", Item);
                 AccoutingQueryRequest Msg = (AccoutingQueryRequest)AcctObj.RequestObject;
                 Msg.APITopic = "ACCVIEWQ";
                 objAdaptor.OutGoingObjQueue.Push(Msg);
@@ -420,10 +418,9 @@ namespace FenbeNor.Controller
                 {
                     m_ObjCache.Add(CashObj.UniqueRequestID, CashObj.DataBinding);
                 }
-                if (!m_RequestObject.ContainsKey("UI_CASHQRYQ"))
-                {
-                    m_RequestObject.Add("UI_CASHQRYQ", Item); 
-                }
+                // A screen opened again is answered in its own list: the newest request is kept.
+                m_RequestObject.Remove("UI_CASHQRYQ");
+                m_RequestObject.Add("UI_CASHQRYQ", Item);
                 AccoutingQueryRequest Msg = (AccoutingQueryRequest)CashObj.RequestObject;
                 Msg.APITopic = "CASHQRYQ";
                 objAdaptor.OutGoingObjQueue.Push(Msg);
@@ -437,7 +434,7 @@ namespace FenbeNor.Controller
         /// <summary>
         /// Cash and stock statements both go out on ACCVIEWQ, as do stock pay-in/pay-out and margin
         /// queries. Each one is stored under its own UI key, with the latest request replacing the
-        /// earlier one, except pay-in/pay-out, which keeps the first.
+        /// earlier one.
         /// </summary>
         private static void ProcessCashStatementRequest(BaseObject Item)
         {
@@ -508,10 +505,9 @@ namespace FenbeNor.Controller
                 {
                     m_ObjCache.Add(StockObj.UniqueRequestID, StockObj.DataBinding);
                 }
-                if (!m_RequestObject.ContainsKey("UI_STOCQRYQ"))
-                {
-                    m_RequestObject.Add("UI_STOCQRYQ", Item);
-                }
+                // A screen opened again is answered in its own list: the newest request is kept.
+                m_RequestObject.Remove("UI_STOCQRYQ");
+                m_RequestObject.Add("UI_STOCQRYQ", Item);
                 AccoutingQueryRequest Msg = (AccoutingQueryRequest)StockObj.RequestObject;
                 Msg.APITopic = "STOCQRYQ";
                 objAdaptor.OutGoingObjQueue.Push(Msg);

@@ -150,10 +150,9 @@ namespace FenbeNor.Controller
             {
                 m_ObjCache.Add(objUIManagerTransMent.UniqueRequestID, objUIManagerTransMent.DataBinding);
             }
-            if (!m_RequestObject.ContainsKey("UI_TRDLIMRQ"))
-            {
-                m_RequestObject.Add("UI_TRDLIMRQ", Item);
-            }
+            // A screen opened again is answered in its own list: the newest request is kept.
+            m_RequestObject.Remove("UI_TRDLIMRQ");
+            m_RequestObject.Add("UI_TRDLIMRQ", Item);
             TraderLimit objTranscationsQueryRequest = ((TraderLimit)objUIManagerTransMent.RequestObject);
             objTranscationsQueryRequest.APITopic = "TRDLIMRQ";
             objAdaptor.OutGoingObjQueue.Push(objTranscationsQueryRequest);
