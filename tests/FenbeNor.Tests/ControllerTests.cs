@@ -198,12 +198,117 @@ namespace FenbeNor.Tests
         public void A_query_book_reply_lets_the_books_refresh_again()
         {
             Requests();
-            foreach (string topic in new[] { "ORBQRYRP", "TRDQRYRP", "ACCVIEWP", "CASHQRYP" })
+            foreach (string topic in new[] { "ORBQRYRP", "TRDQRYRP", "ACCVIEWP", "CASHQRYP", "MRGNDP", "DORBQYRP", "SPORQYRP" })
             {
                 Cache.SuccessDownload = false;
                 Receive(topic, Reply(topic));
                 Assert.True(Cache.SuccessDownload, topic);
             }
+        }
+
+        /// <summary>
+        /// The reply names a trade's product by its code (5), the summary by its name, as the local trades are.
+        /// </summary>
+        [Fact]
+        public void The_trades_of_the_trade_history_are_summed_per_product()
+        {
+            Requests();
+            object[] old = Books();
+            try
+            {
+                Orders trade = Order("FULLY EXECUTED", 100000);
+                trade.TradedQty = 100;
+                trade.TradeValue = 1000;
+                Receive("TRDQRYRP", Reply("TRDQRYRP", trade));
+                TotalTradeSummary summary = Cache.TotalTradeQuerySummaryDataSource.Single();
+                Assert.Equal(new object[] { "EQUITY", 100L, 1000.0 }, new object[] { summary.Product, summary.TotalBuyQty, summary.TotalBuyValue });
+            }
+            finally
+            {
+                Cache.TotalTradeQuerySummaryCache.Clear();
+                Cache.TotalTradeQuerySummaryDataSource.Clear();
+                Restore(old);
+            }
+        }
+
+        /// <summary>
+        /// The statements ask on ACCVIEWQ; each entry of the reply, read with the shipped templates, names its query
+        /// type and carries its statement, which fills the list of the statement of that type: here a stock of the
+        /// stock statement (2) and the margin statement (1), whose segments make its totals.
+        /// </summary>
+        [Fact]
+        public void The_account_view_fills_the_stock_and_margin_statements_with_their_entries()
+        {
+            Queue sent = Requests();
+            var stocks = new System.ComponentModel.BindingList<BaseObject>();
+            var margin = new System.ComponentModel.BindingList<BaseObject> { new FenbeNor.ObjectFactory.Accounting.MarginStatementDetailInfo() };
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest { AccountQueryType = "2" }, DataBinding = stocks, UniqueRequestID = "S1" }, "StockStatement" });
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest { AccountQueryType = "1" }, DataBinding = margin, UniqueRequestID = "M1" }, "MarginStatement" });
+            Assert.Equal(new[] { "ACCVIEWQ", "ACCVIEWQ" }, Sent(sent));
+
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.PackString("2", 1);
+            wire.PackShort(1, Swap);
+            foreach (string text in new[] { "INV001", "Investor One", "ACMED29" })
+                wire.PackString(text, text == "Investor One" ? 30 : text == "INV001" ? 12 : 20);
+            wire.PackString("9", 8);
+            wire.PackString("Acme Debenture~DEBT", 60);
+            foreach (long value in new long[] { 200, 200, 0, 10, 0, 210, 1000000, 1020000, 214200000, 0, 4200000 })
+                wire.PackLongLong(value, Swap);
+            Receive("ACCVIEWP", Unpack("ACCVIEWP", wire));
+
+            wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.PackString("1", 1);
+            wire.PackShort(1, Swap);
+            wire.PackString("N", 1);
+            foreach (long value in new long[] { 10000000000, 0, 0, 0, 0, 0 })
+                wire.PackLongLong(value, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackString("5", 8);
+            wire.PackString("Y", 1);
+            wire.PackString("Y", 1);
+            foreach (long value in new long[] { 0, 0, 0, 0, 2500000, 400000, 10000000 })
+                wire.PackLongLong(value, Swap);
+            Receive("ACCVIEWP", Unpack("ACCVIEWP", wire));
+
+            var stock = (FenbeNor.ObjectFactory.Accounting.StockStatementDetailInfo)stocks.Single();
+            Assert.Equal(new object[] { "ACMED29", "DEBT", "Acme Debenture", 210L, 21420.0 }, new object[] { stock.Symbol, stock.Product, stock.Description, stock.BalanceNetQty, stock.BalanceMktValue });
+            var statement = (FenbeNor.ObjectFactory.Accounting.MarginStatementDetailInfo)margin.Single();
+            Assert.Equal(new[] { 1000000.0, 40, 1000, 250, 1250 }, new[] { statement.ClosingBalance, statement.EquitySalesProceeds, statement.EQPurchases, statement.MarginHeld, statement.MarginUsage });
+        }
+
+        /// <summary>
+        /// The trader limit shows the first entry of its list: the limits of the product asked for, which the request
+        /// packs and the reply's entry carries.
+        /// </summary>
+        [Fact]
+        public void The_trader_limit_asks_for_its_product_and_shows_that_products_limits()
+        {
+            Queue sent = Requests();
+            var limits = new System.ComponentModel.BindingList<BaseObject>();
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] {
+                new UIManagerTransactions { RequestObject = new TraderLimit { Product = "9" }, DataBinding = limits, UniqueRequestID = "L1" }, "TRADER_LIMIT_REQUEST" });
+            var request = (BaseObject)sent.Pop();
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = "TRDLIMRQ" } }, { "Transactional.TraderLimit", request } }, "TRDLIMRQ", ref packed);
+            Assert.Equal(Shipped.Value.GetAppHeaderSize() + 8, packed.DataStreamList.Count);
+
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.PackInt(20261215, Swap);
+            wire.PackInt(101500, Swap);
+            wire.PackString("9", 8);
+            wire.PackString("", 10);
+            foreach (long value in new long[] { 1000000, 10000000, 10000000, 100000000, 300, 300000000 })
+                wire.PackLongLong(value, Swap);
+            for (int i = 0; i < 8; i++)
+                wire.PackLongLong(i == 4 ? 300000000 : 0, Swap);
+            Receive("TRDLIMRP", Unpack("TRDLIMRP", wire));
+            var limit = (TraderLimit)limits.Single();
+            Assert.Equal(new object[] { "9", 10000000L, 300L, 30000.0 }, new object[] { limit.Product, limit.MaxValPerOrder, limit.CurrCumQty, limit.CurrCumBuyTradeVal });
         }
 
         [Fact]

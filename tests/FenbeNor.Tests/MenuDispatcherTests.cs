@@ -111,9 +111,73 @@ namespace FenbeNor.Tests
                 foreach (BookType book in new[] { BookType.BookStockStmt, BookType.CASHSTATEMENT, BookType.MarginLimitOrder, BookType.SERIES_SEARCH, BookType.Nothing })
                     refresh.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
                 MethodInfo books = typeof(ApplicationStartupForm).GetMethod("QueryOB_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (BookType book in new[] { BookType.ORDERBOOK, BookType.TRADEBOOK })
+                foreach (BookType book in new[] { BookType.ORDERBOOK, BookType.TRADEBOOK, BookType.DEALERORDERBOOK, BookType.SPREADORDERBOOK })
                     books.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
-                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "OrderBook", "TradeBook" }, terminal.Sent);
+                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "OrderBook", "TradeBook", "DealerQueryOrderBook", "QuerySpreadOrderBook" }, terminal.Sent);
+            }
+        }
+
+        [Fact]
+        public void The_product_books_and_statements_and_the_reports_hub_dock_from_their_menu_ids()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                // The hub's positions format their sums in the language's number format.
+                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", CurrencyFormat = "n4" };
+                foreach (string name in new[] { "MNU_LOCALORDERBOOK_EQUITY", "MNU_LOCALTRADEBOOK_DEBT", "MNU_STOCK_DEBT", "MNU_REPORTS", "MNU_REPORTS" })
+                    terminal.Click(name);
+                var orders = (FenbeNor.BaseUI.Common.TransactionBooks)terminal.Panels("MNU_LOCALORDERBOOK_EQUITY").Single().ControlContainer.Controls[0];
+                Assert.Equal("EQUITY", orders.GetProductFilterEnabled);
+                Assert.Equal("DEBT", ((FenbeNor.BaseUI.Common.TransactionBooks)terminal.Panels("MNU_LOCALTRADEBOOK_DEBT").Single().ControlContainer.Controls[0]).GetProductFilterEnabled);
+                Assert.Equal("MNU_STOCK_DEBT", ((FenbeNor.BaseUI.Common.StockStatement)terminal.Panels("MNU_STOCK_DEBT").Single().ControlContainer.Controls[0]).RequestType);
+                Assert.IsType<FenbeNor.BaseUI.Common.Reports>(terminal.Panels("Reports").Single().ControlContainer.Controls[0]);
+            }
+        }
+
+        /// <summary>
+        /// The query books open with their own book types, which the header's refresh fills the request for: the
+        /// status chosen goes out by its API value.
+        /// </summary>
+        [Fact]
+        public void The_query_order_book_asks_for_the_status_chosen_in_its_header()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Cache.InvestorDetailsBinding = new System.ComponentModel.BindingList<EQInvesterDetails> { new EQInvesterDetails { UserCode = "INV001", UserID = "INV001" } };
+                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", CurrencyFormat = "n4" };
+                terminal.Click("MNU_QUERYORDERBOOK");
+                var book = (FenbeNor.BaseUI.Common.TransactionBooks)terminal.Panels("QueryOrderBook").Single().ControlContainer.Controls[0];
+                var header = (FenbeNor.BaseUI.Common.OrderBookHeader)typeof(FenbeNor.BaseUI.Common.TransactionBooks).GetField("orderBookHeader1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(book);
+                header.InvesterCombo.BindControl();
+                header.InvesterCombo.EditValue = "INV001";
+                var status = (FenbeNor.BaseControls.Controls.OrderStatusCombo)header.Controls.Find("cmbStatus", true)[0];
+                status.EditValue = status.Properties.GetDataSourceValue(status.Properties.ValueMember, 1);
+                Cache.SuccessDownload = true;
+                header.RefreshButton.PerformClick();
+                // The book joins its header's click only where CFG\Language\English.Resources lies
+                // beside the program, which the test's folder has not; the book's handler is run as
+                // that click would run it.
+                typeof(FenbeNor.BaseUI.Common.TransactionBooks).GetMethod("orderBookHeader1_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { header.RefreshButton, EventArgs.Empty });
+                var request = (FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)header.RequestObject;
+                Assert.Equal(new[] { "0", "INV001" }, new[] { request.OrderStatus, request.ClientID });
+                Assert.Equal("OrderBook", terminal.Sent.Last());
+            }
+        }
+
+        [Fact]
+        public void The_equity_margins_ask_for_the_investor_chosen_in_their_header()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Cache.InvestorDetailsBinding = new System.ComponentModel.BindingList<EQInvesterDetails> { new EQInvesterDetails { UserCode = "INV001", UserID = "INV001" } };
+                terminal.Click("MNU_EQUITYMARGINS");
+                var margins = (FenbeNor.BaseUI.Common.Margins)terminal.Panels("UIMaster_EquityMargins").Single().ControlContainer.Controls[0];
+                var header = (FenbeNor.BaseUI.Common.MarginsHeader)typeof(FenbeNor.BaseUI.Common.Margins).GetField("ObjmarginsHeader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(margins);
+                margins.PreSetInvestorID("INV001");
+                Cache.SuccessDownload = true;
+                Assert.True(header.AutoRefresh());
+                var request = (FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)header.RequestObject;
+                Assert.Equal(new[] { "INV001", "4" }, new[] { request.ClientID, request.MarginType });
             }
         }
 
