@@ -501,6 +501,36 @@ namespace FenbeNor.BaseUIManager
                         break;
                     #endregion
 
+                    #region Investments
+                    case "MNU_IPOWATCH":
+                        DockMenuControl(CreateIPOWatch(), "IPOWatch");
+                        break;
+                    case "IPO_MARKETDEPTH":
+                        DockMenuControl(CreateIPOMarketDepth(), "IPOMarketDepth");
+                        break;
+                    case "MNU_IPOORDERADD":
+                    case "MNU_IPOBUYORDERENTRY":
+                        OpenIPOOrderEntry();
+                        break;
+                    case "MNU_NAVWATCH":
+                        DockMenuControl(CreateNAVWatch(), "NAVWatch");
+                        break;
+                    case "MNU_MFORDERENTRY":
+                    case "MNU_MFWATCHORDERENTRY":
+                        // The NAV watch names its scheme in Tag.
+                        DockMenuControl(CreateMFOrderEntry(e.Item.Tag as MFInstrumentMaster), "MFOrderEntry");
+                        break;
+                    case "MNU_IPOORDERBOOK":
+                    case "MNU_MFORDERBOOK":
+                    case "MNU_MFSYSTEMATICORDERBOOK":
+                    case "MNU_MFHOLDING":
+                        OpenInvestmentBook(e);
+                        break;
+                    case "MNU_MFDPHOLDINGSBOOK":
+                        DockMenuControl(CreateStockStatementBaseControl(e), "MFDPHoldings", TransPanel_ClosingPanel);
+                        break;
+                    #endregion
+
                     #region Tools
                     case "MNU_EXCHANGECONFIRM":
                         CreatePanelMessageCenter(MessgeCenterType.AlgoInformationMessages);

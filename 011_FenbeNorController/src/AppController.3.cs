@@ -321,6 +321,10 @@ namespace FenbeNor.Controller
 			{
 				ProcessInvestorDetailRequest(Item);
 			}
+			else if (IsInvestmentRequest(Type))
+			{
+				ProcessInvestmentRequest(Item, Type);
+			}
 			else if (Type == "CashStatement")
 			{
 				ProcessCashStatementRequest (Item);

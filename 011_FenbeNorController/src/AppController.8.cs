@@ -227,6 +227,10 @@ namespace FenbeNor.Controller
                 {
                     ProcessNextBulkDelete();
                 }
+                else if (Topic == "IPOORDP" || Topic == "MFCKREP" || Topic == "IPOQRYRP")
+                {
+                    ProcessInvestmentResponse(ObjResponse, Topic);
+                }
                 else if (Topic == "ODDTCKM" || Topic == "ODDTCKMM")
                 {
                     ProcessOtherMarketResponse(ObjResponse);

@@ -44,8 +44,10 @@ namespace FenbeNor.ObjectFactory
         }
 
         /// <summary>
-        /// Set only for IPO listings; null for every other instrument.
+        /// Set only for IPO listings; null for every other instrument. Its fields are the columns
+        /// of the IPO watch and of the IPO application's header.
         /// </summary>
+        [CompositeField]
         [XmlIgnore]
         public IPOStockInfo IPOStockInfo
         {

@@ -101,6 +101,23 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
+        /// Fills an IPO application's or fund order's InvestMaster from the body: each field into the part of the
+        /// master that its ClassID names (its order, DP account, plan), as the terminal packs them.
+        /// </summary>
+        public void ReadInvestment(DataPacker Body, FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster Target, string Topic)
+        {
+            if (!Knows(Topic) || Body.StartPosition >= Body.DataStream.Length)
+                return;
+            foreach (FieldList field in APIParser.APIData[Topic].FieldList.Where(f => f.HeaderRefName == null))
+            {
+                BaseObject part = Target.GetRefObject(field.ClassID) ?? Target;
+                m_Parser.UnPackField(ref part, field, Body);
+                if (field.m_SeqFieldList.Count > 0)
+                    m_Parser.UnPackSeqData(ref part, field, ref Body, Topic);
+            }
+        }
+
+        /// <summary>
         /// The header, then the body that the topic's template lays out from the reply (none when the topic has
         /// no template); MsgLength counts both.
         /// </summary>

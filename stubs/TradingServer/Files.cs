@@ -53,7 +53,8 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// A master file asked for by its dated name, e.g. INSEQ1214.dat: the first line yyyy-MM-dd|name|records
         /// (the line the terminal checks the download by, with a date it parses in any culture), then the records of
-        /// masters/INSEQ.dat. CUST<mmdd>.dat lists the investors of the users file, INV<user><mmdd>.dat the investors
+        /// masters/INSEQ.dat (IPO.dat's and NAV.dat's dates, which they keep as days from today, as dates).
+        /// CUST<mmdd>.dat lists the investors of the users file, INV<user><mmdd>.dat the investors
         /// that user trades for.
         /// </summary>
         string Master(string Name)
@@ -78,7 +79,7 @@ namespace FenbeNor.TradingServer
                     file = Path.Combine(m_Root, MasterFolder, dated.Groups[1].Value + ".dat");
                 if (!File.Exists(file))
                     return null;
-                records = File.ReadAllLines(file).Where(l => l.Trim().Length > 0).ToArray();
+                records = File.ReadAllLines(file).Where(l => l.Trim().Length > 0).Select(l => Investments.Dated(dated.Success ? dated.Groups[1].Value : "", l)).ToArray();
             }
             StringBuilder text = new StringBuilder();
             text.AppendLine(DateTime.Today.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "|" + Name + "|" + records.Length);

@@ -8,6 +8,9 @@ using FenbeNor.MessageFormatter;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.MarketDetails;
 using FenbeNor.ObjectFactory.Transactional;
+using FenbeNor.ObjectFactory.InvestmentMaster;
+using FenbeNor.ObjectFactory.InvestorInfo;
+using FenbeNor.ObjectFactory.Investments.Transactional;
 using TranscationsQueryRequest = FenbeNor.ObjectFactory.TranscationsQueryRequest;
 
 namespace FenbeNor.TradingServer
@@ -33,6 +36,7 @@ namespace FenbeNor.TradingServer
         public readonly History History;
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
+        readonly Investments m_Investments;
         readonly Tape m_Tape = new Tape();
         readonly string m_Host;
         readonly int m_Port;
@@ -58,6 +62,7 @@ namespace FenbeNor.TradingServer
             Market = new Market(Path.Combine(http, Files.MasterFolder), Seed);
             Files = new Files(http, Users);
             m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
+            m_Investments = new Investments(Path.Combine(http, Files.MasterFolder), Users);
             History = new History(Market, Seed);
             Market.Step(Time());
             m_Tape.Record(Market, Date());
@@ -218,6 +223,24 @@ namespace FenbeNor.TradingServer
                     return;
                 case "CFTPRICQ":
                     Send(Connection, "CFTPRICP", 0, Statistics.CircuitFilters(Market, Read<CircutFilterTrackerInfo>(Body, Topic)));
+                    return;
+                case "IPOORDQ":
+                case "MFCKREQ":
+                    Invest(Connection, Topic, Body);
+                    return;
+                case "IPOQRYRQ":
+                    InvOrders query = Read<InvOrders>(Body, Topic);
+                    m_Investments.Due(DateTime.Today);
+                    Reply records = new Reply();
+                    records.Response.ResponseType = query.QueryType;
+                    OrdersDetailInfo block = new OrdersDetailInfo { CIFFCode = query.CIFFCode, EndOfBlock = "Y" };
+                    records.List(block, "NoOfRecords", m_Investments.Query(user, query, Date()));
+                    Send(Connection, "IPOQRYRP", 0, records.Add(block));
+                    return;
+                case "DTLQRYRQ":
+                    Reply details = new Reply();
+                    InvestorDetailInfo investorDetails = m_Investments.Details(user, Read<InvestorDetailRequest>(Body, Topic).ClientID, details);
+                    Send(Connection, "DTLQRYRP", 0, investorDetails == null ? details : details.Add(investorDetails));
                     return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
@@ -416,6 +439,18 @@ namespace FenbeNor.TradingServer
                 market.NoOfDepthSeqCount = 1;
                 markets.Add(market);
             }
+            // The investment products the user may use, their masters downloaded from the same host as the first
+            // market's; they carry no prices.
+            foreach (string[] investment in Investments.Markets(User.ProductMap, day).Where(i => markets.Count > 0))
+            {
+                SystemInfo market = new SystemInfo();
+                foreach (System.Reflection.PropertyInfo property in typeof(SystemInfo).GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0))
+                    property.SetValue(market, property.GetValue(markets[0], null), null);
+                market.ExDestination = market.DisplayExhnage = investment[0];
+                market.Product = investment[1];
+                market.FileNamePath = investment[2];
+                markets.Add(market);
+            }
             Reply reply = new Reply();
             reply.List(head, "NoOfMarkets", markets);
             return reply.Add(head);
@@ -510,6 +545,37 @@ namespace FenbeNor.TradingServer
             Console.WriteLine(Topic + " " + user.Id + " " + (code == 0 ? reply.OrderID + " " + reply.Side + " " + reply.OrderQty + " " + reply.UniqueSymbol + " @ " + reply.Price : (reply.OrderID ?? reply.UniqueSymbol) + " refused " + code));
             Send(Connection, ReplyTopic(Topic), code, new Reply().Add(reply));
             Notify(changes);
+        }
+
+        // ------------------------------------------------------------------ investments
+
+        /// <summary>
+        /// An IPO application (IPOORDQ) or fund order (MFCKREQ): the reply is the application or order as taken,
+        /// or the request refused with a code.
+        /// </summary>
+        void Invest(Connection Connection, string Topic, DataPacker Body)
+        {
+            User user = Connection.Session.User;
+            InvestMaster request = new InvestMaster();
+            m_Codec.ReadInvestment(Body, request, Topic);
+            int code;
+            Reply reply = new Reply();
+            if (Topic == "IPOORDQ")
+            {
+                Application application = m_Investments.Apply(user, request, out code);
+                if (application != null)
+                    reply.Add(m_Investments.Detail(application));
+            }
+            else
+            {
+                FundOrder order = m_Investments.Order(user, request, Date(), out code);
+                if (order != null)
+                    reply.Add(m_Investments.Detail(order));
+            }
+            InvOrders asked = request.OrdersInfo;
+            Console.WriteLine(Topic + " " + user.Id + " " + asked.Side + " " + asked.IpoMfUniqueSymbol + (asked.ApplicationNumber ?? "") + (asked.FundValue ?? "") + " "
+                + (code == 0 ? "taken " + string.Join(",", reply.Response.RespList.OfType<OrdersDetail>().Select(o => o.OrderCode)) : "refused " + code));
+            Send(Connection, ReplyTopic(Topic), code, reply);
         }
 
         // ------------------------------------------------------------------ notifications

@@ -19,6 +19,11 @@ namespace FenbeNor.TradingServer
         /// </summary>
         public bool Mtas;
         /// <summary>
+        /// An investor's details for IPO applications and fund orders (PAN/DP ID-DP account/bank-bank account),
+        /// or null.
+        /// </summary>
+        public string Investor;
+        /// <summary>
         /// Logons left before the user is locked; a wrong password takes one, a logon resets them.
         /// </summary>
         public int AttemptsLeft = Users.MaxAttempts;
@@ -36,8 +41,8 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, User> m_Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent); blank lines
-        /// and lines starting with # are skipped.
+        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent)|Investor
+        /// (optional); blank lines and lines starting with # are skipped.
         /// </summary>
         public Users(string File)
         {
@@ -49,7 +54,8 @@ namespace FenbeNor.TradingServer
                 string[] fields = line.Split('|');
                 User user = new User { Id = fields[0].Trim().ToUpperInvariant(), Password = fields[1].Trim(), Type = fields[2].Trim(),
                     ProductMap = fields[3].Trim(), Name = fields.Length > 4 ? fields[4].Trim() : fields[0].Trim(),
-                    Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase) };
+                    Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase),
+                    Investor = fields.Length > 6 ? fields[6].Trim() : null };
                 m_Users[user.Id] = user;
             }
         }

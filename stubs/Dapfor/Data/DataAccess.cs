@@ -121,21 +121,33 @@ namespace Dapfor.Net.Data
 
         public IEnumerable<string> Ids { get { return _fields.Keys; } }
 
-        /// <summary>The field with this id; a public property of that name when no [Field] names it.</summary>
+        /// <summary>
+        /// The field with this id; a public property of that name when no [Field] names it, of the type or else
+        /// of its composite fields.
+        /// </summary>
         public FieldPath Find(string id)
         {
-            if (id == null) return null;
+            return Find(id, new HashSet<Type>());
+        }
+
+        FieldPath Find(string id, HashSet<Type> visiting)
+        {
+            if (id == null || !visiting.Add(_type)) return null;
             FieldPath path;
             if (_fields.TryGetValue(id, out path)) return path;
             lock (_plain)
             {
-                if (!_plain.TryGetValue(id, out path))
-                {
-                    PropertyInfo p = _type.GetProperty(id, BindingFlags.Public | BindingFlags.Instance);
-                    path = p != null && p.GetIndexParameters().Length == 0 ? new FieldPath(id, new[] { p }) : null;
-                    _plain[id] = path;
-                }
+                if (_plain.TryGetValue(id, out path)) return path;
+                PropertyInfo p = _type.GetProperty(id, BindingFlags.Public | BindingFlags.Instance);
+                path = p != null && p.GetIndexParameters().Length == 0 ? new FieldPath(id, new[] { p }) : null;
             }
+            foreach (PropertyInfo composite in Composites)
+            {
+                if (path != null) break;
+                FieldPath sub = Of(composite.PropertyType).Find(id, visiting);
+                if (sub != null) path = new FieldPath(id, new[] { composite }.Concat(sub.Chain).ToArray());
+            }
+            lock (_plain) _plain[id] = path;
             return path;
         }
 
