@@ -321,6 +321,17 @@ namespace FenbeNor.TradingServer
                     found.Units = units;
                     found.Amount = Amount(found.Scheme, request.MFAmount, units, found.Side == "Redeem" ? found.Scheme.SellPrice : found.Scheme.BuyPrice);
                     found.Versions.Add(Version(found, "Modify"));
+                    // The systematic book's modify names the plan's first order: the plan takes the new
+                    // instalment amount, frequency, day and instalments left.
+                    Plan plan = m_Plans.FirstOrDefault(p => p.Code == found.Plan);
+                    FenbeNor.ObjectFactory.Investments.SystamaticInfo asked = Request.SystamaticInfo;
+                    if (plan != null && asked != null && !string.IsNullOrEmpty((asked.PaymentFrequency ?? "").Trim()))
+                    {
+                        plan.Amount = found.Amount;
+                        plan.Frequency = asked.PaymentFrequency.Trim();
+                        plan.Day = asked.InvestmentDate > 0 ? asked.InvestmentDate : plan.Day;
+                        plan.Installments = plan.Orders.Count + Math.Max(0, (int)asked.NoOfCheques);
+                    }
                 }
                 else
                 {
@@ -380,9 +391,11 @@ namespace FenbeNor.TradingServer
             return Amount > 0 ? Amount : Math.Round(Units * Price, 2);
         }
 
+        /// <summary>A first purchase needs the scheme's minimum (MF column 13); an additional purchase and each
+        /// instalment of a plan the additional minimum (MFE column 4).</summary>
         static int CheckAmount(Scheme Scheme, double Amount, string Kind)
         {
-            return Amount < (Kind == "PurchaseAdditional" ? Scheme.MinAdditional : Scheme.MinAmount) ? BelowMinimum : 0;
+            return Amount < (Kind == "PurchaseAdditional" || Kind == "SIP" ? Scheme.MinAdditional : Scheme.MinAmount) ? BelowMinimum : 0;
         }
 
         int CheckRedemption(string Client, Scheme Scheme, double Units)
@@ -449,7 +462,7 @@ namespace FenbeNor.TradingServer
                 SystmaticTxnNo = Plan.Code, OrderCode = Plan.Orders[0].Code, MktInstrNo = Plan.Scheme.UniqueSymbol, ExchangeID = "NSE", FundValue = Plan.Scheme.Name, Side = "N",
                 PaymentMode = "2", InvestmentFreq = Plan.Frequency.Length > 0 ? char.ToUpper(Plan.Frequency[0]) + Plan.Frequency.Substring(1).ToLowerInvariant() : "",
                 SystmaticFreq = Plan.Day.ToString(), Amount = Plan.Amount, BalanceTxns = Plan.Status == "Active" ? Plan.Installments - Plan.Orders.Count : 0,
-                DPID = Plan.DpId, DPAccountNo = Plan.DpAccount
+                DPID = Plan.DpId, DPAccountNo = Plan.DpAccount, IPOSysTxnSts = Plan.Status
             };
         }
 

@@ -234,7 +234,9 @@ namespace FenbeNor.TradingServer
                     Reply records = new Reply();
                     records.Response.ResponseType = query.QueryType;
                     OrdersDetailInfo block = new OrdersDetailInfo { CIFFCode = query.CIFFCode, EndOfBlock = "Y" };
-                    records.List(block, "NoOfRecords", m_Investments.Query(user, query, Date()));
+                    var found = m_Investments.Query(user, query, Date());
+                    records.List(block, "NoOfRecords", found);
+                    Console.WriteLine("IPOQRYRQ " + user.Id + " " + query.QueryType + " " + query.CIFFCode + ": " + found.Count + " records");
                     Send(Connection, "IPOQRYRP", 0, records.Add(block));
                     return;
                 case "DTLQRYRQ":
@@ -573,7 +575,8 @@ namespace FenbeNor.TradingServer
                     reply.Add(m_Investments.Detail(order));
             }
             InvOrders asked = request.OrdersInfo;
-            Console.WriteLine(Topic + " " + user.Id + " " + asked.Side + " " + asked.IpoMfUniqueSymbol + (asked.ApplicationNumber ?? "") + (asked.FundValue ?? "") + " "
+            Console.WriteLine(Topic + " " + user.Id + " " + asked.Side + " " + asked.IpoMfUniqueSymbol
+                + (Topic == "IPOORDQ" ? " application " + asked.ApplicationNumber : " amount " + asked.MFAmount + " units " + asked.MFUnits) + " "
                 + (code == 0 ? "taken " + string.Join(",", reply.Response.RespList.OfType<OrdersDetail>().Select(o => o.OrderCode)) : "refused " + code));
             Send(Connection, ReplyTopic(Topic), code, reply);
         }

@@ -321,7 +321,7 @@ namespace DevExpress.XtraLayout
                 foreach (XmlElement element in nodes)
                 {
                     BaseLayoutItem item;
-                    if (!byName.TryGetValue(element.GetAttribute("Name"), out item)) continue;
+                    if (!byName.TryGetValue(element.GetAttribute("Name"), out item) && (item = AddRestoredItem(element)) == null) continue;
                     string[] b = element.GetAttribute("Bounds").Split(',');
                     int x, y, w, h;
                     if (b.Length == 4 && int.TryParse(b[0], out x) && int.TryParse(b[1], out y) && int.TryParse(b[2], out w) && int.TryParse(b[3], out h))
@@ -342,6 +342,34 @@ namespace DevExpress.XtraLayout
             {
                 EndUpdate();
             }
+        }
+
+        /// <summary>
+        /// An item of a layout that the designer did not make: one whose Control attribute names a control of
+        /// this layout control that no item holds yet (as a saved DevExpress layout brings such items along).
+        /// Text gives its caption; without it the caption is hidden.
+        /// </summary>
+        private BaseLayoutItem AddRestoredItem(XmlElement element)
+        {
+            string controlName = element.GetAttribute("Control");
+            if (controlName.Length == 0 || _root == null) return null;
+            Control control = null;
+            foreach (Control child in Controls)
+                if (child.Name == controlName) control = child;
+            if (control == null) return null;
+            foreach (BaseLayoutItem existing in Items)
+                if (existing is LayoutControlItem && ((LayoutControlItem)existing).Control == control) return null;
+            LayoutControlItem item = new LayoutControlItem();
+            item.Name = element.GetAttribute("Name");
+            item.Control = control;
+            item.Text = element.GetAttribute("Text");
+            item.TextVisible = item.Text.Length > 0;
+            string[] b = element.GetAttribute("Bounds").Split(',');
+            int x, y, w, h;
+            if (b.Length == 4 && int.TryParse(b[0], out x) && int.TryParse(b[1], out y) && int.TryParse(b[2], out w) && int.TryParse(b[3], out h))
+                item.SetBoundsCore(new Point(x, y), new Size(w, h));
+            _root.AddItem(item);
+            return item;
         }
 
         #region Layout
@@ -470,6 +498,7 @@ namespace DevExpress.XtraLayout
                     Control control = controlItem.Control;
                     if (control.Parent != this) Controls.Add(control);
                     control.Bounds = content;
+                    if (_orphans.Remove(control)) control.Visible = true;
                     if (controlItem.ControlHiddenByLayout || !controlItem.ContentVisible)
                     {
                         control.Visible = controlItem.ContentVisible;
@@ -491,6 +520,7 @@ namespace DevExpress.XtraLayout
                         controlItem.ControlHiddenByLayout = true;
                     }
                 }
+                HideOrphans();
                 UpdateGroupEvents(groups);
             }
             finally
@@ -500,6 +530,28 @@ namespace DevExpress.XtraLayout
             }
             Invalidate();
         }
+
+        /// <summary>
+        /// A control put into the layout control's Controls that no item holds is not shown, as DevExpress lists
+        /// it among the hidden items; it shows again once an item takes it.
+        /// </summary>
+        private void HideOrphans()
+        {
+            HashSet<Control> held = new HashSet<Control>();
+            foreach (BaseLayoutItem item in Items)
+            {
+                LayoutControlItem controlItem = item as LayoutControlItem;
+                if (controlItem != null && controlItem.Control != null) held.Add(controlItem.Control);
+            }
+            foreach (Control control in Controls)
+            {
+                if (held.Contains(control) || !control.Visible) continue;
+                control.Visible = false;
+                _orphans.Add(control);
+            }
+        }
+
+        private readonly HashSet<Control> _orphans = new HashSet<Control>();
 
         /// <summary>Gives items made in code a size and a place.</summary>
         private void ResolveAutoItems(LayoutGroup group)

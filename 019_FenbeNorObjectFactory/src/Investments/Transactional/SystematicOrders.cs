@@ -100,5 +100,17 @@ namespace FenbeNor.ObjectFactory.Investments.Transactional
             get { return m_DPAccountNo; }
             set { m_DPAccountNo = value; }
         }
+
+        private string m_IPOSysTxnSts;
+
+        /// <summary>
+        /// The plan's status (Active, Modification Requested, Cancelled): the book offers modify and cancel
+        /// on an active plan, by this column's name.
+        /// </summary>
+        public string IPOSysTxnSts
+        {
+            get { return m_IPOSysTxnSts; }
+            set { m_IPOSysTxnSts = value; }
+        }
     }
 }

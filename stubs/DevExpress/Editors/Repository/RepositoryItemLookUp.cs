@@ -84,9 +84,32 @@ namespace DevExpress.XtraEditors.Repository
             {
                 IList list = Rows;
                 if (list is ITypedList) return ((ITypedList)list).GetItemProperties(null);
+                // A list of strings or numbers has one column, "Column", the value itself (as DevExpress
+                // shows such a list), not the value's own properties (a string's Length).
+                if (list.Count > 0 && IsSimpleValue(list[0])) return new PropertyDescriptorCollection(new PropertyDescriptor[] { new SimpleValueColumn() });
                 if (list.Count > 0 && list[0] != null) return TypeDescriptor.GetProperties(list[0]);
                 return ListBindingHelper.GetListItemProperties(dataSource);
             }
+        }
+
+        static bool IsSimpleValue(object row)
+        {
+            return row is string || (row != null && (row.GetType().IsPrimitive || row is decimal));
+        }
+
+        /// <summary>The one column of a list of simple values: the value itself.</summary>
+        sealed class SimpleValueColumn : PropertyDescriptor
+        {
+            public const string ColumnName = "Column";
+            public SimpleValueColumn() : base(ColumnName, null) { }
+            public override Type ComponentType { get { return typeof(object); } }
+            public override bool IsReadOnly { get { return true; } }
+            public override Type PropertyType { get { return typeof(object); } }
+            public override bool CanResetValue(object component) { return false; }
+            public override object GetValue(object component) { return component; }
+            public override void ResetValue(object component) { }
+            public override void SetValue(object component, object value) { }
+            public override bool ShouldSerializeValue(object component) { return false; }
         }
 
         /// <summary>A field of a row; the row itself when the field name is empty.</summary>
@@ -94,6 +117,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (row == null) return null;
             if (string.IsNullOrEmpty(fieldName)) return row;
+            if (IsSimpleValue(row) && fieldName == SimpleValueColumn.ColumnName) return row;
             DataRowView drv = row as DataRowView;
             if (drv != null) return drv.Row.Table.Columns.Contains(fieldName) ? drv[fieldName] : null;
             DataRow dr = row as DataRow;
