@@ -23,13 +23,21 @@ namespace FenbeNor.Controller
         {
             "INVESTER_DETAIL_INFO", "Send IPO Order", "Send CheckAPI MF Order", "MF OrderModify", "MF OrderCancel", "MFInvestorDetail",
             "IPO Order History Requested", "IPO Order Detail Requested", "MF Detail Query", "MF Holding Detail Query", "MF Bid History",
-            "MFValidateOrderQuery", "MF SysOrderCancel", BookType.IpoOrderBook.ToString(), BookType.MfOrderBook.ToString(),
-            BookType.MfSysOrderBook.ToString(), BookType.MutualFundHolding.ToString()
+            "MFValidateOrderQuery", "MF SysOrderCancel"
         };
+
+        /// <summary>
+        /// The books' refreshes come by their book type's name; the fund books' types share their
+        /// values with other names (MutualFundHolding is MutualFundTransactionBook), so the name is
+        /// read back into the type.
+        /// </summary>
+        private static readonly BookType[] InvestmentBooks = { BookType.IpoOrderBook, BookType.MfOrderBook, BookType.MfSysOrderBook, BookType.MutualFundHolding };
 
         private static bool IsInvestmentRequest(string Type)
         {
-            return InvestmentRequests.Contains(Type);
+            BookType Book;
+            return InvestmentRequests.Contains(Type)
+                || (!string.IsNullOrEmpty(Type) && char.IsLetter(Type[0]) && Enum.TryParse(Type, out Book) && InvestmentBooks.Contains(Book));
         }
 
         /// <summary>

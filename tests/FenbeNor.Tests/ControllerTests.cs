@@ -417,5 +417,117 @@ namespace FenbeNor.Tests
             Assert.Equal("ACME", row.Symbol);
             Assert.Equal(new[] { 119.5, 80, 120 }, new[] { row.LastTradePrice, row.LowerCktLimit, row.UpperCktLimit });
         }
+            /// <summary>
+        /// An IPO application or fund order as its screen hands it to the controller: the topic it goes out on, and
+        /// its fields read back from the bytes that the shipped template packs (as the stand-in reads them).
+        /// </summary>
+        static FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster SendInvestment(Queue Queue, FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster Asked, string Type, string Topic)
+        {
+            var parser = Shipped.Value;
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new UIManagerTransactions { RequestObject = Asked, UniqueRequestID = Guid.NewGuid().ToString() }, Type });
+            var request = (BaseObject)Queue.Pop();
+            Assert.Equal(Topic, request.APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            parser.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = Topic } }, { "InvestmentMaster.InvestMaster", request } }, Topic, ref packed);
+            var body = new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray(), StartPosition = (int)parser.GetAppHeaderSize() };
+            var read = new FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster();
+            foreach (var field in FenbeNor.MessageFormatter.APIParser.APIData[Topic].FieldList.Where(f => f.HeaderRefName == null))
+            {
+                BaseObject part = read.GetRefObject(field.ClassID) ?? read;
+                parser.UnPackField(ref part, field, body);
+                if (field.m_SeqFieldList.Count > 0)
+                    parser.UnPackSeqData(ref part, field, ref body, Topic);
+            }
+            return read;
+        }
+
+        /// <summary>
+        /// A book's query as the screen raises it (IPOQRYRQ, its list kept) and the records of its IPOQRYRP, each
+        /// written as the stand-in writes it: its kind, then its template.
+        /// </summary>
+        static System.ComponentModel.BindingList<BaseObject> QueryInvestments(Queue Queue, string Book, string QueryType, string Product, params Tuple<string, string, BaseObject>[] Records)
+        {
+            var parser = Shipped.Value;
+            var rows = new System.ComponentModel.BindingList<BaseObject>();
+            var query = new FenbeNor.ObjectFactory.Investments.Transactional.InvOrders { QueryType = QueryType, CIFFCode = Product, ClientID = "INV001" };
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { new UIManagerTransactions { RequestObject = query, DataBinding = rows, UniqueRequestID = Guid.NewGuid().ToString() }, Book });
+            Assert.Equal(new[] { "IPOQRYRQ" }, Sent(Queue));
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackString(QueryType, 1);
+            wire.PackShort(1, Swap);
+            wire.PackString(Product, 3);
+            wire.PackString("Y", 1);
+            wire.PackShort((short)Records.Length, Swap);
+            foreach (var record in Records)
+            {
+                wire.PackString(record.Item1, 1);
+                parser.PackData(new Dictionary<string, BaseObject> { { record.Item3.GetType().FullName.Substring("FenbeNor.ObjectFactory.".Length), record.Item3 } }, record.Item2, ref wire);
+            }
+            Cache.SuccessDownload = false;
+            Receive("IPOQRYRP", Unpack("IPOQRYRP", wire));
+            Assert.True(Cache.SuccessDownload);
+            return rows;
+        }
+
+        [Fact]
+        public void An_IPO_application_goes_out_with_its_bids_and_the_book_shows_it_back_with_its_bids_and_applicant()
+        {
+            Queue queue = Requests();
+            var application = new FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster();
+            application.OrdersInfo.ClientID = "INV001";
+            application.OrdersInfo.Side = "1";
+            application.OrdersInfo.CIFFCode = "IPO";
+            application.OrdersInfo.IpoMfUniqueSymbol = "NSE-14-SUNPOWER";
+            application.OrdersInfo.ApplicationNumber = "5001";
+            application.OrdersInfo.NoOfOrderLegs = 2;
+            application.OrdersInfo.AddLegList(new FenbeNor.ObjectFactory.Investments.Transactional.LegRecord { BidQty = 100, BidPrice = 105 });
+            application.OrdersInfo.AddLegList(new FenbeNor.ObjectFactory.Investments.Transactional.LegRecord { BidQty = 50, BidPrice = 108 });
+            application.DPDetailInfo.DpNo = "IN300001";
+            var read = SendInvestment(queue, application, "Send IPO Order", "IPOORDQ");
+            Assert.Equal(new[] { "INV001", "1", "NSE-14-SUNPOWER", "5001", "IN300001" },
+                new[] { read.OrdersInfo.ClientID, read.OrdersInfo.Side, read.OrdersInfo.IpoMfUniqueSymbol, read.OrdersInfo.ApplicationNumber, read.DPDetailInfo.DpNo }.Select(t => t.Trim()));
+            var bids = Enumerable.Range(0, 2).Select(i => (FenbeNor.ObjectFactory.Investments.Transactional.LegRecord)read.OrdersInfo.GetObjectFromList(i)).Select(b => b.BidQty + "@" + b.BidPrice);
+            Assert.Equal(new[] { "100@105", "50@108" }, bids);
+
+            var rows = QueryInvestments(queue, "IpoOrderBook", "S", "IPO",
+                Tuple.Create("O", "INVORDER", (BaseObject)new FenbeNor.ObjectFactory.Investments.Transactional.OrdersDetail { OrderCode = "2700001", UserCode = "INV001", IPOStatus = "Accepted", Side = "Bid" }),
+                Tuple.Create("L", "INVLEG", (BaseObject)new FenbeNor.ObjectFactory.Investments.Transactional.LegRecord { LegNo = 1, BidQty = 100, BidPrice = 105 }),
+                Tuple.Create("L", "INVLEG", (BaseObject)new FenbeNor.ObjectFactory.Investments.Transactional.LegRecord { LegNo = 2, BidQty = 50, BidPrice = 108 }),
+                Tuple.Create("A", "INVAPPLICANT", (BaseObject)new FenbeNor.ObjectFactory.InvestorInfo.JointDPDetailInfo { ApplicantName2 = "Second Holder" }));
+            var shown = (FenbeNor.ObjectFactory.Investments.Transactional.OrdersDetail)rows.Single();
+            Assert.Equal("2700001", shown.OrderCode.Trim());
+            Assert.Equal(new long[] { 100, 50 }, shown.OrdersLegRecordInfoList.Cast<FenbeNor.ObjectFactory.Investments.Transactional.LegRecord>().Select(b => b.BidQty));
+            Assert.Equal("Second Holder", ((FenbeNor.ObjectFactory.InvestorInfo.JointDPDetailInfo)shown.JointDPDetailInfoList.Single()).ApplicantName2.Trim());
+        }
+
+        [Fact]
+        public void A_fund_redemption_goes_out_with_its_units_and_the_holdings_reply_gives_each_holding_its_transactions()
+        {
+            Queue queue = Requests();
+            var redemption = new FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster();
+            redemption.OrdersInfo.ClientID = "INV001";
+            redemption.OrdersInfo.Side = "4";
+            redemption.OrdersInfo.CIFFCode = "MF";
+            redemption.OrdersInfo.IpoMfUniqueSymbol = "120001";
+            redemption.OrdersInfo.MFUnits = 50.5;
+            var read = SendInvestment(queue, redemption, "Send CheckAPI MF Order", "MFCKREQ");
+            Assert.Equal(new[] { "4", "120001" }, new[] { read.OrdersInfo.Side.Trim(), read.OrdersInfo.IpoMfUniqueSymbol.Trim() });
+            Assert.Equal(50.5, read.OrdersInfo.MFUnits);
+
+            Func<string, double, FenbeNor.ObjectFactory.Investments.Transactional.Holding> transaction = (type, units) =>
+                new FenbeNor.ObjectFactory.Investments.Transactional.Holding { UserCode = "INV001", fenbeNorUniqueSymbol = "120001", MFUnits = units, TxnType = type };
+            var rows = QueryInvestments(queue, "MutualFundHolding", "H", "MF",
+                Tuple.Create("H", "MFHOLDING", (BaseObject)new FenbeNor.ObjectFactory.Investments.Transactional.Holding { UserCode = "INV001", fenbeNorUniqueSymbol = "120001", MFUnits = 172.0994, NAV = 45.25 }),
+                Tuple.Create("T", "MFHOLDING", (BaseObject)transaction("B", 200)),
+                Tuple.Create("T", "MFHOLDING", (BaseObject)transaction("B", 22.0994)),
+                Tuple.Create("T", "MFHOLDING", (BaseObject)transaction("S", 50)));
+            var holding = (FenbeNor.ObjectFactory.Investments.Transactional.Holding)rows.Single();
+            Assert.Equal(172.0994, holding.MFUnits);
+            var moves = holding.HoldingDetailInfoList.Cast<FenbeNor.ObjectFactory.Investments.Transactional.Holding>().ToList();
+            Assert.Equal(new[] { 200, 22.0994, 0 }, moves.Select(m => m.SubsMFUnits));
+            Assert.Equal(new[] { 0, 0, 50.0 }, moves.Select(m => m.RedeemMFUnits));
+        }
     }
 }

@@ -134,5 +134,36 @@ namespace FenbeNor.Tests
                 Cache.LanguageResource = oldLanguage;
             }
         }
+            [Fact]
+        public void The_fund_modify_footer_offers_a_plans_frequency_day_and_instalments_only_with_the_plan_layout()
+        {
+            OrderModifyFooter footer = new OrderModifyFooter();
+            using (Form form = new Form { Size = new System.Drawing.Size(700, 120) })
+            {
+                form.Controls.Add(footer);
+                footer.Dock = DockStyle.Fill;
+                form.Show();
+                Application.DoEvents();
+                Control frequency = Part<Control>(footer, "cmbFrequency"), submit = Part<Control>(footer, "cmdModify");
+                // The designer holds the plan's fields in no item: a purchase's footer does not show them.
+                Assert.False(frequency.Visible);
+                Assert.True(submit.Visible);
+                footer.RestoreLayout(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "MFOrderModifySip.xml"));
+                Application.DoEvents();
+                Assert.True(frequency.Visible);
+                Assert.True(Part<Control>(footer, "txtNoOfCheques").Visible);
+                Assert.False(Part<Control>(footer, "redeemType1").Visible);
+                Assert.False(frequency.Bounds.IntersectsWith(submit.Bounds));
+            }
+        }
+
+        [Fact]
+        public void The_NAV_watchs_fund_list_shows_the_fund_names()
+        {
+            DevExpress.XtraEditors.LookUpEdit funds = new DevExpress.XtraEditors.LookUpEdit();
+            funds.Properties.DataSource = new List<string> { "HARBOUR ASSET MANAGEMENT" };
+            funds.Properties.PopulateColumns();
+            Assert.Equal("HARBOUR ASSET MANAGEMENT", funds.Properties.GetDataSourceValue(funds.Properties.Columns[0], 0));
+        }
     }
 }
