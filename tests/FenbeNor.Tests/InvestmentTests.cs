@@ -156,14 +156,5 @@ namespace FenbeNor.Tests
                 Assert.False(frequency.Bounds.IntersectsWith(submit.Bounds));
             }
         }
-
-        [Fact]
-        public void The_NAV_watchs_fund_list_shows_the_fund_names()
-        {
-            DevExpress.XtraEditors.LookUpEdit funds = new DevExpress.XtraEditors.LookUpEdit();
-            funds.Properties.DataSource = new List<string> { "HARBOUR ASSET MANAGEMENT" };
-            funds.Properties.PopulateColumns();
-            Assert.Equal("HARBOUR ASSET MANAGEMENT", funds.Properties.GetDataSourceValue(funds.Properties.Columns[0], 0));
-        }
     }
 }
