@@ -44,7 +44,7 @@ namespace FenbeNor.TradingServer
     /// A row of the stock statement and of the stock statement of a symbol, as their templates (STOCKSTMTINFO)
     /// carry it: the product as its code and the description as name~group, which the terminal's row splits.
     /// </summary>
-    sealed class Holding : BaseObject
+    sealed class StockHolding : BaseObject
     {
         public string ClientID { get; set; }
         public string ClientName { get; set; }
@@ -197,11 +197,11 @@ namespace FenbeNor.TradingServer
         /// The stock statement: per stock held or traded today, the demat and pool quantities, the day's bought and
         /// sold quantities under settlement, and their value and profit or loss at the last price.
         /// </summary>
-        public List<Holding> Holdings(User Investor, Account Account)
+        public List<StockHolding> Holdings(User Investor, Account Account)
         {
             List<Orders> trades = Trades(Investor).ToList();
             IEnumerable<Instrument> items = Account.Stocks.Keys.Union(trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null));
-            List<Holding> holdings = new List<Holding>();
+            List<StockHolding> holdings = new List<StockHolding>();
             foreach (Instrument item in items.Distinct())
             {
                 Stock stock = Stock(Account, item);
@@ -209,7 +209,7 @@ namespace FenbeNor.TradingServer
                 double boughtValue = trades.Where(t => t.UniqueSymbol == item.UniqueSymbol && OrderBook.IsBuy(t)).Sum(t => t.TradeValue);
                 double soldValue = trades.Where(t => t.UniqueSymbol == item.UniqueSymbol && !OrderBook.IsBuy(t)).Sum(t => t.TradeValue);
                 long held = stock.Demat + stock.Pool;
-                Holding holding = new Holding { ClientID = Investor.Id, ClientName = Investor.Name, ExDestination = item.Exchange, Symbol = item.Symbol };
+                StockHolding holding = new StockHolding { ClientID = Investor.Id, ClientName = Investor.Name, ExDestination = item.Exchange, Symbol = item.Symbol };
                 holding.Product = item.Product;
                 holding.Description = item.Name + "~" + (item.Product == "9" ? "DEBT" : "EQ");
                 holding.DPQty = held;
@@ -231,9 +231,9 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// The holdings of one symbol of every investor the user sees (the dealer's stock statement of a symbol).
         /// </summary>
-        public List<Holding> Holders(User User, string Symbol)
+        public List<StockHolding> Holders(User User, string Symbol)
         {
-            List<Holding> holdings = new List<Holding>();
+            List<StockHolding> holdings = new List<StockHolding>();
             foreach (User investor in m_Users.Investors.Where(u => !User.IsInvestor || u == User))
             {
                 User found;

@@ -261,14 +261,14 @@ namespace FenbeNor.TradingServer
                     Invest(Connection, Topic, Body);
                     return;
                 case "IPOQRYRQ":
-                    InvOrders query = Read<InvOrders>(Body, Topic);
+                    InvOrders invQuery = Read<InvOrders>(Body, Topic);
                     m_Investments.Due(DateTime.Today);
                     Reply records = new Reply();
-                    records.Response.ResponseType = query.QueryType;
-                    OrdersDetailInfo block = new OrdersDetailInfo { CIFFCode = query.CIFFCode, EndOfBlock = "Y" };
-                    var found = m_Investments.Query(user, query, Date());
+                    records.Response.ResponseType = invQuery.QueryType;
+                    OrdersDetailInfo block = new OrdersDetailInfo { CIFFCode = invQuery.CIFFCode, EndOfBlock = "Y" };
+                    var found = m_Investments.Query(user, invQuery, Date());
                     records.List(block, "NoOfRecords", found);
-                    Console.WriteLine("IPOQRYRQ " + user.Id + " " + query.QueryType + " " + query.CIFFCode + ": " + found.Count + " records");
+                    Console.WriteLine("IPOQRYRQ " + user.Id + " " + invQuery.QueryType + " " + invQuery.CIFFCode + ": " + found.Count + " records");
                     Send(Connection, "IPOQRYRP", 0, records.Add(block));
                     return;
                 case "DTLQRYRQ":
