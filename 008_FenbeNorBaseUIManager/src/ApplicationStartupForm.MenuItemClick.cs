@@ -161,6 +161,10 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_DEBT_MARKETS":
                         OpenPredefinedMarketwatch("DEBTWATCH", GetAllDebtNormalBoardInstruments());
                         break;
+                    case "MARKETWATCH_SAVEAS":
+                        // A watch saved under a new name (Caption) joins the list and opens.
+                        OpenListedMarketwatch(e.Item.Caption);
+                        break;
                     case "MNU_SECTOR_WATCH":
                         // The sector statistics double-click names the sector in Tag.
                         if (ListTag != null)
@@ -213,6 +217,13 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_PRICEGRAPH":
                     case "MNU_INDEXGRAPH":
                         OpenGraph(Name, (e.Item.Tag as InstrumentMaster) ?? CacheManager.MarketWatchSelectedItem);
+                        break;
+                    case "MNU_HISTORICALPRICEGRAPH":
+                    case "MNU_HISTORICALINDEXGRAPH":
+                        OpenHistoricalGraph(Name, CacheManager.MarketWatchSelectedItem);
+                        break;
+                    case "MNU_OPTIONCHAIN":
+                        OpenOptionChain(CacheManager.MarketWatchSelectedItem);
                         break;
                     case "MNU_GAINER":
                         DockMenuControl(CreateGainer(), "GainerStatistics");
@@ -479,6 +490,9 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_MTAS_INDEX_DATA":
                         DockMenuControl(CreateMtasIndexData(e), "MTAS_INDEX_DATA");
                         break;
+                    case "MNU_MTAS_ACTIVE_VOLUME_VALUE":
+                        DockMenuControl(CreateMtasActiveVolumeValue(), "MTAS_ACTIVE_VOLUME_VALUE");
+                        break;
                     case "STRATEGYFINDER":
                         DockMenuControl(CreateStrategyFinder(), "StrategyFinder");
                         break;
@@ -495,9 +509,13 @@ namespace FenbeNor.BaseUIManager
                         DockMenuControl(CreateTrackStrategy(), WorkspaceControlName.TrackStrategy.ToString());
                         break;
                     case "MNU_OPTIONCALCULATOR":
-                    case "MNU_OPTIONPRICINGCALCULATOR":
                         // The strategy finder sends the strategy it prices as the sender.
                         OpenOptionCalculator(sender);
+                        break;
+                    case "MNU_OPTIONPRICINGCALCULATOR":
+                    case "MNU_OPTIONVOLATILITYCALCULATOR":
+                        // The strategy finder sends the strategy it prices as the sender.
+                        OpenOptionPricingCalculator(Name == "MNU_OPTIONVOLATILITYCALCULATOR", sender);
                         break;
                     #endregion
 

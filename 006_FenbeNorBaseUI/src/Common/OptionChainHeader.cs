@@ -440,7 +440,7 @@ namespace FenbeNor.BaseUI.Common
                     {
                         strExDate = DateTime.Parse(DateTime.Now.ToString()).ToString("YYYYMMdd");
                     }
-                    if (ExpDate.OldEditValue != null && OnValueChange != null)
+                    if (ScriptSearch.OldEditValue != null && OnValueChange != null)
                     {
                         OnValueChange(ScriptSearch.OldEditValue.ToString(), strExDate);
                     }

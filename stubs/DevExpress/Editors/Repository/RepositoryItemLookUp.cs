@@ -249,10 +249,15 @@ namespace DevExpress.XtraEditors.Repository
             if (columns.Count == 0 && DataSource != null) PopulateColumns();
         }
 
-        /// <summary>One column per field of the data source.</summary>
+        /// <summary>One column per field of the data source; none for a list of plain values (strings, numbers), which show themselves.</summary>
         public void PopulateColumns()
         {
             columns.Clear();
+            foreach (object row in Rows)
+            {
+                if (row is string || row.GetType().IsPrimitive) return;
+                break;
+            }
             foreach (PropertyDescriptor pd in RowProperties)
             {
                 if (!pd.IsBrowsable) continue;
