@@ -66,6 +66,8 @@ namespace FenbeNor.Graph.Utilities
                     quoteForm.Size = new System.Drawing.Size(640, 480);
                     if (ParentForm != null && ParentForm.IsMdiContainer)
                         quoteForm.MdiParent = ParentForm;
+                    else
+                        quoteForm.Owner = ParentForm;
 
                     Quote quote = new Quote();
                     quote.Name = "Quote" + QuoteCount;
@@ -656,10 +658,13 @@ namespace FenbeNor.Graph.Utilities
         }
 
         /// <summary>
-        /// The MDI container a control is shown in, or null.
+        /// The MDI container a control is shown in; else the window that owns the one it is shown
+        /// in (a panel floating in a window of its own), else that window; null when it is shown
+        /// in none.
         /// </summary>
         public static object GetMdiContainer(Control control)
         {
+            Form window = null;
             for (Control parent = control; parent != null; parent = parent.Parent)
             {
                 Form form = parent as Form;
@@ -669,9 +674,11 @@ namespace FenbeNor.Graph.Utilities
                         return form;
                     if (form.MdiParent != null)
                         return form.MdiParent;
+                    if (window == null)
+                        window = form;
                 }
             }
-            return null;
+            return window == null ? null : window.Owner ?? window;
         }
 
         /// <summary>

@@ -84,6 +84,16 @@ namespace FenbeNor.BaseUI.Common
                     if (CacheManager.CacheManager.ActiveMarketwatch != null)
                         ((SplitMarketWatch)CacheManager.CacheManager.ActiveMarketwatch).MarketwatchExport();
                 }
+                if (e.Item.Name == "MNU_SHOWHIDEHEADER")
+                {
+                    if (CacheManager.CacheManager.ActiveMarketwatch != null)
+                        ((SplitMarketWatch)CacheManager.CacheManager.ActiveMarketwatch).ShowHideHeader();
+                }
+                if (e.Item.Name == "MNU_EMPTYROW")
+                {
+                    if (CacheManager.CacheManager.ActiveMarketwatch != null)
+                        ((SplitMarketWatch)CacheManager.CacheManager.ActiveMarketwatch).InsertEmptyRow();
+                }
                 if (e.Item.Name == "MNU_EXPORT_LIVE")
                 {
 

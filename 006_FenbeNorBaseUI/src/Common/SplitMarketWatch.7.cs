@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 using Dapfor.Net.Ui;
 using Dapfor.Net.Data;
 using FenbeNor.BaseControls.Controls;
@@ -266,8 +267,59 @@ namespace FenbeNor.BaseUI.Common
             this.Dispose();
         }
 
+        /// <summary>
+        /// Shows or hides the header: the watch's header, its book settings and the script count
+        /// together.
+        /// </summary>
         public void ShowHideHeader()
         {
+            LayoutVisibility visibility = layoutControlItem4.Visibility == LayoutVisibility.Never ? LayoutVisibility.Always : LayoutVisibility.Never;
+            layoutControlItem4.Visibility = visibility;
+            layoutControlItem3.Visibility = visibility;
+            layScriptCount.Visibility = visibility;
+        }
+
+        /// <summary>
+        /// Inserts a blank separator row ("DUMMYLINE") above the selected row, as the market watch
+        /// does. A blank row is placed by visible index, so a sorted grid is refused.
+        /// </summary>
+        public void InsertEmptyRow()
+        {
+            try
+            {
+                foreach (Header header in MarketWatchGrid.Headers)
+                {
+                    foreach (Column column in header)
+                    {
+                        if (column.SortDirection != SortDirection.None)
+                        {
+                            string strMessage = CacheManager.CacheManager.LanguageResource.GetString("MSGCLEARGRIDSORTING");
+                            if (strMessage == null)
+                            {
+                                strMessage = "Clear the sorting on the grid and then try again~Warning";
+                            }
+                            string[] strMessageArray = strMessage.Split('~');
+                            CacheManager.CacheManager.CustomMessageBox.Show(this, strMessageArray[0], strMessageArray[1], MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
+                        }
+                    }
+                }
+                List<Row> lstSelectedRows = new List<Row>(MarketWatchGrid.Selection);
+                if (lstSelectedRows.Count > 0)
+                {
+                    InstrumentMaster objInstrument = new InstrumentMaster();
+                    objInstrument.StockItemData.UniqueSymbol = "DUMMYLINE";
+                    objInstrument.StockItemData.Exchange_Product = "DUMMY_DUMMY";
+                    int index = lstSelectedRows[0].VisibleIndex;
+                    ObjSymbol.Insert(index, objInstrument);
+                    MarketWatchGrid.Rows[index].Selected = true;
+                    MarketWatchGrid.Rows[index].EnsureVisible();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
         }
 
         private void marketWatchSplit1_OperationCompleted(BaseObject Item, string Type)

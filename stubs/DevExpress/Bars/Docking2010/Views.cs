@@ -131,7 +131,18 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public Control Control
         {
             get { return _control; }
-            internal set { _control = value; }
+            internal set
+            {
+                if (_control != null) _control.Disposed -= OnControlDisposed;
+                _control = value;
+                if (_control != null) _control.Disposed += OnControlDisposed;
+            }
+        }
+
+        /// <summary>A document whose control its owner disposes leaves its view.</summary>
+        private void OnControlDisposed(object sender, EventArgs e)
+        {
+            if (View != null) View.RemoveDisposed(this);
         }
     }
 
@@ -352,6 +363,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
             if (control != null && !control.IsDisposed) control.Dispose();
             document.Dispose();
             return true;
+        }
+
+        internal void RemoveDisposed(BaseDocument document)
+        {
+            if (_documents.Contains(document)) Remove(document);
         }
 
         private void Remove(BaseDocument document)
