@@ -982,6 +982,17 @@ namespace FenbeNor.Utilities
                                             CacheManager.CacheManager.SectorInstrumentList[objStockInfo.SectorName].Add(objStockInfo.UniqueSymbol);
                                          
                                         }
+                                        // The index of its index group (an index entry of the sector master,
+                                        // such as ASI) lists it as its sector does.
+                                        if (objStockInfo.IndexGroup != null && objStockInfo.IndexGroup != objStockInfo.SectorID && CacheManager.CacheManager.SectorIdDetails.ContainsKey(objStockInfo.IndexGroup))
+                                        {
+                                            string IndexName = CacheManager.CacheManager.SectorIdDetails[objStockInfo.IndexGroup].SectorName.Trim();
+                                            if (!CacheManager.CacheManager.SectorInstrumentList.ContainsKey(IndexName))
+                                            {
+                                                CacheManager.CacheManager.SectorInstrumentList.Add(IndexName, new List<string>());
+                                            }
+                                            CacheManager.CacheManager.SectorInstrumentList[IndexName].Add(objStockInfo.UniqueSymbol);
+                                        }
                                     }
 
                                   
@@ -1076,6 +1087,10 @@ namespace FenbeNor.Utilities
                                     if (fileProcessAttributes != null && fileProcessAttributes.AddToProdBindingList)
                                     {
                                         CacheManager.CacheManager.AddInstrumentItemToExchangeProdBindingList(objStockInfo.SectorID, InstMaster);
+                                        if (objStockInfo.IndexGroup != null && objStockInfo.IndexGroup != objStockInfo.SectorID && CacheManager.CacheManager.SectorIdDetails.ContainsKey(objStockInfo.IndexGroup))
+                                        {
+                                            CacheManager.CacheManager.AddInstrumentItemToExchangeProdBindingList(objStockInfo.IndexGroup, InstMaster);
+                                        }
                                     }
 
                                     if (!CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(objStockInfo.UniqueSymbol))
