@@ -116,7 +116,7 @@ namespace FenbeNor.BaseUIManager
         {
             if (ba != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MARKETNEWS.ToString());
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MarketNews.ToString());
             }
         }
 
