@@ -926,13 +926,9 @@ namespace FenbeNor.BaseUI.Common
                 }
 
 
-                string[] a1 = (dtExercise.Text).Split('/');
-                // Parts are read as month, day, year. An invalid combination throws
-                // ArgumentOutOfRangeException, which ends in the catch and returns false.
-                DateTime dttest1 = new DateTime(int.Parse(a1[2]), int.Parse(a1[0]), int.Parse(a1[1]));
-
-                string[] b1 = (dtValuation.Text).Split('/');
-                DateTime dttest2 = new DateTime(int.Parse(b1[2]), int.Parse(b1[0]), int.Parse(b1[1]));
+                // The dates the editors hold, whatever pattern they show them in.
+                DateTime dttest1 = dtExercise.DateTime.Date;
+                DateTime dttest2 = dtValuation.DateTime.Date;
 
                 TimeSpan InterestRate = dttest1.Subtract(dttest2);
                 double NoofDays = System.Convert.ToDouble(InterestRate.TotalDays.ToString());
@@ -1135,13 +1131,8 @@ namespace FenbeNor.BaseUI.Common
                 t = 20;
                 if (CheckValidations() == true)
                 {
-                    // Both dates are split on '/' and read as month, day, year. Text that does not
-                    // give three integer parts throws here and is swallowed by the catch below,
-                    // leaving the outputs unchanged.
-                    string[] a1 = (dtExercise.Text).Split('/');
-                    DateTime dttest1 = new DateTime(int.Parse(a1[2]), int.Parse(a1[0]), int.Parse(a1[1]));
-                    string[] b1 = (dtValuation.Text).Split('/');
-                    DateTime dttest2 = new DateTime(int.Parse(b1[2]), int.Parse(b1[0]), int.Parse(b1[1]));
+                    DateTime dttest1 = dtExercise.DateTime.Date;
+                    DateTime dttest2 = dtValuation.DateTime.Date;
                     TimeSpan InterestRate = dttest1.Subtract(dttest2);
                     timeexpire = System.Convert.ToDouble(InterestRate.TotalDays.ToString());
                     // Days to years on a 365-day basis. For example, 365 days gives 1.0 and 182

@@ -2,6 +2,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
 
@@ -147,6 +148,11 @@ namespace DevExpress.XtraBars
             if (disposing && _strip != null)
             {
                 BarLinksView.Clear(_strip.Items);
+                // Mono's WinForms keeps a closed menu as the window that takes the keyboard until the
+                // next click or menu; a disposed one there fails the next key (Escape closing the panel).
+                if (!_strip.IsDisposed && _strip.Visible) _strip.Close();
+                PropertyInfo capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
+                if (capture != null && capture.GetValue(null, null) == _strip) capture.SetValue(null, null, null);
                 _strip.Dispose();
                 _strip = null;
             }
