@@ -643,7 +643,8 @@ namespace FenbeNor.Controller
                     {
                         m_ObjCache.Add(OrderObj.UniqueRequestID, null);
                     }
-                    
+                    // The reply carries the request's ID back, by which the order entry matches it.
+                    Msg.UniqueRequestID = OrderObj.UniqueRequestID;
                     Msg.APITopic = "CMPYLDRQ";
                     objAdaptor.OutGoingObjQueue.Push(Msg);
                 }

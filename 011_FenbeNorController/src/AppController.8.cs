@@ -921,7 +921,8 @@ namespace FenbeNor.Controller
         /// <summary>
         /// Other-board ticks that come in sequence go to the list of their board's watch; one that
         /// comes after a gap is kept and its recovery asked (ProcessSeqenceMisMatch). Kept ticks
-        /// come back the same way under "ODDTCKMM".
+        /// come back the same way under "ODDTCKMM". Each tick updates its instrument's row of the
+        /// board's watch, which a first tick adds.
         /// </summary>
         private static void ProcessOtherMarketResponse(Response ObjResponse)
         {
@@ -933,7 +934,42 @@ namespace FenbeNor.Controller
                 OtherMarketInfo ObjMarketInfo = CacheManager.CacheManager.OtherMarketRequestInfo[(OtherMarket)ObjTick.SubjectId];
                 ObjMarketInfo.LastSequenceNo = ObjTick.LastSequnceNUM;
                 FillQueryBinding(m_RequestObject, "UI_RECREQ" + ObjTick.SubjectId.ToString(), ObjTick.OtherMarketOrderList);
+                foreach (OtherMarketPrice ObjPrice in ObjTick.OtherMarketOrderList.OfType<OtherMarketPrice>().ToList())
+                    UpdateOtherMarketWatch((OtherMarket)ObjTick.SubjectId, ObjPrice);
+                // The list of the ticks is shared by every message, so the ones handled go.
+                ObjTick.ClearList();
             }
+        }
+
+        /// <summary>
+        /// A bid (PriceType "0") or offer ("1") is added or changed by its RefNumber, or taken away
+        /// when its Action is "D"; a trade ("2") is the row's last trade.
+        /// </summary>
+        private static void UpdateOtherMarketWatch(OtherMarket Board, OtherMarketPrice ObjPrice)
+        {
+            if (!CacheManager.CacheManager.OtherMarketDataSource.ContainsKey(Board))
+                return;
+            if (!CacheManager.CacheManager.OtherMarketDataSourceMaster.ContainsKey(Board))
+                CacheManager.CacheManager.OtherMarketDataSourceMaster.Add(Board, new Dictionary<string, OtherMarketWatch>());
+            Dictionary<string, OtherMarketWatch> ObjRows = CacheManager.CacheManager.OtherMarketDataSourceMaster[Board];
+            string Key = ObjPrice.ExDestination + "-" + ObjPrice.Product + "-" + ObjPrice.UniqueSymbol;
+            OtherMarketWatch ObjRow;
+            bool IsNew = !ObjRows.TryGetValue(Key, out ObjRow);
+            if (IsNew)
+            {
+                ObjRow = new OtherMarketWatch();
+                if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(Key))
+                    ObjRow.DisplayName = CacheManager.CacheManager.GetInstrumentMaster[Key].StockItemData.DisplayName;
+                ObjRows.Add(Key, ObjRow);
+            }
+            if (ObjPrice.PriceType == "2")
+                ObjRow.AddTradeData(ObjPrice, ObjPrice.PriceType);
+            else if (ObjPrice.Action == "D")
+                ObjRow.RemovePriceData(ObjPrice, ObjPrice.PriceType);
+            else
+                ObjRow.UpdatePriceData(ObjPrice, ObjPrice.PriceType);
+            if (IsNew)
+                CacheManager.CacheManager.OtherMarketDataSource[Board].Add(ObjRow);
         }
         #endregion
     }

@@ -107,11 +107,14 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// OHLCHIST: the daily bars from startDate to lastDate (yyyyMMdd; 0 or none is open), by week (periodType
         /// W) or month (M) when asked, each dated its last day: date, open, high, low, close, trades, volume,
-        /// value. An unknown instrument is code 1001.
+        /// value. OHLCIDXH asks for an index's. An unknown instrument is code 1001. The historical graph names
+        /// the product by numbers of its own (14 a stock, 13 an index), so a symbol not found on the product
+        /// asked is looked for on any.
         /// </summary>
         public byte[] Bars(Query Query, out int Code)
         {
-            Series series = Find(Query);
+            bool index = Query["reqType"].Equals("OHLCIDXH", StringComparison.OrdinalIgnoreCase);
+            Series series = Find(Query["exchange"], Query["product"], Query["symbol"], index) ?? Find(Query["exchange"], "ALL", Query["symbol"], index);
             Code = series == null ? Mtas.NoData : 0;
             if (series == null)
                 return null;

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using FenbeNor.ObjectFactory.MarketDetails;
 
 namespace FenbeNor.TradingServer
@@ -22,6 +23,16 @@ namespace FenbeNor.TradingServer
         /// An equity's exchange symbol and index group; an option's contract (null for the others).
         /// </summary>
         public string ExchangeSymbol, IndexGroup;
+        /// <summary>
+        /// An equity's board (FenbeNorEnums.xml's board codes: NR normal, OD odd lot, BK bulk, FR foreign, AU auction).
+        /// </summary>
+        public string Board = "NR";
+        /// <summary>
+        /// A debt instrument's coupon (per cent a year), its payments a year, its face value and maturity.
+        /// </summary>
+        public double Coupon, Face;
+        public int Payments;
+        public DateTime Maturity;
         public OptionContract Option;
         public long Lot;
         public double Tick;
@@ -57,9 +68,10 @@ namespace FenbeNor.TradingServer
         readonly Random m_Random;
 
         /// <summary>
-        /// Equity master: exchange|company|symbol|...|lot (13)|tick (14)|board|PE|price band high (17)|low (18);
+        /// Equity master: exchange|company|symbol|...|lot (13)|tick (14)|board (15)|PE|price band high (17)|low (18);
         /// the walk starts in the middle of the band. Debt master: exchange|company|type|symbol|...|lot (9)|
-        /// tick (10)|...|face value (18)|...|present value (22); the walk starts at the present value, within 10%.
+        /// tick (10)|...|zero coupon Y/N (13)|payments a year (14)|coupon % (15)|issued (16)|maturity yyyyMMdd (17)|
+        /// face value (18)|...|present value (22); the walk starts at the present value, within 10%.
         /// Option master: exchange|company|symbol|contract|underlying exchange|underlying's exchange symbol (5)|
         /// lot (6)|...|type (9)|strike (10)|expiry yyyy-MM-dd (11)|...|tick (21); its price follows the underlying.
         /// </summary>
@@ -87,6 +99,10 @@ namespace FenbeNor.TradingServer
                     item.Symbol = f[3];
                     item.Lot = (long)Number(f, 9, 1);
                     item.Tick = Number(f, 10, 0.01);
+                    item.Coupon = f.Length > 13 && f[13] == "Y" ? 0 : Number(f, 15, 0);
+                    item.Payments = item.Coupon > 0 ? (int)Number(f, 14, 1) : 0;
+                    item.Face = Number(f, 18, 100);
+                    DateTime.TryParseExact(f.Length > 17 ? f[17] : "", "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out item.Maturity);
                     middle = Number(f, 22, Number(f, 18, 100));
                     item.Low = middle * 0.9;
                     item.High = middle * 1.1;
@@ -109,6 +125,8 @@ namespace FenbeNor.TradingServer
                     item.Symbol = f[2];
                     item.ExchangeSymbol = f[3];
                     item.IndexGroup = f.Length > 7 ? f[7] : null;
+                    if (f.Length > 15 && f[15].Length > 0)
+                        item.Board = f[15];
                     item.Lot = (long)Number(f, 13, 1);
                     item.Tick = Number(f, 14, 0.05);
                     item.High = Number(f, 17, 0);
@@ -216,6 +234,40 @@ namespace FenbeNor.TradingServer
                 Entry("B", volume)
             });
             return info;
+        }
+
+        /// <summary>
+        /// The board codes of the other boards by the OtherMarket number that asks for them (RECREQ's SubjectId).
+        /// </summary>
+        static readonly Dictionary<short, string> OtherBoards = new Dictionary<short, string> { { 2, "OD" }, { 4, "AU" }, { 5, "BK" }, { 6, "FR" } };
+
+        /// <summary>
+        /// The ticks of an other board as one message, Sequence: each of its instruments' bid (PriceType 0), offer (1)
+        /// and last trade (2) at its prices; a quote is keyed by symbol and side, so that a later message changes it.
+        /// </summary>
+        public FenbeNor.ObjectFactory.Transactional.OtherMarketOrder BoardTicks(short Board, long Sequence, Reply Reply)
+        {
+            string board;
+            OtherBoards.TryGetValue(Board, out board);
+            List<FenbeNor.ObjectFactory.Transactional.OtherMarketPrice> ticks = new List<FenbeNor.ObjectFactory.Transactional.OtherMarketPrice>();
+            foreach (Instrument item in Instruments.Where(i => i.Option == null && i.Board == board))
+            {
+                ticks.Add(Tick(item, "0", item.Bid, item.BidQty));
+                ticks.Add(Tick(item, "1", item.Ask, item.AskQty));
+                ticks.Add(Tick(item, "2", item.Last, item.LastQty));
+            }
+            FenbeNor.ObjectFactory.Transactional.OtherMarketOrder message = new FenbeNor.ObjectFactory.Transactional.OtherMarketOrder { SubjectId = Board, LastSequnceNUM = Sequence, SequenceNo = Sequence };
+            Reply.List(message, "NoOfRecords", ticks);
+            return message;
+        }
+
+        static FenbeNor.ObjectFactory.Transactional.OtherMarketPrice Tick(Instrument Item, string Type, double Price, long Qty)
+        {
+            return new FenbeNor.ObjectFactory.Transactional.OtherMarketPrice
+            {
+                ExDestination = Item.Exchange, Product = Item.Product, UniqueSymbol = Item.Symbol, RefNumber = Item.Symbol + "-" + Type, PriceType = Type,
+                Action = "M", Qty = Qty, Price = Price, NetChange = Math.Round(Item.Last - Item.PreviousClose, 4), TradeTime = Item.LastTradeTime
+            };
         }
 
         static KeyValuePair<string, FenbeNor.ObjectFactory.BaseObject> Entry(string Type, FenbeNor.ObjectFactory.BaseObject Fragment)

@@ -241,6 +241,7 @@ namespace FenbeNor.TradingServer
                 switch (type)
                 {
                     case "OHLCHIST":
+                    case "OHLCIDXH":
                         data = m_Analytics.Bars(query, out code);
                         break;
                     case "RATE":

@@ -34,6 +34,7 @@ namespace FenbeNor.TradingServer
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
         readonly Tape m_Tape = new Tape();
+        readonly News m_News;
         readonly string m_Host;
         readonly int m_Port;
         readonly string m_MtasHost;
@@ -62,6 +63,7 @@ namespace FenbeNor.TradingServer
             Market.Step(Time());
             m_Tape.Record(Market, Date());
             History.Record(DateTime.Now);
+            m_News = new News(Market, DateTime.Now);
         }
 
         /// <summary>
@@ -92,6 +94,7 @@ namespace FenbeNor.TradingServer
                 Market.Step(Time());
                 m_Tape.Record(Market, Date());
                 History.Record(DateTime.Now);
+                m_News.Record(Market, DateTime.Now);
                 Notify(m_Book.Fill(Date(), Time()));
             }
         }
@@ -177,7 +180,7 @@ namespace FenbeNor.TradingServer
                     return;
                 case "SOBQRYRQ":
                     TranscationsQueryRequest strategyOrders = Read<TranscationsQueryRequest>(Body, Topic);
-                    Send(Connection, "SOBQRYRP", 0, List(m_Book.Orders.Where(o => m_StrategyOrders.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(strategyOrders, o)).Select(m_Book.Snapshot)));
+                    Send(Connection, "SOBQRYRP", 0, List(m_Book.Orders.Where(o => m_StrategyOrders.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(strategyOrders, o)).Select(StrategyLeg)));
                     return;
                 case "ORDHISRQ":
                     TranscationsQueryRequest order = Read<TranscationsQueryRequest>(Body, Topic);
@@ -215,6 +218,20 @@ namespace FenbeNor.TradingServer
                     return;
                 case "TOPTENRQ":
                     Send(Connection, "TOPTENRP", 0, TopTen(Read<MostActiveRequest>(Body, Topic)));
+                    return;
+                case "CMPYLDRQ":
+                    ComputeYield yieldAsked = Read<ComputeYield>(Body, Topic);
+                    ComputeYield computed = Yield.Compute(Market.Find(yieldAsked.Symbol), yieldAsked, DateTime.Today);
+                    Send(Connection, "CMPYLDRP", computed == null ? OrderBook.UnknownInstrument : 0, computed == null ? new Reply() : new Reply().Add(computed));
+                    return;
+                case "GMSGDLRQ":
+                    Send(Connection, "GMSGDLRP", 0, List(m_News.Of(Read<NewsInfo>(Body, Topic))));
+                    return;
+                case "RECREQ":
+                    // An other board's ticks, as the message after the last one the terminal has.
+                    OtherMarketOrder board = Read<OtherMarketOrder>(Body, Topic);
+                    Reply ticks = new Reply();
+                    Send(Connection, "ODDTCKM", 0, ticks.Add(Market.BoardTicks(board.SubjectId, board.StartSequnceNUM + 1, ticks)));
                     return;
                 case "CFTPRICQ":
                     Send(Connection, "CFTPRICP", 0, Statistics.CircuitFilters(Market, Read<CircutFilterTrackerInfo>(Body, Topic)));
@@ -477,6 +494,22 @@ namespace FenbeNor.TradingServer
                 reply.Add(info);
             }
             return reply;
+        }
+
+        /// <summary>
+        /// A strategy order as the strategy order book lists it: with its leg number, which its ClientOrderID (the
+        /// strategy's code, "~", the leg) carries, and its instrument's lot size.
+        /// </summary>
+        Orders StrategyLeg(Orders Order)
+        {
+            Orders leg = m_Book.Snapshot(Order);
+            string id = Order.ClientOrderID ?? "";
+            short number;
+            if (short.TryParse(id.Substring(id.LastIndexOf('~') + 1), out number))
+                leg.OrderLegNo = number;
+            Instrument item = Market.Find(Order.UniqueSymbol);
+            leg.Lot = item == null ? 0 : item.Lot;
+            return leg;
         }
 
         // ------------------------------------------------------------------ orders

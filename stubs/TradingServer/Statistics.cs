@@ -36,7 +36,7 @@ namespace FenbeNor.TradingServer
                     TotalTrades = day.Trades, TotalVolume = day.Volume, TotalTurnover = day.Value, LastTransDate = Date, LastTransTime = Time
                 }));
             }
-            List<Instrument> equities = Market.Instruments.Where(i => i.Product == "5").ToList();
+            List<Instrument> equities = Market.Instruments.Where(i => i.Product == "5" && i.Board == "NR").ToList();
             entries.Add(new KeyValuePair<string, BaseObject>("6", new MktBrdStatsInfo
             {
                 BoardId = "NR", TotalTrades = equities.Sum(i => i.Trades), TotalVolume = equities.Sum(i => i.Volume),

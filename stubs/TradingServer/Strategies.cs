@@ -87,6 +87,15 @@ namespace FenbeNor.TradingServer
             {
                 get { return Premium * Lots * LotSize; }
             }
+
+            /// <summary>
+            /// The value as the legs of a reply carry it: what a sold leg takes in, less what a bought one pays, as
+            /// the payoff viewer reckons a leg it edits.
+            /// </summary>
+            public double Signed
+            {
+                get { return Sell ? Value : -Value; }
+            }
         }
 
         /// <summary>
@@ -282,7 +291,7 @@ namespace FenbeNor.TradingServer
             {
                 Header(body, position).Text(position.ExpiryType, 2).Int(position.Legs.Count);
                 foreach (Leg leg in position.Legs)
-                    LegContract(body, leg).Int((int)leg.Lots).Int((int)leg.LotSize).Price(leg.Strike).Price(leg.Premium).Money(leg.Value);
+                    LegContract(body, leg).Int((int)leg.Lots).Int((int)leg.LotSize).Price(leg.Strike).Price(leg.Premium).Money(leg.Signed);
             }
             return body.ToArray();
         }
@@ -334,7 +343,7 @@ namespace FenbeNor.TradingServer
             Code = 0;
             Wire body = Header(new Wire().Text("Y", 1).Price(underlying.Last), position).Int(position.Legs.Count);
             foreach (Leg leg in position.Legs)
-                LegContract(body, leg).Text(leg.Moneyness, 3).Int((int)leg.Lots).Int((int)leg.LotSize).Price(leg.Strike).Price(leg.Premium).Money(leg.Value);
+                LegContract(body, leg).Text(leg.Moneyness, 3).Int((int)leg.Lots).Int((int)leg.LotSize).Price(leg.Strike).Price(leg.Premium).Money(leg.Signed);
             return PayoffChain(body, position, underlying).ToArray();
         }
 
