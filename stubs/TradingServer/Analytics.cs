@@ -73,13 +73,16 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The series of an instrument of the market asked for, named by its symbol, exchange symbol or key, or
-        /// of an index named by its name (only an index when Index is set).
+        /// of an index named by its ID or sector master name, on its exchange or the terminal's index exchange (only
+        /// an index when Index is set).
         /// </summary>
         public Series Find(string Exchange, string Product, string Symbol, bool Index)
         {
             Series found = Index ? null : m_History.All.FirstOrDefault(s => !s.IsIndex && Of(s.Exchange, s.Product, Exchange, Product)
                 && (Same(s.Item.Symbol, Symbol) || Same(s.Item.ExchangeSymbol, Symbol) || Same(s.Item.UniqueSymbol, Symbol)));
-            return found ?? m_History.Indices.FirstOrDefault(s => Same(s.Name, Symbol) && Of(s.Exchange, s.Product, Exchange, Product));
+            string name;
+            return found ?? m_History.Indices.FirstOrDefault(s => (Same(s.Name, Symbol) || m_Market.IndexNames.TryGetValue(s.Name, out name) && Same(name, Symbol))
+                && Of(s.Exchange, s.Product, Statistics.IndexExchange.Equals(Exchange, StringComparison.OrdinalIgnoreCase) ? "ALL" : Exchange, Product));
         }
 
         static bool Same(string A, string B)
@@ -196,9 +199,12 @@ namespace FenbeNor.TradingServer
             return average == 0 ? 0 : Math.Round((Item.Volume - average) * 100 / average, 2);
         }
 
+        /// <summary>
+        /// The market movers are the normal board's: an odd lot, bulk, foreign or auction line is not a mover.
+        /// </summary>
         IEnumerable<IGrouping<string, Instrument>> ByExchange(Query Query)
         {
-            return Instruments(Query).GroupBy(Name);
+            return Instruments(Query).Where(i => i.Board == "NR").GroupBy(Name);
         }
 
         int Count(Query Query)

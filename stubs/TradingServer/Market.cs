@@ -64,6 +64,10 @@ namespace FenbeNor.TradingServer
     sealed class Market
     {
         public readonly List<Instrument> Instruments = new List<Instrument>();
+        /// <summary>
+        /// The sector master's indices (type I): their ID (an equity's index group) and name.
+        /// </summary>
+        public readonly Dictionary<string, string> IndexNames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         readonly Dictionary<string, Instrument> m_Keys = new Dictionary<string, Instrument>(StringComparer.OrdinalIgnoreCase);
         readonly Random m_Random;
 
@@ -81,6 +85,10 @@ namespace FenbeNor.TradingServer
             Load(Path.Combine(MasterFolder, "INSEQ.dat"), "5");
             Load(Path.Combine(MasterFolder, "INSDEBT.dat"), "9");
             Load(Path.Combine(MasterFolder, "INSFO.dat"), "13");
+            string sectors = Path.Combine(MasterFolder, "SECT.dat");
+            if (System.IO.File.Exists(sectors))
+                foreach (string[] f in System.IO.File.ReadAllLines(sectors).Select(l => l.Split('|')).Where(f => f.Length > 3 && f[3] == "I"))
+                    IndexNames[f[0]] = f[1];
         }
 
         void Load(string File, string Product)

@@ -13,7 +13,7 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// The exchange code that the terminal keys index statistics by (its index settings' exchange).
         /// </summary>
-        const string IndexExchange = "DALVEVIK";
+        internal const string IndexExchange = "DALVEVIK";
 
         /// <summary>
         /// One entry per index (named by its index group, the ID under which the sector master names it) and one of

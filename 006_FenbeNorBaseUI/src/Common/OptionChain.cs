@@ -203,6 +203,7 @@ namespace FenbeNor.BaseUI.Common
             OptionChainGrid_CALL.BeginUpdate();
             OptionChainGrid_CALL.DataSource = null;
             OptionChainGrid_PUT.DataSource = null;
+            OptionChainGrid_CALL.EndUpdate();
 
         }
         /// <summary>
@@ -222,10 +223,9 @@ namespace FenbeNor.BaseUI.Common
                         {
                             if (item2.Key == "OCE")
                             {
-                                // BeginUpdate is called here and in ClearOptionChain on the CALL
-                                // grid only. No matching end call appears in this class.
                                 this.OptionChainGrid_CALL.BeginUpdate();
                                 this.OptionChainGrid_CALL.DataSource = item2.Value;
+                                this.OptionChainGrid_CALL.EndUpdate();
                                 foreach (InstrumentMaster item3 in item2.Value)
                                 {
                                     objLoad.Add(item3);
