@@ -337,6 +337,39 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The debt order entry's yield request goes out as CMPYLDRQ carrying the request's ID, which its shipped
+        /// template packs; the CMPYLDRP reply, read with its template, reaches the order entry under that ID.
+        /// </summary>
+        [Fact]
+        public void The_yield_request_packs_its_request_ID_and_the_reply_comes_back_under_it()
+        {
+            Queue queue = Requests();
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] {
+                new UIManagerTransactions { RequestObject = new ComputeYield { Symbol = "ACMED29", Side = "1", OrderQty = 10, InputIndicator = "P", Price = 101.22 }, UniqueRequestID = "Y42" }, "CMPYLDRQ" });
+            var request = (ComputeYield)queue.Pop();
+            Assert.Equal("CMPYLDRQ", request.APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = "CMPYLDRQ" } }, { "Transactional.ComputeYield", request } }, "CMPYLDRQ", ref packed);
+            Assert.Contains("Y42", System.Text.Encoding.ASCII.GetString(packed.DataStreamList.ToArray()));
+
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.ComputeYield", new ComputeYield { Symbol = "ACMED29", Price = 101.22, Yield = 11.5081, UniqueRequestID = "Y42" } } }, "COMPUTEYIELD", ref wire);
+            var received = new List<ComputeYield>();
+            ServerDataRecivedCompleted entry = (data, topic, uid) => { if (topic == "CMPYLDRP") received.Add((ComputeYield)data); };
+            Cache.ServerDataRecived += entry;
+            try
+            {
+                Receive("CMPYLDRP", Unpack("CMPYLDRP", wire));
+            }
+            finally
+            {
+                Cache.ServerDataRecived -= entry;
+            }
+            Assert.Equal(new object[] { "Y42", 11.5081 }, new object[] { received.Single().UniqueRequestID, received.Single().Yield });
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>

@@ -102,5 +102,34 @@ namespace FenbeNor.Tests
                 Cache.GridImageResource = (FenbeNor.ResourceManager.Manager)old[2];
             }
         }
+
+        /// <summary>
+        /// The option calculator counts the days between the dates its editors hold, shown day first here, where
+        /// reading their text month first refused any day past the 12th.
+        /// </summary>
+        [Fact]
+        public void The_option_calculator_counts_the_days_to_expiry_of_day_first_dates()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+            try
+            {
+                using (OptionCalc calc = new OptionCalc())
+                {
+                    foreach (var input in new[] { new[] { "edtCurrentPrice", "100" }, new[] { "edtStrikePrice", "90" }, new[] { "edtIntRate", "10" }, new[] { "edtDividentYield", "1" }, new[] { "edtVolatility", "25" } })
+                        Field<DevExpress.XtraEditors.BaseEdit>(calc, input[0]).Text = input[1];
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, "LookUpOptType").EditValue = "Call";
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, "LookUpExerciseType").EditValue = "European";
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, "dtValuation").EditValue = new System.DateTime(2026, 12, 15);
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, "dtExercise").EditValue = new System.DateTime(2027, 10, 13);
+                    calc.GetType().GetMethod("cmdCompute_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calc, new object[] { null, System.EventArgs.Empty });
+                    Assert.Equal("302", Field<DevExpress.XtraEditors.BaseEdit>(calc, "edtTimeToExpire").Text);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }

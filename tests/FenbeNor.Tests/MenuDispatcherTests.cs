@@ -113,7 +113,8 @@ namespace FenbeNor.Tests
                 MethodInfo books = typeof(ApplicationStartupForm).GetMethod("QueryOB_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (BookType book in new[] { BookType.ORDERBOOK, BookType.TRADEBOOK })
                     books.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
-                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "OrderBook", "TradeBook" }, terminal.Sent);
+                typeof(ApplicationStartupForm).GetMethod("MKTNews_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(terminal.Main, new object[] { new UIManagerTransactions(), null });
+                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "OrderBook", "TradeBook", "MarketNews" }, terminal.Sent);
             }
         }
 
@@ -155,6 +156,35 @@ namespace FenbeNor.Tests
                 {
                     Cache.SectorInstrumentList.Remove("BANKS");
                 }
+            }
+        }
+
+        [Fact]
+        public void The_option_historical_and_active_volume_screens_dock_from_their_items_and_a_watch_saved_as_opens()
+        {
+            FenbeNor.ObjectFactory.DB_Layers.LanguageMaster language = Cache.ActiveLanguage;
+            Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { CurrencyFormat = "n2" };
+            using (Terminal terminal = new Terminal())
+            try
+            {
+                Cache.ApplicationSettings.CreatePanelMarketwatch = true;
+                foreach (string item in new[] { "MNU_OPTIONCHAIN", "MNU_OPTIONPRICINGCALCULATOR", "MNU_OPTIONVOLATILITYCALCULATOR", "MNU_HISTORICALPRICEGRAPH", "MNU_HISTORICALINDEXGRAPH", "MNU_MTAS_ACTIVE_VOLUME_VALUE" })
+                    terminal.Click(item);
+                Assert.IsType<FenbeNor.BaseUI.Common.OptionChain>(terminal.Panels("OPTIONCHAIN").Single().ControlContainer.Controls[0]);
+                foreach (string calculator in new[] { "OPTIONPRICINGCALCULATOR", "OPTIONVOLATILITYCALCULATOR" })
+                    Assert.Single(terminal.Panels(calculator).Single().ControlContainer.Controls[0].Controls.OfType<FenbeNor.BaseUI.Common.OptionPricingCalculatorlHeader>());
+                foreach (string graph in new[] { "HISTORICALPRICEGRAPH", "HISTORICALINDEXGRAPH" })
+                    Assert.IsType<FenbeNor.BaseUI.Query.HistoricalGraph>(terminal.Panels(graph).Single().ControlContainer.Controls[0]);
+                Assert.IsType<FenbeNor.Graph.UI.ActiveVolumeValue>(terminal.Panels("MTAS_ACTIVE_VOLUME_VALUE").Single().ControlContainer.Controls[0]);
+
+                // The watch's Save As names the new watch in the item's caption.
+                typeof(ApplicationStartupForm).GetMethod("MenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(terminal.Main, new object[] { null, new ItemClickEventArgs(new BarButtonItem { Name = "MARKETWATCH_SAVEAS", Caption = "SAVED" }, null) });
+                Assert.IsType<FenbeNor.BaseUI.Common.SplitMarketWatch>(terminal.Panels("SAVED").Single().ControlContainer.Controls[0]);
+            }
+            finally
+            {
+                Cache.ActiveLanguage = language;
             }
         }
 
