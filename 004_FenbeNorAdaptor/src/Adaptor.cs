@@ -588,11 +588,11 @@ namespace FenbeNor.Adaptor
                     ObjBaseObject = null;
                 }
 
-                // A failed logon connect also fires LOGINATTEMPTFAILED with the logon host, so the
-                // logon screen can react.
-                if ((InteractiveContext == null) && (ConnectionAttrType == ConnectionAttributesType.Logon))
+                // A failed logon connect (the logon connects under the Interactive attributes) also
+                // fires LOGINATTEMPTFAILED with the logon host, so the logon screen can react.
+                if ((InteractiveContext == null) && (ConnectionAttrType == ConnectionAttributesType.Interactive))
                 {
-                    Attributes attributes = CacheManager.CacheManager.ConnectionAttributes.GetConnectionAttribute(ConnectionAttributesType.Logon);
+                    Attributes attributes = CacheManager.CacheManager.ConnectionAttributes.GetConnectionAttribute(ConnectionAttributesType.Interactive);
                     Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] [ConnectToServer] : LOGIN to SETUP Interactive Channel FAILED  " + attributes.HostAddress + " : " + attributes.HostPort);
                     CacheManager.CacheManager.FireServerDataRecived(attributes, "LOGINATTEMPTFAILED", null);
                 }

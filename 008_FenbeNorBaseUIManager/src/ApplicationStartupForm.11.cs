@@ -366,6 +366,80 @@ namespace FenbeNor.BaseUIManager
                 Log4FenbeNor.LogError(ex.ToString());
             }
         }
+        /// <summary>
+        /// The second level password registration (SLPOperations): its SLPContext goes to the
+        /// server as SLPGENPWDQ, and the window closes once the server accepts it.
+        /// </summary>
+        private void CreateSLPOperations()
+        {
+            SLPOperations ObjSLP = new SLPOperations();
+            ObjSLP.SLPOperation += delegate(object sender, EventArgs e)
+            {
+                if (ba != null)
+                    ba(sender as BaseObject, AppConstants.SLPGENPWDQ);
+            };
+            ShowSLPWindow(ObjSLP, "Second Level Password", AppConstants.SLPGENPMSG);
+        }
+
+        /// <summary>
+        /// The change password window in its second level password mode: its SLPContext goes to
+        /// the server as SLPCHGPWDQ, and the window closes once the server accepts it.
+        /// </summary>
+        private void CreateSLPChangePassword()
+        {
+            ChangePassword ObjChgPswrd = new ChangePassword(AppConstants.MNUSLPCHGPWD);
+            ObjChgPswrd.PasswordChanged += delegate(object sender, EventArgs e)
+            {
+                if (ba != null)
+                    ba(sender as BaseObject, AppConstants.SLPCHGPWDQ);
+            };
+            ShowSLPWindow(ObjChgPswrd, "Change Second Level Password", AppConstants.SLPCHGPMSG);
+        }
+
+        /// <summary>
+        /// Shows a second level password window as the change password window is shown; Message
+        /// is the language key of what the user is told when the server accepts it.
+        /// </summary>
+        private void ShowSLPWindow(Control Item, string Caption, string Message)
+        {
+            try
+            {
+                _slpForm = new TxForm();
+                _slpFormMessage = Message;
+                _slpForm.Size = new Size(Item.Width, Item.Height + 25);
+                _slpForm.FormBorderStyle = FormBorderStyle.FixedDialog;
+                _slpForm.Text = Caption;
+                _slpForm.MinimizeBox = false;
+                _slpForm.MaximizeBox = false;
+                _slpForm.Controls.Add(Item);
+                Item.Dock = DockStyle.Fill;
+                _slpForm.KeyPreview = true;
+                _slpForm.KeyUp += new KeyEventHandler(ObjForm_KeyUp);
+                _slpForm.StartPosition = FormStartPosition.CenterScreen;
+                _slpForm.ShowInTaskbar = false;
+                CenterToScreen(_slpForm);
+                CloaseProcessSpashForm();
+                _slpForm.ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The server accepted the second level password: its window closes and the user is told.
+        /// </summary>
+        private void SecondLevelPasswordAccepted()
+        {
+            if (_slpForm != null && !_slpForm.IsDisposed)
+            {
+                _slpForm.Close();
+                CacheManager.CacheManager.CustomMessageBox.Show(this, CacheManager.CacheManager.LanguageResource.GetString(_slpFormMessage), _slpForm.Text,
+                                                                MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
         ///<summary>
         ///    Method to create the authentication window.
         ///</summary>

@@ -171,6 +171,12 @@ namespace FenbeNor.BaseUIManager
                                 {
                                     Directory.Move(oldFolderName, newFolderName);
                                 }
+                                // The workspace's watches are kept in Marketwatches\<NAME> and move with it.
+                                string oldWatchFolder = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\Marketwatches\" + oldFileName;
+                                if (Directory.Exists(oldWatchFolder))
+                                {
+                                    Directory.Move(oldWatchFolder, Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\Marketwatches\" + strData);
+                                }
 
                                 // The entry is looked up by the old caption before it is removed.
                                 // It is then re-added under the new key, so the same
@@ -326,6 +332,12 @@ namespace FenbeNor.BaseUIManager
                                 if (File.Exists(fileName))
                                 {
                                     File.Delete(fileName);
+                                }
+                                // So do the workspace's watches.
+                                string watchFolder = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\Marketwatches\" + strName;
+                                if (Directory.Exists(watchFolder))
+                                {
+                                    UtilitiesBase.DeleteDirectory(watchFolder);
                                 }
 
                                 // In the ribbon menu it will clear the restricted item and refresh the ribbon.

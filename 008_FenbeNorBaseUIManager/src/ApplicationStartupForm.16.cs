@@ -94,6 +94,7 @@ namespace FenbeNor.BaseUIManager
                 case _ObjectFactory.BookType.MarginLimitOrder: Request = _ObjectFactory.BookType.MarginStatement; break;
                 case _ObjectFactory.BookType.SERIES_SEARCH: Request = _ObjectFactory.BookType.StockTransferQuery; break;
                 case _ObjectFactory.BookType.STOCK_TRANSFER: Request = _ObjectFactory.BookType.StockTransfer; break;
+                case _ObjectFactory.BookType.GetInvestorMappingDetails: Request = _ObjectFactory.BookType.InvestorMappingDetails; break;
                 default: return;
             }
             if (ba != null)
@@ -310,6 +311,26 @@ namespace FenbeNor.BaseUIManager
             if (ba != null)
             {
                 ba(new _ObjectFactory.BaseObject(), "Logon");
+            }
+        }
+
+        /// <summary>
+        /// The code of the logon's OTP step: the second level password when the logon reply asked
+        /// for it (OTP status T), else the one-time password.
+        /// </summary>
+        private void m_ObjLogon_OnOTPLogonClicked(object sender, EventArgs e)
+        {
+            if (ba != null)
+            {
+                ba(sender as _ObjectFactory.BaseObject, FenbeNor.CacheManager.CacheManager.UserContext.OTPResponseStatus == FenbeNor.CacheManager.AppConstants.LOGON_OTPSLP ? FenbeNor.CacheManager.AppConstants.SLVLOTPQ : FenbeNor.CacheManager.AppConstants.OTPASSRQ);
+            }
+        }
+
+        private void m_ObjLogon_OnGenerateOTPClicked(object sender, EventArgs e)
+        {
+            if (ba != null)
+            {
+                ba(sender as _ObjectFactory.BaseObject, FenbeNor.CacheManager.AppConstants.OTPGENQ);
             }
         }
 

@@ -530,19 +530,30 @@ namespace FenbeNor.BaseUIManager
 
         bool IUIManager.blCXLButtonPressed { set { blCXLButtonPressed = value; } get { return blCXLButtonPressed; } }
 
+        /// <summary>
+        /// Opens the OTP step of the logon screen again after a refused code.
+        /// </summary>
         public void ActivateOTP()
         {
-
+            if (m_ObjLogon != null)
+            {
+                m_ObjLogon.ActivateOTP();
+            }
         }
 
         /// <summary>
-        /// CreateOTP
+        /// CreateOTP: the logon screen shows its OTP step in place of the user and password; its
+        /// code goes to the server from m_ObjLogon_OnOTPLogonClicked.
         /// </summary>
         /// <returns></returns>
         public DialogResult CreateOTP()
         {
-            // Always answers Ignore, so callers proceed as if no one-time password was asked.
-            return DialogResult.Ignore;
+            if (m_ObjLogon == null)
+            {
+                return DialogResult.Ignore;
+            }
+            m_ObjLogon.ShowOTP();
+            return DialogResult.OK;
         }
 
         /// <summary>

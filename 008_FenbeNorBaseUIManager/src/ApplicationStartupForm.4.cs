@@ -344,6 +344,17 @@ namespace FenbeNor.BaseUIManager
                             ShowUserRegistrationUI(_OrderEntry != null && _OrderEntry.Visible && _OrderEntry.ContainsFocus);
                         }
                     }
+                    if (Topic == FenbeNor.CacheManager.AppConstants.SLVLOTCP)
+                    {
+                        if (this.InvokeRequired)
+                        {
+                            this.Invoke(new MethodInvoker(SecondLevelPasswordAccepted));
+                        }
+                        else
+                        {
+                            SecondLevelPasswordAccepted();
+                        }
+                    }
                     if (Topic == "LOGINATTEMPTFAILED")
                     {
                         if (this.InvokeRequired)

@@ -670,6 +670,7 @@ namespace FenbeNor.BaseUIManager
                         _item.PropertyChanged += new PropertyChangedEventHandler(ProductMap_PropertyChanged);
                     }
                 }// hooking the product active deactivate property changed event
+                CreateMarketPhaseToolTip();
 
                 StartIdleTimer();
 

@@ -115,6 +115,15 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_WHATSNEW":
                         ShowWhatsNew(null, null, false);
                         break;
+                    case "MNU_LOCK":
+                        LockApplication();
+                        break;
+                    case "MNU_SLPGENPWD":
+                        CreateSLPOperations();
+                        break;
+                    case "MNU_SLPCHGPWD":
+                        CreateSLPChangePassword();
+                        break;
                     #endregion
 
                     #region Workspace
@@ -209,6 +218,12 @@ namespace FenbeNor.BaseUIManager
                         break;
                     case "MNU_MARKETNEWS":
                         DockMenuControl(CreateMarketNews(e), "MarketNews");
+                        break;
+                    case "MNU_INSTRUMENTSELECT":
+                        DockMenuControl(CreateInstrumentSelect(), "InstrumentSelect");
+                        break;
+                    case "MNU_MARKETPHASE":
+                        CreateMarketPhase();
                         break;
                     case "MNU_PRICEGRAPH":
                     case "MNU_INDEXGRAPH":
@@ -525,6 +540,21 @@ namespace FenbeNor.BaseUIManager
                         break;
                     case "MNU_SHORTCUTKEYS":
                         DockMenuControl(CreateShortcutKeys(), "ShortcutKeys");
+                        break;
+                    case "MNU_APPLICATIONSETTINGS":
+                        CreateApplicationSettings();
+                        break;
+                    case "MNU_RESPONSECODES":
+                        CreateResponseCodeWindow();
+                        break;
+                    case "MNU_ABOUT":
+                        CreateAboutWindow();
+                        break;
+                    case "MNU_REGISTRATIONINFO":
+                        CreateRegisterInfoWindow();
+                        break;
+                    case "MNU_ABOUTWORKSPACE":
+                        CreateAboutWorkspace();
                         break;
                     #endregion
 

@@ -89,6 +89,9 @@ namespace FenbeNor.BaseUIManager
         private TxForm _lockScreenForm;
         private TxSplashScreenManager _processSplashForm;
         private TxForm _marketPhaseForm;
+        // The open second level password window and the language key of its message on success.
+        private TxForm _slpForm;
+        private string _slpFormMessage;
         private bool _newsRecived = false;
         private bool _mainFormClosing = false;
         string _resData;

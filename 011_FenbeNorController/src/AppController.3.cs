@@ -514,6 +514,18 @@ namespace FenbeNor.Controller
 			{
 				ProcessOtherMarketRemoveRequest(Item);
 			}
+			else if (Type == "OTPASSRQ" || Type == "2LVLOTPQ" || Type == "OTPGENQ")
+			{
+				ProcessOTPRequest(Item as UserContext, Type);
+			}
+			else if (Type == "SLPGENPWDQ" || Type == "SLPCHGPWDQ")
+			{
+				ProcessSecondLevelPasswordRequest(Item as SLPContext);
+			}
+			else if (Type == "InvestorMappingDetails")
+			{
+				ProcessInvestorMappingRequest(Item);
+			}
 		}
 		
 		static void CacheManager_ServerDataRecived(Object Data = null, string Topic = null, string UID = null)

@@ -40,9 +40,13 @@ namespace FenbeNor.Controller
         private static void ApplyPhase(ExchangeProductInfo ObjExchangeProductInfo)
         {
 
+            // The product map may name the exchange by another of its API values (DALVEVIK for CSE).
+            FenbenorEnum InfoExchange = CacheManager.CacheManager.GetExchangeByAPIValue(ObjExchangeProductInfo.ExDestination);
             foreach (var item in CacheManager.CacheManager.ExchangeProduct)
             {
-                if (item.Active && item.Exchange == ObjExchangeProductInfo.ExDestination && item.Product == ObjExchangeProductInfo.Product)
+                FenbenorEnum ItemExchange = CacheManager.CacheManager.GetExchangeByAPIValue(item.Exchange);
+                bool SameExchange = item.Exchange == ObjExchangeProductInfo.ExDestination || (InfoExchange != null && ItemExchange != null && ItemExchange.DisplayString == InfoExchange.DisplayString);
+                if (item.Active && SameExchange && item.Product == ObjExchangeProductInfo.Product)
                 {
 
                     item.Phase = ObjExchangeProductInfo.MarketPhase;
@@ -464,6 +468,31 @@ namespace FenbeNor.Controller
             }
         }
 
+        /// <summary>
+        /// The dealer's mapping of the investor the header names (INVMAPRQ); the screen shows the
+        /// first record of its list, which is emptied first.
+        /// </summary>
+        private static void ProcessInvestorMappingRequest(BaseObject Item)
+        {
+            try
+            {
+                UIManagerTransactions MapObj = (UIManagerTransactions)Item;
+                MapObj.DataBinding.Clear();
+                if (!m_ObjCache.ContainsKey(MapObj.UniqueRequestID))
+                {
+                    m_ObjCache.Add(MapObj.UniqueRequestID, MapObj.DataBinding);
+                }
+                m_RequestObject["UI_INVMAPRQ"] = Item;
+                AccoutingQueryRequest Msg = (AccoutingQueryRequest)MapObj.RequestObject;
+                Msg.APITopic = "INVMAPRQ";
+                objAdaptor.OutGoingObjQueue.Push(Msg);
+            }
+            catch (Exception err)
+            {
+                Log4FenbeNor.LogError(err.ToString());
+            }
+        }
+
         private static void ProcessStockStatementRequest(BaseObject Item)
         {
             try
@@ -601,6 +630,39 @@ namespace FenbeNor.Controller
             catch (Exception err)
             {
                 Log4FenbeNor.LogError(err.ToString());
+            }
+        }
+
+        /// <summary>
+        /// The OTP step of a logon: the code typed (OTPASSRQ, or 2LVLOTPQ for a second level
+        /// password) or the request for a new one-time password (OTPGENQ), as the step filled it.
+        /// </summary>
+        private static void ProcessOTPRequest(UserContext Data, string Topic)
+        {
+            try
+            {
+                Data.APITopic = Topic;
+                objAdaptor.OutGoingObjQueue.Push(Data);
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Sets (UserRequestType A) or changes (C) the second level password: 2LVLOTPC.
+        /// </summary>
+        private static void ProcessSecondLevelPasswordRequest(SLPContext Data)
+        {
+            try
+            {
+                Data.APITopic = "2LVLOTPC";
+                objAdaptor.OutGoingObjQueue.Push(Data);
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
             }
         }
 

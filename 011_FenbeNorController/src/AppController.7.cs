@@ -573,6 +573,11 @@ namespace FenbeNor.Controller
             m_BaseUIManager.CreateOTP();
         }
 
+        private static void ShowOtpSentMessage()
+        {
+            CacheManager.CacheManager.CustomMessageBox.Show(CacheManager.CacheManager.CurrentLookUnFeel, m_BaseUIManager.LogonForm(), CacheManager.CacheManager.LanguageResource.GetString("OTPGENPMSG"), CacheManager.CacheManager.LanguageResource.GetString("OTPGENP"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
         private static void ShowMasterWaitForm()
         {
             m_ObjSplash.ShowWaitForm();

@@ -53,6 +53,19 @@ namespace FenbeNor.Controller
                     else
                         InvokeUIManager(m_BaseUIManager.ActivateOTP);
                 }
+                else if (Topic == "OTPGENP")
+                {
+                    InvokeUIManager(ShowOtpSentMessage);
+                }
+                else if (Topic == "INVMAPRP")
+                {
+                    FillQueryBinding(m_RequestObject, "UI_INVMAPRQ", ObjResponse.RespList);
+                }
+                else if (Topic == "2LVLOTCP")
+                {
+                    // The second level password is set or changed; its window closes.
+                    CacheManager.CacheManager.FireServerDataRecived(ObjResponse, Topic, null);
+                }
                 else if (Topic == "ERROR")
                 {
                     ProcessErrorResponse(sender);

@@ -19,6 +19,12 @@ namespace FenbeNor.TradingServer
     {
         public User User;
         public string Context;
+        /// <summary>
+        /// Set while the second step of the logon (the user's OtpStatus) is outstanding, and the one-time
+        /// password last sent for it.
+        /// </summary>
+        public bool Pending;
+        public string Otp;
     }
 
     sealed class Server
@@ -149,6 +155,11 @@ namespace FenbeNor.TradingServer
                 return;
             }
             User user = session.User;
+            if (session.Pending && Topic != "OTPGENQ" && Topic != "OTPASSRQ" && Topic != "2LVLOTPQ" && Topic != "LOGOFFQ")
+            {
+                Send(Connection, ReplyTopic(Topic), NotLoggedOn, new Reply());
+                return;
+            }
             switch (Topic)
             {
                 case "LOGOFFQ":
@@ -158,6 +169,18 @@ namespace FenbeNor.TradingServer
                     return;
                 case "CHGPWDQ":
                     ChangePassword(Connection, Read<UserContext>(Body, Topic));
+                    return;
+                case "OTPGENQ":
+                case "OTPASSRQ":
+                case "2LVLOTPQ":
+                    SecondStep(Connection, Topic, Read<UserContext>(Body, Topic));
+                    return;
+                case "2LVLOTPC":
+                    SecondPassword(Connection, Read<SLPContext>(Body, Topic));
+                    return;
+                case "INVMAPRQ":
+                    string mapped = (Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic).ClientID ?? "").Trim();
+                    Send(Connection, "INVMAPRP", 0, List(Users.Investors.Where(i => (mapped.Length == 0 || string.Equals(i.Id, mapped, StringComparison.OrdinalIgnoreCase)) && (!user.IsInvestor || i == user)).Select(i => Mapping(i, user))));
                     return;
                 case "SYSINFOQ":
                 case "SYSPRMRQ":
@@ -324,9 +347,64 @@ namespace FenbeNor.TradingServer
                 return;
             }
             user.AttemptsLeft = Users.MaxAttempts;
-            Connection.Session = new Session { User = user, Context = user.Id + DateTime.Now.ToString("HHmmss") + (++m_Sessions).ToString("0000") };
-            Console.WriteLine("Logon: " + user.Id + (user.IsInvestor ? " (investor)" : " (dealer)"));
-            Send(Connection, "LOGONP", 0, new Reply().Add(UserInfo(user)));
+            Connection.Session = new Session { User = user, Context = user.Id + DateTime.Now.ToString("HHmmss") + (++m_Sessions).ToString("0000"), Pending = user.OtpStatus.Length > 0 };
+            Console.WriteLine("Logon: " + user.Id + (user.IsInvestor ? " (investor)" : " (dealer)") + (user.OtpStatus.Length > 0 ? ", second step " + user.OtpStatus : ""));
+            UserContext info = UserInfo(user);
+            info.OTPResponseStatus = user.OtpStatus;
+            Send(Connection, "LOGONP", 0, new Reply().Add(info));
+        }
+
+        /// <summary>
+        /// The second step of a logon: OTPGENQ makes a new one-time password and writes it on the console (the
+        /// user's text message); OTPASSRQ checks that password, 2LVLOTPQ the second level password. A wrong code
+        /// takes one of the user's logon attempts (1533, 1536); the right one completes the logon.
+        /// </summary>
+        void SecondStep(Connection Connection, string Topic, UserContext Request)
+        {
+            Session session = Connection.Session;
+            User user = session.User;
+            if (Topic == "OTPGENQ")
+            {
+                session.Otp = new Random().Next(0, 1000000).ToString("000000");
+                Console.WriteLine("One-time password for " + user.Id + ": " + session.Otp);
+                Send(Connection, "OTPGENP", 0, new Reply().Add(UserInfo(user)));
+                return;
+            }
+            string expected = Topic == "OTPASSRQ" ? session.Otp : user.SecondPassword;
+            string code = (Request.Password ?? "").Trim();
+            if (user.AttemptsLeft <= 0 || string.IsNullOrEmpty(expected) || code != expected)
+            {
+                if (user.AttemptsLeft > 0)
+                    user.AttemptsLeft--;
+                Console.WriteLine(Topic + " refused: " + user.Id + " (" + user.AttemptsLeft + " attempts left)");
+                Send(Connection, ReplyTopic(Topic), Topic == "OTPASSRQ" ? 1533 : 1536, new Reply().Add(UserInfo(user)));
+                return;
+            }
+            user.AttemptsLeft = Users.MaxAttempts;
+            session.Pending = false;
+            session.Otp = null;
+            Console.WriteLine(Topic + ": " + user.Id + " logged on");
+            Send(Connection, ReplyTopic(Topic), 0, new Reply().Add(UserInfo(user)));
+        }
+
+        /// <summary>
+        /// Sets (UserRequestType A, checked by the logon password) or changes (C, checked by the old one) the
+        /// user's six-digit second level password, and writes it to the users file.
+        /// </summary>
+        void SecondPassword(Connection Connection, SLPContext Request)
+        {
+            User user = Connection.Session.User;
+            bool change = (Request.UserRequestType ?? "").Trim() == "C";
+            string check = (Request.LoginPassword ?? "").Trim(), next = (Request.NewPassword ?? "").Trim();
+            bool valid = change ? user.SecondPassword.Length > 0 && check == user.SecondPassword : check == user.Password;
+            if (!valid || next.Length != 6 || !next.All(char.IsDigit))
+            {
+                Send(Connection, "2LVLOTCP", change ? 1536 : InvalidLogon, new Reply().Add(UserInfo(user)));
+                return;
+            }
+            Users.ChangeSecondPassword(user, next);
+            Console.WriteLine("Second level password " + (change ? "changed: " : "set: ") + user.Id);
+            Send(Connection, "2LVLOTCP", 0, new Reply().Add(UserInfo(user)));
         }
 
         void ChangePassword(Connection Connection, UserContext Request)
@@ -340,6 +418,22 @@ namespace FenbeNor.TradingServer
             Users.ChangePassword(user, Request.NewPassword.Trim());
             Console.WriteLine("Password changed: " + user.Id);
             Send(Connection, "CHGPWDP", 0, new Reply().Add(UserInfo(user)));
+        }
+
+        /// <summary>
+        /// An investor with the dealer it is mapped to: the dealer who asks (every dealer trades for every investor
+        /// here), or for an investor the first dealer.
+        /// </summary>
+        FenbeNor.ObjectFactory.InvestorInfo.InvestorMappingDetails Mapping(User Investor, User Asking)
+        {
+            User dealer = Asking.IsInvestor ? Users.All.FirstOrDefault(u => !u.IsInvestor) : Asking;
+            FenbeNor.ObjectFactory.InvestorInfo.InvestorMappingDetails mapping = new FenbeNor.ObjectFactory.InvestorInfo.InvestorMappingDetails();
+            mapping.UserCode = Investor.Id;
+            mapping.UserFullName = Investor.Name;
+            mapping.UserFirstName = Investor.Name.Split(' ')[0];
+            mapping.AdvisorCode = dealer == null ? "" : dealer.Id;
+            mapping.AdvisorName = dealer == null ? "" : dealer.Name;
+            return mapping;
         }
 
         static UserContext UserInfo(User User)

@@ -22,6 +22,15 @@ namespace FenbeNor.TradingServer
         /// Logons left before the user is locked; a wrong password takes one, a logon resets them.
         /// </summary>
         public int AttemptsLeft = Users.MaxAttempts;
+        /// <summary>
+        /// The second step of the user's logon (the logon reply's OTPResponseStatus): S a one-time password that
+        /// the server writes on its console when asked (OTPGENQ), T the second level password; empty for none.
+        /// </summary>
+        public string OtpStatus;
+        /// <summary>
+        /// The six-digit second level password, empty until the user sets it (2LVLOTPC).
+        /// </summary>
+        public string SecondPassword;
 
         public bool IsInvestor
         {
@@ -36,8 +45,8 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, User> m_Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent); blank lines
-        /// and lines starting with # are skipped.
+        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent), then optionally
+        /// |OTP status|second level password; blank lines and lines starting with # are skipped.
         /// </summary>
         public Users(string File)
         {
@@ -49,7 +58,8 @@ namespace FenbeNor.TradingServer
                 string[] fields = line.Split('|');
                 User user = new User { Id = fields[0].Trim().ToUpperInvariant(), Password = fields[1].Trim(), Type = fields[2].Trim(),
                     ProductMap = fields[3].Trim(), Name = fields.Length > 4 ? fields[4].Trim() : fields[0].Trim(),
-                    Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase) };
+                    Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase),
+                    OtpStatus = fields.Length > 6 ? fields[6].Trim() : "", SecondPassword = fields.Length > 7 ? fields[7].Trim() : "" };
                 m_Users[user.Id] = user;
             }
         }
@@ -81,13 +91,33 @@ namespace FenbeNor.TradingServer
         public void ChangePassword(User User, string NewPassword)
         {
             User.Password = NewPassword;
+            Rewrite(User, 1, NewPassword);
+        }
+
+        /// <summary>
+        /// Sets the second level password and rewrites the user's line as a password change does.
+        /// </summary>
+        public void ChangeSecondPassword(User User, string NewPassword)
+        {
+            User.SecondPassword = NewPassword;
+            Rewrite(User, 7, NewPassword);
+        }
+
+        /// <summary>
+        /// Puts the value in the field of that index of the user's line (empty fields are added up to it), keeping
+        /// the other lines as they are.
+        /// </summary>
+        void Rewrite(User User, int Index, string Value)
+        {
             List<string> lines = File.ReadAllLines(m_File).ToList();
             for (int i = 0; i < lines.Count; i++)
             {
-                string[] fields = lines[i].Split('|');
-                if (!lines[i].TrimStart().StartsWith("#") && fields.Length > 1 && string.Equals(fields[0].Trim(), User.Id, StringComparison.OrdinalIgnoreCase))
+                List<string> fields = lines[i].Split('|').ToList();
+                if (!lines[i].TrimStart().StartsWith("#") && fields.Count > 1 && string.Equals(fields[0].Trim(), User.Id, StringComparison.OrdinalIgnoreCase))
                 {
-                    fields[1] = NewPassword;
+                    while (fields.Count <= Index)
+                        fields.Add("");
+                    fields[Index] = Value;
                     lines[i] = string.Join("|", fields);
                 }
             }
