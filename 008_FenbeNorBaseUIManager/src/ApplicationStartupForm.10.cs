@@ -123,8 +123,6 @@ namespace FenbeNor.BaseUIManager
                     m_ObjLogon.OnSettingsClicked += new ButtonClick(m_ObjLogon_OnSettingsClicked);
                     m_ObjLogonSettings.OnCancelSettingClicked += new ButtonClick(m_ObjLogonSettings_OnCancelSettingClicked);
                     m_ObjLogon.OnLogonClicked += new ButtonClick(m_ObjLogon_OnLogonClicked);
-                    m_ObjLogon.OnOTPLogonClicked += new ButtonClick(m_ObjLogon_OnOTPLogonClicked);
-                    m_ObjLogon.OnGenerateOTPClicked += new ButtonClick(m_ObjLogon_OnGenerateOTPClicked);
                     ObjLogon.Load -= new EventHandler(ObjLogon_Load);
                     ObjLogon.Load += new EventHandler(ObjLogon_Load);
                     ObjLogon.Shown -= new EventHandler(ObjLogon_Shown);

@@ -72,6 +72,9 @@ namespace FenbeNor.BaseUIManager
                 m_ObjLogon.OnSettingsClicked += new ButtonClick(m_ObjLogon_OnSettingsClicked);
                 m_ObjLogonSettings.OnCancelSettingClicked += new ButtonClick(m_ObjLogonSettings_OnCancelSettingClicked);
                 m_ObjLogon.OnLogonClicked += new ButtonClick(m_ObjLogon_OnLogonClicked);
+                // The code of its OTP step, and the request for a new one, go to the server.
+                m_ObjLogon.OnOTPLogonClicked += new ButtonClick(m_ObjLogon_OnOTPLogonClicked);
+                m_ObjLogon.OnGenerateOTPClicked += new ButtonClick(m_ObjLogon_OnGenerateOTPClicked);
                 ObjLogon.Load += new EventHandler(ObjLogon_Load);
                 ObjLogon.Shown += new EventHandler(ObjLogon_Shown);
                 ObjLogon.FormBorderStyle = FormBorderStyle.None;
@@ -449,6 +452,11 @@ namespace FenbeNor.BaseUIManager
                     // intentional.
                     if (FenbeNorMenues != null)
                     {
+                        // The user's own files are found by the logged-on user: his settings, saved
+                        // by Application Settings, take the place of the shipped ones, and name his
+                        // shortcuts file.
+                        CacheManager.CacheManager.LoggedInUser = CacheManager.CacheManager.UserContext.UserCode;
+                        CacheManager.CacheManager.ApplicationSettings = CacheManager.CacheManager.LoadApplicationSettingsDB(System.IO.File.Exists(CacheManager.CacheManager.GetActiveUserAppSettingsPath()) ? CacheManager.CacheManager.GetActiveUserAppSettingsPath() : CacheManager.CacheManager.GetDefaultAppSettingsPath());
                         Log4FenbeNor.LogInformation("Shortcut ... Loading");
                         CacheManager.CacheManager.GetShortcutsDBBinding(true);
                         if (!CacheManager.CacheManager.ApplicationSettings.UseStandardMenuUI)

@@ -56,9 +56,6 @@ namespace FenbeNor.BaseUIManager
                     // The logged-in user is recorded before any workspace or market watch data is
                     // loaded, and the strategy log line below reads it.
                     CacheManager.LoggedInUser = CacheManager.UserContext.UserCode;
-                    // The user's own settings, saved by Application Settings, take the place of the
-                    // shipped ones.
-                    CacheManager.ApplicationSettings = CacheManager.LoadApplicationSettingsDB(System.IO.File.Exists(CacheManager.GetActiveUserAppSettingsPath()) ? CacheManager.GetActiveUserAppSettingsPath() : CacheManager.GetDefaultAppSettingsPath());
                     FenbeNor.ResourceManager.Manager Resource = CacheManager.LanguageResource;
                     // The workspace is loaded first; the market watch list file is then located
                     // through GetActiveWSPath.

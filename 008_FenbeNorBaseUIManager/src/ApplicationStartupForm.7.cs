@@ -31,9 +31,6 @@ namespace FenbeNor.BaseUIManager
                 // Set first because the strategy log line at the end of the method reads
                 // LoggedInUser.
                 CacheManager.CacheManager.LoggedInUser = CacheManager.CacheManager.UserContext.UserCode;
-                // The user's own settings, saved by Application Settings, take the place of the
-                // shipped ones.
-                CacheManager.CacheManager.ApplicationSettings = CacheManager.CacheManager.LoadApplicationSettingsDB(System.IO.File.Exists(CacheManager.CacheManager.GetActiveUserAppSettingsPath()) ? CacheManager.CacheManager.GetActiveUserAppSettingsPath() : CacheManager.CacheManager.GetDefaultAppSettingsPath());
                 FenbeNor.ResourceManager.Manager lResource = CacheManager.CacheManager.LanguageResource;
                 // The workspace must be loaded before the market watch list, because
                 // GetActiveWSPath supplies the folder that MarketwatchsList.xml is read from.

@@ -48,10 +48,10 @@ namespace FenbeNor.ResourceManager
         {
             try
             {
-                // The folder is only picked from ResType when FilePath equals the current folder,
-                // compared case-insensitively; any other path is used as given and ResType is
-                // ignored.
-                if (String.Compare(FilePath, m_ResFilePath, true) == 0)
+                // The folder is only picked from ResType when FilePath is the default folder,
+                // compared case-insensitively; any other path (the folder of an earlier load too)
+                // is used as given and ResType is ignored.
+                if (String.Compare(FilePath, "\\Languages\\", true) == 0)
                 {
                     if (ResType == ResourceTypes.Languages) m_ResFilePath = "\\Languages\\";
                     else m_ResFilePath = "\\Others\\";

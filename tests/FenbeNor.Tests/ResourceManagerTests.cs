@@ -23,6 +23,10 @@ namespace FenbeNor.Tests
 
             Assert.Equal("Remove", manager.GetString("UNINSTALLTITLE"));
             Assert.Null(manager.GetString("NOSUCHKEY"));
+
+            // Loaded again from the same folder, as a language change in the settings reloads it.
+            manager.ResourceManager(ResourceTypes.Languages, "English", "en-US", folder);
+            Assert.Equal("Remove", manager.GetString("UNINSTALLTITLE"));
         }
     }
 }
