@@ -60,6 +60,8 @@ namespace FenbeNor.Controller
                 else if (Topic == "INVMAPRP")
                 {
                     FillQueryBinding(m_RequestObject, "UI_INVMAPRQ", ObjResponse.RespList);
+                    // The header may refresh again once its reply is in.
+                    CacheManager.CacheManager.SuccessDownload = true;
                 }
                 else if (Topic == "2LVLOTCP")
                 {

@@ -151,5 +151,32 @@ namespace FenbeNor.Tests
 
             Assert.Equal(new[] { "CHGPWDP ONE", "SUBSCRIB" }, seen);
         }
+    
+        [Fact]
+        public void A_logon_to_a_server_that_does_not_answer_tells_the_logon_screen_the_host_that_failed()
+        {
+            APIParser parser;
+            Adaptor.Adaptor adaptor = Create(out parser);
+            TcpListener closed = null; // a port that fits Attributes.HostPort (a short), nobody listening on it
+            for (short port = 22000; closed == null; port++)
+                try { closed = new TcpListener(IPAddress.Loopback, port); closed.Start(); } catch (SocketException) { closed = null; }
+            short host = (short)((IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            // The logon connects under the Interactive attributes (the controller's "Logon" request).
+            Cache.ConnectionAttributes.AddConnectionAttribute(ConnectionAttributesType.Interactive, new Attributes { HostAddress = "127.0.0.1", HostPort = host });
+            var told = new List<string>();
+            ServerDataRecivedCompleted screen = (data, topic, uid) => told.Add(topic + " " + (data is Attributes ? ((Attributes)data).HostPort.ToString() : ""));
+            adaptor.OnInComingBuffer += (data, topic) => told.Add(topic);
+            Cache.ServerDataRecived += screen;
+            try
+            {
+                Assert.False(adaptor.ConnectToServer(ConnectionAttributesType.Interactive));
+            }
+            finally
+            {
+                Cache.ServerDataRecived -= screen;
+            }
+            Assert.Equal(new[] { "UNABLETOCONNECT", "LOGINATTEMPTFAILED " + host }, told);
+        }
     }
 }

@@ -65,5 +65,28 @@ namespace FenbeNor.Tests
                 Assert.True(packer.DataStreamList.Count > header, request.Key);
             }
         }
+    
+        /// <summary>
+        /// The market watches and the theme editor fall back to the theme "Intellect Classic" of the shipped
+        /// MarketWatchThemes.xml when the user saved none.
+        /// </summary>
+        [Fact]
+        public void The_shipped_market_watch_themes_hold_the_theme_the_watches_fall_back_to()
+        {
+            var themes = Cache.MarketWatchThemes;
+            try
+            {
+                Cache.LoadMarketWatchTheme(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "MarketWatchThemes.xml"));
+                var theme = Cache.MarketWatchThemes.ThemeMaster[FenbeNor.CacheManager.AppConstants.MW_CUSTOM_THEME];
+                // What the file sets, not the defaults of a theme.
+                Assert.Equal(System.Drawing.Color.FromArgb(0x0F, 0x0F, 0x0F).ToArgb(), theme.GridBackColor.ToArgb());
+                Assert.Equal(System.Drawing.Color.Navy.ToArgb(), theme.GridHighLightColor.ToArgb());
+                Assert.Equal(new object[] { 8f, true }, new object[] { theme.GridFont.SizeInPoints, theme.GridFont.Bold });
+            }
+            finally
+            {
+                Cache.MarketWatchThemes = themes;
+            }
+        }
     }
 }

@@ -16,7 +16,7 @@ using Queue = FenbeNor.ThreadSafeQueue.ThreadSafeQueue;
 
 namespace FenbeNor.Tests
 {
-    public class ControllerTests
+    public partial class ControllerTests
     {
         /// <summary>
         /// The main window as the controller sees it: records what it is asked to do.

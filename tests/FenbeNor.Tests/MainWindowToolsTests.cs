@@ -51,5 +51,36 @@ namespace FenbeNor.Tests
                 Assert.Equal(msg != 0x000F, Cache.LastUserInputTime > idleSince);
             }
         }
+    
+        [Fact]
+        public void A_double_click_on_a_row_of_the_shortcut_keys_in_the_shipped_layout_opens_its_menu_item_for_a_new_key()
+        {
+            var help = new ShortCutHelp();
+            var grid = (TxGrid)typeof(ShortCutHelp).GetField("GridShortCut", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(help);
+            var shown = new System.Collections.Generic.List<string>();
+            using (var user = new Timer { Interval = 50 })
+            using (TxForm form = new TxForm())
+            {
+                // A refusal would show a box; the user closes it.
+                user.Tick += delegate
+                {
+                    foreach (Form box in new System.Collections.ArrayList(Application.OpenForms))
+                        if (box is TxXtraMessageBox) { shown.Add(box.Text); box.Close(); }
+                };
+                user.Start();
+                // What the screen does when the language file is there: the shipped layout.
+                grid.RestoreLayout(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "ShortCutKeys.xml"));
+                grid.DataSource = new System.ComponentModel.BindingList<FenbeNor.ObjectFactory.DB_Layers.Shortcuts> {
+                    new FenbeNor.ObjectFactory.DB_Layers.Shortcuts { MenuKey = "MNU_TRADEBOOK", Options = "Trade Book", MenuName = "Trade Book", Shortcut = "F8", ShortcutDefault = "F8" } };
+                form.Controls.Add(help);
+                form.Show();
+                grid.Rows[0].Selected = true;
+                typeof(ShortCutHelp).GetMethod("GridShortCut_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(help, new object[] { grid, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                Func<string, string> text = name => ((Control)typeof(ShortCutHelp).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(help)).Text;
+                Assert.Empty(shown);
+                Assert.Equal(new[] { "MNU_TRADEBOOK", "Trade Book", "F8" }, new[] { text("rtbMenuKey"), text("rtbOptions"), text("rtbShortCut") });
+            }
+        }
     }
 }

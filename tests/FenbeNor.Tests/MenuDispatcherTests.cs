@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,6 +12,7 @@ using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using FenbeNor.BaseUIManager;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Accounting;
+using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.Workspace;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
@@ -108,12 +110,81 @@ namespace FenbeNor.Tests
             using (Terminal terminal = new Terminal())
             {
                 MethodInfo refresh = typeof(ApplicationStartupForm).GetMethod("ObjStatement_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
-                foreach (BookType book in new[] { BookType.BookStockStmt, BookType.CASHSTATEMENT, BookType.MarginLimitOrder, BookType.SERIES_SEARCH, BookType.Nothing })
+                foreach (BookType book in new[] { BookType.BookStockStmt, BookType.CASHSTATEMENT, BookType.MarginLimitOrder, BookType.SERIES_SEARCH, BookType.GetInvestorMappingDetails, BookType.Nothing })
                     refresh.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
                 MethodInfo books = typeof(ApplicationStartupForm).GetMethod("QueryOB_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (BookType book in new[] { BookType.ORDERBOOK, BookType.TRADEBOOK })
                     books.Invoke(terminal.Main, new object[] { new UIManagerTransactions(), new System.ComponentModel.ProgressChangedEventArgs((int)book, null) });
-                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "OrderBook", "TradeBook" }, terminal.Sent);
+                Assert.Equal(new[] { "StockStatement", "CashStatement", "MarginStatement", "StockTransferQuery", "InvestorMappingDetails", "OrderBook", "TradeBook" }, terminal.Sent);
+            }
+        }
+
+        [Fact]
+        public void The_session_market_and_tools_items_of_both_ribbons_open_their_screens_and_a_lock_by_hand_opens_with_the_logon_password()
+        {
+            string[] items = { "MNU_LOCK", "MNU_SLPGENPWD", "MNU_SLPCHGPWD", "MNU_APPLICATIONSETTINGS", "MNU_ABOUT", "MNU_REGISTRATIONINFO", "MNU_ABOUTWORKSPACE",
+                               "MNU_RESPONSECODES", "MNU_MARKETPHASE", "MNU_INSTRUMENTSELECT" };
+            Cache.LoadMenuMasterDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "MenuMaster.xml"));
+            foreach (string ribbon in new[] { "INVESTOR", "DEALER" })
+                Assert.DoesNotContain(items, item => !Cache.MenuDB.Menu[ribbon].ContainsKey(item));
+
+            // The grids of Instrument Select and Market Phase read their shipped layouts beside the program.
+            var layouts = new List<string>();
+            foreach (string name in new[] { "InstrumentSelect.xml", "MarketPhase.xml" })
+            {
+                string beside = Path.Combine(Application.StartupPath, "CFG", "Layout", name);
+                if (File.Exists(beside))
+                    continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(beside));
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", name), beside);
+                layouts.Add(beside);
+            }
+            try
+            {
+                using (Terminal terminal = new Terminal())
+                {
+                    Cache.LocalPassword = "secret1";
+                    var shown = new List<string>();
+                    using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        // The user reads each dialog and closes it; the lock opens with the logon password only.
+                        user.Tick += delegate
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                            if (dialog == null)
+                                return;
+                            Control screen = dialog.Controls.Count > 0 && !(dialog is FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo) ? dialog.Controls[0] : dialog;
+                            shown.Add(screen.GetType().Name + ":" + dialog.Text);
+                            if (screen is FenbeNor.BaseUI.Common.Lock)
+                            {
+                                screen.Controls.Find("txtPassword", true)[0].Text = shown.Count(s => s.StartsWith("Lock")) == 1 ? "wrong1" : "secret1";
+                                ((DevExpress.XtraEditors.SimpleButton)screen.Controls.Find("btnUnlock", true)[0]).PerformClick();
+                            }
+                            else
+                            {
+                                dialog.Close();
+                            }
+                        };
+                        user.Start();
+                        foreach (string item in items)
+                            terminal.Click(item);
+                    }
+                    Assert.Equal(new[] { "Lock:Lock Screen", "Lock:Lock Screen", "SLPOperations:Second Level Password", "ChangePassword:Change Second Level Password",
+                        "ApplicationSettings:Application Settings - OrderEntry Settings", "About:...::: About :::...", "SEBIRegistratonInfo:" + new FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo().Text,
+                        "AboutWorkspace:...::: About Workspace:::..." }, shown);
+                    List<Form> windows = Application.OpenForms.Cast<Form>().Where(f => f.Controls.Count > 0 && (f.Controls[0] is FenbeNor.BaseUI.Common.ErrorCodes || f.Controls[0] is FenbeNor.BaseUI.Market.MarketPhase)).ToList();
+                    windows.ForEach(f => f.Close());
+                    Assert.Equal(2, windows.Count);
+                    // Instrument Select shows its instruments in the shipped layout, with the column of the rows to add.
+                    Control select = terminal.Panels("InstrumentSelect").Single().ControlContainer.Controls[0];
+                    Assert.Equal("InstrumentSelect", select.GetType().Name);
+                    var grid = (Dapfor.Net.Ui.Grid)select.Controls.Find("grdScripts", true)[0];
+                    Assert.NotNull(grid.Headers[0]["MakeSelect"]);
+                }
+            }
+            finally
+            {
+                layouts.ForEach(File.Delete);
             }
         }
 
@@ -203,6 +274,164 @@ namespace FenbeNor.Tests
                     Cache.GetInstrumentMaster.Remove("ACME");
                 }
             }
+        }
+    
+        static List<FenbenorEnum> Names(params string[] names)
+        {
+            return names.Select((name, i) => new FenbenorEnum { DisplayString = name.Split(':')[0], APIValue = name.Split(':').Last(), EnumId = (short)(i + 1), Active = true, Type = "T" }).ToList();
+        }
+
+        [Fact]
+        public void Order_preview_switched_on_in_the_application_settings_is_saved_for_the_user_and_shown_before_an_order_goes_out()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                // An investor with the shipped settings.
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "ApplicationSetings.xml"));
+                string type = Cache.UserContext.UserType;
+                Cache.UserContext.UserType = "IN";
+                Cache.LoggedInUser = "settings" + Guid.NewGuid().ToString("N");
+                string saved = Cache.GetActiveUserAppSettingsPath().Replace('\\', Path.DirectorySeparatorChar);
+                var shown = new List<string>();
+                Func<Form, Control> screen = dialog => dialog.Controls.Count > 0 ? dialog.Controls[0] : null;
+                try
+                {
+                    using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        // The user ticks Order Preview, applies (Yes to the warning) and closes the window;
+                        // he confirms the preview of the order.
+                        user.Tick += delegate
+                        {
+                            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                            if (dialog == null)
+                                return;
+                            var box = dialog as FenbeNor.BaseControls.Controls.TxXtraMessageBox;
+                            if (box != null)
+                            {
+                                shown.Add(box.Text + ": " + Field<Control>(box, "lblMsg").Text.Split('\n')[0]);
+                                Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick();
+                            }
+                            else if (screen(dialog) is FenbeNor.BaseUI.Common.ApplicationSettings)
+                            {
+                                if (shown.Contains(dialog.Text))
+                                {
+                                    dialog.Close();
+                                    return;
+                                }
+                                shown.Add(dialog.Text);
+                                var settings = Field<Control>(screen(dialog), "objOrderEntrySettings");
+                                Field<DevExpress.XtraEditors.CheckEdit>(settings, "chkOrderPreview").Checked = true;
+                                // Its boxes open from the click, after this tick.
+                                dialog.BeginInvoke(new MethodInvoker(Field<DevExpress.XtraEditors.SimpleButton>(settings, "cmdApply").PerformClick));
+                            }
+                            else if (screen(dialog) is FenbeNor.BaseUI.Common.OrderPreview)
+                            {
+                                shown.Add(dialog.Text);
+                                Field<DevExpress.XtraEditors.SimpleButton>(screen(dialog), "cmdConfirm").PerformClick();
+                            }
+                        };
+                        user.Start();
+                        terminal.Click("MNU_APPLICATIONSETTINGS");
+                        Assert.True(Cache.ApplicationSettings.EnableOrderPreview);
+                        Assert.True(Cache.LoadApplicationSettingsDB(saved).EnableOrderPreview);
+
+                        // An order of the CSE equity board (lot 100) after it.
+                        Cache.ActiveLanguage = new LanguageMaster { LocalDescription = "English", NumberFormat = "n2" };
+                        Cache.Exchange = new BindingList<FenbenorEnum>(Names("CSE"));
+                        Cache.Product = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE", new BindingList<FenbenorEnum>(Names("EQUITY:5")) } };
+                        Cache.BoardType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "EQUITY", new BindingList<FenbenorEnum>(Names("Normal:NR")) } };
+                        Cache.PriceType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY", new BindingList<FenbenorEnum>(Names("LMT")) } };
+                        Cache.Segment = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY", new BindingList<FenbenorEnum>(Names("NORMAL")) } };
+                        Cache.FillType = new SerializableDictionary<string, BindingList<FenbenorEnum>> { { "CSE_EQUITY_LMT", new BindingList<FenbenorEnum>(Names("DAY")) } };
+                        Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                        Cache.ExchangeProdStockItems = new ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>();
+                        Cache.ExchangeProdTradeItems = new ThreadSafeDictionary<string, IList<string>>();
+                        var script = new InstrumentMaster();
+                        script.StockItemData.UniqueSymbol = "CSE-5-COMB";
+                        script.StockItemData.Exchange_Product = "CSE_EQUITY";
+                        script.StockItemData.DisplayName = "COMB";
+                        script.StockItemData.Product = "EQUITY";
+                        script.StockItemData.Status = "A";
+                        script.StockItemData.BoardType = "NR";
+                        script.StockItemData.LotSize = 100;
+                        Cache.AddInstrumentItemToExchangeProdBindingList("CSE_EQUITY", script);
+                        Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", script);
+                        Cache.GetInstrumentMaster.Add("CSE-5-COMB", script);
+                        Cache.ApplicationCache.MaxOrderQty = 1000000;
+                        Cache.ApplicationCache.MaxOrderValue = 1000000000;
+                        var entry = new FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry("CSE", "EQUITY", "A", "NR");
+                        entry.SwapOrderEntryMode("BUY");
+                        Field<DevExpress.XtraEditors.BaseEdit>(entry, "cmbScript").EditValue = "CSE-5-COMB";
+                        Field<Control>(entry, "cmbInvestor").Text = "INV001";
+                        Field<DevExpress.XtraEditors.BaseEdit>(entry, "txtQty").EditValue = 200;
+                        Field<DevExpress.XtraEditors.BaseEdit>(entry, "txtPrice").EditValue = 10.25;
+                        var orders = new List<string>();
+                        entry.OperationCompleted += (item, type) => orders.Add(type + shown.Count);
+                        entry.btnPlaceOrder_Click(null, EventArgs.Empty);
+                        Assert.Equal(new[] { "Order Requested " + shown.Count }, orders);
+                    }
+                    Assert.Equal(new[] { "Application Settings - OrderEntry Settings", "Warning: Order Entry Settings - Changes will take effect only after you restart the application / reopen the books.",
+                                         "Information: Settings saved successfully", "Order Confirmation" }, shown);
+                }
+                finally
+                {
+                    Cache.UserContext.UserType = type;
+                    if (File.Exists(saved))
+                        File.Delete(saved);
+                    if (Directory.Exists(Path.GetDirectoryName(saved)) && !Directory.EnumerateFileSystemEntries(Path.GetDirectoryName(saved)).Any())
+                        Directory.Delete(Path.GetDirectoryName(saved));
+                }
+            }
+        }
+
+        [Fact]
+        public void A_renamed_workspace_takes_its_watches_along()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                // A user of this test alone, with the open workspace WS1 and one saved watch of it.
+                string user = "rename" + Guid.NewGuid().ToString("N");
+                Cache.WorkspacesManager.Add(user, Cache.WorkspacesManager[Cache.LoggedInUser]);
+                Cache.LoggedInUser = user;
+                string folder = Path.Combine(Application.StartupPath, "CFG", "Workspace", user);
+                Directory.CreateDirectory(Path.Combine(folder, "Marketwatches", "WS1"));
+                File.WriteAllText(Path.Combine(folder, "Marketwatches", "WS1", "BANKS_DATA.xml"), "<Watch />");
+                try
+                {
+                    using (var name = new System.Windows.Forms.Timer { Interval = 50 })
+                    {
+                        // The user names it "trading".
+                        name.Tick += delegate
+                        {
+                            var box = Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.InputBox>().FirstOrDefault(f => f.Visible);
+                            if (box == null)
+                                return;
+                            Field<Control>(box, "txtData").Text = "trading";
+                            Field<DevExpress.XtraEditors.SimpleButton>(box, "cmdOk").PerformClick();
+                        };
+                        name.Start();
+                        typeof(ApplicationStartupForm).GetMethod("RenameWorkspace_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(terminal.Main, new object[] { null, EventArgs.Empty });
+                    }
+                    Assert.True(Cache.WorkspacesManager[user].ContainsKey("TRADING"));
+                    Assert.True(File.Exists(Path.Combine(folder, "Marketwatches", "TRADING", "BANKS_DATA.xml")));
+                    Assert.False(Directory.Exists(Path.Combine(folder, "Marketwatches", "WS1")));
+                }
+                finally
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
         }
     }
 }
