@@ -70,6 +70,18 @@ namespace FenbeNor.BaseUIManager
                                 ribbon.Items["PhaseStatus"].Caption = (sender as ProductMap).Session;
                         }
                     }
+                    // The market phase button's tooltip lists the session of every market.
+                    if (this.InvokeRequired)
+                    {
+                        if (!this.Disposing)
+                        {
+                            this.Invoke(new MethodInvoker(CreateMarketPhaseToolTip));
+                        }
+                    }
+                    else
+                    {
+                        CreateMarketPhaseToolTip();
+                    }
                 }
             }
             catch (Exception ex)
