@@ -417,14 +417,10 @@ namespace FenbeNor.BaseControls.Controls
             try
             {
                 m_sExchange = Exchange;
-                if (CacheManager.CacheManager.IsInvestorCacheEnabled)
-                {
-                    m_ObjBind = CacheManager.CacheManager.GetStockBindingItems(m_sExchange, Product,"A","NR");
-                }
-                else
-                {
-                    m_ObjBind = CacheManager.CacheManager.GetStockBindingItems(m_sExchange, "A", "NR");
-                }
+                // The active instruments of the normal board (the basket's equities): a call with
+                // the product as well bound the sector overload, the product in its status, and
+                // listed none.
+                m_ObjBind = CacheManager.CacheManager.GetStockBindingItems(m_sExchange, "A", "NR");
                 
                 // Same list as the default bind, shown by TradingCode instead of DisplayName.
                 InitControl("TradingCode");

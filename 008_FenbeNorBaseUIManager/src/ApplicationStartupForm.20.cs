@@ -247,6 +247,9 @@ namespace FenbeNor.BaseUIManager
                 ObjForm.MaximizeBox = false;
                 ObjForm.Controls.Add(ObjBulkDelete);
                 ObjBulkDelete.Dock = DockStyle.Fill;
+                // The delete it confirms goes to the server as the books' bulk delete does.
+                ObjBulkDelete.OnOperationCompleted -= UI_OperationCompleted;
+                ObjBulkDelete.OnOperationCompleted += UI_OperationCompleted;
                 ObjForm.KeyPreview = true;
                 ObjForm.KeyUp += new KeyEventHandler(ObjForm_KeyUp);
                 ObjForm.StartPosition = FormStartPosition.CenterScreen;

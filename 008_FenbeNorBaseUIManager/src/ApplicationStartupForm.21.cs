@@ -110,6 +110,13 @@ namespace FenbeNor.BaseUIManager
                 CT.ProcessCompleted += QueryOB_ProcessCompleted;//For WARNING
                 CT.UIRequestRaised -= UI_OperationCompleted;
                 CT.UIRequestRaised += UI_OperationCompleted;
+                // A position is squared off from its SquareOff cell (OnMenuClicked) or its "+" and
+                // "-" keys (OnQuickOrderEntry).
+                CT.IsBuySellAllowed = true;
+                CT.OnMenuClicked -= MenuItemClick;
+                CT.OnMenuClicked += MenuItemClick;
+                CT.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                CT.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
                 // Auto refresh starts only after layout, dock, workspace name and handlers are in
                 // place, so the first results land in a fully configured control.
                 CT.InvokeAutoRefresh();

@@ -302,6 +302,25 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_MMORDERENTRY":
                         CreateMMOrderEntry();
                         break;
+                    case "MNU_CANCELALL":
+                        CreateBulkDelete();
+                        break;
+                    case "MNU_BULKORDERUPLOAD":
+                        CreateBulkOrders(e.Item);
+                        break;
+                    case "MNU_BASKETCREATOR":
+                        CreateBasketCreator();
+                        break;
+                    case "MNU_BASKETORDER":
+                        CreateBasketOrder();
+                        break;
+                    case "MNU_POSITION_BUYORDERENTRY":
+                        // A position's square off, its Tag the position.
+                        OpenPositionOrderEntry(e.Item.Tag, "BUY");
+                        break;
+                    case "MNU_POSITION_SELLORDERENTRY":
+                        OpenPositionOrderEntry(e.Item.Tag, "SELL");
+                        break;
                     case "MNU_MARKETDEPTH_MM":
                     case "MNU_TRANSACTIONORDERENTRY_MM":
                         CreateMMOrderEntry(e.Item.Tag);

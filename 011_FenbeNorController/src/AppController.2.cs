@@ -134,12 +134,18 @@ namespace FenbeNor.Controller
         {
             try
             {
-                if (Type.Equals("BatchOrderPlaced"))
+                if (Type.Equals("BatchOrderPlaced") || Type.Equals("BasketOrderPlaced"))
                 {
                     m_BatchOrders.Clear();
+                    // A basket sends its active orders, as a batch does, and ends with BASKETCOMPLETED.
+                    m_IsBasketOrder = Type.Equals("BasketOrderPlaced");
 
                     foreach (Orders order in Item)
                     {
+                        if (m_IsBasketOrder && !order.Active)
+                        {
+                            continue;
+                        }
                         FenbenorEnum objFenbenorEnum = CacheManager.CacheManager.GetProduct(order.ExDestination, order.DummyProduct);
                         // Orders with no known product, or flagged "ERROR", keep their original
                         // destination and fields. Only the valid orders have their exchange mapped

@@ -257,6 +257,15 @@ namespace FenbeNor.Controller
 					Log4FenbeNor.LogError(ex.ToString());
 				}
 			}
+			else if (Type == "MRGCHKQ")
+			{
+				// The basket's margin boxes are bound to the request's object, which the reply fills.
+				UIManagerTransactions ObjTrans = (UIManagerTransactions) Item;
+				if (m_RequestObject.ContainsKey("UI_MRGCHKQ")) m_RequestObject.Remove("UI_MRGCHKQ");
+				m_RequestObject.Add("UI_MRGCHKQ", Item);
+				ObjTrans.RequestObject.APITopic = "MRGCHKQ";
+				objAdaptor.OutGoingObjQueue.Push(ObjTrans.RequestObject);
+			}
 			else if (Type == "MOSTACTIVEREQ")
 			{
 				TopTenShowResponse = false;

@@ -43,12 +43,13 @@ namespace FenbeNor.Controller
         private static ThreadSafeBindingList<Orders> m_BatchOrders = new ThreadSafeBindingList<Orders>();
         private static Boolean m_IsInBatchOrder = false;
         private static Int32 m_BatchOrderIndex = 0;
+        private static Boolean m_IsBasketOrder = false;
        #region Checks the batch orders and send it to the server
 
         /// <summary>
         /// Moves a running batch on by one order each time it is called, so it is expected to run
         /// once per server reply to the previous order. When the current index is the last one, the
-        /// batch is marked COMPLETED and stops. Otherwise the current order is marked CONFIRMED and
+        /// batch is marked COMPLETED (a basket BASKETCOMPLETED) and stops. Otherwise the current order is marked CONFIRMED and
         /// the next one is sent.
         /// </summary>
         private static void CheckBatchOrderStatus() 
@@ -60,7 +61,7 @@ namespace FenbeNor.Controller
                     if (m_BatchOrderIndex == (m_BatchOrders.Count - 1))
                     {
                         m_IsInBatchOrder = false;
-                        CacheManager.CacheManager.FireBatchOrderStatusChanged(m_BatchOrderIndex, "COMPLETED");
+                        CacheManager.CacheManager.FireBatchOrderStatusChanged(m_BatchOrderIndex, m_IsBasketOrder ? "BASKETCOMPLETED" : "COMPLETED");
                     }
                     else
                     {

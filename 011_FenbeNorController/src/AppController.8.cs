@@ -86,13 +86,15 @@ namespace FenbeNor.Controller
                 }
                 else if (Topic == "MRNGPRP")
                 {
-                    // The statements pick the groups by name from the application cache.
+                    // The statements pick the groups by name from the application cache, the basket's margin check
+                    // by the products they cover.
                     foreach (BaseObject Item in ObjResponse.RespList)
                     {
                         CacheManager.CacheManager.AddMarginGroupCache(Item);
                         MarginGroup Group = Item as MarginGroup;
                         if (Group != null)
-                            CacheManager.CacheManager.ApplicationCache.AddMarginInfoCache(Group.MarginGroupName.Trim(), new MarginGroupInfo { MarginGroupNo = Group.MarginGroupNo });
+                            CacheManager.CacheManager.ApplicationCache.AddMarginInfoCache(Group.MarginGroupName.Trim(), new MarginGroupInfo { MarginGroupNo = Group.MarginGroupNo,
+                                MarginDetails = Group.MarginGroupDetailInfoList.Select(Detail => new MarginGroupDetails { ExDestination = Detail.ExDestination.Trim(), Product = Detail.Product.Trim() }).ToList() });
                     }
                 }
                 else if (Topic == "NOTIFREP" || Topic == "NOTIFRCP")
@@ -226,6 +228,19 @@ namespace FenbeNor.Controller
                 else if (Topic == "BULKDLRP")
                 {
                     ProcessNextBulkDelete();
+                }
+                else if (Topic == "MRGCHKP")
+                {
+                    BasketMargin Answer = ObjResponse.RespList.OfType<BasketMargin>().FirstOrDefault();
+                    BasketMargin Asked = m_RequestObject.ContainsKey("UI_MRGCHKQ") ? ((UIManagerTransactions)m_RequestObject["UI_MRGCHKQ"]).RequestObject as BasketMargin : null;
+                    if (Answer != null && Asked != null)
+                    {
+                        InvokeUIManager(delegate
+                        {
+                            Asked.AvailableMargin = Answer.AvailableMargin;
+                            Asked.ShortbyLimit = Answer.ShortbyLimit;
+                        });
+                    }
                 }
                 else if (Topic == "ODDTCKM" || Topic == "ODDTCKMM")
                 {

@@ -424,6 +424,38 @@ namespace FenbeNor.TradingServer
             return head;
         }
 
+        /// <summary>
+        /// Whether a bulk delete's filters match the order: each of investor, exchange (DALVEVIK is CSE's other
+        /// API value), product, symbol, side (1 buy, 2 sell) and board matches when it is blank or "ALL".
+        /// </summary>
+        public static bool InBulk(Orders Request, Orders Order, Instrument Item)
+        {
+            Func<string, string> exchange = e => (e ?? "").Trim().ToUpperInvariant() == "DALVEVIK" ? "CSE" : (e ?? "").Trim().ToUpperInvariant();
+            Func<string, string[], bool> matches = (filter, values) => string.IsNullOrWhiteSpace(filter) || filter.Trim().ToUpperInvariant() == "ALL"
+                || values.Any(v => string.Equals(filter.Trim(), (v ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
+            Item = Item ?? new Instrument();
+            string side = (Request.Side ?? "").Trim();
+            return matches(Request.ClientID, new[] { Order.ClientID })
+                && matches(exchange(Request.ExDestination), new[] { exchange(Order.ExDestination), exchange(Item.Exchange) })
+                && matches(Request.Product, new[] { Order.Product, Item.Product })
+                && matches(Request.Symbol, new[] { Order.Symbol, Order.UniqueSymbol, Order.UniqueSymbolAPI })
+                && (side.Length == 0 || side.ToUpperInvariant() == "ALL" || IsBuy(Request) == IsBuy(Order))
+                && matches(Request.BoardID, new[] { Order.BoardID });
+        }
+
+        /// <summary>
+        /// A basket's margin check: what the client may still use, the day's buy value limit less the margin
+        /// that its orders and positions hold, and what the basket's margin is short of it.
+        /// </summary>
+        public BasketMargin MarginCheck(User Client, BasketMargin Request)
+        {
+            double available = Math.Round(LimitPerOrder(Client) * 10 - Margins(Client).Sum(m => m.MarginHeld), 4);
+            Request.AvailableMargin = available;
+            Request.ShortbyLimit = Math.Round(Math.Max(0, Request.MarginValue - available), 4);
+            Request.ClientID = Client.Id;
+            return Request;
+        }
+
         static double Price(Orders Order, Instrument Item)
         {
             return Order.Price > 0 ? Order.Price : (Item == null ? 0 : Item.Last);

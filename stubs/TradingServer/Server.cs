@@ -26,6 +26,8 @@ namespace FenbeNor.TradingServer
         // ResponseCode of a wrong user or password (the reply carries the logons left), and of a request that
         // needs a logon when there is none.
         const int InvalidLogon = 1503, NotLoggedOn = 1006;
+        // ResponseCode of a request that found nothing to act on.
+        const int NoRecords = 1002;
 
         public readonly Users Users;
         public readonly Market Market;
@@ -196,8 +198,13 @@ namespace FenbeNor.TradingServer
                     Send(Connection, "MRGNDP", 0, List(m_Book.Margins(user)));
                     return;
                 case "MRNGRPQ":
-                    // One margin group, the first, for every user (the statements query group 1).
-                    Send(Connection, "MRNGPRP", 0, new Reply().Add(new MarginGroup { MarginGroupNo = 1, MarginGroupName = "DEFAULT" }));
+                    // One margin group, the first, for every user (the statements query group 1), covering every
+                    // product of the market (a basket's margin check looks its group up by product).
+                    MarginGroup group = new MarginGroup { MarginGroupNo = 1, MarginGroupName = "DEFAULT" };
+                    Reply groups = new Reply().Add(group);
+                    groups.List(group, "NoofProducts", Market.Instruments.Select(i => i.Exchange + "|" + i.Product).Distinct()
+                        .Select(p => new MarginGroupDetailInfo { ExDestination = p.Split('|')[0], Product = p.Split('|')[1] }).ToList());
+                    Send(Connection, "MRNGPRP", 0, groups);
                     return;
                 case "TRDLIMRQ":
                     Reply limits = new Reply();
@@ -222,6 +229,15 @@ namespace FenbeNor.TradingServer
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
                     Send(Connection, "USERNAMP", 0, investor != null && investor.IsInvestor && (!user.IsInvestor || investor == user) ? new Reply().Add(UserInfo(investor)) : new Reply());
+                    return;
+                case "BULKDLRQ":
+                    BulkDelete(Connection, Read<Orders>(Body, Topic));
+                    return;
+                case "MRGCHKQ":
+                    BasketMargin check = Read<BasketMargin>(Body, Topic);
+                    User client = user.IsInvestor ? user : Users.Find(check.ClientID) ?? user;
+                    Console.WriteLine("MRGCHKQ " + user.Id + " " + client.Id + " group " + check.MarginGroupNo + " margin " + check.MarginValue);
+                    Send(Connection, "MRGCHKP", 0, new Reply().Add(m_Book.MarginCheck(client, check)));
                     return;
             }
             if (OrderTopic(Topic))
@@ -509,6 +525,30 @@ namespace FenbeNor.TradingServer
                 m_StrategyOrders.Add(reply.OrderID);
             Console.WriteLine(Topic + " " + user.Id + " " + (code == 0 ? reply.OrderID + " " + reply.Side + " " + reply.OrderQty + " " + reply.UniqueSymbol + " @ " + reply.Price : (reply.OrderID ?? reply.UniqueSymbol) + " refused " + code));
             Send(Connection, ReplyTopic(Topic), code, new Reply().Add(reply));
+            Notify(changes);
+        }
+
+        /// <summary>
+        /// Bulk delete (BULKDLRQ): cancels every open order of the user's that the request's filters match; the
+        /// reply lists the cancelled orders, or is refused with 1002 when none matched.
+        /// </summary>
+        void BulkDelete(Connection Connection, Orders Request)
+        {
+            User user = Connection.Session.User;
+            Reply reply = new Reply();
+            List<Change> changes = new List<Change>();
+            List<string> cancelled = new List<string>();
+            foreach (Orders order in m_Book.Orders.Where(o => OrderBook.IsOpen(o) && OrderBook.Sees(user, o) && OrderBook.InBulk(Request, o, Market.Find(o.UniqueSymbol))).ToList())
+            {
+                Orders state;
+                int code;
+                changes.AddRange(m_Book.Cancel(user, new Orders { OrderID = order.OrderID }, Date(), Time(), out state, out code));
+                reply.Add(state);
+                cancelled.Add(order.OrderID);
+            }
+            Console.WriteLine("BULKDLRQ " + user.Id + " client '" + Request.ClientID + "' exchange '" + Request.ExDestination + "' product '" + Request.Product + "' symbol '" + Request.Symbol
+                + "' side '" + Request.Side + "' board '" + Request.BoardID + "': cancelled " + (cancelled.Count == 0 ? "none" : string.Join(" ", cancelled)));
+            Send(Connection, "BULKDLRP", cancelled.Count == 0 ? NoRecords : 0, reply);
             Notify(changes);
         }
 

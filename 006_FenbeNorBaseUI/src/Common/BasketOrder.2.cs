@@ -665,6 +665,8 @@ namespace FenbeNor.BaseUI.Common
                             _order.Symbol = _ins.StockItemData.UniqueSymbolAPI;
                             _order.IsCurrency = _ins.StockItemData.IsCurrency;
                             _order.UniqueSymbol = _ins.StockItemData.UniqueSymbol;
+                            // The order goes to the board of its instrument, as a batch upload's does.
+                            _order.BoardID = _ins.StockItemData.BoardType;
                         }
                         _order.MaxFloor = 0;
                         _order.MinQty = 0;

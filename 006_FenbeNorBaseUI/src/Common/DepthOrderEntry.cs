@@ -415,6 +415,8 @@ namespace FenbeNor.BaseUI.Common
                         return result = false;
                     }
                     m_Orders.UniqueSymbol = ObjSelectedScript.StockItemData.UniqueSymbol;
+                    // The order goes to the board of its instrument, as the order entry's does.
+                    m_Orders.BoardID = ObjSelectedScript.StockItemData.BoardType;
                     m_Orders.NoOfOrderLegs = 0;
                     m_Orders.OrderLegNo = 0;
                     m_Orders.Symbol = ObjSelectedScript.StockItemData.UniqueSymbolAPI;

@@ -122,6 +122,11 @@ namespace FenbeNor.BaseUI.Common
                                         ObjMenuManager.Items["MNU_INSTRUMENTDETAILS"].Enabled = true;
                                     if (ObjMenuManager.Items["MNU_MARKETMOVEMENT"] != null)
                                         ObjMenuManager.Items["MNU_MARKETMOVEMENT"].Enabled = true;
+                                    // A click below the last row disabled the order entries too.
+                                    if (ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
+                                        ObjMenuManager.Items["MNU_BUYORDERENTRY"].Enabled = true;
+                                    if (ObjMenuManager.Items["MNU_SELLORDERENTRY"] != null)
+                                        ObjMenuManager.Items["MNU_SELLORDERENTRY"].Enabled = true;
 
                                     // Market-maker order entry is shown only to MM dealers. For
                                     // anyone else it is both hidden and disabled.

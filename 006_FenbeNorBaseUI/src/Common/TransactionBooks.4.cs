@@ -527,6 +527,10 @@ namespace FenbeNor.BaseUI.Common
                 {
                     this.headerBookDetails1_OnCopyClicked(sender, e);
                 }
+                else if (e.Item.Name == "MNU_CANCELALL")
+                {
+                    this.headerBookDetails1_OnCancelAllClicked(sender, e);
+                }
             }
             catch (Exception ex)
             {

@@ -254,6 +254,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 Side = side;
                 btnText = "Order Requested ";
                 SetButtonBackColor(Side);
+                // An investor trades for his own account only: it is the investor of every entry.
+                if (FenbeNor.CacheManager.CacheManager.IsInvestor && string.IsNullOrWhiteSpace(cmbInvestor.Text))
+                    cmbInvestor.EditValue = FenbeNor.CacheManager.CacheManager.UserContext.UserCode;
                 if (ObjInsMaster != null)
                 {
                     cmbExchange.EditValue = ObjInsMaster.StockItemData.ExDestination;
@@ -330,7 +333,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 cmbCommission.EditValue = ObjTransaction.Commission;
                 if (!string.IsNullOrEmpty(ObjTransaction.BrokerClientType))
                     cmbBrokerClient.EditValue = SetBrokerClientValue(ObjTransaction.BrokerClientType);
-                if (ObjTransaction.ClientID != null)
+                // An entry filled from an instrument names no investor and keeps the one it has.
+                if (!string.IsNullOrWhiteSpace(ObjTransaction.ClientID))
                     cmbInvestor.EditValue = ObjTransaction.ClientID.Trim();
                 dtValidityDate.EditValue = FenbeNor.CacheManager.CacheManager.ConvertServerDateToLocal(ObjTransaction.ExpiryDate);
 
