@@ -417,5 +417,92 @@ namespace FenbeNor.Tests
             Assert.Equal("ACME", row.Symbol);
             Assert.Equal(new[] { 119.5, 80, 120 }, new[] { row.LastTradePrice, row.LowerCktLimit, row.UpperCktLimit });
         }
+        static readonly Lazy<SerializableDictionary<string, string>> Classes = new Lazy<SerializableDictionary<string, string>>(() =>
+        {
+            using (Stream file = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "APIClass.xml")))
+                return (SerializableDictionary<string, string>)new System.Xml.Serialization.XmlSerializer(typeof(SerializableDictionary<string, string>)).Deserialize(file);
+        });
+
+        /// <summary>The request as the Adaptor sends it: packed with its topic's shipped template under the class APIClass.xml names.</summary>
+        static int Packed(BaseObject request)
+        {
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = request.APITopic } }, { Classes.Value[request.APITopic], request } }, request.APITopic, ref packed);
+            return packed.DataStreamList.Count - (int)Shipped.Value.GetAppHeaderSize();
+        }
+
+        [Fact]
+        public void A_bulk_delete_of_all_products_goes_out_with_its_template_one_product_after_each_reply()
+        {
+            Queue sent = Requests();
+            try
+            {
+                Orders filters = new Orders { APITopic = "BULKDLRQ", ClientID = " ", ExDestination = "CSE", Product = "ALL", Symbol = " ", Side = " ", BoardID = "ALL" };
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { filters, "BULKDLRQ" });
+                var first = (Orders)sent.Pop();
+                Assert.Equal("5", first.Product);
+                Assert.True(Packed(first) > 0);
+                Receive("BULKDLRP", Reply("BULKDLRP"));
+                Assert.Equal("13", ((Orders)sent.Pop()).Product);
+            }
+            finally
+            {
+                ((List<string>)typeof(AppController).GetField("ObjBulkDeleteMap", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            }
+        }
+
+        /// <summary>
+        /// A basket: its margin group is found by the products the logon's groups cover, its margin check goes out with
+        /// its template and the reply fills the boxes bound to the check; its active orders go out one after each
+        /// reply, and the last reply completes the basket.
+        /// </summary>
+        [Fact]
+        public void A_basket_checks_its_margin_and_places_its_active_orders_one_per_reply()
+        {
+            Queue sent = Requests();
+            var statuses = new List<string>();
+            BatchOrderConfirmed status = (index, state) => statuses.Add(state);
+            Cache.BatchOrderStatusChanged += status;
+            try
+            {
+                var groups = new FenbeNor.MessageFormatter.DataPacker();
+                groups.PackShort(1, Swap);
+                groups.PackLongLong(1, Swap);
+                groups.PackString("DEFAULT", 20);
+                groups.PackShort(1, Swap);
+                groups.PackString("CSE", 8);
+                groups.PackString("5", 8);
+                Receive("MRNGPRP", Unpack("MRNGPRP", groups));
+                Assert.Equal("5", Cache.ApplicationCache.MarginGroupInfoCacheDict["DEFAULT"].MarginDetails.Single().Product);
+
+                var check = new BasketMargin { ClientID = "INV001", MarginGroupNo = 1, Product = "5", Segment = "1", MarginValue = 20000 };
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { new UIManagerTransactions { RequestObject = check, RequestType = "MRGCHKQ" }, "MRGCHKQ" });
+                Assert.True(Packed((BaseObject)sent.Pop()) > 0);
+                var answer = new FenbeNor.MessageFormatter.DataPacker();
+                answer.PackShort(1, Swap);
+                answer.PackString("INV001", 12);
+                foreach (long value in new long[] { 1, 200000000, 999000000000, 0 })
+                    answer.PackLongLong(value, Swap);
+                Receive("MRGCHKP", Unpack("MRGCHKP", answer));
+                Assert.Equal(new[] { 99900000, 0.0 }, new[] { check.AvailableMargin, check.ShortbyLimit });
+
+                var basket = new Dapfor.Net.Data.ThreadSafeBindingList<Orders>();
+                foreach (string symbol in new[] { "INIT", "ACME", "STRK" })
+                    basket.Add(new Orders { IsBasketOrder = true, Active = symbol != "ACME", ExDestination = "CSE", Product = "5", BoardID = "NR", Symbol = symbol, Side = "BUY", OrderType = "MKT", OrderQty = 10 });
+                typeof(AppController).GetMethod("BaseUIManager_BatchOrderUploadCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { basket, "BasketOrderPlaced" });
+                Assert.Equal("INIT", ((Orders)sent.Pop()).Symbol);
+                Receive("EQORADRP", Reply("EQORADRP"));
+                Assert.Equal("STRK", ((Orders)sent.Pop()).Symbol);
+                Assert.Equal(0, sent.Count);
+                Receive("EQORADRP", Reply("EQORADRP"));
+                Assert.Equal("BASKETCOMPLETED", statuses.Last());
+            }
+            finally
+            {
+                Cache.BatchOrderStatusChanged -= status;
+                Cache.ApplicationCache.MarginGroupInfoCacheDict.Remove("DEFAULT");
+            }
+        }
     }
 }

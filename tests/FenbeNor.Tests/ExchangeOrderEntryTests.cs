@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -141,6 +142,75 @@ namespace FenbeNor.Tests
                 Assert.Equal("7", sent.OrderID);
                 Assert.Equal(300, sent.OrderQty);
                 Assert.Equal("3", sent.TimeInForce);
+            });
+        }
+
+        /// <summary>The board and fill type lists the terminal ships (CFG/DataSource/FenbeNorEnums.xml).</summary>
+        static void ShippedLists()
+        {
+            string file = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "FenbeNorEnums.xml");
+            using (System.IO.StreamReader reader = new System.IO.StreamReader(file))
+            {
+                TxEnumMaster shipped = (TxEnumMaster)new System.Xml.Serialization.XmlSerializer(typeof(TxEnumMaster)).Deserialize(reader);
+                Cache.BoardType = shipped.BoardType;
+                Cache.FillType = shipped.FillType;
+            }
+        }
+
+        [Fact]
+        public void With_the_shipped_lists_a_new_order_is_on_the_normal_board_and_its_unchanged_modification_sends_nothing()
+        {
+            OnCse("NR", delegate
+            {
+                ShippedLists();
+                OrderEntry entry = new OrderEntry("CSE", "EQUITY", "A", "NR");
+                // As a change of exchange or product does: the entry takes the board list's second
+                // item; the first is ALL, for the books' filters.
+                entry.SetOEDefaultValues();
+                Assert.Equal("Normal", Field<Control>(entry, "cmbBoard").Text);
+                Assert.Equal("GFD", Field<Control>(entry, "cmbFillType").Text);
+
+                // The book's order carries back the fill type as the entry sent it, by its API value.
+                Orders booked = new Orders { OrderID = "7", ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-COMB", OrderType = "LMT", TimeInForce = Cache.FillType["CSE_EQUITY_LMT"][0].APIValue, OrderQty = 200, RemainingQty = 200, Price = 10, MaxFloor = 0, Commission = 0, ExpiryDate = long.Parse(DateTime.Today.ToString("yyyyMMdd")), ClientID = "INV001" };
+                entry.FillTransactionalSelectedRow(booked, "BUY");
+                Field<Control>(entry, "cmbInvestor").Text = "INV001";
+                List<string> sent = new List<string>();
+                entry.OperationCompleted += (item, type) => sent.Add(type);
+                var exchanges = Cache.ExchangeDictonary;
+                Cache.ExchangeDictonary = new SerializableDictionary<string, FenbenorEnum>();
+                try
+                {
+                    entry.btnPlaceOrder_Click(null, EventArgs.Empty);
+                    Assert.Empty(sent);
+                    Set(entry, "txtQty", 300);
+                    entry.btnPlaceOrder_Click(null, EventArgs.Empty);
+                }
+                finally
+                {
+                    Cache.ExchangeDictonary = exchanges;
+                }
+                Assert.Equal(new[] { "Order Modification Requested " }, sent);
+            });
+        }
+
+        [Fact]
+        public void The_basket_symbol_box_lists_the_active_instruments_of_the_normal_board()
+        {
+            OnCse("NR", delegate
+            {
+                bool investorCache = Cache.IsInvestorCacheEnabled;
+                Cache.IsInvestorCacheEnabled = true;
+                try
+                {
+                    var box = new FenbeNor.BaseControls.Controls.TxScriptComboEx();
+                    // As the basket creator binds it.
+                    box.BindControlTradingCode("CSE_EQUITY", "EQUITY");
+                    Assert.Equal(new[] { "CSE-5-COMB" }, ((IEnumerable<FenbeNor.ObjectFactory.StockMasters.StockInfo>)box.DataSource).Select(item => item.UniqueSymbol));
+                }
+                finally
+                {
+                    Cache.IsInvestorCacheEnabled = investorCache;
+                }
             });
         }
 

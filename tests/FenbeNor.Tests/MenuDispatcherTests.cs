@@ -204,5 +204,188 @@ namespace FenbeNor.Tests
                 }
             }
         }
+        /// <summary>An instrument of the CSE equity market, in the instrument master.</summary>
+        static InstrumentMaster Equity(string symbol)
+        {
+            InstrumentMaster item = new InstrumentMaster();
+            item.StockItemData.UniqueSymbol = "CSE-5-" + symbol;
+            item.StockItemData.DisplayName = item.StockItemData.TradingCode = item.StockItemData.UniqueSymbolAPI = symbol;
+            item.StockItemData.ExDestination = "CSE";
+            item.StockItemData.Product = "EQUITY";
+            item.StockItemData.Exchange_Product = "CSE_EQUITY";
+            item.StockItemData.BoardType = "NR";
+            item.StockItemData.Status = "A";
+            Cache.GetInstrumentMaster[item.StockItemData.UniqueSymbol] = item;
+            return item;
+        }
+
+        static T OpenScreen<T>() where T : Control
+        {
+            return Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.Cast<Control>()).OfType<T>().Last();
+        }
+
+        [Fact]
+        public void An_investor_selling_from_a_depth_row_gets_the_order_entry_of_his_own_account()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                UserContext before = Cache.UserContext;
+                bool listed = Cache.InvestorDetails.ContainsKey("INV001");
+                Cache.UserContext = new UserContext { UserType = "IN", UserCode = "INV001", ProductMap = "00-07" };
+                try
+                {
+                    terminal.Main.CreateOrderEntry();
+                    InstrumentMaster init = Equity("INIT");
+                    init.APITopic = "SELL";     // the depth's side
+                    terminal.Click("MNU_DEPTHORDERENTRY", init);
+                    Control entry = (Control)Cache.OrderEntry["CSE_EQUITY"];
+                    Assert.Equal("INV001", ((DevExpress.XtraEditors.BaseEdit)entry.Controls.Find("cmbInvestor", true)[0]).EditValue);
+                }
+                finally
+                {
+                    Cache.UserContext = before;
+                    // The investor's order entry put his account in the investor list.
+                    if (!listed && Cache.InvestorDetails.Remove("INV001"))
+                        Cache.InvestorDetailsBinding.Remove(Cache.InvestorDetailsBinding.Single(i => i.UserCode == "INV001"));
+                }
+            }
+        }
+
+        [Fact]
+        public void A_watch_row_offers_buy_and_sell_again_after_a_right_click_below_the_rows()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Cache.ApplicationSettings.CreatePanelMarketwatch = true;
+                Equity("INIT");
+                Cache.SectorInstrumentList["BANKS"] = new List<string> { "CSE-5-INIT" };
+                // The watch's context menu, which it reads beside the program.
+                Cache.LoadMenuMasterDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "MenuMaster.xml"));
+                try
+                {
+                    terminal.Click("MNU_BANKS");
+                    var watch = (FenbeNor.BaseUI.Common.SplitMarketWatch)terminal.Panels("BANKS").Single().ControlContainer.Controls[0];
+                    var grid = (FenbeNor.BaseControls.Controls.TxGrid)typeof(FenbeNor.BaseUI.Common.SplitMarketWatch).GetField("MarketWatchGrid", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(watch);
+                    var menu = (BarManager)typeof(FenbeNor.BaseUI.Common.SplitMarketWatch).GetField("ObjMenuManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(watch);
+                    // A right press and release at a point of the grid, as the mouse gives them.
+                    Action<int> rightClick = y =>
+                    {
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Right, 1, 10, y, 0);
+                        foreach (string handler in new[] { "MarketWatchGrid_MouseDown", "MarketWatchGrid_MouseUp" })
+                            typeof(FenbeNor.BaseUI.Common.SplitMarketWatch).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(watch, new object[] { grid, click });
+                    };
+                    rightClick(200);    // below the only row
+                    Assert.False(menu.Items["MNU_BUYORDERENTRY"].Enabled);
+                    rightClick(10);     // on it
+                    Assert.True(menu.Items["MNU_BUYORDERENTRY"].Enabled);
+                    Assert.True(menu.Items["MNU_SELLORDERENTRY"].Enabled);
+                    ((PopupMenu)typeof(FenbeNor.BaseUI.Common.SplitMarketWatch).GetField("objPopupMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(watch)).HidePopup();
+                }
+                finally
+                {
+                    Cache.SectorInstrumentList.Remove("BANKS");
+                }
+            }
+        }
+
+        [Fact]
+        public void Cancel_all_opens_the_bulk_delete_whose_confirmed_delete_goes_to_the_server()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Click("MNU_CANCELALL");
+                var bulkDelete = OpenScreen<FenbeNor.BaseUI.Common.BulkDelete>();
+                // What its Delete raises once confirmed.
+                var confirmed = (OperationCompeled)typeof(FenbeNor.BaseUI.Common.BulkDelete).GetField("OnOperationCompleted", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bulkDelete);
+                confirmed(new FenbeNor.ObjectFactory.Transactional.Orders { APITopic = "BULKDLRQ" }, "BULKDLRQ");
+                Assert.Equal(new[] { "BULKDLRQ" }, terminal.Sent);
+            }
+        }
+
+        /// <summary>
+        /// The equity positions as the terminal builds them, with one position of the instrument
+        /// selected.
+        /// </summary>
+        static FenbeNor.BaseUI.Market.Positions PositionOf(Terminal terminal, string uniqueSymbol, long netQty, out FenbeNor.BaseControls.Controls.TxGrid grid)
+        {
+            Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", QtyFormat = "n0" };
+            var positions = (FenbeNor.BaseUI.Market.Positions)typeof(ApplicationStartupForm).GetMethod("CreateEquityPositionBaseControl", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(terminal.Main, new object[] { new ItemClickEventArgs(new BarButtonItem { Name = "MNU_EQUITYPOSITIONS" }, null) });
+            grid = (FenbeNor.BaseControls.Controls.TxGrid)typeof(FenbeNor.BaseUI.Market.Positions).GetField("EQPositionTV", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(positions);
+            grid.DataSource = new System.ComponentModel.BindingList<BaseObject>();
+            ((System.Collections.IList)grid.DataSource).Add(new FenbeNor.ObjectFactory.Transactional.PositionDetailInfo { UniqueSymbol = uniqueSymbol, NetTradedQty = netQty, CashMargin = "DELIVERY" });
+            grid.Rows[0].Selected = true;
+            return positions;
+        }
+
+        [Fact]
+        public void A_long_position_squares_off_in_a_sell_order_entry_for_its_net_quantity()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                Equity("INIT");
+                FenbeNor.BaseControls.Controls.TxGrid grid;
+                // What a click on its SquareOff cell does.
+                PositionOf(terminal, "CSE-5-INIT", 30, out grid).InvokeSellOrderEntry(grid);
+                Control entry = (Control)Cache.OrderEntry["CSE_EQUITY"];
+                Assert.Equal(OrderVerb.SELL, Cache.OrderVerb);
+                Assert.Equal("30", entry.Controls.Find("txtQty", true)[0].Text);
+            }
+        }
+
+        [Fact]
+        public void A_positions_plus_key_opens_the_quick_order_entry_for_the_position_and_places_its_order()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Equity("INIT");
+                FenbeNor.BaseControls.Controls.TxGrid grid;
+                PositionOf(terminal, "CSE-5-INIT", 30, out grid).InvokeQuickBuyOrderEntry(grid);
+                var quick = Application.OpenForms.OfType<FenbeNor.BaseUI.Common.QuickOrderEntry>().Single();
+                Assert.True(quick.Visible);
+                Assert.Equal("30", quick.Controls.Find("txtQuantity", true)[0].Text);
+                // Its order goes out as the order entry's does.
+                var placed = (OperationCompeled)typeof(FenbeNor.BaseUI.Common.QuickOrderEntry).GetField("OperationCompleted", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(quick);
+                placed(new FenbeNor.ObjectFactory.Transactional.Orders(), "Order Requested ");
+                Assert.Equal(new[] { "Order Requested " }, terminal.Sent);
+            }
+        }
+
+        [Fact]
+        public void Batch_upload_opens_and_its_placed_file_goes_to_the_controller()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Cache.ApplicationSettings.UseNonDialogUI = true;
+                string placed = null;
+                ((IUIManager)terminal.Main).BatchOrderUploadCompleted += (orders, type) => placed = type;
+                terminal.Click("MNU_BULKORDERUPLOAD");
+                var upload = OpenScreen<FenbeNor.BaseUI.DALVEVIK.Common.BulkOrder>();
+                var place = (BatchUploadOperationCompeled)typeof(FenbeNor.BaseUI.DALVEVIK.Common.BulkOrder).GetField("_OrderPlaced", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(upload);
+                place(new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.Transactional.Orders>(), "BatchOrderPlaced");
+                Assert.Equal("BatchOrderPlaced", placed);
+            }
+        }
+
+        [Fact]
+        public void The_basket_screens_open_and_the_basket_order_checks_its_margin_and_places_its_orders_through_the_controller()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                string placed = null;
+                ((IUIManager)terminal.Main).BatchOrderUploadCompleted += (orders, type) => placed = type;
+                terminal.Click("MNU_BASKETCREATOR");
+                OpenScreen<FenbeNor.BaseUI.Common.BasketCreator>();
+                terminal.Click("MNU_BASKETORDER");
+                var basket = OpenScreen<FenbeNor.BaseUI.Common.BasketOrder>();
+                var check = (ButtonClick)typeof(FenbeNor.BaseUI.Common.BasketOrder).GetField("CheckMargin", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(basket);
+                check(new UIManagerTransactions { RequestObject = new BasketMargin(), RequestType = "MRGCHKQ" }, EventArgs.Empty);
+                var place = (BatchUploadOperationCompeled)typeof(FenbeNor.BaseUI.Common.BasketOrder).GetField("OrderPlaced", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(basket);
+                place(new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.Transactional.Orders>(), "BasketOrderPlaced");
+                Assert.Equal(new[] { "MRGCHKQ" }, terminal.Sent);
+                Assert.Equal("BasketOrderPlaced", placed);
+            }
+        }
     }
 }
