@@ -316,10 +316,10 @@ namespace FenbeNor.BaseUIManager
                         break;
                     case "MNU_POSITION_BUYORDERENTRY":
                         // A position's square off, its Tag the position.
-                        OpenPositionOrderEntry(e.Item.Tag, "BUY");
+                        OpenPositionOrderEntry(e.Item.Tag, "BUY", sender);
                         break;
                     case "MNU_POSITION_SELLORDERENTRY":
-                        OpenPositionOrderEntry(e.Item.Tag, "SELL");
+                        OpenPositionOrderEntry(e.Item.Tag, "SELL", sender);
                         break;
                     case "MNU_MARKETDEPTH_MM":
                     case "MNU_TRANSACTIONORDERENTRY_MM":

@@ -74,9 +74,10 @@ namespace FenbeNor.BaseUIManager
 
         /// <summary>
         /// The order entry on the side that closes a position (MNU_POSITION_BUYORDERENTRY or
-        /// MNU_POSITION_SELLORDERENTRY of the positions), for its net quantity.
+        /// MNU_POSITION_SELLORDERENTRY of the positions), for its net quantity. A position of the
+        /// server's names no investor: it is the one the positions were asked for.
         /// </summary>
-        private void OpenPositionOrderEntry(object Position, string Side)
+        private void OpenPositionOrderEntry(object Position, string Side, object Screen = null)
         {
             string uniqueSymbol = null;
             string cashMargin = null;
@@ -88,6 +89,9 @@ namespace FenbeNor.BaseUIManager
                 uniqueSymbol = detail.UniqueSymbol;
                 cashMargin = detail.CashMargin;
                 netQty = detail.NetTradedQty;
+                FenbeNor.BaseUI.Market.Positions positions = Screen as FenbeNor.BaseUI.Market.Positions;
+                if (positions != null && positions.RequestObject is FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)
+                    clientID = ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)positions.RequestObject).ClientID;
             }
             else if (Position is LocalPosition)
             {

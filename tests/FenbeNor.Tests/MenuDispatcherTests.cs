@@ -319,18 +319,22 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
-        public void A_long_position_squares_off_in_a_sell_order_entry_for_its_net_quantity()
+        public void A_long_position_squares_off_in_a_sell_order_entry_for_its_net_quantity_and_investor()
         {
             using (Terminal terminal = new Terminal())
             {
                 terminal.Main.CreateOrderEntry();
                 Equity("INIT");
                 FenbeNor.BaseControls.Controls.TxGrid grid;
+                var positions = PositionOf(terminal, "CSE-5-INIT", 30, out grid);
+                // The investor whose positions the dealer asked for.
+                positions.RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ClientID = "INV002" };
                 // What a click on its SquareOff cell does.
-                PositionOf(terminal, "CSE-5-INIT", 30, out grid).InvokeSellOrderEntry(grid);
+                positions.InvokeSellOrderEntry(grid);
                 Control entry = (Control)Cache.OrderEntry["CSE_EQUITY"];
                 Assert.Equal(OrderVerb.SELL, Cache.OrderVerb);
                 Assert.Equal("30", entry.Controls.Find("txtQty", true)[0].Text);
+                Assert.Equal("INV002", ((DevExpress.XtraEditors.BaseEdit)entry.Controls.Find("cmbInvestor", true)[0]).EditValue);
             }
         }
 
