@@ -33,11 +33,8 @@ namespace FenbeNor.Tests
         /// <summary>The request packed as the Adaptor packs it: the shipped template of its topic, the class APIClass.xml names.</summary>
         static FenbeNor.MessageFormatter.DataPacker Packed(BaseObject request)
         {
-            SerializableDictionary<string, string> classes;
-            using (Stream file = File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "APIClass.xml")))
-                classes = (SerializableDictionary<string, string>)new System.Xml.Serialization.XmlSerializer(typeof(SerializableDictionary<string, string>)).Deserialize(file);
             var packed = new FenbeNor.MessageFormatter.DataPacker();
-            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = request.APITopic } }, { classes[request.APITopic], request } }, request.APITopic, ref packed);
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "AppHeader", new AppHeader { AppMsgType = request.APITopic } }, { Classes.Value[request.APITopic], request } }, request.APITopic, ref packed);
             return packed;
         }
 
