@@ -293,6 +293,11 @@ namespace FenbeNor.BaseUIManager
             {
                 ba((_ObjectFactory.BaseObject)sender, "STRATEGYORDERBOOK");
             }
+            // The trades cancellation screen lists the trades of the trade book's query.
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADECANCELLATION && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
+            }
         }
 
         #region Start and Login Related

@@ -292,6 +292,9 @@ namespace FenbeNor.BaseUIManager
                 CT.WorkspaceName = CacheManager.ActiveWSName;
                 CT.ProcessCompleted -= QueryOB_ProcessCompleted;
                 CT.ProcessCompleted += QueryOB_ProcessCompleted;//For WARNING
+                // The trades cancellation screen sends its requests (TRDCANRQ) as the other books do.
+                CT.OperationCompleted -= UI_OperationCompleted;
+                CT.OperationCompleted += UI_OperationCompleted;
                 CT.InvokeAutoRefresh();
             }
             catch (Exception ex)

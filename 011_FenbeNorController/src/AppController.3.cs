@@ -305,6 +305,12 @@ namespace FenbeNor.Controller
 				m_RequestObject.Add("CTODACRQ", Item);
 				objAdaptor.OutGoingObjQueue.Push(Item);
 			}			
+			else if (Type == "TRDCANRQ")
+			{
+				// The trades cancellation screen's request; its reply asks the screen's trades again.
+				Item.APITopic = "TRDCANRQ";
+				objAdaptor.OutGoingObjQueue.Push(Item);
+			}
 			else if (Type == "StockStatement")
 			{
 				ProcessStockStatementRequest(Item);

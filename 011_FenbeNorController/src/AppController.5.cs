@@ -25,8 +25,8 @@ namespace FenbeNor.Controller
         #region Function
         /// <summary>
         /// The cache entry for this request ID is replaced, so a repeated query rebinds its results
-        /// to the newest DataBinding. The TRDQRYRQ request object is registered only once, though,
-        /// and later items do not replace it.
+        /// to the newest DataBinding; the newest request is kept too, as the trade history and the
+        /// trades cancellation screen both ask on TRDQRYRQ and the reply is the newest one's.
         /// </summary>
         private static void ProcessTradeQueryBookRequest(BaseObject Item)
         {
@@ -38,10 +38,7 @@ namespace FenbeNor.Controller
                     m_ObjCache.Remove(objUIManagerTransMent.UniqueRequestID);
                 }
                 m_ObjCache.Add(objUIManagerTransMent.UniqueRequestID, objUIManagerTransMent.DataBinding);
-                if (!m_TradeRequestObject.ContainsKey("TRDQRYRQ"))
-                {
-                    m_TradeRequestObject.Add("TRDQRYRQ", Item);
-                }
+                m_TradeRequestObject["TRDQRYRQ"] = Item;
                 Transactional.TranscationsQueryRequest objTranscationsQueryRequest = ((Transactional.TranscationsQueryRequest)objUIManagerTransMent.RequestObject);
                 objTranscationsQueryRequest.APITopic = "TRDQRYRQ";
                 objAdaptor.OutGoingObjQueue.Push(objTranscationsQueryRequest);

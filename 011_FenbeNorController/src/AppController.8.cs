@@ -227,6 +227,11 @@ namespace FenbeNor.Controller
                 {
                     ProcessNextBulkDelete();
                 }
+                else if (Topic == "TRDCANRP")
+                {
+                    // The trades cancellation screen asks its trades again.
+                    CacheManager.CacheManager.FireServerDataRecived(null, AppConstants.UI_TRDCANRQ, null);
+                }
                 else if (Topic == "ODDTCKM" || Topic == "ODDTCKMM")
                 {
                     ProcessOtherMarketResponse(ObjResponse);

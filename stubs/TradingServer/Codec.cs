@@ -101,6 +101,26 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
+        /// The entries of the topic's sequence, each a new T filled from the sequence's fields: for a request whose
+        /// count the parser cannot set, as its object counts its entries itself (TRDCANRQ).
+        /// </summary>
+        public List<T> ReadEntries<T>(DataPacker Body, string Topic) where T : BaseObject, new()
+        {
+            List<T> entries = new List<T>();
+            FieldList sequence = APIParser.APIData[Topic].FieldList.First(f => f.m_SeqFieldList.Count > 0);
+            if (Body.StartPosition >= Body.DataStream.Length)
+                return entries;
+            for (int count = Body.UnPackShort(sequence); entries.Count < count; )
+            {
+                BaseObject entry = new T();
+                foreach (FieldList field in sequence.m_SeqFieldList)
+                    m_Parser.UnPackField(ref entry, field, Body);
+                entries.Add((T)entry);
+            }
+            return entries;
+        }
+
+        /// <summary>
         /// The header, then the body that the topic's template lays out from the reply (none when the topic has
         /// no template); MsgLength counts both.
         /// </summary>

@@ -23,6 +23,7 @@ namespace FenbeNor.TradingServer
     {
         // Response codes of refused orders; the terminal shows the language resource of the code.
         public const int UnknownInstrument = 2201, BadQuantity = 2202, BadPrice = 2203, OverLimit = 2204, UnknownOrder = 2205, OrderNotOpen = 2206;
+        public const int UnknownTrade = 2211;
         const double Unset = -9999999999;
 
         readonly Market m_Market;
@@ -207,6 +208,22 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
+        /// Asks (Action Y) or withdraws (N) the cancellation of each trade the user sees; a batched trade (G) keeps its
+        /// state. Code is 0, or UnknownTrade when one of them is not found (then nothing changes).
+        /// </summary>
+        public List<Orders> RequestTradeCancellation(User User, IEnumerable<FenbeNor.ObjectFactory.Transactional.TradesCancellationTradeItem> Items, out int Code)
+        {
+            List<KeyValuePair<Orders, string>> asked = Items.Select(i => new KeyValuePair<Orders, string>(
+                Trades.FirstOrDefault(t => t.TradeID == (i.TradeID ?? "").Trim() && Sees(User, t)), (i.Action ?? "").Trim())).ToList();
+            Code = asked.Count == 0 || asked.Any(a => a.Key == null) ? UnknownTrade : 0;
+            if (Code != 0)
+                return new List<Orders>();
+            foreach (KeyValuePair<Orders, string> item in asked.Where(a => a.Key.TrdCanReqState != "G" && (a.Value == "Y" || a.Value == "N")))
+                item.Key.TrdCanReqState = item.Value;
+            return asked.Select(a => a.Key).Distinct().ToList();
+        }
+
+        /// <summary>
         /// Fills every open order that the prices reach.
         /// </summary>
         public List<Change> Fill(long Date, long Time)
@@ -247,6 +264,7 @@ namespace FenbeNor.TradingServer
             trade.OrderPrice = Order.Price;
             trade.TradedQty = quantity;
             trade.TradeValue = Math.Round(price * quantity, 4);
+            trade.TrdCanReqState = "N";
             Trades.Add(trade);
             changes.Add(new Change { Topic = "TRDEXCNO", Record = trade });
             return changes;

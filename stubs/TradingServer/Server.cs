@@ -219,6 +219,12 @@ namespace FenbeNor.TradingServer
                 case "CFTPRICQ":
                     Send(Connection, "CFTPRICP", 0, Statistics.CircuitFilters(Market, Read<CircutFilterTrackerInfo>(Body, Topic)));
                     return;
+                case "TRDCANRQ":
+                    int cancelled;
+                    List<Orders> cancellations = m_Book.RequestTradeCancellation(user, m_Codec.ReadEntries<FenbeNor.ObjectFactory.Transactional.TradesCancellationTradeItem>(Body, Topic), out cancelled);
+                    Console.WriteLine("TRDCANRQ " + user.Id + " " + (cancelled == 0 ? string.Join(", ", cancellations.Select(t => t.TradeID + " " + t.TrdCanReqState)) : "refused " + cancelled));
+                    Send(Connection, "TRDCANRP", cancelled, List(cancellations));
+                    return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
                     Send(Connection, "USERNAMP", 0, investor != null && investor.IsInvestor && (!user.IsInvestor || investor == user) ? new Reply().Add(UserInfo(investor)) : new Reply());

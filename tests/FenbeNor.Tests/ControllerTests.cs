@@ -337,6 +337,54 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The trade history and the trades cancellation screen both ask on TRDQRYRQ: the reply fills the list of
+        /// the one that asked last.
+        /// </summary>
+        [Fact]
+        public void A_trade_query_reply_fills_the_list_of_the_newest_trade_query()
+        {
+            Requests();
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            var history = new System.ComponentModel.BindingList<BaseObject>();
+            var cancellation = new System.ComponentModel.BindingList<BaseObject>();
+            foreach (var rows in new[] { history, cancellation })
+                toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), DataBinding = rows, UniqueRequestID = Guid.NewGuid().ToString() }, "TradeBook" });
+            Receive("TRDQRYRP", Reply("TRDQRYRP", new Orders { TradeID = "T5000001", TradedQty = 100 }));
+            Assert.Empty(history);
+            Assert.Equal("T5000001", ((Orders)cancellation.Single()).TradeID);
+        }
+
+        /// <summary>
+        /// The ticked trades go out as TRDCANRQ with the shipped template, each trade and its action; the reply
+        /// makes the trades cancellation screen ask its trades again.
+        /// </summary>
+        [Fact]
+        public void A_trades_cancellation_request_packs_its_trades_and_its_reply_refreshes_the_screen()
+        {
+            Queue queue = Requests();
+            var request = new FenbeNor.ObjectFactory.Transactional.TradesCancellationRequest();
+            request.AddTradeItem(new FenbeNor.ObjectFactory.Transactional.TradesCancellationTradeItem { TradeID = "T5000001", Action = "Y" });
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { request, "TRDCANRQ" });
+            Assert.Equal("TRDCANRQ", ((BaseObject)queue.Pop()).APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.TradesCancellationRequest", request } }, "TRDCANRQ", ref packed);
+            Assert.Equal(2 + 20 + 1, packed.DataStreamList.Count);
+
+            var topics = new List<string>();
+            ServerDataRecivedCompleted heard = (data, topic, uid) => topics.Add(topic);
+            Cache.ServerDataRecived += heard;
+            try
+            {
+                Receive("TRDCANRP", Reply("TRDCANRP"));
+                Assert.Contains("UI_TRDCANRQ", topics);
+            }
+            finally
+            {
+                Cache.ServerDataRecived -= heard;
+            }
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>

@@ -176,6 +176,34 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The trades cancellation screen asks its trades as the trade book does, and sends the
+        /// trades its user ticks as TRDCANRQ.
+        /// </summary>
+        [Fact]
+        public void Trades_cancellation_asks_its_trades_and_sends_the_ticked_ones()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                List<BaseObject> items = new List<BaseObject>();
+                // The main window keeps one listener: this one keeps the requests too.
+                ((IUIManager)terminal.Main).ProcessCompleted += (item, type) => { items.Add(item); terminal.Sent.Add(type); };
+                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2" };
+                terminal.Click("MNU_TRADES_CANCELLATION");
+                var book = (FenbeNor.BaseUI.Common.TransactionBooks)terminal.Panels("TradesCancellation").Single().ControlContainer.Controls[0];
+                // What the header's refresh raises.
+                typeof(FenbeNor.BaseUI.Common.TransactionBooks).GetMethod("orderBookHeader1_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "TradeBook" }, terminal.Sent);
+
+                // The reply's trade, ticked, goes out with the request to cancel it.
+                ((UIManagerTransactions)items[0]).DataBinding.Add(new FenbeNor.ObjectFactory.Transactional.Orders { TradeID = "T5000001", Side = "BUY", TrdCanReqState = "N", MakeSelect = true });
+                typeof(FenbeNor.BaseUI.Common.TransactionBooks).GetMethod("headerBookDetails1_OnCancelClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                var request = Assert.IsType<FenbeNor.ObjectFactory.Transactional.TradesCancellationRequest>(items.Last());
+                Assert.Equal(new[] { "TradeBook", "TRDCANRQ" }, terminal.Sent);
+                Assert.Equal("T5000001 Y", request.Items.Single().TradeID + " " + request.Items.Single().Action);
+            }
+        }
+
         [Fact]
         public void A_ribbon_click_opens_time_and_sales_on_the_selected_instrument_and_the_price_graph_on_its_tab()
         {
