@@ -110,6 +110,9 @@ namespace FenbeNor.BaseUIManager
                 CT.ProcessCompleted += QueryOB_ProcessCompleted;//For WARNING
                 CT.UIRequestRaised -= UI_OperationCompleted;
                 CT.UIRequestRaised += UI_OperationCompleted;
+                // The positions' commands (convert to delivery, square off, cancel) come to the menu dispatcher.
+                CT.OnMenuClicked -= MenuItemClick;
+                CT.OnMenuClicked += MenuItemClick;
                 // Auto refresh starts only after layout, dock, workspace name and handlers are in
                 // place, so the first results land in a fully configured control.
                 CT.InvokeAutoRefresh();

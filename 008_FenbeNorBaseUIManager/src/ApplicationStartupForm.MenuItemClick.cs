@@ -354,6 +354,9 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_EQUITYPOSITIONS":
                         DockMenuControl(CreateEquityPosition(e), "EquityPosition", TransPanel_ClosingPanel);
                         break;
+                    case "POSBULKCONVERT":
+                        OpenConvertToDelivery(sender as Positions, e.Item.Tag as System.Collections.Generic.List<BaseObject>);
+                        break;
                     case "MNU_DEBTPOSITIONS":
                     case "MNU_EQUITYDERIVATIVEPOSITION":
                     case "MNU_CURRENCYDERIVATIVEPOSITION":

@@ -227,6 +227,11 @@ namespace FenbeNor.Controller
                 {
                     ProcessNextBulkDelete();
                 }
+                else if (Topic == "CTODACRP")
+                {
+                    // The conversion is taken; the carry-forward query lists it.
+                    CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Information, AppConstants.CTODCOMPLETED);
+                }
                 else if (Topic == "TRDCANRP")
                 {
                     // The trades cancellation screen asks its trades again.

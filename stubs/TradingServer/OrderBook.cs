@@ -23,13 +23,17 @@ namespace FenbeNor.TradingServer
     {
         // Response codes of refused orders; the terminal shows the language resource of the code.
         public const int UnknownInstrument = 2201, BadQuantity = 2202, BadPrice = 2203, OverLimit = 2204, UnknownOrder = 2205, OrderNotOpen = 2206;
-        public const int UnknownTrade = 2211;
+        public const int UnknownTrade = 2211, OverPosition = 2215;
         const double Unset = -9999999999;
 
         readonly Market m_Market;
         readonly List<string> m_Fields;
         public readonly List<Orders> Orders = new List<Orders>();
         public readonly List<Orders> Trades = new List<Orders>();
+        /// <summary>
+        /// The positions converted to delivery (CTODACRQ), which the carry-forward query (CTODQRYQ) lists.
+        /// </summary>
+        public readonly List<Orders> Conversions = new List<Orders>();
         readonly Dictionary<string, List<Orders>> m_History = new Dictionary<string, List<Orders>>();
         readonly Dictionary<string, string> m_Families = new Dictionary<string, string>();
         long m_LastOrder = 1000000, m_LastTrade = 5000000;
@@ -221,6 +225,32 @@ namespace FenbeNor.TradingServer
             foreach (KeyValuePair<Orders, string> item in asked.Where(a => a.Key.TrdCanReqState != "G" && (a.Value == "Y" || a.Value == "N")))
                 item.Key.TrdCanReqState = item.Value;
             return asked.Select(a => a.Key).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Converts to delivery part or all of the investor's net position in the instrument (an investor's own),
+        /// on the side the request names: up to the net traded quantity of that side less what was converted before.
+        /// Code is 0, or why it is refused (the request comes back).
+        /// </summary>
+        public Orders Convert(User User, Orders Request, Instrument Item, long Date, out int Code)
+        {
+            string client = User.IsInvestor ? User.Id : (Request.ClientID ?? "").Trim();
+            bool buy = IsBuy(Request);
+            string side = buy ? "BUY" : "SELL";
+            long open = 0;
+            if (Item != null)
+            {
+                long net = Trades.Where(t => string.Equals(t.ClientID, client, StringComparison.OrdinalIgnoreCase) && t.UniqueSymbol == Item.UniqueSymbol).Sum(t => IsBuy(t) ? t.TradedQty : -t.TradedQty);
+                open = (buy ? net : -net) - Conversions.Where(c => c.ClientID == client && c.UniqueSymbol == Item.UniqueSymbol && c.Side == side).Sum(c => c.OrderQty);
+            }
+            Code = Item == null ? UnknownInstrument : Request.ConvertedOrderQty <= 0 || Request.ConvertedOrderQty > open ? OverPosition : 0;
+            if (Code != 0)
+                return Request;
+            Orders conversion = new Orders { ClientID = client, ExDestination = Item.Exchange, Product = Item.Product, CiffCode = Request.CiffCode, Symbol = Item.Symbol, DisplaySymbol = Item.Symbol,
+                UniqueSymbol = Item.UniqueSymbol, Side = side, OrderQty = Request.ConvertedOrderQty, ConvertedOrderQty = Request.ConvertedOrderQty, ForcedFlag = Request.ForcedFlag, TransactionDate = Date };
+            conversion.LastModifiedDate = Date;
+            Conversions.Add(conversion);
+            return conversion;
         }
 
         /// <summary>

@@ -225,6 +225,18 @@ namespace FenbeNor.TradingServer
                     Console.WriteLine("TRDCANRQ " + user.Id + " " + (cancelled == 0 ? string.Join(", ", cancellations.Select(t => t.TradeID + " " + t.TrdCanReqState)) : "refused " + cancelled));
                     Send(Connection, "TRDCANRP", cancelled, List(cancellations));
                     return;
+                case "CTODACRQ":
+                    Orders toConvert = Read<Orders>(Body, Topic);
+                    int converted;
+                    Orders conversion = m_Book.Convert(user, toConvert, Market.Find(toConvert.ExDestination, toConvert.Product, toConvert.Symbol), Date(), out converted);
+                    Console.WriteLine("CTODACRQ " + user.Id + " " + conversion.ClientID + " " + conversion.Side + " " + conversion.ConvertedOrderQty + " " + conversion.Symbol + (converted == 0 ? " converted" : " refused " + converted));
+                    Send(Connection, "CTODACRP", converted, new Reply().Add(conversion));
+                    return;
+                case "CTODQRYQ":
+                    TranscationsQueryRequest carried = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(user, c) && Selected(carried, c)
+                        && (carried.StartDate <= 0 || c.TransactionDate >= carried.StartDate) && (carried.EndDate <= 0 || c.TransactionDate <= carried.EndDate))));
+                    return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
                     Send(Connection, "USERNAMP", 0, investor != null && investor.IsInvestor && (!user.IsInvestor || investor == user) ? new Reply().Add(UserInfo(investor)) : new Reply());

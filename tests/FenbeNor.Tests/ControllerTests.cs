@@ -385,6 +385,27 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The convert to delivery window's request goes out as CTODACRQ with the shipped template: the investor,
+        /// instrument, side and quantity it converts, as the reply reads them back.
+        /// </summary>
+        [Fact]
+        public void A_conversion_to_delivery_packs_its_position_and_the_reply_reads_it_back()
+        {
+            Queue queue = Requests();
+            var conversion = new Orders { ClientID = "INV001", ExDestination = "CSE", Product = "5", CiffCode = "ES", Symbol = "ACME", Side = "1", ConvertedOrderQty = 60, ForcedFlag = "N", LastModifiedDate = 20261215 };
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { conversion, "CTODACRQ" });
+            Assert.Same(conversion, queue.Pop());
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", conversion } }, "CTODINFO", ref packed);
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.AppendData(packed.DataStreamList.ToArray());
+            Orders read = (Orders)Unpack("CTODACRP", wire).RespList.Single();
+            Assert.Equal(new[] { "INV001", "ACME", "1", "60" }, new[] { read.ClientID, read.Symbol, read.Side, read.ConvertedOrderQty.ToString() });
+            Receive("CTODACRP", Reply("CTODACRP", read));
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>

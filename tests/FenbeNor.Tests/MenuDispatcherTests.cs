@@ -204,6 +204,44 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A position's convert to delivery (its CTOD cell, as the positions screen raises it) opens the
+        /// conversion window on the position: its investor, side and open quantity.
+        /// </summary>
+        [Fact]
+        public void A_positions_convert_to_delivery_opens_the_conversion_window_on_the_position()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                Cache.UserContext = new UserContext { UserCode = "INV001", UserType = "IN" };
+                InstrumentMaster acme = new InstrumentMaster();
+                acme.StockItemData.UniqueSymbol = acme.StockItemData.DisplayName = "CSE-5-ACME";
+                Cache.GetInstrumentMaster["CSE-5-ACME"] = acme;
+                var shown = new List<string>();
+                EventHandler close = (s, e) =>
+                {
+                    foreach (FenbeNor.BaseUI.Common.CTOD window in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<FenbeNor.BaseUI.Common.CTOD>()).ToList())
+                    {
+                        foreach (string field in new[] { "cmbInvestor", "cmbOrderVerb", "txtNetOpenQty" })
+                            shown.Add(Convert.ToString(((DevExpress.XtraEditors.BaseEdit)typeof(FenbeNor.BaseUI.Common.CTOD).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).EditValue));
+                        window.FindForm().Close();
+                    }
+                };
+                Application.Idle += close;
+                try
+                {
+                    var position = new FenbeNor.ObjectFactory.Transactional.PositionDetailInfo { UniqueSymbol = "CSE-5-ACME", ExDestination = "CSE", NetTradedQty = -200, SellTradedQty = 200 };
+                    terminal.Click("POSBULKCONVERT", new List<BaseObject> { position });
+                }
+                finally
+                {
+                    Application.Idle -= close;
+                    Cache.GetInstrumentMaster.Remove("CSE-5-ACME");
+                }
+                Assert.Equal(new[] { "INV001", "SELL", "200" }, shown);
+            }
+        }
+
         [Fact]
         public void A_ribbon_click_opens_time_and_sales_on_the_selected_instrument_and_the_price_graph_on_its_tab()
         {
