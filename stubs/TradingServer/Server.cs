@@ -43,6 +43,8 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, List<KeyValuePair<string, Change>>> m_Notes = new Dictionary<string, List<KeyValuePair<string, Change>>>();
         // The orders placed as strategy orders (SOORARQ), which the strategy order book (SOBQRYRQ) lists.
         readonly HashSet<string> m_StrategyOrders = new HashSet<string>();
+        // The orders of the market makers' quotes (QTEORDRQ), which their books (MMORQRYQ, MMTRQRYQ) list.
+        readonly HashSet<string> m_Quotes = new HashSet<string>();
         DateTime m_LastKey = DateTime.MinValue;
         int m_Sessions;
 
@@ -187,7 +189,7 @@ namespace FenbeNor.TradingServer
                 case "TRDQRYRQ":
                 case "MMTRQRYQ":
                     TranscationsQueryRequest trades = Read<TranscationsQueryRequest>(Body, Topic);
-                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t))));
+                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t) && (Topic != "MMTRQRYQ" || m_Quotes.Contains(t.OrderID)))));
                     return;
                 case "EQPOSIRQ":
                     Send(Connection, "EQPOSIRP", 0, List(m_Book.Positions(user)));
@@ -236,6 +238,13 @@ namespace FenbeNor.TradingServer
                     TranscationsQueryRequest carried = Read<TranscationsQueryRequest>(Body, Topic);
                     Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(user, c) && Selected(carried, c)
                         && (carried.StartDate <= 0 || c.TransactionDate >= carried.StartDate) && (carried.EndDate <= 0 || c.TransactionDate <= carried.EndDate))));
+                    return;
+                case "QTEORDRQ":
+                    Quote(Connection, Read<Orders>(Body, Topic));
+                    return;
+                case "MMORQRYQ":
+                    TranscationsQueryRequest quotes = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "MMORQRYP", 0, List(m_Book.Orders.Where(o => m_Quotes.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(quotes, o)).Select(m_Book.Snapshot)));
                     return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
@@ -527,6 +536,38 @@ namespace FenbeNor.TradingServer
                 m_StrategyOrders.Add(reply.OrderID);
             Console.WriteLine(Topic + " " + user.Id + " " + (code == 0 ? reply.OrderID + " " + reply.Side + " " + reply.OrderQty + " " + reply.UniqueSymbol + " @ " + reply.Price : (reply.OrderID ?? reply.UniqueSymbol) + " refused " + code));
             Send(Connection, ReplyTopic(Topic), code, new Reply().Add(reply));
+            Notify(changes);
+        }
+
+        /// <summary>
+        /// A market maker's quote: a limit order for each side it quotes (the bid and the offer), placed as the
+        /// user's other orders are. The reply lists both, with the code of the first side that is refused.
+        /// </summary>
+        void Quote(Connection Connection, Orders Request)
+        {
+            User user = Connection.Session.User;
+            string sides = (Request.MMSide ?? "").Trim();
+            Reply reply = new Reply();
+            List<Change> changes = new List<Change>();
+            int code = 0;
+            foreach (bool buy in new[] { true, false }.Where(b => sides == "BuySell" || sides == (b ? "Buy" : "Sell")))
+            {
+                Orders leg = m_Book.Snapshot(Request);
+                leg.Side = buy ? "BUY" : "SELL";
+                leg.OrderQty = buy ? Request.BuyOrderQty : Request.SellOrderQty;
+                leg.Price = buy ? Request.BuyPrice : Request.SellPrice;
+                leg.OrderType = "LMT";
+                Orders taken;
+                int refused;
+                changes.AddRange(m_Book.Add(user, leg, "EQ", Date(), Time(), out taken, out refused));
+                if (refused == 0)
+                    m_Quotes.Add(taken.OrderID);
+                else if (code == 0)
+                    code = refused;
+                Console.WriteLine("QTEORDRQ " + user.Id + " " + leg.Side + " " + leg.OrderQty + " " + (taken.UniqueSymbol ?? Request.Symbol) + " @ " + leg.Price + (refused == 0 ? " " + taken.OrderID : " refused " + refused));
+                reply.Add(taken);
+            }
+            Send(Connection, "QTEORDRP", code, reply);
             Notify(changes);
         }
 

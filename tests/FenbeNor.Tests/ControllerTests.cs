@@ -406,6 +406,35 @@ namespace FenbeNor.Tests
             Receive("CTODACRP", Reply("CTODACRP", read));
         }
 
+        /// <summary>
+        /// A market maker's quote goes out as QTEORDRQ with its bid and offer in the shipped template; the market
+        /// maker's order book asks on MMORQRYQ and its reply fills the book.
+        /// </summary>
+        [Fact]
+        public void A_quote_packs_its_bid_and_offer_and_the_market_makers_book_reads_its_orders()
+        {
+            Queue queue = Requests();
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            var quote = new Orders { APITopic = "QTEORDRQ", MMSide = "BuySell", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", BuyOrderQty = 100, BuyPrice = 95, SellOrderQty = 100, SellPrice = 110 };
+            toController.Invoke(null, new object[] { quote, "Order Requested " });
+            Assert.Same(quote, queue.Pop());
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", quote } }, "QTEORDRQ", ref packed);
+            BaseObject read = new Orders();
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "QTEORDRQ");
+            Assert.Equal(new double[] { 100, 95, 100, 110 }, new double[] { ((Orders)read).BuyOrderQty, ((Orders)read).BuyPrice, ((Orders)read).SellOrderQty, ((Orders)read).SellPrice });
+
+            var rows = new System.ComponentModel.BindingList<BaseObject>();
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), DataBinding = rows, UniqueRequestID = Guid.NewGuid().ToString() }, "MMOrderBook" });
+            Assert.Equal("MMORQRYQ", ((BaseObject)queue.Pop()).APITopic);
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackString("Y", 1);
+            wire.PackShort(1, Swap);
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", new Orders { OrderID = "1000001", Side = "BUY", OrderQty = 100, Price = 95 } } }, "ORDERINFO", ref wire);
+            Receive("MMORQRYP", Unpack("MMORQRYP", wire));
+            Assert.Equal("1000001", ((Orders)rows.Single()).OrderID);
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>
