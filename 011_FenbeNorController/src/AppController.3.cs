@@ -305,6 +305,19 @@ namespace FenbeNor.Controller
 				m_RequestObject.Add("CTODACRQ", Item);
 				objAdaptor.OutGoingObjQueue.Push(Item);
 			}			
+			else if (Type == "AR Order Accepted" || Type == "AR Order Rejected" || Type == "AR Order Assingn" || Type == "AR Order Assigned")
+			{
+				// A dealer's decision on an order waiting for approval is the order's modification, carrying the
+				// decision (AROrderStatus A, R or T) and the dealer it is assigned to. The book's order shows its
+				// product and board; the request names them by their API values, as the book's cancel does.
+				Orders ObjDecision = Item as Orders;
+				FenbenorEnum ObjProduct = ObjDecision == null ? null : CacheManager.CacheManager.GetProduct(ObjDecision.ExDestination, ObjDecision.Product);
+				if (ObjProduct != null)
+					ObjDecision.Product = ObjProduct.APIValue;
+				if (ObjDecision != null && CacheManager.CacheManager.GetBoardEnumAPIValue(ObjDecision.BoardID) != null)
+					ObjDecision.BoardID = CacheManager.CacheManager.GetBoardEnumAPIValue(ObjDecision.BoardID);
+				OrderModifyRequest(ObjDecision);
+			}
 			else if (Type == "TRDCANRQ")
 			{
 				// The trades cancellation screen's request; its reply asks the screen's trades again.

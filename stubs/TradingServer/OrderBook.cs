@@ -23,7 +23,8 @@ namespace FenbeNor.TradingServer
     {
         // Response codes of refused orders; the terminal shows the language resource of the code.
         public const int UnknownInstrument = 2201, BadQuantity = 2202, BadPrice = 2203, OverLimit = 2204, UnknownOrder = 2205, OrderNotOpen = 2206;
-        public const int UnknownTrade = 2211, OverPosition = 2215;
+        public const int UnknownTrade = 2211, NotDealer = 2213, NotWaiting = 2214, OverPosition = 2215;
+        public const string Waiting = "Waiting for Approval";
         const double Unset = -9999999999;
 
         readonly Market m_Market;
@@ -138,7 +139,7 @@ namespace FenbeNor.TradingServer
             order.TradeID = "";
             order.RejectCode = 0;
             order.Reason = "";
-            order.OrderStatus = "PENDING";
+            order.OrderStatus = User.IsInvestor && User.Approval ? Waiting : "PENDING";
             order.OrderEvent = "NEW";
             Stamp(order, Date, Time);
             Orders.Add(order);
@@ -154,6 +155,8 @@ namespace FenbeNor.TradingServer
         /// </summary>
         public List<Change> Modify(User User, Orders Request, long Date, long Time, out Orders Reply, out int Code)
         {
+            if (!string.IsNullOrWhiteSpace(Request.AROrderStatus))
+                return Decide(User, Request, Date, Time, out Reply, out Code);
             List<Change> changes = new List<Change>();
             Orders order = Find(User, Request.OrderID);
             Reply = Request;
@@ -183,6 +186,37 @@ namespace FenbeNor.TradingServer
                 order.MaxFloor = Request.MaxFloor;
             order.RemainingQty = order.OrderQty - order.ExecutedQty;
             order.OrderEvent = "MODIFY";
+            Stamp(order, Date, Time);
+            changes.Add(Changed(order, m_Families[order.OrderID] + "ORMONO"));
+            Reply = Snapshot(order);
+            changes.AddRange(Fill(order, Date, Time));
+            return changes;
+        }
+
+        /// <summary>
+        /// A dealer's decision on an order that waits for approval (AROrderStatus): A accepts it (it goes to the
+        /// market), R rejects it, T assigns it to the dealer named in AssignedTo (it keeps waiting).
+        /// </summary>
+        List<Change> Decide(User User, Orders Request, long Date, long Time, out Orders Reply, out int Code)
+        {
+            List<Change> changes = new List<Change>();
+            Orders order = Find(User, Request.OrderID);
+            string decision = Request.AROrderStatus.Trim();
+            Reply = Request;
+            Code = order == null ? UnknownOrder : User.IsInvestor ? NotDealer : order.OrderStatus != Waiting ? NotWaiting : 0;
+            if (Code != 0)
+            {
+                Stamp(Request, Date, Time);
+                return changes;
+            }
+            order.AROrderStatus = decision;
+            order.ExchRemarks = Request.ExchRemarks;
+            order.LastModifiedUserId = User.Id;
+            if (decision == "T")
+                order.AssignedTo = Request.AssignedTo;
+            else
+                order.OrderStatus = decision == "A" ? "PENDING" : "REJECTED";
+            order.OrderEvent = decision == "R" ? "REJECT" : "MODIFY";
             Stamp(order, Date, Time);
             changes.Add(Changed(order, m_Families[order.OrderID] + "ORMONO"));
             Reply = Snapshot(order);

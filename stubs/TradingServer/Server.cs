@@ -383,7 +383,7 @@ namespace FenbeNor.TradingServer
             info.ProductMap = User.ProductMap;
             info.OfficeID = "001";
             info.IsMTASAllowed = User.Mtas ? "Y" : "N";
-            info.IsSORAllowed = "N";
+            info.IsSORAllowed = User.Sor ? "Y" : "N";
             info.PasswordExpiry = 30;
             info.AvailableAttempts = (short)User.AttemptsLeft;
             info.LastLogonDate = Date();

@@ -19,6 +19,15 @@ namespace FenbeNor.TradingServer
         /// </summary>
         public bool Mtas;
         /// <summary>
+        /// Whether the user may route orders (smart order routing); system info tells the terminal.
+        /// </summary>
+        public bool Sor;
+        /// <summary>
+        /// An investor whose orders wait for a dealer's approval (accept, reject or assign) before they reach the
+        /// market.
+        /// </summary>
+        public bool Approval;
+        /// <summary>
         /// Logons left before the user is locked; a wrong password takes one, a logon resets them.
         /// </summary>
         public int AttemptsLeft = Users.MaxAttempts;
@@ -36,8 +45,8 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, User> m_Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent); blank lines
-        /// and lines starting with # are skipped.
+        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS|SOR|Approval (each flag Y or N, N when
+        /// absent); blank lines and lines starting with # are skipped.
         /// </summary>
         public Users(string File)
         {
@@ -50,6 +59,8 @@ namespace FenbeNor.TradingServer
                 User user = new User { Id = fields[0].Trim().ToUpperInvariant(), Password = fields[1].Trim(), Type = fields[2].Trim(),
                     ProductMap = fields[3].Trim(), Name = fields.Length > 4 ? fields[4].Trim() : fields[0].Trim(),
                     Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase) };
+                user.Sor = fields.Length > 6 && fields[6].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase);
+                user.Approval = fields.Length > 7 && fields[7].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase);
                 m_Users[user.Id] = user;
             }
         }

@@ -435,6 +435,32 @@ namespace FenbeNor.Tests
             Assert.Equal("1000001", ((Orders)rows.Single()).OrderID);
         }
 
+        /// <summary>
+        /// A dealer's accept of an order waiting for approval (as the AR order preview raises it on the book's order,
+        /// which shows its product and board) goes out as that order's modification, EQORMORQ, carrying the decision.
+        /// </summary>
+        [Fact]
+        public void An_accepted_order_waiting_for_approval_goes_out_as_its_modification_with_the_decision()
+        {
+            Queue queue = Requests();
+            object[] old = Books();
+            try
+            {
+                var order = new Orders { OrderID = "1000001", ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-ACME", OrderStatus = "Waiting for Approval", AROrderStatus = "A", ExchRemarks = "Order Accepted" };
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { order, "AR Order Accepted" });
+                Assert.Equal("EQORMORQ", ((BaseObject)queue.Pop()).APITopic);
+                var packed = new FenbeNor.MessageFormatter.DataPacker();
+                Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", order } }, "ORDER", ref packed);
+                BaseObject read = new Orders();
+                Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "ORDER");
+                Assert.Equal(new[] { "1000001", "5", "NR", "A" }, new[] { ((Orders)read).OrderID, ((Orders)read).Product, ((Orders)read).BoardID, ((Orders)read).AROrderStatus });
+            }
+            finally
+            {
+                Restore(old);
+            }
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>
