@@ -1146,7 +1146,16 @@ namespace FenbeNor.MessageFormatter
                     String PropName = propertyInfo.Name;
                     // The value is assigned through the cached setter only. A property with no
                     // entry in SetterDictonary is read and converted, but never stored.
-                    if (CacheManager.CacheManager.SetterDictonary.ContainsKey(objName))
+                    // SetterDictonary is keyed by the short type name: when its entry was built for
+                    // another class of the same name (Transactional.TranscationsQueryRequest and
+                    // TranscationsQueryRequest), the value is set through the object's own property.
+                    if (CacheManager.CacheManager.SetterDictonary.ContainsKey(objName)
+                        && !IsSetterOf(CacheManager.CacheManager.SetterDictonary[objName], ObjectData.GetType()))
+                    {
+                        if (propertyInfo.CanWrite)
+                            propertyInfo.SetValue(ObjectData, info == null ? null : Convert.ChangeType(info, propertyInfo.PropertyType), null);
+                    }
+                    else if (CacheManager.CacheManager.SetterDictonary.ContainsKey(objName))
                     {
                         if (CacheManager.CacheManager.SetterDictonary[objName].ContainsKey(PropName))
                         {
@@ -1165,6 +1174,19 @@ namespace FenbeNor.MessageFormatter
             catch (Exception ex)
             {
                 Log4FenbeNor.LogError(ex.ToString());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Whether the cached setters were built for the given type (they name its properties as found on it).
+        /// </summary>
+        static bool IsSetterOf(Dictionary<string, PropertyAccessor> Setters, Type ObjectType)
+        {
+            foreach (PropertyAccessor Setter in Setters.Values)
+            {
+                if (Setter != null && Setter.Property != null)
+                    return Setter.Property.ReflectedType == ObjectType;
             }
             return true;
         }

@@ -179,9 +179,19 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     if (map.Product == value)
                     {
-                        // Throws KeyNotFoundException, which is logged, if an active exchange has
-                        // no Product entry.
-                        foreach (FenbenorEnum p in CacheManager.CacheManager.Product[map.Exchange])
+                        // The product map names its exchange by an API value (DALVEVIK), the
+                        // product lists are keyed by the exchange's display string (CSE).
+                        string exchange = map.Exchange;
+                        if (CacheManager.CacheManager.ExchangeDictonary != null && exchange != null
+                            && CacheManager.CacheManager.ExchangeDictonary.ContainsKey(exchange))
+                        {
+                            exchange = CacheManager.CacheManager.ExchangeDictonary[exchange].DisplayString;
+                        }
+                        if (exchange == null || !CacheManager.CacheManager.Product.ContainsKey(exchange))
+                        {
+                            continue;
+                        }
+                        foreach (FenbenorEnum p in CacheManager.CacheManager.Product[exchange])
                         {
                             if (p.Type == "T" && p.APIValue == value)
                             {

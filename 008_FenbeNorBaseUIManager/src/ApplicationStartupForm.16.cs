@@ -293,6 +293,15 @@ namespace FenbeNor.BaseUIManager
             {
                 ba((_ObjectFactory.BaseObject)sender, "STRATEGYORDERBOOK");
             }
+            // The routed order and trade books (SORTransactionBooks) ask as their own books.
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.OB && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SORQueryOrderBook.ToString());
+            }
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TB && ba != null)
+            {
+                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SORQueryTradeBook.ToString());
+            }
             // The trades cancellation screen lists the trades of the trade book's query.
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADECANCELLATION && ba != null)
             {

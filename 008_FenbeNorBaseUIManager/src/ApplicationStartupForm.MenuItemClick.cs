@@ -339,6 +339,10 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_QUERYTRADEBOOK_MM":
                         DockMenuControl(CreateMMQueryTradeBook(e), "MMQueryTradeBook", TransPanel_ClosingPanel);
                         break;
+                    case "MNU_SOR_QUERYORDERBOOK":
+                    case "MNU_SOR_QUERYTRADEBOOK":
+                        OpenRoutedBook(e);
+                        break;
                     case "MNU_TRADES_CANCELLATION":
                         OpenQueryBook("TradesCancellation", () => CreateQueryTradeBookBaseControl(e));
                         break;

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
@@ -13,6 +15,7 @@ namespace FenbeNor.BaseUIManager
     using CacheManager = FenbeNor.CacheManager.CacheManager;
     using CTOD = FenbeNor.BaseUI.Common.CTOD;
     using Positions = FenbeNor.BaseUI.Market.Positions;
+    using SORTransactionBooks = FenbeNor.BaseUI.Common.SORTransactionBooks;
     using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
     public partial class ApplicationStartupForm
@@ -21,8 +24,8 @@ namespace FenbeNor.BaseUIManager
 
         /// <summary>
         /// The convert to delivery window (CTOD) of each open position that the positions screen hands on (its
-        /// CTOD cell, or the ticked ones of Bulk Convert), one after the other: the position's investor (the
-        /// screen's, or the logged-on investor), side, instrument and net quantity, and its open orders.
+        /// CTOD cell, or the ticked ones of Bulk Convert): the position's investor (the screen's, or the logged-on
+        /// investor), side, instrument and net quantity, and its open orders. The window closes itself.
         /// </summary>
         private void OpenConvertToDelivery(Positions Screen, List<BaseObject> Items)
         {
@@ -50,8 +53,41 @@ namespace FenbeNor.BaseUIManager
                     form.StartPosition = FormStartPosition.CenterScreen;
                     form.ShowInTaskbar = false;
                     form.Controls.Add(convert);
-                    form.ShowDialog(this);
+                    form.Show(this);
                 }
+            }
+            catch (Exception ex)
+            {
+                Log4FenbeNor.LogError(ex.ToString());
+            }
+        }
+
+        #endregion
+
+        #region Smart Order Routing
+
+        /// <summary>
+        /// The routed order book (MNU_SOR_QUERYORDERBOOK) or trade book (MNU_SOR_QUERYTRADEBOOK), once per
+        /// workspace: its refresh asks the server as the query books do, its cancel and market snapshot go to the
+        /// controller.
+        /// </summary>
+        private void OpenRoutedBook(ItemClickEventArgs e)
+        {
+            try
+            {
+                string name = e.Item.Name == "MNU_SOR_QUERYORDERBOOK" ? "SORQueryOrderBook" : "SORQueryTradeBook";
+                if (FindMenuPanel(name, false) != null || GetActiveWorkspaces() == null)
+                {
+                    return;
+                }
+                SORTransactionBooks book = new SORTransactionBooks(new BindingList<BaseObject>(), new TranscationsQueryRequest(), e);
+                book.WorkspaceName = CacheManager.ActiveWSName;
+                book.ProcessCompleted -= QueryOB_ProcessCompleted;
+                book.ProcessCompleted += QueryOB_ProcessCompleted;
+                book.OperationCompleted -= UI_OperationCompleted;
+                book.OperationCompleted += UI_OperationCompleted;
+                DockMenuControl(book, name, TransPanel_ClosingPanel);
+                book.InvokeAutoRefresh();
             }
             catch (Exception ex)
             {

@@ -318,6 +318,19 @@ namespace FenbeNor.Controller
 					ObjDecision.BoardID = CacheManager.CacheManager.GetBoardEnumAPIValue(ObjDecision.BoardID);
 				OrderModifyRequest(ObjDecision);
 			}
+			else if (Type == BookType.SORQueryOrderBook.ToString() || Type == BookType.SORQueryTradeBook.ToString() || Type == "Market Snapshot Requested")
+			{
+				// The routed order book asks its parent orders (ALGOPORQ), the routed trade book their trades
+				// (ALGOPTRQ), a routed order's snapshot the market it was routed on (ALMKTSSQ).
+				ProcessRoutedQueryRequest(Item, Type == BookType.SORQueryOrderBook.ToString() ? "ALGOPORQ" : Type == BookType.SORQueryTradeBook.ToString() ? "ALGOPTRQ" : "ALMKTSSQ");
+			}
+			else if (Type == "SOR Order Requested " || Type == "SORORDCQ")
+			{
+				// A routed order of the SOR order entry, or the cancel of one from the routed order book.
+				Item.APITopic = Type == "SORORDCQ" ? "SORORDCQ" : "SORORDRQ";
+				objAdaptor.OutGoingObjQueue.Push(Item);
+				CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.SystemInfoInDetail, Type == "SORORDCQ" ? "SOR Order Cancellation Requested " : Type);
+			}
 			else if (Type == "TRDCANRQ")
 			{
 				// The trades cancellation screen's request; its reply asks the screen's trades again.

@@ -227,6 +227,19 @@ namespace FenbeNor.Controller
                 {
                     ProcessNextBulkDelete();
                 }
+                else if (Topic == "ALGOPORP" || Topic == "ALGOPTRP" || Topic == "ALMKTSSP")
+                {
+                    // The routed books' and the market snapshot's replies fill the lists of their requests.
+                    string UID = FillQueryBinding(m_RequestObject, Topic.Substring(0, 7) + "Q", ObjResponse.RespList);
+                    CacheManager.CacheManager.SuccessDownload = true;
+                    CacheManager.CacheManager.FireServerDataRecived(null, AppConstants.ORBQRYDOWNLOADCOMPLET, UID);
+                }
+                else if (Topic == "SORORDRP" || Topic == "SORORDCP")
+                {
+                    // The routed order as the server took it; its child orders follow as orders.
+                    foreach (SorOrders Item in ObjResponse.RespList.OfType<SorOrders>())
+                        CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Information, CacheManager.CacheManager.LanguageResource.GetString(Topic) + " " + Item.ParentOrderID + " " + Item.OrderStatus);
+                }
                 else if (Topic == "CTODACRP")
                 {
                     // The conversion is taken; the carry-forward query lists it.
@@ -853,6 +866,19 @@ namespace FenbeNor.Controller
                     ObjBinding.Add(Item);
             }
             return UID;
+        }
+
+        /// <summary>
+        /// A query of the routed books or of a routed order's market snapshot: the screen's list is kept under its
+        /// request ID and the request under its topic, which the reply finds them by.
+        /// </summary>
+        private static void ProcessRoutedQueryRequest(BaseObject Item, string Topic)
+        {
+            UIManagerTransactions ObjTrans = (UIManagerTransactions)Item;
+            m_ObjCache[ObjTrans.UniqueRequestID] = ObjTrans.DataBinding;
+            m_RequestObject[Topic] = Item;
+            ObjTrans.RequestObject.APITopic = Topic;
+            objAdaptor.OutGoingObjQueue.Push(ObjTrans.RequestObject);
         }
 
         /// <summary>

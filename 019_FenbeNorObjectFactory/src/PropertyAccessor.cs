@@ -53,6 +53,14 @@ namespace FenbeNor.ObjectFactory
         }
 
 
+        /// <summary>
+        /// The property the accessor reads and writes, as found on the owner type it was built for.
+        /// </summary>
+        public PropertyInfo Property
+        {
+            get { return mpropertyInfo; }
+        }
+
         public PropertyAccessor(Type ownerType, string propertyName)
         {
             // Only public instance properties are found by this lookup.

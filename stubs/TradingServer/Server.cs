@@ -33,6 +33,7 @@ namespace FenbeNor.TradingServer
         public readonly History History;
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
+        readonly Routing m_Routing;
         readonly Tape m_Tape = new Tape();
         readonly string m_Host;
         readonly int m_Port;
@@ -60,6 +61,7 @@ namespace FenbeNor.TradingServer
             Market = new Market(Path.Combine(http, Files.MasterFolder), Seed);
             Files = new Files(http, Users);
             m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
+            m_Routing = new Routing(m_Book);
             History = new History(Market, Seed);
             Market.Step(Time());
             m_Tape.Record(Market, Date());
@@ -245,6 +247,39 @@ namespace FenbeNor.TradingServer
                 case "MMORQRYQ":
                     TranscationsQueryRequest quotes = Read<TranscationsQueryRequest>(Body, Topic);
                     Send(Connection, "MMORQRYP", 0, List(m_Book.Orders.Where(o => m_Quotes.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(quotes, o)).Select(m_Book.Snapshot)));
+                    return;
+                case "SORORDRQ":
+                    Orders toRoute = Read<Orders>(Body, Topic);
+                    int routedCode;
+                    List<Change> routedChanges;
+                    FenbeNor.ObjectFactory.Transactional.SorOrders routed = m_Routing.Route(user, toRoute, Market.Find(toRoute.UniqueSymbol) ?? Market.Find(toRoute.Symbol), Date(), Time(), out routedCode, out routedChanges);
+                    Console.WriteLine("SORORDRQ " + user.Id + " " + routed.Side + " " + routed.OrderQty + " " + toRoute.Symbol + " protection " + toRoute.ProtectionPrice + (routedCode == 0 ? " " + routed.ParentOrderID + " " + routed.OrderStatus : " refused " + routedCode));
+                    Send(Connection, "SORORDRP", routedCode, new Reply().Add(routed));
+                    Notify(routedChanges);
+                    return;
+                case "SORORDCQ":
+                    int cancelledCode;
+                    List<Change> cancelledChanges;
+                    FenbeNor.ObjectFactory.Transactional.SorOrders routeCancelled = m_Routing.Cancel(user, Read<FenbeNor.ObjectFactory.Transactional.SorOrders>(Body, Topic), Date(), Time(), out cancelledCode, out cancelledChanges);
+                    Console.WriteLine("SORORDCQ " + user.Id + " " + routeCancelled.ParentOrderID + (cancelledCode == 0 ? " " + routeCancelled.OrderStatus : " refused " + cancelledCode));
+                    Send(Connection, "SORORDCP", cancelledCode, new Reply().Add(routeCancelled));
+                    Notify(cancelledChanges);
+                    return;
+                case "ALGOPORQ":
+                    Reply parents = new Reply();
+                    foreach (FenbeNor.ObjectFactory.Transactional.SorOrders parent in m_Routing.Parents(user, parents).ToList())
+                        parents.Add(parent);
+                    Send(Connection, "ALGOPORP", 0, parents);
+                    return;
+                case "ALGOPTRQ":
+                    Send(Connection, "ALGOPTRP", 0, List(m_Routing.Trades(user)));
+                    return;
+                case "ALMKTSSQ":
+                    Reply snapshot = new Reply();
+                    string snapshotOf = Read<FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest>(Body, Topic).ParentOrderID;
+                    FenbeNor.ObjectFactory.Transactional.SorMarketSnapshotParent taken = m_Routing.Snapshot(user, snapshotOf, snapshot);
+                    Console.WriteLine("ALMKTSSQ " + user.Id + " " + snapshotOf + (taken == null ? " none" : " " + taken.Side));
+                    Send(Connection, "ALMKTSSP", 0, taken == null ? snapshot : snapshot.Add(taken));
                     return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);

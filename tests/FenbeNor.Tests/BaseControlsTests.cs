@@ -1,4 +1,8 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FenbeNor.BaseControls.Controls;
@@ -21,6 +25,69 @@ namespace FenbeNor.Tests
             item.StockItemData.TickSize = tickSize;
             Cache.GetInstrumentMaster.Add(uniqueSymbol, item);
             return item;
+        }
+
+        /// <summary>
+        /// The routed (SOR) order entry's product combo binds the product it is named (EQUITY) from the first
+        /// active exchange of the product map that has it: the product map names the exchange by an API value
+        /// (DALVEVIK), the product lists are keyed by its display string (CSE).
+        /// </summary>
+        [Fact]
+        public void The_routed_order_entrys_product_is_the_named_product_of_an_active_exchange_of_the_product_map()
+        {
+            string[] kept = { "ExchangeProduct", "ExchangeDictonary", "Exchange", "Product", "ActiveExchangeProduct" };
+            object[] old = kept.Select(name => typeof(Cache).GetProperty(name).GetValue(null)).ToArray();
+            try
+            {
+                string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
+                Cache.LoadEnumMasterDB(Path.Combine(data, "FenbeNorEnums.xml"));
+                Cache.LoadExchangeProductDB(Path.Combine(data, "ProductMap.xml"));
+                foreach (ProductMap map in Cache.ExchangeProduct)
+                    map.Active = true;
+                Cache.ProcessActiveExchangeProduct();
+                Assert.Equal("DALVEVIK", Cache.ActiveExchangeProduct.First().Exchange);
+
+                TxSORProductCombo product = new TxSORProductCombo();
+                product.BindControl("EQUITY");
+                Assert.Equal("EQUITY", product.EditValue);
+                Assert.Equal(1, ((IList)product.Properties.DataSource).Count);
+            }
+            finally
+            {
+                for (int i = 0; i < kept.Length; i++)
+                    typeof(Cache).GetProperty(kept[i]).SetValue(null, old[i]);
+            }
+        }
+
+        /// <summary>
+        /// A market of a routed order's snapshot lists its price levels: the snapshot grid has its columns (price,
+        /// quantity) named after the side the order took, and a row per level.
+        /// </summary>
+        [Fact]
+        public void A_snapshot_market_lists_its_price_levels_under_the_side_the_routed_order_took()
+        {
+            var market = new FenbeNor.ObjectFactory.Transactional.SorMarketSnapshotInfo { Exchange = "CSE", LTP = 101.2 };
+            market.AddSnapshotData(new FenbeNor.ObjectFactory.Transactional.SorMarketSnapshotData { Price = 101.3, Quantity = 18 });
+            var language = Cache.ActiveLanguage;
+            Cache.ActiveLanguage = new LanguageMaster { NumberFormat = "n2" };
+            // The shipped layout of the snapshot grid, beside the program as the program finds it.
+            string layout = Path.Combine(Application.StartupPath, "CFG", "Layout", "RestoreSORMarketSnapshot.xml");
+            bool made = !File.Exists(layout);
+            try
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(layout));
+                if (made) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "RestoreSORMarketSnapshot.xml"), layout);
+                var snapshot = new FenbeNor.BaseUI.Common.SORSnapshotGridControl();
+                snapshot.SetDataSource(market, "BUY");
+                var grid = (TxGrid)typeof(FenbeNor.BaseUI.Common.SORSnapshotGridControl).GetField("grdSnap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(snapshot);
+                Assert.Equal(new[] { "Buy Price", "Buy Quantity" }, grid.Headers[0].Columns.Cast<Dapfor.Net.Ui.Column>().Select(c => c.Name).ToArray());
+                Assert.Equal(1, grid.Rows.Count);
+            }
+            finally
+            {
+                Cache.ActiveLanguage = language;
+                if (made) File.Delete(layout);
+            }
         }
 
         [Fact]

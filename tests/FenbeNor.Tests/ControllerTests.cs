@@ -461,6 +461,67 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A routed order of the SOR order entry goes out as SORORDRQ with its protection price; the routed order
+        /// book's refresh asks ALGOPORQ and its reply lists each parent order with its child orders; a click on a
+        /// parent's snapshot asks ALMKTSSQ for that order and the reply fills the snapshot's list, snapshot, market
+        /// and price levels.
+        /// </summary>
+        [Fact]
+        public void A_routed_order_its_book_and_its_market_snapshot_go_through_their_templates()
+        {
+            Queue queue = Requests();
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            var order = new Orders { ClientID = "INV003", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", Side = "BUY", OrderQty = 100, ProtectionPrice = 104.5, AlgOrderType = "1", AlgExecType = "1" };
+            toController.Invoke(null, new object[] { order, "SOR Order Requested " });
+            Assert.Equal("SORORDRQ", ((BaseObject)queue.Pop()).APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", order } }, "SORORDRQ", ref packed);
+            BaseObject read = new Orders();
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "SORORDRQ");
+            Assert.Equal(new object[] { "INV003", "CSE-5-ACME", 100L, 104.5 }, new object[] { ((Orders)read).ClientID, ((Orders)read).UniqueSymbol, (long)((Orders)read).OrderQty, ((Orders)read).ProtectionPrice });
+
+            var parents = new System.ComponentModel.BindingList<BaseObject>();
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), DataBinding = parents, UniqueRequestID = Guid.NewGuid().ToString() }, "SORQueryOrderBook" });
+            Assert.Equal("ALGOPORQ", ((BaseObject)queue.Pop()).APITopic);
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackString("Y", 1);
+            wire.PackShort(1, Swap);
+            var parent = new FenbeNor.ObjectFactory.Transactional.SorOrders { ParentOrderID = "S3000001", ClientID = "INV003", Symbol = "ACME", Side = "BUY", OrderQty = 100, ExecutedQty = 100, OrderStatus = "FULLY EXECUTED", MktSnapshotID = "M3000001" };
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.SorOrders", parent } }, "SORPARENT", ref wire);
+            // SORPARENT ends with its child orders' count: one child order of ORDERINFO follows.
+            wire.DataStreamList.RemoveRange(wire.DataStreamList.Count - 2, 2);
+            wire.PackShort(1, Swap);
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", new Orders { OrderID = "1000002", ClientID = "INV003", OrderQty = 100 } } }, "ORDERINFO", ref wire);
+            Receive("ALGOPORP", Unpack("ALGOPORP", wire));
+            var routed = (FenbeNor.ObjectFactory.Transactional.SorOrders)parents.Single();
+            Assert.Equal(new[] { "S3000001", "M3000001", "1000002" }, new[] { routed.ParentOrderID, routed.MktSnapshotID, routed.Orders.Single().OrderID });
+
+            var snapshot = new System.ComponentModel.BindingList<BaseObject>();
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ParentOrderID = "S3000001" }, DataBinding = snapshot, UniqueRequestID = Guid.NewGuid().ToString() }, "Market Snapshot Requested" });
+            var asked = (BaseObject)queue.Pop();
+            Assert.Equal("ALMKTSSQ", asked.APITopic);
+            packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.TranscationsQueryRequest", asked } }, "ALMKTSSQ", ref packed);
+            read = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest();
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "ALMKTSSQ");
+            Assert.Equal("S3000001", ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)read).ParentOrderID);
+            wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.PackString("S3000001", 20); wire.PackString("BUY", 10); wire.PackLongLong(20261215, Swap); wire.PackLongLong(55853, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackString("M3000001", 20); wire.PackLongLong(20261215, Swap); wire.PackLongLong(55853, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackString("CSE", 8); wire.PackString("5", 8); wire.PackString("CSE-5-ACME", 32);
+            wire.PackLongLong(1032000, Swap); wire.PackLongLong(1032000, Swap); wire.PackLongLong(5000, Swap); wire.PackLongLong(516000000, Swap); wire.PackLongLong(100, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackLongLong(1032500, Swap); wire.PackLongLong(700, Swap);
+            Receive("ALMKTSSP", Unpack("ALMKTSSP", wire));
+            var taken = (FenbeNor.ObjectFactory.Transactional.SorMarketSnapshotParent)snapshot.Single();
+            var market = taken.Snapshot.Single().SnapshotInfo.Single();
+            Assert.Equal(new object[] { "S3000001", "M3000001", "CSE", 103.2, 103.25, 700L }, new object[] { taken.ParentOrderID, taken.Snapshot[0].SnapShotID, market.Exchange, market.LTP, market.SnapshotData.Single().Price, (long)market.SnapshotData[0].Quantity });
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>The parser of the shipped templates (CFG/DataSource/AppInterface.xml).</summary>

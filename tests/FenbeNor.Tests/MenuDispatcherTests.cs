@@ -205,6 +205,91 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The routed order and trade books open from their menu items; their refresh asks the routed orders
+        /// (SORQueryOrderBook) and their trades (SORQueryTradeBook), and a click on a routed order's snapshot asks
+        /// the market snapshot of that order.
+        /// </summary>
+        [Fact]
+        public void The_routed_books_open_from_the_menu_and_ask_their_orders_trades_and_a_snapshot()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                List<BaseObject> items = new List<BaseObject>();
+                // The main window keeps one listener: this one keeps the requests too.
+                ((IUIManager)terminal.Main).ProcessCompleted += (item, type) => { items.Add(item); terminal.Sent.Add(type); };
+                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2" };
+                MethodInfo refresh = typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetMethod("sorBookHeader1_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                terminal.Click("MNU_SOR_QUERYORDERBOOK");
+                var orders = (FenbeNor.BaseUI.Common.SORTransactionBooks)terminal.Panels("SORQueryOrderBook").Single().ControlContainer.Controls[0];
+                terminal.Sent.Clear();
+                refresh.Invoke(orders, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "SORQueryOrderBook" }, terminal.Sent);
+
+                typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetField("_selectedSorOrder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(orders, new FenbeNor.ObjectFactory.Transactional.SorOrders { ParentOrderID = "S3000001", MktSnapshotID = "M3000001" });
+                typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetMethod("CreateMarketSnapshot", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(orders, null);
+                Assert.Equal(new[] { "SORQueryOrderBook", "Market Snapshot Requested" }, terminal.Sent);
+                Assert.Equal("S3000001", ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)((UIManagerTransactions)items.Last()).RequestObject).ParentOrderID);
+
+                terminal.Click("MNU_SOR_QUERYTRADEBOOK");
+                var trades = (FenbeNor.BaseUI.Common.SORTransactionBooks)terminal.Panels("SORQueryTradeBook").Single().ControlContainer.Controls[0];
+                terminal.Sent.Clear();
+                refresh.Invoke(trades, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { "SORQueryTradeBook" }, terminal.Sent);
+            }
+        }
+
+        /// <summary>
+        /// Convert To SOR of the AR order preview opens the SOR order entry on the order the preview shows, though
+        /// the book let go of its selected order when it opened the preview: its investor, quantity and side.
+        /// </summary>
+        [Fact]
+        public void The_AR_previews_convert_to_SOR_opens_the_routed_order_entry_on_the_previewed_order()
+        {
+            using (Terminal terminal = new Terminal())
+            {
+                IUIManager oldMain = Cache.UIManager;
+                var oldSelected = Cache.TransactionLocalOrderBookSelectedItem;
+                var order = new FenbeNor.ObjectFactory.Transactional.Orders { OrderID = "1000001", ClientID = "INV003", ExDestination = "CSE", Product = "EQUITY", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", Side = "BUY", OrderQty = 100, OrderStatus = "Waiting for Approval", AROrderStatus = "A", CashMargin = "DELIVERY" };
+                var shown = new List<string>();
+                var closer = new System.Windows.Forms.Timer { Interval = 50 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (FenbeNor.BaseUI.Common.SOROrderEntry entry in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<FenbeNor.BaseUI.Common.SOROrderEntry>()).ToList())
+                    {
+                        foreach (string field in new[] { "cmbInvestor", "txtQty", "cmbBuySell" })
+                            shown.Add(Convert.ToString(((DevExpress.XtraEditors.BaseEdit)typeof(FenbeNor.BaseUI.Common.SOROrderEntry).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(entry)).EditValue));
+                        entry.FindForm().Close();
+                    }
+                };
+                try
+                {
+                    Cache.UIManager = terminal.Main;
+                    // The main window runs the program's message loop: its handle exists.
+                    Assert.NotEqual(IntPtr.Zero, terminal.Main.Handle);
+                    Cache.TransactionLocalOrderBookSelectedItem = order;
+                    var preview = new FenbeNor.BaseUI.Common.AROrderPreview();
+                    preview.PopulateOrderView(order, "MNU_LOCALORDERBOOK");
+                    // The book's selection is let go when the preview opens.
+                    Cache.TransactionLocalOrderBookSelectedItem = null;
+                    closer.Start();
+                    typeof(FenbeNor.BaseUI.Common.AROrderPreview).GetMethod("cmdConvertToSOR_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(preview, new object[] { null, EventArgs.Empty });
+                    for (DateTime until = DateTime.Now.AddSeconds(10); shown.Count == 0 && DateTime.Now < until; )
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(10);
+                    }
+                }
+                finally
+                {
+                    closer.Stop();
+                    Cache.UIManager = oldMain;
+                    Cache.TransactionLocalOrderBookSelectedItem = oldSelected;
+                }
+                Assert.Equal(new[] { "INV003", "100", "BUY" }, shown);
+            }
+        }
+
+        /// <summary>
         /// A position's convert to delivery (its CTOD cell, as the positions screen raises it) opens the
         /// conversion window on the position: its investor, side and open quantity.
         /// </summary>
@@ -213,21 +298,10 @@ namespace FenbeNor.Tests
         {
             using (Terminal terminal = new Terminal())
             {
-                Cache.UserContext = new UserContext { UserCode = "INV001", UserType = "IN" };
+                Cache.UserContext = new UserContext { UserCode = "INV009", UserType = "IN" };
                 InstrumentMaster acme = new InstrumentMaster();
                 acme.StockItemData.UniqueSymbol = acme.StockItemData.DisplayName = "CSE-5-ACME";
                 Cache.GetInstrumentMaster["CSE-5-ACME"] = acme;
-                var shown = new List<string>();
-                EventHandler close = (s, e) =>
-                {
-                    foreach (FenbeNor.BaseUI.Common.CTOD window in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<FenbeNor.BaseUI.Common.CTOD>()).ToList())
-                    {
-                        foreach (string field in new[] { "cmbInvestor", "cmbOrderVerb", "txtNetOpenQty" })
-                            shown.Add(Convert.ToString(((DevExpress.XtraEditors.BaseEdit)typeof(FenbeNor.BaseUI.Common.CTOD).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).EditValue));
-                        window.FindForm().Close();
-                    }
-                };
-                Application.Idle += close;
                 try
                 {
                     var position = new FenbeNor.ObjectFactory.Transactional.PositionDetailInfo { UniqueSymbol = "CSE-5-ACME", ExDestination = "CSE", NetTradedQty = -200, SellTradedQty = 200 };
@@ -235,10 +309,12 @@ namespace FenbeNor.Tests
                 }
                 finally
                 {
-                    Application.Idle -= close;
                     Cache.GetInstrumentMaster.Remove("CSE-5-ACME");
                 }
-                Assert.Equal(new[] { "INV001", "SELL", "200" }, shown);
+                var window = Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<FenbeNor.BaseUI.Common.CTOD>()).Single();
+                var shown = new[] { "cmbInvestor", "cmbOrderVerb", "txtNetOpenQty" }.Select(field =>
+                    Convert.ToString(((DevExpress.XtraEditors.BaseEdit)typeof(FenbeNor.BaseUI.Common.CTOD).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).EditValue));
+                Assert.Equal(new[] { "INV009", "SELL", "200" }, shown);
             }
         }
 

@@ -164,6 +164,34 @@ namespace FenbeNor.Tests
             Assert.Null(inflated);
         }
 
+        /// <summary>
+        /// Two classes share the short name TranscationsQueryRequest (the query books' and the routed books'); the
+        /// setters the objects cache by that name belong to whichever was made first, and a field of the other one
+        /// (the routed order a market snapshot is asked for) is still read into it.
+        /// </summary>
+        [Fact]
+        public void A_field_of_a_class_whose_short_name_another_class_shares_is_read_into_it()
+        {
+            APIParser parser = LoadParser();
+            new TranscationsQueryRequest();
+            Dictionary<string, PropertyAccessor> kept = Cache.SetterDictonary["TranscationsQueryRequest"];
+            // The query books' class came first.
+            Cache.SetterDictonary["TranscationsQueryRequest"] = typeof(TranscationsQueryRequest).GetProperties().ToDictionary(p => p.Name, p => new PropertyAccessor(typeof(TranscationsQueryRequest), p.Name));
+            try
+            {
+                var field = new FieldList { ClassID = "Transactional.TranscationsQueryRequest", FieldID = "ParentOrderID", DataType = FieldDataTypes.String, Size = 20, Presence = "Y" };
+                DataPacker packer = new DataPacker();
+                packer.PackString("S3000001", 20);
+                BaseObject read = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest();
+                parser.UnPackField(ref read, field, new DataPacker { DataStream = packer.DataStreamList.ToArray() });
+                Assert.Equal("S3000001", ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)read).ParentOrderID);
+            }
+            finally
+            {
+                Cache.SetterDictonary["TranscationsQueryRequest"] = kept;
+            }
+        }
+
         [Fact]
         public void Prices_go_on_the_wire_multiplied_by_the_conversion_factor_and_come_back_divided()
         {

@@ -395,30 +395,20 @@ namespace FenbeNor.BaseUI.Common
             try
             {
                 CloseOrder_Preview();
-                if (CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem != null && CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.ReqType == "MNU_LOCALORDERBOOK")
+                // The book let go of its selected order when it opened this preview, so the order routed is
+                // the one the preview shows (PopulateOrderView took it from that selection).
+                Orders order = ObjTransaction;
+                if (order != null)
                 {
-                    if (CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.TraderID == null)
+                    if (order.TraderID == null)
                     {
-                        CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.TraderID = CacheManager.CacheManager.GetTradingCode(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.UniqueSymbolAPI);
+                        order.TraderID = CacheManager.CacheManager.GetTradingCode(order.UniqueSymbolAPI);
                     }
                     System.Windows.Forms.Form f = FenbeNor.CacheManager.CacheManager.UIManagerForm;
                     f.BeginInvoke(new MethodInvoker(() =>
                     {
-                        CreateSOROrderEntry(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem);
-                        CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.OrderStatus = "Worked Out";
-                    }));
-                }
-                if (CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem != null && CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ReqType == "MNU_QUERYORDERBOOK")
-                {
-                    if (CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TraderID == null)
-                    {
-                        CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TraderID = CacheManager.CacheManager.GetTradingCode(CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.UniqueSymbolAPI);
-                    }
-                    System.Windows.Forms.Form f = FenbeNor.CacheManager.CacheManager.UIManagerForm;
-                    f.BeginInvoke(new MethodInvoker(() =>
-                    {
-                        CreateSOROrderEntry(CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem);
-                        CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderStatus = "Worked Out";
+                        CreateSOROrderEntry(order);
+                        order.OrderStatus = "Worked Out";
                     }));
                 }
             }

@@ -2451,6 +2451,12 @@ namespace FenbeNor.BaseUI.Common
                             long sTime = (long)(m_SnapshotDataBind[0] as SorMarketSnapshotParent).SnapshotTime;
                             xtrafrm.Text = string.Format("{0} {1} {2}", "Snapshot: ", CacheManager.CacheManager.ConvertServerDateToLocal(sDate).ToShortDateString(), CacheManager.CacheManager.ConvertServerTimeToLocal(sTime).ToShortTimeString());
                             Size size = FenbeNor.CacheManager.CacheManager.GetControlSize("SORMarketSnapshot");
+                            // No size is recorded for the snapshot (the window masters keep none): one
+                            // market's grid then takes its designed size.
+                            if (size.IsEmpty)
+                            {
+                                size = new Size(200, 220);
+                            }
                             // The window is one stored control width per snapshot column plus 35
                             // px of frame. For example, a stored size of 200 x 300 and 3 snapshots
                             // give a 635 x 360 window.
