@@ -110,8 +110,8 @@ namespace FenbeNor.BaseUIManager
                 CT.ProcessCompleted += QueryOB_ProcessCompleted;//For WARNING
                 CT.UIRequestRaised -= UI_OperationCompleted;
                 CT.UIRequestRaised += UI_OperationCompleted;
-                // A position is squared off from its SquareOff cell (OnMenuClicked) or its "+" and
-                // "-" keys (OnQuickOrderEntry).
+                // The positions' commands (convert to delivery, square off, cancel) come to the menu
+                // dispatcher; a position is also squared off from its "+" and "-" keys (OnQuickOrderEntry).
                 CT.IsBuySellAllowed = true;
                 CT.OnMenuClicked -= MenuItemClick;
                 CT.OnMenuClicked += MenuItemClick;
@@ -299,6 +299,9 @@ namespace FenbeNor.BaseUIManager
                 CT.WorkspaceName = CacheManager.ActiveWSName;
                 CT.ProcessCompleted -= QueryOB_ProcessCompleted;
                 CT.ProcessCompleted += QueryOB_ProcessCompleted;//For WARNING
+                // The trades cancellation screen sends its requests (TRDCANRQ) as the other books do.
+                CT.OperationCompleted -= UI_OperationCompleted;
+                CT.OperationCompleted += UI_OperationCompleted;
                 CT.InvokeAutoRefresh();
             }
             catch (Exception ex)

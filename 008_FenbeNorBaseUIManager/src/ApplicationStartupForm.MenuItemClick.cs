@@ -406,6 +406,10 @@ namespace FenbeNor.BaseUIManager
                     case "MNU_QUERYTRADEBOOK_MM":
                         DockMenuControl(CreateMMQueryTradeBook(e), "MMQueryTradeBook", TransPanel_ClosingPanel);
                         break;
+                    case "MNU_SOR_QUERYORDERBOOK":
+                    case "MNU_SOR_QUERYTRADEBOOK":
+                        OpenRoutedBook(e);
+                        break;
                     case "MNU_TRADES_CANCELLATION":
                         OpenQueryBook("TradesCancellation", () => CreateQueryTradeBookBaseControl(e));
                         break;
@@ -420,6 +424,9 @@ namespace FenbeNor.BaseUIManager
                         break;
                     case "MNU_EQUITYPOSITIONS":
                         DockMenuControl(CreateEquityPosition(e), "EquityPosition", TransPanel_ClosingPanel);
+                        break;
+                    case "POSBULKCONVERT":
+                        OpenConvertToDelivery(sender as Positions, e.Item.Tag as System.Collections.Generic.List<BaseObject>);
                         break;
                     case "MNU_DEBTPOSITIONS":
                     case "MNU_EQUITYDERIVATIVEPOSITION":

@@ -278,6 +278,29 @@ namespace FenbeNor.Controller
                         });
                     }
                 }
+                else if (Topic == "ALGOPORP" || Topic == "ALGOPTRP" || Topic == "ALMKTSSP")
+                {
+                    // The routed books' and the market snapshot's replies fill the lists of their requests.
+                    string UID = FillQueryBinding(m_RequestObject, Topic.Substring(0, 7) + "Q", ObjResponse.RespList);
+                    CacheManager.CacheManager.SuccessDownload = true;
+                    CacheManager.CacheManager.FireServerDataRecived(null, AppConstants.ORBQRYDOWNLOADCOMPLET, UID);
+                }
+                else if (Topic == "SORORDRP" || Topic == "SORORDCP")
+                {
+                    // The routed order as the server took it; its child orders follow as orders.
+                    foreach (SorOrders Item in ObjResponse.RespList.OfType<SorOrders>())
+                        CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Information, CacheManager.CacheManager.LanguageResource.GetString(Topic) + " " + Item.ParentOrderID + " " + Item.OrderStatus);
+                }
+                else if (Topic == "CTODACRP")
+                {
+                    // The conversion is taken; the carry-forward query lists it.
+                    CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Information, AppConstants.CTODCOMPLETED);
+                }
+                else if (Topic == "TRDCANRP")
+                {
+                    // The trades cancellation screen asks its trades again.
+                    CacheManager.CacheManager.FireServerDataRecived(null, AppConstants.UI_TRDCANRQ, null);
+                }
                 else if (Topic == "ODDTCKM" || Topic == "ODDTCKMM")
                 {
                     ProcessOtherMarketResponse(ObjResponse);
@@ -917,6 +940,19 @@ namespace FenbeNor.Controller
             if (Info.PayInPayOut != null)
                 return Info.PayInPayOut.ExchWiseCashOrStockPayInPayOutInfoList.SelectMany(Exchange => Exchange.DateWisePayInPayOutStockSummaryInfoList).SelectMany(Day => Day.PayInPayOutSummaryInfoList);
             return new BaseObject[] { Info.CashStament, Info.MarginStatementDetailInfo, Info.StockStatementDetailInfo }.Where(Item => Item != null);
+        }
+
+        /// <summary>
+        /// A query of the routed books or of a routed order's market snapshot: the screen's list is kept under its
+        /// request ID and the request under its topic, which the reply finds them by.
+        /// </summary>
+        private static void ProcessRoutedQueryRequest(BaseObject Item, string Topic)
+        {
+            UIManagerTransactions ObjTrans = (UIManagerTransactions)Item;
+            m_ObjCache[ObjTrans.UniqueRequestID] = ObjTrans.DataBinding;
+            m_RequestObject[Topic] = Item;
+            ObjTrans.RequestObject.APITopic = Topic;
+            objAdaptor.OutGoingObjQueue.Push(ObjTrans.RequestObject);
         }
 
         /// <summary>

@@ -23,12 +23,18 @@ namespace FenbeNor.TradingServer
     {
         // Response codes of refused orders; the terminal shows the language resource of the code.
         public const int UnknownInstrument = 2201, BadQuantity = 2202, BadPrice = 2203, OverLimit = 2204, UnknownOrder = 2205, OrderNotOpen = 2206;
+        public const int UnknownTrade = 2211, NotDealer = 2213, NotWaiting = 2214, OverPosition = 2215;
+        public const string Waiting = "Waiting for Approval";
         const double Unset = -9999999999;
 
         readonly Market m_Market;
         readonly List<string> m_Fields;
         public readonly List<Orders> Orders = new List<Orders>();
         public readonly List<Orders> Trades = new List<Orders>();
+        /// <summary>
+        /// The positions converted to delivery (CTODACRQ), which the carry-forward query (CTODQRYQ) lists.
+        /// </summary>
+        public readonly List<Orders> Conversions = new List<Orders>();
         readonly Dictionary<string, List<Orders>> m_History = new Dictionary<string, List<Orders>>();
         readonly Dictionary<string, string> m_Families = new Dictionary<string, string>();
         long m_LastOrder = 1000000, m_LastTrade = 5000000;
@@ -133,7 +139,7 @@ namespace FenbeNor.TradingServer
             order.TradeID = "";
             order.RejectCode = 0;
             order.Reason = "";
-            order.OrderStatus = "PENDING";
+            order.OrderStatus = User.IsInvestor && User.Approval ? Waiting : "PENDING";
             order.OrderEvent = "NEW";
             Stamp(order, Date, Time);
             Orders.Add(order);
@@ -149,6 +155,8 @@ namespace FenbeNor.TradingServer
         /// </summary>
         public List<Change> Modify(User User, Orders Request, long Date, long Time, out Orders Reply, out int Code)
         {
+            if (!string.IsNullOrWhiteSpace(Request.AROrderStatus))
+                return Decide(User, Request, Date, Time, out Reply, out Code);
             List<Change> changes = new List<Change>();
             Orders order = Find(User, Request.OrderID);
             Reply = Request;
@@ -185,6 +193,37 @@ namespace FenbeNor.TradingServer
             return changes;
         }
 
+        /// <summary>
+        /// A dealer's decision on an order that waits for approval (AROrderStatus): A accepts it (it goes to the
+        /// market), R rejects it, T assigns it to the dealer named in AssignedTo (it keeps waiting).
+        /// </summary>
+        List<Change> Decide(User User, Orders Request, long Date, long Time, out Orders Reply, out int Code)
+        {
+            List<Change> changes = new List<Change>();
+            Orders order = Find(User, Request.OrderID);
+            string decision = Request.AROrderStatus.Trim();
+            Reply = Request;
+            Code = order == null ? UnknownOrder : User.IsInvestor ? NotDealer : order.OrderStatus != Waiting ? NotWaiting : 0;
+            if (Code != 0)
+            {
+                Stamp(Request, Date, Time);
+                return changes;
+            }
+            order.AROrderStatus = decision;
+            order.ExchRemarks = Request.ExchRemarks;
+            order.LastModifiedUserId = User.Id;
+            if (decision == "T")
+                order.AssignedTo = Request.AssignedTo;
+            else
+                order.OrderStatus = decision == "A" ? "PENDING" : "REJECTED";
+            order.OrderEvent = decision == "R" ? "REJECT" : "MODIFY";
+            Stamp(order, Date, Time);
+            changes.Add(Changed(order, m_Families[order.OrderID] + "ORMONO"));
+            Reply = Snapshot(order);
+            changes.AddRange(Fill(order, Date, Time));
+            return changes;
+        }
+
         public List<Change> Cancel(User User, Orders Request, long Date, long Time, out Orders Reply, out int Code)
         {
             List<Change> changes = new List<Change>();
@@ -204,6 +243,48 @@ namespace FenbeNor.TradingServer
             changes.Add(Changed(order, m_Families[order.OrderID] + "ORCANO"));
             Reply = Snapshot(order);
             return changes;
+        }
+
+        /// <summary>
+        /// Asks (Action Y) or withdraws (N) the cancellation of each trade the user sees; a batched trade (G) keeps its
+        /// state. Code is 0, or UnknownTrade when one of them is not found (then nothing changes).
+        /// </summary>
+        public List<Orders> RequestTradeCancellation(User User, IEnumerable<FenbeNor.ObjectFactory.Transactional.TradesCancellationTradeItem> Items, out int Code)
+        {
+            List<KeyValuePair<Orders, string>> asked = Items.Select(i => new KeyValuePair<Orders, string>(
+                Trades.FirstOrDefault(t => t.TradeID == (i.TradeID ?? "").Trim() && Sees(User, t)), (i.Action ?? "").Trim())).ToList();
+            Code = asked.Count == 0 || asked.Any(a => a.Key == null) ? UnknownTrade : 0;
+            if (Code != 0)
+                return new List<Orders>();
+            foreach (KeyValuePair<Orders, string> item in asked.Where(a => a.Key.TrdCanReqState != "G" && (a.Value == "Y" || a.Value == "N")))
+                item.Key.TrdCanReqState = item.Value;
+            return asked.Select(a => a.Key).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// Converts to delivery part or all of the investor's net position in the instrument (an investor's own),
+        /// on the side the request names: up to the net traded quantity of that side less what was converted before.
+        /// Code is 0, or why it is refused (the request comes back).
+        /// </summary>
+        public Orders Convert(User User, Orders Request, Instrument Item, long Date, out int Code)
+        {
+            string client = User.IsInvestor ? User.Id : (Request.ClientID ?? "").Trim();
+            bool buy = IsBuy(Request);
+            string side = buy ? "BUY" : "SELL";
+            long open = 0;
+            if (Item != null)
+            {
+                long net = Trades.Where(t => string.Equals(t.ClientID, client, StringComparison.OrdinalIgnoreCase) && t.UniqueSymbol == Item.UniqueSymbol).Sum(t => IsBuy(t) ? t.TradedQty : -t.TradedQty);
+                open = (buy ? net : -net) - Conversions.Where(c => c.ClientID == client && c.UniqueSymbol == Item.UniqueSymbol && c.Side == side).Sum(c => c.OrderQty);
+            }
+            Code = Item == null ? UnknownInstrument : Request.ConvertedOrderQty <= 0 || Request.ConvertedOrderQty > open ? OverPosition : 0;
+            if (Code != 0)
+                return Request;
+            Orders conversion = new Orders { ClientID = client, ExDestination = Item.Exchange, Product = Item.Product, CiffCode = Request.CiffCode, Symbol = Item.Symbol, DisplaySymbol = Item.Symbol,
+                UniqueSymbol = Item.UniqueSymbol, Side = side, OrderQty = Request.ConvertedOrderQty, ConvertedOrderQty = Request.ConvertedOrderQty, ForcedFlag = Request.ForcedFlag, TransactionDate = Date };
+            conversion.LastModifiedDate = Date;
+            Conversions.Add(conversion);
+            return conversion;
         }
 
         /// <summary>
@@ -247,6 +328,7 @@ namespace FenbeNor.TradingServer
             trade.OrderPrice = Order.Price;
             trade.TradedQty = quantity;
             trade.TradeValue = Math.Round(price * quantity, 4);
+            trade.TrdCanReqState = "N";
             Trades.Add(trade);
             changes.Add(new Change { Topic = "TRDEXCNO", Record = trade });
             return changes;

@@ -46,6 +46,7 @@ namespace FenbeNor.TradingServer
         readonly Codec m_Codec;
         readonly OrderBook m_Book;
         readonly Investments m_Investments;
+        readonly Routing m_Routing;
         readonly Tape m_Tape = new Tape();
         readonly News m_News;
         readonly string m_Host;
@@ -59,6 +60,8 @@ namespace FenbeNor.TradingServer
         readonly HashSet<string> m_StrategyOrders = new HashSet<string>();
         // The orders placed as spread orders (xxSPADRQ), which the spread order history (SPORQYRQ) lists.
         readonly HashSet<string> m_SpreadOrders = new HashSet<string>();
+        // The orders of the market makers' quotes (QTEORDRQ), which their books (MMORQRYQ, MMTRQRYQ) list.
+        readonly HashSet<string> m_Quotes = new HashSet<string>();
         DateTime m_LastKey = DateTime.MinValue;
         int m_Sessions;
 
@@ -75,6 +78,7 @@ namespace FenbeNor.TradingServer
             Files = new Files(http, Users);
             m_Book = new OrderBook(Market, m_Codec.Fields("ORDERINFO"));
             m_Investments = new Investments(Path.Combine(http, Files.MasterFolder), Users);
+            m_Routing = new Routing(m_Book);
             History = new History(Market, Seed);
             Accounts = new Accounts(Path.Combine(Folder, "TradingServerAccounts.txt"), Users, Market, m_Book);
             Market.Step(Time());
@@ -229,7 +233,7 @@ namespace FenbeNor.TradingServer
                 case "TRDQRYRQ":
                 case "MMTRQRYQ":
                     TranscationsQueryRequest trades = Read<TranscationsQueryRequest>(Body, Topic);
-                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t))));
+                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t) && (Topic != "MMTRQRYQ" || m_Quotes.Contains(t.OrderID)))));
                     return;
                 case "EQPOSIRQ":
                     string positions = Read<TranscationsQueryRequest>(Body, Topic).Product;
@@ -322,6 +326,64 @@ namespace FenbeNor.TradingServer
                     Reply details = new Reply();
                     InvestorDetailInfo investorDetails = m_Investments.Details(user, Read<InvestorDetailRequest>(Body, Topic).ClientID, details);
                     Send(Connection, "DTLQRYRP", 0, investorDetails == null ? details : details.Add(investorDetails));
+                    return;
+                case "TRDCANRQ":
+                    int cancelled;
+                    List<Orders> cancellations = m_Book.RequestTradeCancellation(user, m_Codec.ReadEntries<FenbeNor.ObjectFactory.Transactional.TradesCancellationTradeItem>(Body, Topic), out cancelled);
+                    Console.WriteLine("TRDCANRQ " + user.Id + " " + (cancelled == 0 ? string.Join(", ", cancellations.Select(t => t.TradeID + " " + t.TrdCanReqState)) : "refused " + cancelled));
+                    Send(Connection, "TRDCANRP", cancelled, List(cancellations));
+                    return;
+                case "CTODACRQ":
+                    Orders toConvert = Read<Orders>(Body, Topic);
+                    int converted;
+                    Orders conversion = m_Book.Convert(user, toConvert, Market.Find(toConvert.ExDestination, toConvert.Product, toConvert.Symbol), Date(), out converted);
+                    Console.WriteLine("CTODACRQ " + user.Id + " " + conversion.ClientID + " " + conversion.Side + " " + conversion.ConvertedOrderQty + " " + conversion.Symbol + (converted == 0 ? " converted" : " refused " + converted));
+                    Send(Connection, "CTODACRP", converted, new Reply().Add(conversion));
+                    return;
+                case "CTODQRYQ":
+                    TranscationsQueryRequest carried = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(user, c) && Selected(carried, c)
+                        && (carried.StartDate <= 0 || c.TransactionDate >= carried.StartDate) && (carried.EndDate <= 0 || c.TransactionDate <= carried.EndDate))));
+                    return;
+                case "QTEORDRQ":
+                    Quote(Connection, Read<Orders>(Body, Topic));
+                    return;
+                case "MMORQRYQ":
+                    TranscationsQueryRequest quotes = Read<TranscationsQueryRequest>(Body, Topic);
+                    Send(Connection, "MMORQRYP", 0, List(m_Book.Orders.Where(o => m_Quotes.Contains(o.OrderID) && OrderBook.Sees(user, o) && Selected(quotes, o)).Select(m_Book.Snapshot)));
+                    return;
+                case "SORORDRQ":
+                    Orders toRoute = Read<Orders>(Body, Topic);
+                    int routedCode;
+                    List<Change> routedChanges;
+                    FenbeNor.ObjectFactory.Transactional.SorOrders routed = m_Routing.Route(user, toRoute, Market.Find(toRoute.UniqueSymbol) ?? Market.Find(toRoute.Symbol), Date(), Time(), out routedCode, out routedChanges);
+                    Console.WriteLine("SORORDRQ " + user.Id + " " + routed.Side + " " + routed.OrderQty + " " + toRoute.Symbol + " protection " + toRoute.ProtectionPrice + (routedCode == 0 ? " " + routed.ParentOrderID + " " + routed.OrderStatus : " refused " + routedCode));
+                    Send(Connection, "SORORDRP", routedCode, new Reply().Add(routed));
+                    Notify(routedChanges);
+                    return;
+                case "SORORDCQ":
+                    int cancelledCode;
+                    List<Change> cancelledChanges;
+                    FenbeNor.ObjectFactory.Transactional.SorOrders routeCancelled = m_Routing.Cancel(user, Read<FenbeNor.ObjectFactory.Transactional.SorOrders>(Body, Topic), Date(), Time(), out cancelledCode, out cancelledChanges);
+                    Console.WriteLine("SORORDCQ " + user.Id + " " + routeCancelled.ParentOrderID + (cancelledCode == 0 ? " " + routeCancelled.OrderStatus : " refused " + cancelledCode));
+                    Send(Connection, "SORORDCP", cancelledCode, new Reply().Add(routeCancelled));
+                    Notify(cancelledChanges);
+                    return;
+                case "ALGOPORQ":
+                    Reply parents = new Reply();
+                    foreach (FenbeNor.ObjectFactory.Transactional.SorOrders parent in m_Routing.Parents(user, parents).ToList())
+                        parents.Add(parent);
+                    Send(Connection, "ALGOPORP", 0, parents);
+                    return;
+                case "ALGOPTRQ":
+                    Send(Connection, "ALGOPTRP", 0, List(m_Routing.Trades(user)));
+                    return;
+                case "ALMKTSSQ":
+                    Reply snapshot = new Reply();
+                    string snapshotOf = Read<FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest>(Body, Topic).ParentOrderID;
+                    FenbeNor.ObjectFactory.Transactional.SorMarketSnapshotParent taken = m_Routing.Snapshot(user, snapshotOf, snapshot);
+                    Console.WriteLine("ALMKTSSQ " + user.Id + " " + snapshotOf + (taken == null ? " none" : " " + taken.Side));
+                    Send(Connection, "ALMKTSSP", 0, taken == null ? snapshot : snapshot.Add(taken));
                     return;
                 case "USERNAMQ":
                     User investor = Users.Find(Read<Orders>(Body, Topic).ClientID);
@@ -577,7 +639,7 @@ namespace FenbeNor.TradingServer
             info.ProductMap = User.ProductMap;
             info.OfficeID = "001";
             info.IsMTASAllowed = User.Mtas ? "Y" : "N";
-            info.IsSORAllowed = "N";
+            info.IsSORAllowed = User.Sor ? "Y" : "N";
             info.PasswordExpiry = 30;
             info.AvailableAttempts = (short)User.AttemptsLeft;
             info.LastLogonDate = Date();
@@ -816,6 +878,38 @@ namespace FenbeNor.TradingServer
             Console.WriteLine("BULKDLRQ " + user.Id + " client '" + Request.ClientID + "' exchange '" + Request.ExDestination + "' product '" + Request.Product + "' symbol '" + Request.Symbol
                 + "' side '" + Request.Side + "' board '" + Request.BoardID + "': cancelled " + (cancelled.Count == 0 ? "none" : string.Join(" ", cancelled)));
             Send(Connection, "BULKDLRP", cancelled.Count == 0 ? NoRecords : 0, reply);
+            Notify(changes);
+        }
+
+        /// <summary>
+        /// A market maker's quote: a limit order for each side it quotes (the bid and the offer), placed as the
+        /// user's other orders are. The reply lists both, with the code of the first side that is refused.
+        /// </summary>
+        void Quote(Connection Connection, Orders Request)
+        {
+            User user = Connection.Session.User;
+            string sides = (Request.MMSide ?? "").Trim();
+            Reply reply = new Reply();
+            List<Change> changes = new List<Change>();
+            int code = 0;
+            foreach (bool buy in new[] { true, false }.Where(b => sides == "BuySell" || sides == (b ? "Buy" : "Sell")))
+            {
+                Orders leg = m_Book.Snapshot(Request);
+                leg.Side = buy ? "BUY" : "SELL";
+                leg.OrderQty = buy ? Request.BuyOrderQty : Request.SellOrderQty;
+                leg.Price = buy ? Request.BuyPrice : Request.SellPrice;
+                leg.OrderType = "LMT";
+                Orders taken;
+                int refused;
+                changes.AddRange(m_Book.Add(user, leg, "EQ", Date(), Time(), out taken, out refused));
+                if (refused == 0)
+                    m_Quotes.Add(taken.OrderID);
+                else if (code == 0)
+                    code = refused;
+                Console.WriteLine("QTEORDRQ " + user.Id + " " + leg.Side + " " + leg.OrderQty + " " + (taken.UniqueSymbol ?? Request.Symbol) + " @ " + leg.Price + (refused == 0 ? " " + taken.OrderID : " refused " + refused));
+                reply.Add(taken);
+            }
+            Send(Connection, "QTEORDRP", code, reply);
             Notify(changes);
         }
 

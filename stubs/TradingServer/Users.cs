@@ -23,6 +23,14 @@ namespace FenbeNor.TradingServer
         /// or null.
         /// </summary>
         public string Investor;
+        /// Whether the user may route orders (smart order routing); system info tells the terminal.
+        /// </summary>
+        public bool Sor;
+        /// <summary>
+        /// An investor whose orders wait for a dealer's approval (accept, reject or assign) before they reach the
+        /// market.
+        /// </summary>
+        public bool Approval;
         /// <summary>
         /// Logons left before the user is locked; a wrong password takes one, a logon resets them.
         /// </summary>
@@ -50,8 +58,9 @@ namespace FenbeNor.TradingServer
         readonly Dictionary<string, User> m_Users = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
-        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent)|Investor,
-        /// then optionally |OTP status|second level password (all optional); blank lines and lines starting with # are skipped.
+        /// One user a line: UserID|Password|UserType|ProductMap|Name|MTAS (Y or N, N when absent), then the optional
+        /// columns Investor, OTP status, second level password, SOR and Approval (flags Y or N, N when absent); blank
+        /// lines and lines starting with # are skipped.
         /// </summary>
         public Users(string File)
         {
@@ -66,6 +75,8 @@ namespace FenbeNor.TradingServer
                     Mtas = fields.Length > 5 && fields[5].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase),
                     Investor = fields.Length > 6 ? fields[6].Trim() : null,
                     OtpStatus = fields.Length > 7 ? fields[7].Trim() : "", SecondPassword = fields.Length > 8 ? fields[8].Trim() : "" };
+                user.Sor = fields.Length > 9 && fields[9].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase);
+                user.Approval = fields.Length > 10 && fields[10].Trim().Equals("Y", StringComparison.OrdinalIgnoreCase);
                 m_Users[user.Id] = user;
             }
         }

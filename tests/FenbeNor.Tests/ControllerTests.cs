@@ -443,6 +443,191 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The trade history and the trades cancellation screen both ask on TRDQRYRQ: the reply fills the list of
+        /// the one that asked last.
+        /// </summary>
+        [Fact]
+        public void A_trade_query_reply_fills_the_list_of_the_newest_trade_query()
+        {
+            Requests();
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            var history = new System.ComponentModel.BindingList<BaseObject>();
+            var cancellation = new System.ComponentModel.BindingList<BaseObject>();
+            foreach (var rows in new[] { history, cancellation })
+                toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), DataBinding = rows, UniqueRequestID = Guid.NewGuid().ToString() }, "TradeBook" });
+            Receive("TRDQRYRP", Reply("TRDQRYRP", new Orders { TradeID = "T5000001", TradedQty = 100 }));
+            Assert.Empty(history);
+            Assert.Equal("T5000001", ((Orders)cancellation.Single()).TradeID);
+        }
+
+        /// <summary>
+        /// The ticked trades go out as TRDCANRQ with the shipped template, each trade and its action; the reply
+        /// makes the trades cancellation screen ask its trades again.
+        /// </summary>
+        [Fact]
+        public void A_trades_cancellation_request_packs_its_trades_and_its_reply_refreshes_the_screen()
+        {
+            Queue queue = Requests();
+            var request = new FenbeNor.ObjectFactory.Transactional.TradesCancellationRequest();
+            request.AddTradeItem(new FenbeNor.ObjectFactory.Transactional.TradesCancellationTradeItem { TradeID = "T5000001", Action = "Y" });
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { request, "TRDCANRQ" });
+            Assert.Equal("TRDCANRQ", ((BaseObject)queue.Pop()).APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.TradesCancellationRequest", request } }, "TRDCANRQ", ref packed);
+            Assert.Equal(2 + 20 + 1, packed.DataStreamList.Count);
+
+            var topics = new List<string>();
+            ServerDataRecivedCompleted heard = (data, topic, uid) => topics.Add(topic);
+            Cache.ServerDataRecived += heard;
+            try
+            {
+                Receive("TRDCANRP", Reply("TRDCANRP"));
+                Assert.Contains("UI_TRDCANRQ", topics);
+            }
+            finally
+            {
+                Cache.ServerDataRecived -= heard;
+            }
+        }
+
+        /// <summary>
+        /// The convert to delivery window's request goes out as CTODACRQ with the shipped template: the investor,
+        /// instrument, side and quantity it converts, as the reply reads them back.
+        /// </summary>
+        [Fact]
+        public void A_conversion_to_delivery_packs_its_position_and_the_reply_reads_it_back()
+        {
+            Queue queue = Requests();
+            var conversion = new Orders { ClientID = "INV001", ExDestination = "CSE", Product = "5", CiffCode = "ES", Symbol = "ACME", Side = "1", ConvertedOrderQty = 60, ForcedFlag = "N", LastModifiedDate = 20261215 };
+            typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { conversion, "CTODACRQ" });
+            Assert.Same(conversion, queue.Pop());
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", conversion } }, "CTODINFO", ref packed);
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.AppendData(packed.DataStreamList.ToArray());
+            Orders read = (Orders)Unpack("CTODACRP", wire).RespList.Single();
+            Assert.Equal(new[] { "INV001", "ACME", "1", "60" }, new[] { read.ClientID, read.Symbol, read.Side, read.ConvertedOrderQty.ToString() });
+            Receive("CTODACRP", Reply("CTODACRP", read));
+        }
+
+        /// <summary>
+        /// A market maker's quote goes out as QTEORDRQ with its bid and offer in the shipped template; the market
+        /// maker's order book asks on MMORQRYQ and its reply fills the book.
+        /// </summary>
+        [Fact]
+        public void A_quote_packs_its_bid_and_offer_and_the_market_makers_book_reads_its_orders()
+        {
+            Queue queue = Requests();
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            var quote = new Orders { APITopic = "QTEORDRQ", MMSide = "BuySell", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", BuyOrderQty = 100, BuyPrice = 95, SellOrderQty = 100, SellPrice = 110 };
+            toController.Invoke(null, new object[] { quote, "Order Requested " });
+            Assert.Same(quote, queue.Pop());
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", quote } }, "QTEORDRQ", ref packed);
+            BaseObject read = new Orders();
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "QTEORDRQ");
+            Assert.Equal(new double[] { 100, 95, 100, 110 }, new double[] { ((Orders)read).BuyOrderQty, ((Orders)read).BuyPrice, ((Orders)read).SellOrderQty, ((Orders)read).SellPrice });
+
+            var rows = new System.ComponentModel.BindingList<BaseObject>();
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), DataBinding = rows, UniqueRequestID = Guid.NewGuid().ToString() }, "MMOrderBook" });
+            Assert.Equal("MMORQRYQ", ((BaseObject)queue.Pop()).APITopic);
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackString("Y", 1);
+            wire.PackShort(1, Swap);
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", new Orders { OrderID = "1000001", Side = "BUY", OrderQty = 100, Price = 95 } } }, "ORDERINFO", ref wire);
+            Receive("MMORQRYP", Unpack("MMORQRYP", wire));
+            Assert.Equal("1000001", ((Orders)rows.Single()).OrderID);
+        }
+
+        /// <summary>
+        /// A dealer's accept of an order waiting for approval (as the AR order preview raises it on the book's order,
+        /// which shows its product and board) goes out as that order's modification, EQORMORQ, carrying the decision.
+        /// </summary>
+        [Fact]
+        public void An_accepted_order_waiting_for_approval_goes_out_as_its_modification_with_the_decision()
+        {
+            Queue queue = Requests();
+            object[] old = Books();
+            try
+            {
+                var order = new Orders { OrderID = "1000001", ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-ACME", OrderStatus = "Waiting for Approval", AROrderStatus = "A", ExchRemarks = "Order Accepted" };
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { order, "AR Order Accepted" });
+                Assert.Equal("EQORMORQ", ((BaseObject)queue.Pop()).APITopic);
+                var packed = new FenbeNor.MessageFormatter.DataPacker();
+                Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", order } }, "ORDER", ref packed);
+                BaseObject read = new Orders();
+                Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "ORDER");
+                Assert.Equal(new[] { "1000001", "5", "NR", "A" }, new[] { ((Orders)read).OrderID, ((Orders)read).Product, ((Orders)read).BoardID, ((Orders)read).AROrderStatus });
+            }
+            finally
+            {
+                Restore(old);
+            }
+        }
+
+        /// <summary>
+        /// A routed order of the SOR order entry goes out as SORORDRQ with its protection price; the routed order
+        /// book's refresh asks ALGOPORQ and its reply lists each parent order with its child orders; a click on a
+        /// parent's snapshot asks ALMKTSSQ for that order and the reply fills the snapshot's list, snapshot, market
+        /// and price levels.
+        /// </summary>
+        [Fact]
+        public void A_routed_order_its_book_and_its_market_snapshot_go_through_their_templates()
+        {
+            Queue queue = Requests();
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            var order = new Orders { ClientID = "INV003", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", Side = "BUY", OrderQty = 100, ProtectionPrice = 104.5, AlgOrderType = "1", AlgExecType = "1" };
+            toController.Invoke(null, new object[] { order, "SOR Order Requested " });
+            Assert.Equal("SORORDRQ", ((BaseObject)queue.Pop()).APITopic);
+            var packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", order } }, "SORORDRQ", ref packed);
+            BaseObject read = new Orders();
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "SORORDRQ");
+            Assert.Equal(new object[] { "INV003", "CSE-5-ACME", 100L, 104.5 }, new object[] { ((Orders)read).ClientID, ((Orders)read).UniqueSymbol, (long)((Orders)read).OrderQty, ((Orders)read).ProtectionPrice });
+
+            var parents = new System.ComponentModel.BindingList<BaseObject>();
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest(), DataBinding = parents, UniqueRequestID = Guid.NewGuid().ToString() }, "SORQueryOrderBook" });
+            Assert.Equal("ALGOPORQ", ((BaseObject)queue.Pop()).APITopic);
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackString("Y", 1);
+            wire.PackShort(1, Swap);
+            var parent = new FenbeNor.ObjectFactory.Transactional.SorOrders { ParentOrderID = "S3000001", ClientID = "INV003", Symbol = "ACME", Side = "BUY", OrderQty = 100, ExecutedQty = 100, OrderStatus = "FULLY EXECUTED", MktSnapshotID = "M3000001" };
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.SorOrders", parent } }, "SORPARENT", ref wire);
+            // SORPARENT ends with its child orders' count: one child order of ORDERINFO follows.
+            wire.DataStreamList.RemoveRange(wire.DataStreamList.Count - 2, 2);
+            wire.PackShort(1, Swap);
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.Orders", new Orders { OrderID = "1000002", ClientID = "INV003", OrderQty = 100 } } }, "ORDERINFO", ref wire);
+            Receive("ALGOPORP", Unpack("ALGOPORP", wire));
+            var routed = (FenbeNor.ObjectFactory.Transactional.SorOrders)parents.Single();
+            Assert.Equal(new[] { "S3000001", "M3000001", "1000002" }, new[] { routed.ParentOrderID, routed.MktSnapshotID, routed.Orders.Single().OrderID });
+
+            var snapshot = new System.ComponentModel.BindingList<BaseObject>();
+            toController.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ParentOrderID = "S3000001" }, DataBinding = snapshot, UniqueRequestID = Guid.NewGuid().ToString() }, "Market Snapshot Requested" });
+            var asked = (BaseObject)queue.Pop();
+            Assert.Equal("ALMKTSSQ", asked.APITopic);
+            packed = new FenbeNor.MessageFormatter.DataPacker();
+            Shipped.Value.PackData(new Dictionary<string, BaseObject> { { "Transactional.TranscationsQueryRequest", asked } }, "ALMKTSSQ", ref packed);
+            read = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest();
+            Shipped.Value.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = packed.DataStreamList.ToArray() }, ref read, "ALMKTSSQ");
+            Assert.Equal("S3000001", ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)read).ParentOrderID);
+            wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            wire.PackString("S3000001", 20); wire.PackString("BUY", 10); wire.PackLongLong(20261215, Swap); wire.PackLongLong(55853, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackString("M3000001", 20); wire.PackLongLong(20261215, Swap); wire.PackLongLong(55853, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackString("CSE", 8); wire.PackString("5", 8); wire.PackString("CSE-5-ACME", 32);
+            wire.PackLongLong(1032000, Swap); wire.PackLongLong(1032000, Swap); wire.PackLongLong(5000, Swap); wire.PackLongLong(516000000, Swap); wire.PackLongLong(100, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackLongLong(1032500, Swap); wire.PackLongLong(700, Swap);
+            Receive("ALMKTSSP", Unpack("ALMKTSSP", wire));
+            var taken = (FenbeNor.ObjectFactory.Transactional.SorMarketSnapshotParent)snapshot.Single();
+            var market = taken.Snapshot.Single().SnapshotInfo.Single();
+            Assert.Equal(new object[] { "S3000001", "M3000001", "CSE", 103.2, 103.25, 700L }, new object[] { taken.ParentOrderID, taken.Snapshot[0].SnapShotID, market.Exchange, market.LTP, market.SnapshotData.Single().Price, (long)market.SnapshotData[0].Quantity });
+        }
+
+        /// <summary>
         /// The debt order entry's yield request goes out as CMPYLDRQ carrying the request's ID, which its shipped
         /// template packs; the CMPYLDRP reply, read with its template, reaches the order entry under that ID.
         /// </summary>
