@@ -887,6 +887,32 @@ namespace FenbeNor.Tests
             }
         }
 
+        [Fact]
+        public void A_new_user_applies_the_general_settings_as_shipped()
+        {
+            using (new Terminal())
+            {
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "ApplicationSetings.xml"));
+                var shown = new List<string>();
+                using (var general = new FenbeNor.BaseUI.Common.GeneralSettings())
+                using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    user.Tick += delegate
+                    {
+                        var box = Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().FirstOrDefault(f => f.Visible);
+                        if (box == null)
+                            return;
+                        shown.Add(Field<Control>(box, "lblMsg").Text);
+                        Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick();
+                    };
+                    user.Start();
+                    // The page's checks before it saves: lock time, pop-up count and closing delay above 0.
+                    Assert.True((bool)typeof(FenbeNor.BaseUI.Common.GeneralSettings).GetMethod("CheckData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(general, null));
+                }
+                Assert.Empty(shown);
+            }
+        }
+
         static T Field<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
