@@ -37,6 +37,7 @@ namespace FenbeNor.Graph.UI
         private bool _EnableCharts = false;
         private bool _EnableSinglePage = false;
         private gridBook _grdVV;
+        private gridBook _grdValue;
         private string _uiMode;
         private string _syncLink;
         #endregion
@@ -135,6 +136,20 @@ namespace FenbeNor.Graph.UI
 
                 MyXtraTabControl.TabPages.Add(xtraTabPage);
 
+                // The value list (RequestValue) fills the right page of its own tab's grid.
+                xtraTabPage = new XtraTabPage();
+                xtraTabPage.Name = "Value";
+                xtraTabPage.Text = "Active Value";
+                xtraTabPage.Tag = DateTime.Now.ToString("d/M/yyyy HH:mm:ss");
+                _grdValue = new gridBook();
+                _grdValue.LeftPageView.Tag = "Value";
+                _grdValue.RightPageView.Tag = "Value";
+                _grdValue.SetTitles(" ", "Value");
+                _grdValue.EnableLaunchQuote = _EnableLaunchQuote;
+                _grdValue.EnableCharts = _EnableCharts;
+                _grdValue.ColValue2 = "TotTrdVal";
+                _grdValue.Dock = DockStyle.Fill;
+                xtraTabPage.Controls.Add(_grdValue);
                 MyXtraTabControl.TabPages.Add(xtraTabPage);
 
                 if (this.MyXtraTabControl.TabPages.Count > 0)
@@ -254,6 +269,8 @@ namespace FenbeNor.Graph.UI
             strExchange = cmbExchange.Text;
             _grdVV.LeftPageView.Tag = strExchange;
             _grdVV.RightPageView.Tag = strExchange;
+            _grdValue.LeftPageView.Tag = strExchange;
+            _grdValue.RightPageView.Tag = strExchange;
             btnRefreshUpdate.PerformClick();
         }
 
@@ -874,6 +891,14 @@ namespace FenbeNor.Graph.UI
                 get
                 {
                     return _TTQ;
+                }
+            }
+
+            public double TotTrdVal
+            {
+                get
+                {
+                    return _TTValue;
                 }
             }
 

@@ -310,7 +310,19 @@ namespace FenbeNor.Tests
                     Assert.Single(terminal.Panels(calculator).Single().ControlContainer.Controls[0].Controls.OfType<FenbeNor.BaseUI.Common.OptionPricingCalculatorlHeader>());
                 foreach (string graph in new[] { "HISTORICALPRICEGRAPH", "HISTORICALINDEXGRAPH" })
                     Assert.IsType<FenbeNor.BaseUI.Query.HistoricalGraph>(terminal.Panels(graph).Single().ControlContainer.Controls[0]);
-                Assert.IsType<FenbeNor.Graph.UI.ActiveVolumeValue>(terminal.Panels("MTAS_ACTIVE_VOLUME_VALUE").Single().ControlContainer.Controls[0]);
+                var active = Assert.IsType<FenbeNor.Graph.UI.ActiveVolumeValue>(terminal.Panels("MTAS_ACTIVE_VOLUME_VALUE").Single().ControlContainer.Controls[0]);
+                // Active by value: its page lists the reply's instruments with their traded value.
+                var pages = Field<DevExpress.XtraTab.XtraTabControl>(active, "MyXtraTabControl");
+                using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    // The volume request of the opening is still out: the user answers OK to its wait box.
+                    user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick()); };
+                    user.Start();
+                    pages.SelectedTabPage = pages.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(page => page.Name == "Value");
+                }
+                Assert.True((bool)active.GetType().GetMethod("FetchValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(active, new object[] {
+                    "{\"topNMovers\":[{\"exchange\":\"CSE\",\"topNMoversRecList\":[{\"symbol\":\"ACME\",\"lastTradePrice\":102.5,\"totalTradeQty\":200,\"totalTradeValue\":20500,\"lastTradeTime\":0}]}]}" }));
+                Assert.Equal(20500, ((IList<FenbeNor.Graph.UI.ActiveVolumeValue.Record>)Field<FenbeNor.Graph.UI.gridBook>(active, "_grdValue").RightPage.DataSource).Single().TotTrdVal);
 
                 // The watch's Save As names the new watch in the item's caption.
                 typeof(ApplicationStartupForm).GetMethod("MenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
