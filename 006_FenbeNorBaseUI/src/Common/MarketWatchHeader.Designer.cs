@@ -67,7 +67,7 @@ namespace FenbeNor.BaseUI.Common
             this.ScriptSearch.Name = "ScriptSearch";
             this.ScriptSearch.Size = new System.Drawing.Size(230, 24);
             this.ScriptSearch.TabIndex = 0;
-            this.AddItem(this.ScriptSearch, 0, 234);
+            this.AddItem(this.ScriptSearch, 0, 0);
             this.AddButtonItem(this.btnAdd, "btnAdd", "Add", 1, 234, new System.EventHandler(this.btnAdd_Click));
             this.AddButtonItem(this.btnDelete, "btnDelete", "Delete", 2, 284, new System.EventHandler(this.btnDelete_Click));
             this.AddButtonItem(this.btnSave, "btnSave", "Save", 3, 334, new System.EventHandler(this.btnSave_Click));
