@@ -524,8 +524,8 @@ namespace FenbeNor.BaseUI.Market
         }
 
         /// <summary>
-        /// This matches quick buy, except the BaseObject is sent empty. The cash/margin type and
-        /// the net quantity are not passed for a sell.
+        /// This matches quick buy: the row's cash/margin type and its net traded quantity are
+        /// passed in the APITopic and APIVersion fields, which the sell order entry needs.
         /// </summary>
         public void InvokeQuickSellOrderEntry(TxGrid grid)
         {
@@ -541,10 +541,14 @@ namespace FenbeNor.BaseUI.Market
                         if (selection[0].DataObject is LocalPosition)
                         {
                             UniqueSymbol = (selection[0].DataObject as LocalPosition).UniqueSymbol;
+                            localPositionData.APITopic = (selection[0].DataObject as LocalPosition).CashMargin;
+                            localPositionData.APIVersion = (selection[0].DataObject as LocalPosition).NetTradedQty.ToString();
                         }
                         else if (selection[0].DataObject is PositionDetailInfo)
                         {
                             UniqueSymbol = (selection[0].DataObject as PositionDetailInfo).UniqueSymbol;
+                            localPositionData.APITopic = (selection[0].DataObject as PositionDetailInfo).CashMargin;
+                            localPositionData.APIVersion = (selection[0].DataObject as PositionDetailInfo).NetTradedQty.ToString();
                         }
                         if (UniqueSymbol != null)
                         {
