@@ -189,6 +189,7 @@ namespace DevExpress.XtraEditors.Repository
         private int maxLength;
         private CharacterCasing characterCasing = CharacterCasing.Normal;
         private string nullValuePrompt = string.Empty;
+        private char passwordChar;
         private ContextMenu contextMenu;
         private ContextMenuStrip contextMenuStrip;
 
@@ -212,7 +213,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public bool NullValuePromptShowForEmptyValue { get; set; }
 
-        public char PasswordChar { get; set; }
+        public char PasswordChar { get { return passwordChar; } set { passwordChar = value; OnPropertiesChanged(); } }
 
         public bool UseSystemPasswordChar { get; set; }
 
