@@ -313,13 +313,9 @@ namespace FenbeNor.Tests
                 var active = Assert.IsType<FenbeNor.Graph.UI.ActiveVolumeValue>(terminal.Panels("MTAS_ACTIVE_VOLUME_VALUE").Single().ControlContainer.Controls[0]);
                 // Active by value: its page lists the reply's instruments with their traded value.
                 var pages = Field<DevExpress.XtraTab.XtraTabControl>(active, "MyXtraTabControl");
-                using (var user = new System.Windows.Forms.Timer { Interval = 50 })
-                {
-                    // The volume request of the opening is still out: the user answers OK to its wait box.
-                    user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick()); };
-                    user.Start();
-                    pages.SelectedTabPage = pages.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(page => page.Name == "Value");
-                }
+                // The page is turned without its refresh, which would ask the absent analytics server.
+                pages.SelectedPageChanged -= (DevExpress.XtraTab.TabPageChangedEventHandler)Delegate.CreateDelegate(typeof(DevExpress.XtraTab.TabPageChangedEventHandler), active, "MyXtraTabControl_SelectedPageChanged");
+                pages.SelectedTabPage = pages.TabPages.Cast<DevExpress.XtraTab.XtraTabPage>().Single(page => page.Name == "Value");
                 Assert.True((bool)active.GetType().GetMethod("FetchValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(active, new object[] {
                     "{\"topNMovers\":[{\"exchange\":\"CSE\",\"topNMoversRecList\":[{\"symbol\":\"ACME\",\"lastTradePrice\":102.5,\"totalTradeQty\":200,\"totalTradeValue\":20500,\"lastTradeTime\":0}]}]}" }));
                 Assert.Equal(20500, ((IList<FenbeNor.Graph.UI.ActiveVolumeValue.Record>)Field<FenbeNor.Graph.UI.gridBook>(active, "_grdValue").RightPage.DataSource).Single().TotTrdVal);
