@@ -332,6 +332,8 @@ namespace DevExpress.XtraLayout
                     if (bool.TryParse(element.GetAttribute("Hidden"), out hidden))
                     {
                         item.HiddenToCustomization = hidden && !_hiddenItems.Contains(item);
+                        // An item taken from the customization list goes into the layout, at its Bounds.
+                        if (!hidden && _hiddenItems.Contains(item) && item.Parent == null) _root.AddItem(item);
                         if (!hidden) _hiddenItems.Remove(item);
                     }
                     bool expanded;
