@@ -417,7 +417,8 @@ namespace FenbeNor.Tests
 
         /// <summary>
         /// Convert To SOR of the AR order preview opens the SOR order entry on the order the preview shows, though
-        /// the book let go of its selected order when it opened the preview: its investor, quantity and side.
+        /// the book let go of its selected order when it opened the preview: its investor, quantity and side, and its
+        /// product by name though the dealer's order book names it by code.
         /// </summary>
         [Fact]
         public void The_AR_previews_convert_to_SOR_opens_the_routed_order_entry_on_the_previewed_order()
@@ -426,14 +427,14 @@ namespace FenbeNor.Tests
             {
                 IUIManager oldMain = Cache.UIManager;
                 var oldSelected = Cache.TransactionLocalOrderBookSelectedItem;
-                var order = new FenbeNor.ObjectFactory.Transactional.Orders { OrderID = "1000001", ClientID = "INV003", ExDestination = "CSE", Product = "EQUITY", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", Side = "BUY", OrderQty = 100, OrderStatus = "Waiting for Approval", AROrderStatus = "A", CashMargin = "DELIVERY" };
+                var order = new FenbeNor.ObjectFactory.Transactional.Orders { OrderID = "1000001", ClientID = "INV003", ExDestination = "CSE", Product = "5", UniqueSymbol = "CSE-5-ACME", Symbol = "ACME", Side = "BUY", OrderQty = 100, OrderStatus = "Waiting for Approval", AROrderStatus = "A", CashMargin = "DELIVERY" };
                 var shown = new List<string>();
                 var closer = new System.Windows.Forms.Timer { Interval = 50 };
                 closer.Tick += (s, e) =>
                 {
                     foreach (FenbeNor.BaseUI.Common.SOROrderEntry entry in Application.OpenForms.Cast<Form>().SelectMany(f => f.Controls.OfType<FenbeNor.BaseUI.Common.SOROrderEntry>()).ToList())
                     {
-                        foreach (string field in new[] { "cmbInvestor", "txtQty", "cmbBuySell" })
+                        foreach (string field in new[] { "cmbInvestor", "txtQty", "cmbBuySell", "cmbProduct" })
                             shown.Add(Convert.ToString(((DevExpress.XtraEditors.BaseEdit)typeof(FenbeNor.BaseUI.Common.SOROrderEntry).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(entry)).EditValue));
                         entry.FindForm().Close();
                     }
@@ -462,7 +463,7 @@ namespace FenbeNor.Tests
                     Cache.UIManager = oldMain;
                     Cache.TransactionLocalOrderBookSelectedItem = oldSelected;
                 }
-                Assert.Equal(new[] { "INV003", "100", "BUY" }, shown);
+                Assert.Equal(new[] { "INV003", "100", "BUY", "EQUITY" }, shown);
             }
         }
 

@@ -404,6 +404,12 @@ namespace FenbeNor.BaseUI.Common
                     {
                         order.TraderID = CacheManager.CacheManager.GetTradingCode(order.UniqueSymbolAPI);
                     }
+                    // A query book's order names its product by code (5), the SOR entry's product list by name (EQUITY).
+                    FenbenorEnum product = CacheManager.CacheManager.GetProductByAPI(order.ExDestination, order.Product);
+                    if (product != null)
+                    {
+                        order.Product = product.DisplayString;
+                    }
                     System.Windows.Forms.Form f = FenbeNor.CacheManager.CacheManager.UIManagerForm;
                     f.BeginInvoke(new MethodInvoker(() =>
                     {
