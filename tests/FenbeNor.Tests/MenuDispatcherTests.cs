@@ -300,8 +300,12 @@ namespace FenbeNor.Tests
             FenbeNor.ObjectFactory.DB_Layers.LanguageMaster language = Cache.ActiveLanguage;
             Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { CurrencyFormat = "n2" };
             using (Terminal terminal = new Terminal())
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
             try
             {
+                // No analytics server answers here: the user answers the box of each MTAS query.
+                user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick()); };
+                user.Start();
                 Cache.ApplicationSettings.CreatePanelMarketwatch = true;
                 foreach (string item in new[] { "MNU_OPTIONCHAIN", "MNU_OPTIONPRICINGCALCULATOR", "MNU_OPTIONVOLATILITYCALCULATOR", "MNU_HISTORICALPRICEGRAPH", "MNU_HISTORICALINDEXGRAPH", "MNU_MTAS_ACTIVE_VOLUME_VALUE" })
                     terminal.Click(item);
@@ -319,6 +323,8 @@ namespace FenbeNor.Tests
                 Assert.True((bool)active.GetType().GetMethod("FetchValue", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(active, new object[] {
                     "{\"topNMovers\":[{\"exchange\":\"CSE\",\"topNMoversRecList\":[{\"symbol\":\"ACME\",\"lastTradePrice\":102.5,\"totalTradeQty\":200,\"totalTradeValue\":20500,\"lastTradeTime\":0}]}]}" }));
                 Assert.Equal(20500, ((IList<FenbeNor.Graph.UI.ActiveVolumeValue.Record>)Field<FenbeNor.Graph.UI.gridBook>(active, "_grdValue").RightPage.DataSource).Single().TotTrdVal);
+                for (DateTime end = DateTime.Now.AddSeconds(10); !FenbeNor.Graph.Utilities.Commons.ServerRequest.Complete && DateTime.Now < end; )
+                    Application.DoEvents();
 
                 // The watch's Save As names the new watch in the item's caption.
                 typeof(ApplicationStartupForm).GetMethod("MenuItemClick", BindingFlags.NonPublic | BindingFlags.Instance)
