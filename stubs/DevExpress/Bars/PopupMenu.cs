@@ -147,12 +147,14 @@ namespace DevExpress.XtraBars
         {
             if (disposing && _strip != null)
             {
-                BarLinksView.Clear(_strip.Items);
-                // Mono's WinForms keeps a closed menu as the window that takes the keyboard until the
-                // next click or menu; a disposed one there fails the next key (Escape closing the panel).
+                // Mono's WinForms keeps a closed menu (or its open submenu) as the window that takes the
+                // keyboard until the next click or menu; a disposed one there fails the next key (Escape closing the panel).
                 if (!_strip.IsDisposed && _strip.Visible) _strip.Close();
                 PropertyInfo capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.Static | BindingFlags.NonPublic);
-                if (capture != null && capture.GetValue(null, null) == _strip) capture.SetValue(null, null, null);
+                ToolStrip held = capture != null ? capture.GetValue(null, null) as ToolStrip : null;
+                while (held is ToolStripDropDown && held != _strip && ((ToolStripDropDown)held).OwnerItem != null) held = ((ToolStripDropDown)held).OwnerItem.Owner;
+                if (held == _strip) capture.SetValue(null, null, null);
+                BarLinksView.Clear(_strip.Items);
                 _strip.Dispose();
                 _strip = null;
             }
