@@ -112,7 +112,7 @@ namespace DevExpress.XtraBars
         public SuperToolTip SuperTip
         {
             get { return _superTip; }
-            set { _superTip = value; }
+            set { _superTip = value; UpdateViews(); }
         }
 
         public void ResetSuperTip()
@@ -179,7 +179,7 @@ namespace DevExpress.XtraBars
             view.Text = link != null ? link.Caption : Caption;
             view.Enabled = Enabled;
             view.Visible = IsShown;
-            view.ToolTipText = Hint;
+            view.ToolTipText = _superTip != null && !_superTip.IsEmpty ? _superTip.ToString() : Hint;
             if (_appearance != null && _appearance.Font != null) view.Font = _appearance.Font;
             if (_appearance != null && !_appearance.ForeColor.IsEmpty) view.ForeColor = _appearance.ForeColor;
             Image image = GetImage();

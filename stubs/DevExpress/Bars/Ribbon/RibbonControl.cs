@@ -122,6 +122,7 @@ namespace DevExpress.XtraBars.Ribbon
             _pageStrip.Dock = DockStyle.Top;
             _toolbarStrip.Dock = DockStyle.Top;
             _pageStrip.GripStyle = _toolbarStrip.GripStyle = ToolStripGripStyle.Hidden;
+            _pageStrip.ShowItemToolTips = true;
             _pageStrip.MouseUp += Strip_MouseUp;
             _toolbarStrip.MouseUp += Strip_MouseUp;
             _pageStrip.MouseDoubleClick += delegate(object s, MouseEventArgs e) { OnMouseDoubleClick(ToRibbon((Control)s, e)); };
