@@ -76,7 +76,8 @@ namespace DevExpress.XtraEditors
                 if (EditValue is DateTime)
                 {
                     DateTime d = (DateTime)EditValue;
-                    if (d >= picker.MinDate && d <= picker.MaxDate) picker.Value = d;
+                    // The picker shows the time of a value whatever its date (the time editors keep 1/1/0001).
+                    picker.Value = d >= picker.MinDate && d <= picker.MaxDate ? d : DateTime.Today + d.TimeOfDay;
                 }
             }
             finally { settingPicker = false; }
