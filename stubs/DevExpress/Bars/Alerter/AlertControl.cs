@@ -238,7 +238,10 @@ namespace DevExpress.XtraBars.Alerter
             int x = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.BottomLeft ? screen.Left + 4 : screen.Right - form.Width - 4;
             int y = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight ? screen.Top + 4 + offset : screen.Bottom - form.Height - 4 - offset;
             form.Location = new Point(x, y);
+            // A notification window takes no focus; Mono's Show gives a shown form the focus unless it can't take it.
+            form.Enabled = false;
             form.Show();
+            form.Enabled = true;
             form.StartTimer();
         }
 
