@@ -1,9 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using Dapfor.Net.Ui;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.BaseUIManager;
 using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Workspace;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
@@ -63,6 +69,30 @@ namespace FenbeNor.Tests
             finally
             {
                 if (made) System.IO.File.Delete(layout);
+            }
+        }
+
+        [Fact]
+        public void The_debt_order_book_lists_the_debt_orders_alone_and_the_equity_book_the_equity_orders()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                // The book's instrument filter takes the instrument of the latest local order.
+                InstrumentMaster acme = new InstrumentMaster();
+                acme.StockItemData.UniqueSymbol = "CSE-5-ACME";
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster> { { "CSE-5-ACME", acme } };
+                Cache.GetLocalOrderBookCache = new BindingList<Orders>
+                {
+                    new Orders { OrderID = "1000001", UniqueSymbol = "CSE-5-ACME", Product = "EQUITY", Side = "BUY" },
+                    new Orders { OrderID = "1000002", UniqueSymbol = "CSE-9-ACMED29", Product = "CORPBOND", Side = "BUY" }
+                };
+                foreach (string[] book in new[] { new[] { "MNU_LOCALORDERBOOK_DEBT", "1000002" }, new[] { "MNU_LOCALORDERBOOK_EQUITY", "1000001" } })
+                {
+                    terminal.Click(book[0]);
+                    Control books = terminal.Panels(book[0]).Single().ControlContainer.Controls[0];
+                    Grid grid = (Grid)books.Controls.Find("QueryOB_Buy", true)[0];
+                    Assert.Equal(new[] { book[1] }, grid.Rows.Cast<Row>().Select(r => ((Orders)r.DataObject).OrderID));
+                }
             }
         }
     }

@@ -25,7 +25,7 @@ namespace FenbeNor.Tests
         /// The main window after a logon: the start's data loaded, the user's products switched on
         /// by his product map, workspace WS1 open. The requests it sends are kept.
         /// </summary>
-        sealed class Terminal : IDisposable
+        internal sealed class Terminal : IDisposable
         {
             public readonly ApplicationStartupForm Main;
             public readonly List<string> Sent = new List<string>();

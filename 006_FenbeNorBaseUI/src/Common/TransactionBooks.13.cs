@@ -513,8 +513,8 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// With a filter object at the first level, only rows of the selected instrument pass.
-        /// Below the first level, every row passes. Without a filter object, every row also passes.
+        /// Only rows of the book's product pass. With a filter object at the first level, only
+        /// those of the selected instrument pass too.
         /// </summary>
         private bool IsDataFilteredLocalBookProduct(Row row, string ProductFilter)
         {
@@ -522,6 +522,10 @@ namespace FenbeNor.BaseUI.Common
 
             try
             {
+                if (IsSplitBookFilteredLocalBookProduct(row, String.Empty, ProductFilter))
+                {
+                    return true;
+                }
                 if (_filterObject != null)
                 {
                     if (_isInFirstLevelFilter)
