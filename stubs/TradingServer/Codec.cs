@@ -44,6 +44,10 @@ namespace FenbeNor.TradingServer
         public IList Entries(object Parent, FieldList Sequence)
         {
             Dictionary<string, IList> lists;
+            // A reply of a list for each class of record (MRGNDP) gives a sequence the list of its records' class.
+            string records = Sequence.m_SeqFieldList.Count > 0 ? Sequence.m_SeqFieldList[0].ClassID : null;
+            if (m_Lists.TryGetValue(Parent, out lists) && records != null && lists.ContainsKey(records))
+                return lists[records];
             if (m_Lists.TryGetValue(Parent, out lists) && Sequence.FieldID != null && lists.ContainsKey(Sequence.FieldID))
                 return lists[Sequence.FieldID];
             if (Parent is Response)

@@ -454,6 +454,41 @@ namespace FenbeNor.TradingServer
             return margins;
         }
 
+        /// <summary>
+        /// Per option of the user's orders, grouped by its underlying: the traded (open position) and open order
+        /// quantities and values, and the margin held, a quarter of the net position at the last price and of the
+        /// open buy value.
+        /// </summary>
+        public List<DerivativeMarginDetailInfo> DerivativeMargins(User User)
+        {
+            List<DerivativeMarginDetailInfo> margins = new List<DerivativeMarginDetailInfo>();
+            foreach (PositionDetailInfo position in Positions(User).GroupBy(p => p.UniqueSymbol).Select(Sum))
+            {
+                Instrument item = m_Market.Find(position.UniqueSymbol);
+                if (item == null || item.Option == null)
+                    continue;
+                DerivativeMarginDetailInfo margin = new DerivativeMarginDetailInfo();
+                margin.ContractID = position.DisplaySymbol;
+                margin.SegmentType = item.Option.Type;
+                margin.ExDestination = position.ExDestination;
+                margin.UnderlyingSymbol = margin.GroupedUnderlying = item.Option.Underlying.Symbol;
+                margin.UnderlyingLTP = item.Option.Underlying.Last;
+                margin.OpenPosBuyQty = position.BuyTradedQty;
+                margin.OpenPosBuyValue = position.BuyTradedValue;
+                margin.OpenPosSellQty = position.SellTradedQty;
+                margin.OpenPosSellValue = position.SellTradedValue;
+                margin.NetPosQty = position.BuyTradedQty - position.SellTradedQty;
+                margin.NetPosValue = position.NetTradedValue;
+                margin.OutStandingBuyQty = position.BuyOrderQty;
+                margin.OutStandingBuyValue = position.BuyOrderValue;
+                margin.OutStandingSellQty = position.SellOrderQty;
+                margin.OutStandingSellValue = position.SellOrderValue;
+                margin.MarginHeld = margin.TotMargin = Math.Round(0.25 * (Math.Abs(margin.NetPosQty * item.Last) + position.BuyOrderValue), 4);
+                margins.Add(margin);
+            }
+            return margins;
+        }
+
         static PositionDetailInfo Sum(IEnumerable<PositionDetailInfo> Positions)
         {
             PositionDetailInfo total = Positions.First();

@@ -241,7 +241,11 @@ namespace FenbeNor.TradingServer
                     return;
                 case "MRGNDQ":
                     string margins = Read<TranscationsQueryRequest>(Body, Topic).Product;
-                    Send(Connection, "MRGNDP", 0, List(m_Book.Margins(user).Where(m => OfProduct(m.UniqueSymbol, margins))));
+                    // Options' margins (product 13) come in the reply's derivative list, the others' in its equity list.
+                    Reply marginReply = new Reply();
+                    marginReply.List(marginReply.Response, "Transactional.EquityMarginInfo", m_Book.Margins(user).Where(m => OfProduct(m.UniqueSymbol, margins) && Market.Find(m.UniqueSymbol)?.Option == null).ToList());
+                    marginReply.List(marginReply.Response, "Transactional.DerivativeMarginDetailInfo", string.IsNullOrWhiteSpace(margins) || margins.Trim() == "13" ? m_Book.DerivativeMargins(user) : new List<DerivativeMarginDetailInfo>());
+                    Send(Connection, "MRGNDP", 0, marginReply);
                     return;
                 case "MRNGRPQ":
                     // One margin group, the first, for every user (the statements query group 1), covering every

@@ -3,11 +3,14 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Dapfor.Net.Ui;
 using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.BaseUIManager;
+using FenbeNor.Controller;
+using FenbeNor.MessageFormatter;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.Workspace;
@@ -92,6 +95,51 @@ namespace FenbeNor.Tests
                     Control books = terminal.Panels(book[0]).Single().ControlContainer.Controls[0];
                     Grid grid = (Grid)books.Controls.Find("QueryOB_Buy", true)[0];
                     Assert.Equal(new[] { book[1] }, grid.Rows.Cast<Row>().Select(r => ((Orders)r.DataObject).OrderID));
+                }
+            }
+        }
+
+        /// <summary>
+        /// The margin reply, read with the shipped templates: its equity list, then its derivative list, whose
+        /// entries the equity derivative margins list, at each refresh.
+        /// </summary>
+        [Fact]
+        public void The_equity_derivative_margins_list_the_derivative_entries_of_the_margin_reply_at_each_refresh()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                // The controller behind the window; its adaptor only keeps the requests.
+                object adaptor = FormatterServices.GetUninitializedObject(typeof(FenbeNor.Adaptor.Adaptor));
+                typeof(FenbeNor.Adaptor.Adaptor).GetField("m_OutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, new FenbeNor.ThreadSafeQueue.ThreadSafeQueue());
+                typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, adaptor);
+                MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+                ((IUIManager)terminal.Main).ProcessCompleted += (item, type) => toController.Invoke(null, new object[] { item, type });
+                var parser = new APIParser { APIFilename = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
+                parser.ReloadParser();
+                FieldList swap = new FieldList { IsSwapAllowed = "Y" };
+
+                terminal.Click("MNU_EQUITYDERIVATIVEMARGINS");
+                DerivativeMargins margins = (DerivativeMargins)terminal.Panels("EQUITY_MARGINS").Single().ControlContainer.Controls[0];
+                Control grid = margins.Controls.Find("grdDerMar", true)[0];
+                foreach (long held in new long[] { 12500000, 25000000 })
+                {
+                    typeof(DerivativeMargins).GetMethod("Header_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(margins, new object[] { null, EventArgs.Empty });
+                    var wire = new DataPacker();
+                    wire.PackShort(0, swap);
+                    wire.PackShort(1, swap);
+                    wire.PackString("OPTSTK-ACME-25Mar2027-90-CE", 40);
+                    wire.PackString("CE", 10);
+                    wire.PackString("CSE", 8);
+                    wire.PackString("ACME", 20);
+                    wire.PackString("ACME", 20);
+                    foreach (long value in new long[] { 1000000, 100, 50000000, 0, 0, 100, 50000000, 0, 0, 0, 0, held, 0, 0, 0, 0, held })
+                        wire.PackLongLong(value, swap);
+                    BaseObject reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = "MRGNDP" } };
+                    parser.UnPackData(new DataPacker { DataStream = wire.DataStreamList.ToArray() }, ref reply, "MRGNDP");
+                    typeof(AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, "MRGNDP" });
+
+                    DerivativeMarginDetailInfo row = Assert.Single((IEnumerable<DerivativeMarginDetailInfo>)((DevExpress.XtraGrid.GridControl)grid).DataSource);
+                    Assert.Equal(new object[] { "OPTSTK-ACME-25Mar2027-90-CE", "ACME", 100L, held / 10000.0 }, new object[] { row.ContractID, row.GroupedUnderlying, row.NetPosQty, row.MarginHeld });
                 }
             }
         }
