@@ -212,6 +212,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             for (int i = 0; same && i < columns.Count; i++) same = _grid.Columns[i].Tag == columns[i];
             if (!same)
             {
+                // Mono's grid leaves its current cell on a row that the clear has taken away and throws.
+                _grid.CurrentCell = null;
                 _grid.Columns.Clear();
                 foreach (GridColumn c in columns)
                 {
