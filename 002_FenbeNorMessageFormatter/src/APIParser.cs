@@ -1727,6 +1727,10 @@ namespace FenbeNor.MessageFormatter
                                             }
                                             else
                                                 ChildObject = null;
+                                        // A price record starts with no segment marked updated, as in the hand-coded
+                                        // paths, so a record of the trade alone raises the ticker's trade event.
+                                        if (ChildObject is MarketInfo)
+                                            ((MarketInfo)ChildObject).ResetTradeFragmentNotification = false;
                                         strTempSymbol = null;
                                     }
                                     else

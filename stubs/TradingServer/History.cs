@@ -119,11 +119,16 @@ namespace FenbeNor.TradingServer
                 }
             }
 
-            // One index a group of equities of the same exchange and index group, over the days they all have.
-            foreach (var group in Market.Instruments.Where(i => i.Option == null && !string.IsNullOrEmpty(i.IndexGroup)).GroupBy(i => i.Exchange + "|" + i.Product + "|" + i.IndexGroup))
+            // One index a group of equities of the same exchange and index group, over the days they all have; an index
+            // of the sector master that no group names (TOP20) takes the twenty normal-board equities of highest price.
+            var groups = Market.Instruments.Where(i => i.Option == null && !string.IsNullOrEmpty(i.IndexGroup)).GroupBy(i => i.Exchange + "|" + i.Product + "|" + i.IndexGroup)
+                .Select(g => new { Name = g.First().IndexGroup, Members = g.ToList() }).ToList();
+            List<Instrument> top = Market.Instruments.Where(i => i.Product == "5" && i.Board == "NR").OrderByDescending(i => i.PreviousClose).Take(20).ToList();
+            groups.AddRange(Market.IndexNames.Keys.Where(id => top.Count > 0 && !groups.Any(g => g.Name == id)).Select(id => new { Name = id, Members = top }).ToList());
+            foreach (var group in groups)
             {
-                Instrument first = group.First();
-                Series index = new Series { Exchange = first.Exchange, Product = first.Product, Name = first.IndexGroup, Members = group.ToList() };
+                Instrument first = group.Members.First();
+                Series index = new Series { Exchange = first.Exchange, Product = first.Product, Name = group.Name, Members = group.Members };
                 List<List<Bar>> days = index.Members.Select(m => m_Items[m].Days).ToList();
                 int count = days.Min(d => d.Count);
                 index.Base = count > 0 ? days.Sum(d => d[d.Count - count].Close) : index.Members.Sum(m => m.PreviousClose);

@@ -208,9 +208,10 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The instrument's prices as the price reply carries them: the MarketInfo of its header fields and its
-        /// market-data entries, each a pair of its MDEntryType and the fragment.
+        /// market-data entries, each a pair of its MDEntryType and the fragment; with TradeOnly its last trade alone,
+        /// as a feed sends each trade.
         /// </summary>
-        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply)
+        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply, bool TradeOnly = false)
         {
             MarketInfo info = new MarketInfo();
             info.UniqueSymbolAPI = Item.Symbol;
@@ -232,7 +233,7 @@ namespace FenbeNor.TradingServer
             trade.MarketNetChangePercentage = Math.Round((Item.Last - Item.PreviousClose) * 100 / Item.PreviousClose, 2);
             VolumeInfo volume = new VolumeInfo { TotalTradeQty = Item.Volume, TotalBuyQty = Item.BuyQty, TotalSellQty = Item.SellQty };
 
-            Reply.List(info, "NoMDEntries", new[]
+            Reply.List(info, "NoMDEntries", TradeOnly ? new[] { Entry("2", trade) } : new[]
             {
                 Entry("0", bids), Entry("1", offers), Entry("2", trade),
                 Entry("4", new OpenInfo { OpenPrice = Item.Open }),

@@ -62,6 +62,12 @@ namespace FenbeNor.TradingServer
         readonly HashSet<string> m_SpreadOrders = new HashSet<string>();
         // The orders of the market makers' quotes (QTEORDRQ), which their books (MMORQRYQ, MMTRQRYQ) list.
         readonly HashSet<string> m_Quotes = new HashSet<string>();
+        // The last trade (its time) of each instrument that each connection's price replies carried.
+        readonly Dictionary<Connection, Dictionary<Instrument, long>> m_TradesSent = new Dictionary<Connection, Dictionary<Instrument, long>>();
+        // The terminal's markets (CFG/DataSource/ProductMap.xml): the bit of a user's ProductMap that enables each,
+        // its exchange, product and board; and their phase by the server's clock.
+        readonly List<string[]> m_ProductMap = new List<string[]>();
+        FenbeNor.ObjectFactory.MarketPhase m_Phase = Phase(DateTime.Now);
         DateTime m_LastKey = DateTime.MinValue;
         int m_Sessions;
 
@@ -85,6 +91,10 @@ namespace FenbeNor.TradingServer
             m_Tape.Record(Market, Date());
             History.Record(DateTime.Now);
             m_News = new News(Market, DateTime.Now);
+            string products = Path.Combine(Folder, "CFG", "DataSource", "ProductMap.xml");
+            if (File.Exists(products))
+                foreach (System.Xml.Linq.XElement map in System.Xml.Linq.XDocument.Load(products).Descendants("ProductMap"))
+                    m_ProductMap.Add(new[] { "BitPosition", "Exchange", "Product", "Board" }.Select(n => ((string)map.Element(n) ?? "").Trim()).ToArray());
         }
 
         /// <summary>
@@ -117,13 +127,22 @@ namespace FenbeNor.TradingServer
                 History.Record(DateTime.Now);
                 m_News.Record(Market, DateTime.Now);
                 Notify(m_Book.Fill(Date(), Time()));
+                if (Phase(DateTime.Now) != m_Phase)
+                {
+                    m_Phase = Phase(DateTime.Now);
+                    foreach (Connection connection in m_Connections.Where(c => c.Session != null && !c.Session.Pending))
+                        Send(connection, "NMKTSTS", 0, MarketStatus(connection.Session.User));
+                }
             }
         }
 
         public void Closed(Connection Connection)
         {
             lock (m_Sync)
+            {
                 m_Connections.Remove(Connection);
+                m_TradesSent.Remove(Connection);
+            }
         }
 
         public void Handle(Connection Connection, byte[] Message)
@@ -203,6 +222,7 @@ namespace FenbeNor.TradingServer
                 case "SYSINFOQ":
                 case "SYSPRMRQ":
                     Send(Connection, ReplyTopic(Topic), 0, SystemInfo(user));
+                    Send(Connection, "NMKTSTS", 0, MarketStatus(user));
                     return;
                 case "SUBSCRIB":
                     Send(Connection, "SUBSCRIB", 0, new Reply());
@@ -672,7 +692,7 @@ namespace FenbeNor.TradingServer
                 market.DisplayExhnage = first.Exchange;
                 market.VersionNo = "1.0";
                 market.MarketDate = Date();
-                market.MarketPhase = 2;
+                market.MarketPhase = (short)m_Phase;
                 market.OrderCollectFlag = "N";
                 market.SettlementNo = Date();
                 market.FileNamePath = (first.Product == "9" ? "INSDEBT" : first.Product == "13" ? "INSFO" : "INSEQ") + day + ".dat";
@@ -716,14 +736,45 @@ namespace FenbeNor.TradingServer
             return reply.Add(head);
         }
 
+        /// <summary>
+        /// The phase of the markets by the server's clock: on a weekday the open auction call from 09:00, regular
+        /// trading from 09:30 to 14:30; else closed. The system information carries its number.
+        /// </summary>
+        static FenbeNor.ObjectFactory.MarketPhase Phase(DateTime Now)
+        {
+            TimeSpan time = Now.TimeOfDay;
+            if (Now.DayOfWeek == DayOfWeek.Saturday || Now.DayOfWeek == DayOfWeek.Sunday || time < new TimeSpan(9, 0, 0) || time >= new TimeSpan(14, 30, 0))
+                return FenbeNor.ObjectFactory.MarketPhase.CL;
+            return time < new TimeSpan(9, 30, 0) ? FenbeNor.ObjectFactory.MarketPhase.PR : FenbeNor.ObjectFactory.MarketPhase.OP;
+        }
+
+        /// <summary>
+        /// The market status broadcast (NMKTSTS): each market of the product map that the user's ProductMap enables,
+        /// on its board, with the name of the phase.
+        /// </summary>
+        Reply MarketStatus(User User)
+        {
+            long map = Convert.ToInt64((User.ProductMap ?? "0").Replace("-", ""), 16);
+            string phase = CacheManager.CacheManager.GetStringValue(m_Phase);
+            PhaseInfo status = new PhaseInfo { LastRespDate = Date(), LastRespTime = Time() };
+            Reply reply = new Reply();
+            reply.List(status, "NoOfPhase", m_ProductMap.Where(m => m[0].Length > 0 && (map >> (int.Parse(m[0]) - 1) & 1) != 0)
+                .Select(m => new PhaseDetailInfo { ExDestination = m[1], Product = m[2], StatusID = m[3], MarketPhase = phase }).ToList());
+            return reply.Add(status);
+        }
+
         // ------------------------------------------------------------------ prices
 
         /// <summary>
-        /// The current prices of the instruments asked for; an unsubscribe (RequestType 8) is answered with none.
+        /// The current prices of the instruments asked for, each followed by its last trade alone when the connection
+        /// has not had that trade yet; an unsubscribe (RequestType 8) is answered with none.
         /// </summary>
         void Prices(Connection Connection, MarketInfoRequest Request)
         {
             Reply reply = new Reply();
+            Dictionary<Instrument, long> sent;
+            if (!m_TradesSent.TryGetValue(Connection, out sent))
+                m_TradesSent[Connection] = sent = new Dictionary<Instrument, long>();
             if (Request.RequestType != "8")
             {
                 for (int index = 0; index < Request.NoOfProducts; index++)
@@ -732,8 +783,13 @@ namespace FenbeNor.TradingServer
                     foreach (StockRequest stock in product.StockObjects)
                     {
                         Instrument item = Market.Find(stock.UniqueSymbol) ?? Market.Find(product.ExDestination + "-" + product.Product + "-" + stock.UniqueSymbolAPI);
-                        if (item != null)
-                            reply.Add(Market.Quote(item, Date(), Time(), reply));
+                        if (item == null)
+                            continue;
+                        reply.Add(Market.Quote(item, Date(), Time(), reply));
+                        long last;
+                        if (!sent.TryGetValue(item, out last) || last != item.LastTradeTime)
+                            reply.Add(Market.Quote(item, Date(), Time(), reply, true));
+                        sent[item] = item.LastTradeTime;
                     }
                 }
             }

@@ -131,5 +131,99 @@ namespace FenbeNor.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
+
+        /// <summary>
+        /// The tickers are written on the trade event, which a price record of the trade alone raises. The
+        /// shipped price reply's records are read into the instrument's own MarketInfo; each starts with no
+        /// segment marked updated, so a trade after a full quote of the same instrument is a trade alone.
+        /// </summary>
+        [Fact]
+        public void A_price_record_of_the_trade_alone_raises_the_ticker_trade_event_after_a_full_quote()
+        {
+            var old = Cache.GetInstrumentMaster;
+            var ticks = new List<double>();
+            PropertyChangedEventHandler tick = (sender, e) => ticks.Add(((TradeInfo)sender).MarketTradePrice);
+            try
+            {
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                InstrumentMaster acme = Scrip("CSE-5-ACME");
+                acme.MarketItemData.UniqueSymbol = "CSE-5-ACME";
+                Cache.SubscribeTradeInfo(acme.MarketItemData.TradeInfo);
+                Cache.TradeInfoEvent += tick;
+                var wire = new FenbeNor.MessageFormatter.DataPacker();
+                wire.PackShort(2, Swap);
+                foreach (double price in new[] { 101.25, 101.5 })
+                {
+                    wire.PackString("ACME", 20);
+                    foreach (int time in new[] { 100000, 20261215, 100000 })
+                        wire.PackInt(time, Swap);
+                    wire.PackString("CSE", 4);
+                    wire.PackString("5", 2);
+                    // The full quote: a bid and the trade; then the next trade alone.
+                    wire.PackShort((short)(price == 101.25 ? 2 : 1), Swap);
+                    if (price == 101.25)
+                    {
+                        wire.PackString("0", 1);
+                        wire.PackShort(1, Swap);
+                        wire.PackLongLong(1011000, Swap);
+                        wire.PackInt(10, Swap);
+                        wire.PackShort(1, Swap);
+                    }
+                    wire.PackString("2", 1);
+                    wire.PackInt(5, Swap);
+                    wire.PackLongLong((long)(price * 10000), Swap);
+                    wire.PackInt(price == 101.25 ? 100000 : 100001, Swap);
+                    wire.PackLongLong((long)((price - 100) * 10000), Swap);
+                    wire.PackInt((int)((price - 100) * 100), Swap);
+                }
+                var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
+                parser.ReloadParser();
+                BaseObject reply = new Response();
+                parser.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = wire.DataStreamList.ToArray() }, ref reply, "PRICQRYP");
+                Assert.Equal(new[] { 101.5 }, ticks);
+            }
+            finally
+            {
+                Cache.TradeInfoEvent -= tick;
+                Cache.GetInstrumentMaster = old;
+            }
+        }
+
+        /// <summary>
+        /// General Settings offers both tickers (the shipped layout of its other settings) and stores the choice as
+        /// the main window reads it: Normal Ticker the simple (table) ticker, Rolling Ticker the rolling one.
+        /// </summary>
+        [Fact]
+        public void General_settings_choose_the_table_ticker_as_the_main_window_shows_it()
+        {
+            var old = Cache.ApplicationSettings;
+            // The shipped layout of the other settings, beside the program as the program finds it.
+            string layout = System.IO.Path.Combine(Application.StartupPath, "CFG", "Layout", "GeneralSetting_OtherSettings.xml");
+            bool made = !System.IO.File.Exists(layout);
+            try
+            {
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(layout));
+                if (made) System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "GeneralSetting_OtherSettings.xml"), layout);
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "ApplicationSetings.xml"));
+                using (var general = new GeneralSettings())
+                {
+                    var normal = Field<DevExpress.XtraEditors.CheckEdit>(general, "rbtnNormalTicker");
+                    Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(general, "rbtnRollingTicker").Checked);
+                    Assert.DoesNotContain(Field<DevExpress.XtraLayout.LayoutControl>(general, "layOtherSettings").HiddenItems.Cast<DevExpress.XtraLayout.BaseLayoutItem>(), i => ((DevExpress.XtraLayout.LayoutControlItem)i).Control == normal);
+                    normal.Checked = true;
+                    typeof(GeneralSettings).GetMethod("SetDataToCache", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(general, null);
+                }
+                Assert.Equal((int)TickerType.SimpleTicker, Cache.ApplicationSettings.TickerType);
+                using (var general = new GeneralSettings())
+                    Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(general, "rbtnNormalTicker").Checked);
+            }
+            finally
+            {
+                Cache.ApplicationSettings = old;
+                if (made) System.IO.File.Delete(layout);
+            }
+        }
     }
 }

@@ -331,9 +331,9 @@ namespace FenbeNor.BaseUI.Common
                 // Both boxes show the stored values, but the user cannot change them here.
                 chkLocalInvestorCache.Enabled=chkSearchByNameOrID.Enabled=false;
                 UpdateClearCacheButton();
-                // Only 0 (normal) and 1 (rolling) are recognised. Any other value leaves the radio
-                // buttons as the designer set them.
-                if (CacheManager.ApplicationSettings.TickerType == 0)
+                // Only 3 (the simple, table ticker) and 1 (rolling) are recognised, as the main window shows them. Any
+                // other value leaves the radio buttons as the designer set them.
+                if (CacheManager.ApplicationSettings.TickerType == (int)TickerType.SimpleTicker)
                 {
                     rbtnNormalTicker.Checked = true;
                 }

@@ -82,7 +82,7 @@ namespace FenbeNor.BaseUI.Common
                 // If neither radio button is checked, TickerType keeps its previous value.
                 if (rbtnNormalTicker.Checked)
                 {
-                    CacheManager.CacheManager.ApplicationSettings.TickerType = 0;
+                    CacheManager.CacheManager.ApplicationSettings.TickerType = (int)TickerType.SimpleTicker;
                 }
                 else if (rbtnRollingTicker.Checked)
                 {
