@@ -208,10 +208,10 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The instrument's prices as the price reply carries them: the MarketInfo of its header fields and its
-        /// market-data entries, each a pair of its MDEntryType and the fragment; with TradeOnly its last trade alone,
-        /// as a feed sends each trade.
+        /// market-data entries, each a pair of its MDEntryType and the fragment: its last trade alone (Trade), as a feed
+        /// sends each trade, or the rest of its prices.
         /// </summary>
-        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply, bool TradeOnly = false)
+        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply, bool Trade)
         {
             MarketInfo info = new MarketInfo();
             info.UniqueSymbolAPI = Item.Symbol;
@@ -233,9 +233,9 @@ namespace FenbeNor.TradingServer
             trade.MarketNetChangePercentage = Math.Round((Item.Last - Item.PreviousClose) * 100 / Item.PreviousClose, 2);
             VolumeInfo volume = new VolumeInfo { TotalTradeQty = Item.Volume, TotalBuyQty = Item.BuyQty, TotalSellQty = Item.SellQty };
 
-            Reply.List(info, "NoMDEntries", TradeOnly ? new[] { Entry("2", trade) } : new[]
+            Reply.List(info, "NoMDEntries", Trade ? new[] { Entry("2", trade) } : new[]
             {
-                Entry("0", bids), Entry("1", offers), Entry("2", trade),
+                Entry("0", bids), Entry("1", offers),
                 Entry("4", new OpenInfo { OpenPrice = Item.Open }),
                 Entry("5", new CloseInfo { ClosePrice = Item.PreviousClose, PreviousClosePrice = Item.PreviousClose }),
                 Entry("7", new HighInfo { HighPrice = Item.DayHigh }),

@@ -767,7 +767,7 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The current prices of the instruments asked for, each followed by its last trade alone when the connection
-        /// has not had that trade yet; an unsubscribe (RequestType 8) is answered with none.
+        /// has not had that trade yet, as a feed sends each trade; an unsubscribe (RequestType 8) is answered with none.
         /// </summary>
         void Prices(Connection Connection, MarketInfoRequest Request)
         {
@@ -785,7 +785,7 @@ namespace FenbeNor.TradingServer
                         Instrument item = Market.Find(stock.UniqueSymbol) ?? Market.Find(product.ExDestination + "-" + product.Product + "-" + stock.UniqueSymbolAPI);
                         if (item == null)
                             continue;
-                        reply.Add(Market.Quote(item, Date(), Time(), reply));
+                        reply.Add(Market.Quote(item, Date(), Time(), reply, false));
                         long last;
                         if (!sent.TryGetValue(item, out last) || last != item.LastTradeTime)
                             reply.Add(Market.Quote(item, Date(), Time(), reply, true));
