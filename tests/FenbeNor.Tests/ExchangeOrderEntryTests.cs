@@ -248,5 +248,17 @@ namespace FenbeNor.Tests
                 Assert.True(entry.CheckValidations());
             });
         }
+
+        [Fact]
+        public void Cancel_all_from_a_row_of_the_dealers_order_book_opens_the_bulk_delete_on_the_products_name()
+        {
+            OnCse("NR", delegate
+            {
+                var bulkDelete = new FenbeNor.BaseUI.Common.BulkDelete();
+                // As the dealer's order book keeps its order: the product by code.
+                bulkDelete.SetObject(new Orders { ClientID = "INV001", ExDestination = "CSE", Product = "5", UniqueSymbol = "CSE-5-COMB", CashMargin = "NORMAL", Side = "BUY" });
+                Assert.Equal("EQUITY", Field<BaseEdit>(bulkDelete, "cmbProduct").EditValue);
+            });
+        }
     }
 }

@@ -44,12 +44,13 @@ namespace FenbeNor.BaseUI.Common
                     cmbInvestor.EditValue = Item.ClientID;
                     cmbExchange.EditValue = Item.ExDestination;
 
-                    ObjectFactory.FenbenorEnum product = CacheManager.CacheManager.GetProduct(Item.ExDestination, Item.Product);
+                    // A query book's order names its product by code (5), the product list by name (EQUITY).
+                    ObjectFactory.FenbenorEnum product = CacheManager.CacheManager.GetProduct(Item.ExDestination, Item.Product) ?? CacheManager.CacheManager.GetProductByAPI(Item.ExDestination, Item.Product);
                     if (product != null)
                     {
                         // API values "13", "4" and "9" map to the combined product keys "FUTOPT",
-                        // "CURFUT" and "DEBT" shown in the product list; any other product, or one
-                        // missing from the cache, is set from the order's own product value.
+                        // "CURFUT" and "DEBT" shown in the product list; any other product is set by
+                        // its name, and one missing from the cache from the order's own product value.
                         if (product.APIValue == "13")
                         {
                             cmbProduct.EditValue = "FUTOPT";
@@ -64,7 +65,7 @@ namespace FenbeNor.BaseUI.Common
                         }
                         else
                         {
-                            cmbProduct.EditValue = Item.Product;
+                            cmbProduct.EditValue = product.DisplayString;
                         }
                     }
                     else
