@@ -468,6 +468,7 @@ namespace FenbeNor.BaseUIManager
                 ObjForm.KeyPreview = true;
                 ObjForm.KeyUp += new KeyEventHandler(ObjForm_KeyUp);
                 ObjForm.FormClosing += new FormClosingEventHandler(ObjForm_FormClosing);
+                ObjForm.FormClosed += delegate { objbulkOrder.UnsbscribeEvents(); };
                 ResetFormLocation(ObjForm);
                 ObjForm.ShowInTaskbar = false;
                 ObjForm.Text = "Batch Upload";

@@ -260,5 +260,53 @@ namespace FenbeNor.Tests
                 Assert.Equal("EQUITY", Field<BaseEdit>(bulkDelete, "cmbProduct").EditValue);
             });
         }
+
+        /// <summary>
+        /// A basket of two (the second left out) on the shown basket screen, checked for an investor's margin and
+        /// placed through the handlers that the terminal attaches.
+        /// </summary>
+        [Fact]
+        public void The_baskets_margin_check_shows_the_answer_and_its_rows_show_their_status_as_the_batch_goes()
+        {
+            OnCse("NR", delegate
+            {
+                var user = Cache.UserContext;
+                var groups = Cache.ApplicationCache.MarginGroupInfoCacheDict;
+                Cache.UserContext = new UserContext { UserCode = "INV001", UserType = "IN" };
+                Cache.ApplicationCache.MarginGroupInfoCacheDict = new Dictionary<string, MarginGroupInfo> { { "DEFAULT", new MarginGroupInfo { MarginGroupNo = 1, MarginDetails = new List<MarginGroupDetails> { new MarginGroupDetails { ExDestination = "CSE", Product = "5" } } } } };
+                var basket = new FenbeNor.BaseUI.Common.BasketOrder();
+                Form form = new Form();
+                form.Controls.Add(basket);
+                form.Show();
+                try
+                {
+                    var rows = Field<Dapfor.Net.Data.ThreadSafeBindingList<Orders>>(basket, "_data");
+                    foreach (string symbol in new[] { "COMB", "ACME" })
+                        rows.Add(new Orders { IsBasketOrder = true, Active = symbol == "COMB", ExDestination = "CSE", Product = "5", Symbol = symbol });
+                    // As the controller answers MRGCHKP: on the request's own object.
+                    typeof(FenbeNor.BaseUI.Common.BasketOrder).GetField("CheckMargin", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(basket, (ButtonClick)((request, e) =>
+                    {
+                        var asked = (BasketMargin)((UIManagerTransactions)request).RequestObject;
+                        asked.AvailableMargin = 5000;
+                        asked.ShortbyLimit = 1500;
+                    }));
+                    typeof(FenbeNor.BaseUI.Common.BasketOrder).GetMethod("btnCheckMargin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(basket, new object[] { null, EventArgs.Empty });
+                    Assert.Equal(new[] { "5,000.00", "1,500.00" }, new[] { Field<Control>(basket, "txtAvailableMargin").Text, Field<Control>(basket, "txtShortOfMargin").Text });
+
+                    // The batch holds the active row only.
+                    Cache.FireBatchOrderStatusChanged(0, "PLACED");
+                    Assert.Equal(new[] { "PLACED", "Not Submitted" }, rows.Select(o => o.Status));
+                    Cache.FireBatchOrderStatusChanged(0, "BASKETCOMPLETED");
+                    Assert.Equal(new[] { "CONFIRMED", "Not Submitted" }, rows.Select(o => o.Status));
+                }
+                finally
+                {
+                    basket.UnsbscribeEvents();
+                    form.Close();
+                    Cache.UserContext = user;
+                    Cache.ApplicationCache.MarginGroupInfoCacheDict = groups;
+                }
+            });
+        }
     }
 }

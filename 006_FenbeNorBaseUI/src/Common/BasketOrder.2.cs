@@ -132,6 +132,8 @@ namespace FenbeNor.BaseUI.Common
                     // boxes update when the reply fills in those properties on _basketMargin.
                     txtShortOfMargin.DataBindings.Add("Text", _basketMargin, "ShortbyLimit");
                     txtAvailableMargin.DataBindings.Add("Text", _basketMargin, "AvailableMargin");
+                    // Mono's bindings don't follow PropertyChanged of a plain object: the boxes read the answer again.
+                    _basketMargin.PropertyChanged += delegate { txtShortOfMargin.DataBindings[0].ReadValue(); txtAvailableMargin.DataBindings[0].ReadValue(); };
 
                     UIManagerTransactions _request = new UIManagerTransactions();
                     _request.RequestObject = _basketMargin;
@@ -299,9 +301,11 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                // Only the final basket status matters here; on "BASKETCOMPLETED" the data is
-                // logged and the controls disabled at submit are enabled again. Other statuses are
-                // ignored.
+                // The batch holds the active rows only: its Index-th order is the Index-th active
+                // row, which shows PLACED, CONFIRMED or SKIPPED, the last one CONFIRMED once the
+                // basket is complete; then the data is logged and the controls disabled at submit
+                // are enabled again.
+                _data.Where(o => o.Active).ElementAt(Index).Status = Status.Equals("BASKETCOMPLETED") ? "CONFIRMED" : Status;
                 if (Status.Equals("BASKETCOMPLETED"))
                 {
                     LogDataToFile();

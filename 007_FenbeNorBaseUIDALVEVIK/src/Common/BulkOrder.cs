@@ -1316,6 +1316,14 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 Log4FenbeNor.LogError(ex.ToString());
             }
         }
+
+        /// <summary>
+        /// The cache's batch status is a static event: the closed screen no longer follows it.
+        /// </summary>
+        public void UnsbscribeEvents()
+        {
+            CacheManager.CacheManager.BatchOrderStatusChanged -= new BatchOrderConfirmed(CacheManager_BatchOrderStatusChanged);
+        }
         #endregion
     }
 }
