@@ -315,6 +315,7 @@ namespace FenbeNor.TradingServer
             Order.OrderStatus = "FULLY EXECUTED";
             Order.OrderEvent = "TRADE";
             Stamp(Order, Date, Time);
+            Changed(Order, "TRDEXCNO");
             item.Volume += quantity;
             if (buy)
                 item.BuyQty += quantity;
@@ -538,7 +539,7 @@ namespace FenbeNor.TradingServer
 
         static double Price(Orders Order, Instrument Item)
         {
-            return Order.Price > 0 ? Order.Price : (Item == null ? 0 : Item.Last);
+            return Order.Price > 0 ? Order.Price : Order.ExecutedQty > 0 ? Order.AvgExecutedPrice : (Item == null ? 0 : Item.Last);
         }
     }
 }
