@@ -444,13 +444,18 @@ namespace FenbeNor.BaseUI.Common
                 ComputeAdjustments(-1);
 
                 double _amount = CacheManager.CacheManager.GetDoubleValue(txtAmount.Text.Trim());
+                double _required = 0;
 
                 foreach (FenbeNor.ObjectFactory.Transactional.Orders _o in _data)
                 {
                     // Each order works out its quantity from the total amount, not from its own
                     // share.
                     _o.CalculateQty_OrderValue(_amount);
+                    if (_o.OrderValue > 0)
+                        _required += _o.OrderValue;
                 }
+                // The margin check asks for the basket's value.
+                txtRequiredMargin.Text = _required.ToString();
 
                 btnSubmit.Enabled = true;
 
