@@ -89,6 +89,7 @@ namespace FenbeNor.BaseUIManager
             {
                 case _ObjectFactory.BookType.BookStockStmt: Request = _ObjectFactory.BookType.StockStatement; break;
                 case _ObjectFactory.BookType.BookPayInPayOut: Request = _ObjectFactory.BookType.StockPayInPayOut; break;
+                case _ObjectFactory.BookType.BookMyHoldings: Request = _ObjectFactory.BookType.DPHolding; break;
                 case _ObjectFactory.BookType.CASHSTATEMENT: Request = _ObjectFactory.BookType.CashStatement; break;
                 case _ObjectFactory.BookType.CashStement: Request = _ObjectFactory.BookType.CashTransferQuery; break;
                 case _ObjectFactory.BookType.MarginLimitOrder: Request = _ObjectFactory.BookType.MarginStatement; break;

@@ -354,7 +354,7 @@ namespace FenbeNor.Controller
 				Item.APITopic = "TRDCANRQ";
 				objAdaptor.OutGoingObjQueue.Push(Item);
 			}
-			else if (Type == "StockStatement")
+			else if (Type == "StockStatement" || Type == "DPHolding")
 			{
 				ProcessStockStatementRequest(Item);
 			}

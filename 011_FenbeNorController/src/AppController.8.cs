@@ -924,22 +924,23 @@ namespace FenbeNor.Controller
 
         /// <summary>
         /// The request key of each account view query type: 0 the cash statement, 1 the margin
-        /// statement, 2 the stock statement, 8 the pay-in and pay-out.
+        /// statement, 2 the stock statement, 8 the pay-in and pay-out, 14 the fund units of the DP holdings (asked as
+        /// the stock statement is).
         /// </summary>
         private static readonly Dictionary<string, string> AccountViewKeys = new Dictionary<string, string>
         {
-            { "0", "UI_CASTMTACCVIEWQ" }, { "1", "ACCVIEWQ" }, { "2", "UI_STMTACCVIEWQ" }, { "8", "UI_STKPIPOACCVIEWQ" }
+            { "0", "UI_CASTMTACCVIEWQ" }, { "1", "ACCVIEWQ" }, { "2", "UI_STMTACCVIEWQ" }, { "8", "UI_STKPIPOACCVIEWQ" }, { "14", "UI_STMTACCVIEWQ" }
         };
 
         /// <summary>
         /// The statement an account view entry carries, as its screen lists it: the cash summary,
-        /// the margin statement, a stock, or the pay-in and pay-out's stocks.
+        /// the margin statement, a stock, a scheme's units in the DP account, or the pay-in and pay-out's stocks.
         /// </summary>
         private static IEnumerable<BaseObject> AccountDetails(AccountingInfo Info)
         {
             if (Info.PayInPayOut != null)
                 return Info.PayInPayOut.ExchWiseCashOrStockPayInPayOutInfoList.SelectMany(Exchange => Exchange.DateWisePayInPayOutStockSummaryInfoList).SelectMany(Day => Day.PayInPayOutSummaryInfoList);
-            return new BaseObject[] { Info.CashStament, Info.MarginStatementDetailInfo, Info.StockStatementDetailInfo }.Where(Item => Item != null);
+            return new BaseObject[] { Info.CashStament, Info.MarginStatementDetailInfo, Info.StockStatementDetailInfo, Info.MFHolding }.Where(Item => Item != null);
         }
 
         /// <summary>

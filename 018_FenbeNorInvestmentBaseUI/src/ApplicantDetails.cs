@@ -14,12 +14,14 @@ namespace FenbeNor.InvestmentBaseUI
         /// Ignore means neither OK nor Cancel has been pressed yet.
         /// </summary>
         public DialogResult m_Result = DialogResult.Ignore;
+        private InvestorDetailInfo m_Data;
         #endregion
 
         #region " Constructors "
         public ApplicantDetails(FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo data)
         {
             InitializeComponent();
+            m_Data = data;
             //Texbox events since devexpress doesnt support numeric and alphnumeric edit
             txtMiddleName.KeyPress -= new KeyPressEventHandler(IsAlpha_KeyPress);
             // Removing the handler before adding it means each control holds one subscription even
@@ -112,14 +114,16 @@ namespace FenbeNor.InvestmentBaseUI
          {
              try
              {
-                 FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster objInvest = new FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster();
-                     objInvest.JointDetailInfo.Jointdetailsalutation = cmbApplicant2Salutation.Text;
-                     objInvest.JointDetailInfo.JointApplicantName = txtApplicant2Name.Text;
-                     objInvest.JointDetailInfo.JointApplicantPAN = txtPAN2.Text;
-
-                     objInvest.JointDetailInfo.Jointdetailsalutation = cmbApplicant3Salutation.Text;
-                     objInvest.JointDetailInfo.JointApplicantName = txtApplicant3Name.Text;
-                     objInvest.JointDetailInfo.JointApplicantPAN = txtPAN3.Text;
+                 // The joint applicants named are kept in the investor's details, a holder each, which the
+                 // application and the next opening of these details read.
+                 if (m_Data != null)
+                 {
+                     m_Data.ClearInvJointApplicantDetailsList();
+                     if (txtApplicant2Name.Text.Trim() != "")
+                         m_Data.AddInvJointApplicantDetailsList(new JointDetailInfo { Jointdetailsalutation = cmbApplicant2Salutation.Text, JointApplicantName = txtApplicant2Name.Text, JointApplicantPAN = txtPAN2.Text });
+                     if (txtApplicant3Name.Text.Trim() != "")
+                         m_Data.AddInvJointApplicantDetailsList(new JointDetailInfo { Jointdetailsalutation = cmbApplicant3Salutation.Text, JointApplicantName = txtApplicant3Name.Text, JointApplicantPAN = txtPAN3.Text });
+                 }
                  // The parent is closed only after the joint values have been read, because
                  // closing may dispose these controls.
                  if (this.Parent != null)
@@ -176,8 +180,8 @@ namespace FenbeNor.InvestmentBaseUI
 
          /// <summary>
          /// Only the first two list entries are shown: index 0 in the applicant 2 fields and index
-         /// 1 in the applicant 3 fields. Further entries are ignored. A null or empty list leaves
-         /// both sets blank, and the controls are still disabled.
+         /// 1 in the applicant 3 fields. Further entries are ignored, and the listed holders can't
+         /// be edited. A null or empty list leaves both sets blank for joint applicants to be typed.
          /// </summary>
          public void PopulateJointDPDetails(FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo ObjApplicantInfo)
          {
@@ -201,12 +205,13 @@ namespace FenbeNor.InvestmentBaseUI
                      }
                  }
                  //Making All Joint Applicant details non Editable
-                 cmbApplicant2Salutation.Enabled = false;
-                 cmbApplicant3Salutation.Enabled = false;
-                 txtApplicant2Name.Enabled = false;
-                 txtApplicant3Name.Enabled = false;
-                 txtPAN2.Enabled = false;
-                 txtPAN3.Enabled = false;
+                 bool Listed = ObjApplicantInfo.InvJointApplicantDetailsList != null && ObjApplicantInfo.InvJointApplicantDetailsList.Count > 0;
+                 cmbApplicant2Salutation.Enabled = !Listed;
+                 cmbApplicant3Salutation.Enabled = !Listed;
+                 txtApplicant2Name.Enabled = !Listed;
+                 txtApplicant3Name.Enabled = !Listed;
+                 txtPAN2.Enabled = !Listed;
+                 txtPAN3.Enabled = !Listed;
 
              }
              catch (Exception ex)

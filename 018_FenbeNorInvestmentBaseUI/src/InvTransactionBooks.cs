@@ -1600,6 +1600,7 @@ namespace FenbeNor.InvestmentBaseUI
         _manager.DataBinding = _orderDetailBind;
         _manager.RequestType = this.m_sRequestType;
         _manager.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
+        this._ipoModifyRequested = true;
         if (OperationCompleted != null)
         {
           OperationCompleted(_manager, "INVESTER_DETAIL_INFO");
@@ -1627,12 +1628,12 @@ namespace FenbeNor.InvestmentBaseUI
           {
             if (Topic != null)
             {
-              if (Topic == "IPOORDP")
+              if (Topic == "IPOORDP" && this._ipoModifyRequested)
               {
-                // Modify is a two-step exchange. IPOORDP sets this flag and sends the order detail
-                // query. A later IPOSHOWMODIFY opens the modify window only while the flag is
-                // still set, and then clears it, so one request opens at most one window.
-                this._ipoModifyRequested = true;
+                // Modify is a two-step exchange. The book that sent the check (its flag set) sends
+                // the order detail query on IPOORDP; other open books leave it. A later
+                // IPOSHOWMODIFY opens the modify window only while the flag is still set, and
+                // then clears it, so one request opens at most one window.
                 // The server data event can be raised off the UI thread, so the request and the
                 // window creation are marshalled onto this control's thread.
                 if (this.InvokeRequired == true)

@@ -486,6 +486,21 @@ namespace FenbeNor.TradingServer
             return holding;
         }
 
+        /// <summary>
+        /// The fund units an investor holds in his DP account, a scheme each: bought less redeemed by the orders placed
+        /// to a DP account, at the scheme's NAV.
+        /// </summary>
+        public IEnumerable<FenbeNor.ObjectFactory.Accounting.MFHolding> DpHoldings(string Client)
+        {
+            foreach (IGrouping<Scheme, FundOrder> orders in m_Orders.Where(o => o.Client == Client && o.Status == "Accepted" && !string.IsNullOrWhiteSpace(o.DpAccount)).GroupBy(o => o.Scheme))
+            {
+                double units = Math.Round(orders.Sum(o => o.Side == "Redeem" ? -o.Units : o.Units), 4);
+                if (units > 0)
+                    yield return new FenbeNor.ObjectFactory.Accounting.MFHolding { ExchUniqSymbol = orders.Key.UniqueSymbol, FundValue = orders.Key.Name, BenStockHeld = units,
+                        TotalStockHeld = units, Nav = orders.Key.Nav, NavDate = orders.Key.NavDate, PresentVal = Math.Round(units * orders.Key.Nav, 2) };
+            }
+        }
+
         static Holding Transaction(FundOrder Order)
         {
             Holding entry = new Holding { UserCode = Order.Client, fenbeNorUniqueSymbol = Order.Scheme.UniqueSymbol, AccountNo = Order.Folio, FundValue = Order.Scheme.Name,
@@ -567,17 +582,22 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// An investor's details from the users file: the name, and the PAN, DP account and bank account of its
-        /// Investor column (PAN/DP ID-DP account/bank-bank account).
+        /// An investor's details from the users file: the name, and the PAN, DP account, bank account, father's or
+        /// husband's name, address, occupation and date of birth of its Investor column (PAN/DP ID-DP account/bank-bank
+        /// account/father or husband/address line 1/line 2/line 3/city/state/pin code/country/occupation/yyyyMMdd).
         /// </summary>
         public InvestorDetailInfo Details(User User, string ClientID, Reply Reply)
         {
             User investor = Investor(User, ClientID);
             if (investor == null)
                 return null;
-            string[] dp = Column(investor, 1), bank = Column(investor, 2);
+            string[] dp = Column(investor, 1), bank = Column(investor, 2), parts = (investor.Investor ?? "").Split('/').Select(p => p.Trim()).Concat(Enumerable.Repeat("", 13)).ToArray();
+            long birth;
+            long.TryParse(parts[12], out birth);
             InvestorDetailInfo info = new InvestorDetailInfo { ClientID = investor.Id, FirstApplicantName = investor.Name, MiddleName = "", LastName = "",
-                PanNumber = Column(investor, 0)[0], ContactNumber = "", EmailID = "", Nationality = "", InvResidAddrLine1 = "", City = "", Country = "" };
+                PanNumber = Column(investor, 0)[0], ContactNumber = "", EmailID = "", Nationality = "", InvResidAddrLine1 = parts[4], City = parts[7], Country = parts[10],
+                FatherHusbandName = parts[3], InvOfficeAddrLine1 = parts[4], InvOfficeAddrLine2 = parts[5], InvOfficeAddrLine3 = parts[6], State = parts[8], PinCode = parts[9],
+                Occupation = parts[11], DOB = birth };
             List<DPDetailInfo> dps = new List<DPDetailInfo>();
             if (dp[0].Length > 1)
             {

@@ -447,7 +447,8 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The account view of the investor asked for, by the query's AccountQueryType: 0 the cash statement,
-        /// 1 the margin statement, 2 the stock statement (an entry a stock), 8 the pay-in and pay-out. Each entry
+        /// 1 the margin statement, 2 the stock statement (an entry a stock), 8 the pay-in and pay-out, 14 the fund units
+        /// held in the DP account (an entry a scheme). Each entry
         /// carries its statement under that type.
         /// </summary>
         Reply AccountView(User User, FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest Query)
@@ -465,6 +466,8 @@ namespace FenbeNor.TradingServer
                 details.AddRange(Accounts.Holdings(investor, account));
             else if (account != null && type == "8")
                 details.Add(Accounts.PayIn(investor, Date(), reply));
+            else if (account != null && type == "14")
+                details.AddRange(m_Investments.DpHoldings(investor.Id));
             foreach (BaseObject detail in details)
             {
                 FenbeNor.ObjectFactory.Accounting.AccountingInfo entry = new FenbeNor.ObjectFactory.Accounting.AccountingInfo { AccountQueryType = type };

@@ -249,7 +249,7 @@ namespace FenbeNor.Tests
 
             var wire = new FenbeNor.MessageFormatter.DataPacker();
             wire.PackShort(1, Swap);
-            wire.PackString("2", 1);
+            wire.PackString("2", 2);
             wire.PackShort(1, Swap);
             foreach (string text in new[] { "INV001", "Investor One", "ACMED29" })
                 wire.PackString(text, text == "Investor One" ? 30 : text == "INV001" ? 12 : 20);
@@ -261,7 +261,7 @@ namespace FenbeNor.Tests
 
             wire = new FenbeNor.MessageFormatter.DataPacker();
             wire.PackShort(1, Swap);
-            wire.PackString("1", 1);
+            wire.PackString("1", 2);
             wire.PackShort(1, Swap);
             wire.PackString("N", 1);
             foreach (long value in new long[] { 10000000000, 0, 0, 0, 0, 0 })

@@ -598,7 +598,7 @@ namespace FenbeNor.BaseUI.Common
                                 break;
                             }
                         // The statements of the account view name theirs by AccountQueryType:
-                        // CashStmt 0, MrgnLmtStmt 1, StockStmt 2, StkPayInOut 8.
+                        // CashStmt 0, MrgnLmtStmt 1, StockStmt 2, StkPayInOut 8, MFstock 14 (the DP holdings).
                         case BookType.CASHSTATEMENT:
                             objRequest.AccountQueryType = "0";
                             break;
@@ -610,6 +610,9 @@ namespace FenbeNor.BaseUI.Common
                             break;
                         case BookType.BookPayInPayOut:
                             objRequest.AccountQueryType = "8";
+                            break;
+                        case BookType.BookMyHoldings:
+                            objRequest.AccountQueryType = "14";
                             break;
                     }
 

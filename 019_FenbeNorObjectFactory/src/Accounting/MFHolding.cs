@@ -3,10 +3,11 @@ using System;
 namespace FenbeNor.ObjectFactory.Accounting
 {
     /// <summary>
-    /// Mutual fund holding part of an accounting response (AccountingInfo.MFHolding).
+    /// Mutual fund holding part of an accounting response (AccountingInfo.MFHolding): a scheme's units held in the
+    /// DP account, as MFHoldingDetailInfo holds them.
     /// </summary>
     [Serializable]
-    public class MFHolding : BaseObject
+    public class MFHolding : MFHoldingDetailInfo
     {
     }
 }
