@@ -2,12 +2,16 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
+using FenbeNor.BaseUIManager;
+using FenbeNor.Controller;
 using FenbeNor.InvestmentBaseUI.IPO;
 using FenbeNor.InvestmentBaseUI.MF;
 using FenbeNor.ObjectFactory;
+using FenbeNor.ObjectFactory.Investments.Transactional;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.ResourceManager;
 using Xunit;
@@ -155,6 +159,132 @@ namespace FenbeNor.Tests
                 Assert.False(Part<Control>(footer, "redeemType1").Visible);
                 Assert.False(frequency.Bounds.IntersectsWith(submit.Bounds));
             }
+        }
+
+        /// <summary>
+        /// Every open investment book hears the reply to a book's check before a modification: only the book that
+        /// sent the check asks the application's details and opens one modification window.
+        /// </summary>
+        [Fact]
+        public void Only_the_book_that_checked_an_application_asks_its_details_and_opens_its_modification()
+        {
+            var windows = new MainWindows();
+            var asked = new List<string>();
+            Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", CurrencyFormat = "n4" };
+            var books = new[] { "MNU_IPOORDERBOOK", "MNU_MFORDERBOOK", "MNU_MFHOLDING" }.Select(name => new FenbeNor.InvestmentBaseUI.InvTransactionBooks(
+                new System.ComponentModel.BindingList<BaseObject>(), new InvOrders(), new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Name = name }, null))).ToList();
+            try
+            {
+                Cache.UIManager = windows.New();
+                foreach (var book in books)
+                {
+                    book.ProcessCompleted += delegate { };
+                    book.OperationCompleted += (item, type) => asked.Add(type);
+                    // The books join the cache's replies where CFG\Language\English.Resources lies beside the program.
+                    Cache.ServerDataRecived += (ServerDataRecivedCompleted)Delegate.CreateDelegate(typeof(ServerDataRecivedCompleted), book, "CacheManager_ServerDataRecived");
+                }
+                Cache.IPOOrderBookSelectedItem = new OrdersDetail { OrderCode = "2700001", UserCode = "INV001", ApplicationNO = "2700001", fenbeNorUniqueSymbol = "NSE-14-SUNPOWER", FundValue = "" };
+                typeof(FenbeNor.InvestmentBaseUI.InvTransactionBooks).GetMethod("ValidateIPOOrderModify", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(books[0], null);
+                Cache.FireServerDataRecived(null, "IPOORDP", "IPOOPERATIONS");
+                Cache.FireServerDataRecived(null, "IPOSHOWMODIFY", "IPOOPERATIONS");
+                Assert.Equal(new[] { "INVESTER_DETAIL_INFO", "MF Detail Query" }, asked);
+                Assert.Single(Application.OpenForms.Cast<Form>(), form => form.Text == "IPO Order Modification");
+            }
+            finally
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Text == "IPO Order Modification").ToList())
+                    form.Dispose();
+                books.ForEach(book => book.Dispose());
+                windows.Dispose();
+            }
+        }
+    }
+
+    public partial class ControllerTests
+    {
+        /// <summary>
+        /// Fund DP Holdings shows its layout's columns; its refresh asks the account view for the fund units (query
+        /// type 14) of the investor, and each entry of the reply, read with the shipped templates, is a scheme's units
+        /// in his DP account.
+        /// </summary>
+        [Fact]
+        public void Fund_DP_holdings_ask_the_account_view_for_the_fund_units_and_list_a_scheme_an_entry()
+        {
+            var windows = new MainWindows();
+            ApplicationStartupForm main = Joined(windows);
+            var sent = Requests();
+            // The screen reads its layout beside the program, where the shipped one is put.
+            string layout = Path.Combine(Application.StartupPath, "CFG", "Layout", "MFDPHoldings.xml");
+            bool made = !File.Exists(layout);
+            Directory.CreateDirectory(Path.GetDirectoryName(layout));
+            if (made) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "MFDPHoldings.xml"), layout);
+            try
+            {
+                Books();
+                Cache.InvestorDetailsBinding.Add(new EQInvesterDetails { UserCode = "INV001" });
+                var rows = new System.ComponentModel.BindingList<BaseObject>();
+                var screen = new FenbeNor.BaseUI.Common.StockStatement(rows, new FenbeNor.ObjectFactory.Accounting.StockStatement(), new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Name = "MNU_MFDPHOLDINGSBOOK" }, null));
+                Assert.NotNull(Field<Dapfor.Net.Ui.Grid>(screen, "txGridStockStatement").Headers[0]["TotalStockHeld"]);
+                MethodInfo toMain = typeof(ApplicationStartupForm).GetMethod("ObjStatement_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Instance);
+                screen.ProcessCompleted += (item, e) => toMain.Invoke(main, new object[] { item, e });
+                var header = Field<FenbeNor.BaseUI.Common.StatementHeader>(screen, "statementHeader1");
+                header.GetInvestorObject.EditValue = "INV001";
+                Cache.SuccessDownload = true;
+                header.GetType().GetMethod("btnRefresh_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(header, new object[] { null, EventArgs.Empty });
+                var ask = (FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest)sent.Pop();
+                Assert.Equal("ACCVIEWQ", ask.APITopic);
+                Assert.Contains("INV001      14", Text(Packed(ask)));
+
+                var wire = new FenbeNor.MessageFormatter.DataPacker();
+                wire.PackShort(1, Swap);
+                wire.PackString("14", 2);
+                wire.PackShort(1, Swap);
+                wire.PackString("120001", 32);
+                wire.PackString("HARBOUR EQUITY FUND-GROWTH", 50);
+                foreach (long value in new long[] { 2209945, 0, 0, 2209945, 452500, 20261214, 100000000 })
+                    wire.PackLongLong(value, Swap);
+                Receive("ACCVIEWP", Unpack("ACCVIEWP", wire));
+                var held = (FenbeNor.ObjectFactory.Accounting.MFHoldingDetailInfo)rows.Single();
+                Assert.Equal(new object[] { "120001", "HARBOUR EQUITY FUND-GROWTH", 220.9945, 45.25, 20261214L, 10000.0 }, new object[] { held.ExchUniqSymbol, held.FundValue, held.TotalStockHeld, held.Nav, held.NavDate, held.PresentVal });
+            }
+            finally
+            {
+                if (made) File.Delete(layout);
+                AppController.UIManager = null;
+                windows.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The applicant details show the investor's details as the reply (DTLQRYRP, read with the shipped templates)
+        /// carries them; a joint applicant typed there, with none listed, is kept in them (the application reads it
+        /// from there), and shows again, read-only, at the next opening.
+        /// </summary>
+        [Fact]
+        public void The_applicant_details_keep_a_joint_applicant_typed_where_the_investor_lists_none()
+        {
+            var wire = new FenbeNor.MessageFormatter.DataPacker();
+            wire.PackShort(1, Swap);
+            string[] texts = { "INV001", "Investor One", "", "", "ABCPO1234F", "", "", "", "12 Harbour Road", "Mumbai", "India", "Ravi Kumar", "12 Harbour Road", "Marine Lines", "Fort", "Maharashtra", "400001", "Engineer" };
+            int[] sizes = { 12, 40, 20, 20, 10, 16, 40, 20, 40, 20, 20, 40, 40, 40, 40, 20, 10, 30 };
+            for (int i = 0; i < texts.Length; i++)
+                wire.PackString(texts[i], sizes[i]);
+            wire.PackLongLong(19800305, Swap);
+            wire.PackShort(0, Swap);
+            wire.PackShort(0, Swap);
+            var investor = (FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo)Unpack("DTLQRYRP", wire).RespList.Single();
+            var details = new FenbeNor.InvestmentBaseUI.ApplicantDetails(investor);
+            Assert.Equal(new[] { "Ravi Kumar", "Marine Lines", "Maharashtra", "400001", "Engineer" }, new[] { "txtFatherName", "txtAddress2", "txtState", "txtPinCode", "txtOccupation" }.Select(name => Field<Control>(details, name).Text));
+            Assert.True(Field<Control>(details, "txtApplicant2Name").Enabled);
+            Field<Control>(details, "txtApplicant2Name").Text = "Meera Kumar";
+            Field<Control>(details, "txtPAN2").Text = "PQRSM5678K";
+            details.GetType().GetMethod("cmdOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(details, new object[] { null, EventArgs.Empty });
+
+            var joint = investor.InvJointApplicantDetailsList.Single();
+            Assert.Equal(new[] { "Meera Kumar", "PQRSM5678K" }, new[] { joint.JointApplicantName, joint.JointApplicantPAN });
+            var again = new FenbeNor.InvestmentBaseUI.ApplicantDetails(investor);
+            Assert.Equal("Meera Kumar", Field<Control>(again, "txtApplicant2Name").Text);
+            Assert.False(Field<Control>(again, "txtApplicant2Name").Enabled);
         }
     }
 }
