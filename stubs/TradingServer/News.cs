@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.MarketDetails;
 
 namespace FenbeNor.TradingServer
@@ -62,6 +63,16 @@ namespace FenbeNor.TradingServer
             long after = Request.LastTransactionDate * 1000000 + Request.LastTransactionTime;
             return m_Messages.Where(m => (exchange.Length == 0 || exchange == m.ExDestination) && m.PublishDate >= Request.StartDate
                 && m.PublishDate * 1000000 + m.PublishTime <= until && m.PublishDate * 1000000 + m.PublishTime > after).ToList();
+        }
+
+        /// <summary>
+        /// IDXNEWSQ: the market's messages of the day published after the last one the terminal has
+        /// (LastMarketNewsTime), as the poll's market news entries (MDEntryType 8).
+        /// </summary>
+        public IEnumerable<KeyValuePair<string, BaseObject>> After(IndexInfoRequest Request, long Date)
+        {
+            return m_Messages.Where(m => m.PublishDate == Date && m.PublishTime > Request.LastMarketNewsTime)
+                .Select(m => new KeyValuePair<string, BaseObject>("8", m)).ToList();
         }
 
         bool Quiet(string Key, DateTime Now)

@@ -163,8 +163,8 @@ namespace FenbeNor.TradingServer
             }
             if (Topic == "IDXNEWSQ")
             {
-                // The index and market board statistics, logged on or not; no news is kept.
-                Send(Connection, "IDXNEWSP", 0, Statistics.IndexNews(Market, History, Date(), Time()));
+                // The index and market board statistics and the market's new messages, logged on or not.
+                Send(Connection, "IDXNEWSP", 0, Statistics.IndexNews(Market, History, Date(), Time(), m_News.After(Read<IndexInfoRequest>(Body, Topic), Date())));
                 return;
             }
             if (session == null)

@@ -20,7 +20,7 @@ namespace FenbeNor.TradingServer
         /// the equity board: its trades, volume and value today and how many equities are above, below and at their
         /// previous close.
         /// </summary>
-        public static Reply IndexNews(Market Market, History History, long Date, long Time)
+        public static Reply IndexNews(Market Market, History History, long Date, long Time, IEnumerable<KeyValuePair<string, BaseObject>> News)
         {
             List<KeyValuePair<string, BaseObject>> entries = new List<KeyValuePair<string, BaseObject>>();
             foreach (Series index in History.Indices)
@@ -44,6 +44,7 @@ namespace FenbeNor.TradingServer
                 Gainers = (short)equities.Count(i => i.Last > i.PreviousClose), Losers = (short)equities.Count(i => i.Last < i.PreviousClose),
                 Unchanged = (short)equities.Count(i => i.Last == i.PreviousClose)
             }));
+            entries.AddRange(News);
             Reply reply = new Reply();
             MarketDetailInfo market = new MarketDetailInfo { ExDestination = IndexExchange };
             reply.List(market, "NoMDEntries", entries);
