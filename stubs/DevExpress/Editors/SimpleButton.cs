@@ -109,8 +109,8 @@ namespace DevExpress.XtraEditors
 
         /// <summary>
         /// Mono leaves out a caption that is a little taller than the room inside the border (a 10pt
-        /// font on a 23-pixel button), where Windows draws it; the caption of a button without an
-        /// image is drawn here, centred, instead.
+        /// font on a 23-pixel button), where Windows draws it; the caption is drawn here, centred,
+        /// instead (beside an image on the left).
         /// </summary>
         private sealed class CaptionButton : Button
         {
@@ -120,11 +120,13 @@ namespace DevExpress.XtraEditors
 
             protected override void OnPaint(PaintEventArgs e)
             {
-                if (Image != null) { base.OnPaint(e); return; }
                 painting = true;
                 try { base.OnPaint(e); }
                 finally { painting = false; }
-                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                Rectangle room = ClientRectangle;
+                if (Image != null && (TextImageRelation == TextImageRelation.ImageBeforeText || ImageAlign == ContentAlignment.MiddleLeft))
+                    room = Rectangle.FromLTRB(room.Left + Image.Width + 4, room.Top, room.Right, room.Bottom);
+                TextRenderer.DrawText(e.Graphics, Text, Font, room, Enabled ? ForeColor : SystemColors.GrayText,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             }
         }
