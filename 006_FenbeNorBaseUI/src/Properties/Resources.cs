@@ -5,7 +5,8 @@ namespace FenbeNor.BaseUI.Properties
 {
     /// <summary>
     /// The images of the screens. The image files are not part of the source, so each one is a
-    /// blank (transparent) 16x16 bitmap, and the theme editor's icon a blank icon. As with
+    /// blank (transparent) 16x16 bitmap, but for the signs of the OTP buttons, and the theme
+    /// editor's icon a blank icon. As with
     /// generated resources, each call returns a new image.
     /// </summary>
     internal static class Resources
@@ -32,8 +33,8 @@ namespace FenbeNor.BaseUI.Properties
         internal static Bitmap ChangePWD { get { return Blank(16, 16); } }
         internal static Bitmap chart_curve { get { return Blank(16, 16); } }
         internal static Bitmap chart_pie_separate { get { return Blank(16, 16); } }
-        internal static Bitmap check { get { return Blank(16, 16); } }
-        internal static Bitmap Close_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap check { get { return Sign("✔"); } }
+        internal static Bitmap Close_16x16 { get { return Sign("✖"); } }
         internal static Bitmap Close_all { get { return Blank(16, 16); } }
         internal static Bitmap Contact_16x16 { get { return Blank(16, 16); } }
         internal static Bitmap cross_circle_frame { get { return Blank(16, 16); } }
@@ -64,7 +65,7 @@ namespace FenbeNor.BaseUI.Properties
         internal static Bitmap Priority_16x16 { get { return Blank(16, 16); } }
         internal static Bitmap recycle_preferences { get { return Blank(16, 16); } }
         internal static Bitmap refresh { get { return Blank(16, 16); } }
-        internal static Bitmap Refresh_16x16 { get { return Blank(16, 16); } }
+        internal static Bitmap Refresh_16x16 { get { return Sign("↻"); } }
         internal static Bitmap Research { get { return Blank(16, 16); } }
         internal static Bitmap Save_16x16 { get { return Blank(16, 16); } }
         internal static Bitmap save_accept { get { return Blank(16, 16); } }
@@ -78,6 +79,19 @@ namespace FenbeNor.BaseUI.Properties
         internal static Bitmap Windows8 { get { return Blank(16, 16); } }
         internal static Bitmap YoutTube { get { return Blank(16, 16); } }
         internal static Icon ThemeIcon { get { return Icon.FromHandle(Blank(16, 16).GetHicon()); } }
+
+        /// <summary>
+        /// The icons of the logon's second step (OTP) buttons, which have no caption: their sign, drawn.
+        /// </summary>
+        private static Bitmap Sign(string text)
+        {
+            Bitmap image = Blank(16, 16);
+            using (Graphics graphics = Graphics.FromImage(image))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 14f, FontStyle.Bold, GraphicsUnit.Pixel))
+            using (StringFormat centred = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                graphics.DrawString(text, font, Brushes.Black, new RectangleF(0, 0, 16, 16), centred);
+            return image;
+        }
 
         private static Bitmap Blank(int width, int height)
         {
