@@ -380,12 +380,32 @@ namespace FenbeNor.BaseUIManager
             {
                 control = new ShortCutHelp();
                 control.Dock = DockStyle.Fill;
+                // A key assigned, reset or removed there reaches its menu item at once.
+                CacheManager.CacheManager.ShortcutList.ListChanged += ShortcutList_ListChanged;
             }
             catch (Exception ex)
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
             return control;
+        }
+
+        /// <summary>
+        /// Gives the menu item of a changed shortcut its new key, as the ribbon's build does.
+        /// </summary>
+        private void ShortcutList_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemChanged)
+                return;
+            FenbeNor.ObjectFactory.DB_Layers.Shortcuts changed = ((IList<FenbeNor.ObjectFactory.DB_Layers.Shortcuts>)sender)[e.NewIndex];
+            CacheManager.CacheManager.ShortcutDictonary[changed.MenuKey] = changed.Shortcut;
+            foreach (SerializableDictionary<string, FenbeNorMenuMaster> menus in CacheManager.CacheManager.MenuDB.Menu.Values)
+            {
+                FenbeNorMenuMaster menu;
+                object item;
+                if (menus.TryGetValue(changed.MenuKey, out menu) && (item = menu.Item) != null)
+                    AssignShortcut(menu.Shortcut, menu.MenuID, ref item);
+            }
         }
 
         /// <summary>

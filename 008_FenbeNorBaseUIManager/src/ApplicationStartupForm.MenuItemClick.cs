@@ -75,7 +75,9 @@ namespace FenbeNor.BaseUIManager
                         break;
                     case "MNU_LOGOFF":
                         // Closing the workspaces of a log off asks nothing; the logon screen comes
-                        // back with the LOGOFFP reply.
+                        // back with the LOGOFFP reply. Its save skips the alerts once the flag is
+                        // set, so they are saved first, as Exit's save does.
+                        CacheManager.SaveAlertInformation();
                         CacheManager.LogoffRequested = true;
                         if (ba != null)
                         {

@@ -1,10 +1,12 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using FenbeNor.BaseControls.Controls;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.BaseUIManager;
+using FenbeNor.ObjectFactory;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
 
@@ -94,6 +96,54 @@ namespace FenbeNor.Tests
                 Func<string, string> text = name => ((Control)typeof(ShortCutHelp).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(help)).Text;
                 Assert.Empty(shown);
                 Assert.Equal(new[] { "MNU_TRADEBOOK", "Trade Book", "F8" }, new[] { text("rtbMenuKey"), text("rtbOptions"), text("rtbShortCut") });
+            }
+        }
+
+        [Fact]
+        public void Two_alerts_added_are_listed_again_after_a_log_off_and_a_new_logon()
+        {
+            using (MainWindows windows = new MainWindows())
+            {
+                ApplicationStartupForm main = windows.New();
+                Cache.LoggedInUser = "alerttest";
+                foreach (string index in new[] { "ASI", "SPL" })
+                    Cache.AlertSettings.Add(new FenbeNor.CacheManager.AlertEngine { AlertTypes = new FenbenorEnum { DisplayString = "INDEX" }, Validity = DateTime.Now,
+                        IndexObject = new FenbeNor.ObjectFactory.MarketDetails.IndexStatDetailInfo { IndexName = index } });
+                try
+                {
+                    typeof(ApplicationStartupForm).GetMethod("MenuItemClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(main, new object[] { null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Name = "MNU_LOGOFF" }, null) });
+                    // The new logon starts with no alerts and reads the user's.
+                    Cache.AlertSettings = new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.CacheManager.AlertEngine>();
+                    Cache.LoadAlertInformation();
+                    Assert.Equal(new[] { "ASI", "SPL" }, Cache.AlertSettings.Select(a => a.IndexObject.IndexName));
+                }
+                finally
+                {
+                    System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", "alerttest"), true);
+                }
+            }
+        }
+
+        [Fact]
+        public void A_shortcut_changed_on_the_shortcut_keys_screen_reaches_its_menu_item_at_once()
+        {
+            using (MainWindows windows = new MainWindows())
+            {
+                ApplicationStartupForm main = windows.New();
+                DevExpress.XtraBars.BarButtonItem tradeBook = new DevExpress.XtraBars.BarButtonItem { Name = "MNU_LOCALTRADEBOOK", ItemShortcut = new DevExpress.XtraBars.BarShortcut(Keys.F8) };
+                Cache.MenuDB = new FenbeNor.ObjectFactory.DB_Layers.TxMenuMaster();
+                Cache.MenuDB.Menu.Add("INVESTOR", new SerializableDictionary<string, FenbeNorMenuMaster> {
+                    { "MNU_LOCALTRADEBOOK", new FenbeNorMenuMaster { MenuID = "MNU_LOCALTRADEBOOK", Shortcut = "F8", Item = tradeBook } } });
+                Cache.ShortcutList = new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.DB_Layers.Shortcuts> {
+                    new FenbeNor.ObjectFactory.DB_Layers.Shortcuts { MenuKey = "MNU_LOCALTRADEBOOK", Shortcut = "F8", ShortcutDefault = "F8" } };
+                using (Control screen = (Control)typeof(ApplicationStartupForm).GetMethod("CreateShortcutKeysBaseControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null))
+                {
+                    // What the screen's Assign does with the new key.
+                    Cache.ShortcutList.Single(s => s.MenuKey == "MNU_LOCALTRADEBOOK").Shortcut = "F9";
+                    Assert.Equal(Keys.F9, tradeBook.ItemShortcut.Key);
+                    Assert.Equal("F9", Cache.ShortcutDictonary["MNU_LOCALTRADEBOOK"]);
+                }
             }
         }
     }
