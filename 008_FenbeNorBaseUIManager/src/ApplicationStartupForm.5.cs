@@ -173,6 +173,8 @@ namespace FenbeNor.BaseUIManager
                         CacheManager.CacheManager.GetMessageCenterDataSource(MessgeCenterType.Broadcast).Clear();
                         CacheManager.CacheManager.GetMessageCenterDataSource(MessgeCenterType.Chat).Clear();
                         CacheManager.CacheManager.GetMessageCenterDataSource(MessgeCenterType.News).Clear();
+                        // News Messages lists the market news, which the next logon downloads again.
+                        CacheManager.CacheManager.GetMessageCenterDataSource(MessgeCenterType.MarketNews).Clear();
                         if (_mktNews != null)
                         {
                             _mktNews.Clear();
