@@ -110,7 +110,7 @@ namespace DevExpress.XtraEditors
         /// <summary>
         /// Mono leaves out a caption that is a little taller than the room inside the border (a 10pt
         /// font on a 23-pixel button), where Windows draws it; the caption is drawn here, centred,
-        /// instead (beside an image on the left).
+        /// instead (beside an image on the left, below one on top).
         /// </summary>
         private sealed class CaptionButton : Button
         {
@@ -126,6 +126,8 @@ namespace DevExpress.XtraEditors
                 Rectangle room = ClientRectangle;
                 if (Image != null && (TextImageRelation == TextImageRelation.ImageBeforeText || ImageAlign == ContentAlignment.MiddleLeft))
                     room = Rectangle.FromLTRB(room.Left + Image.Width + 4, room.Top, room.Right, room.Bottom);
+                else if (Image != null && TextImageRelation == TextImageRelation.ImageAboveText)
+                    room = Rectangle.FromLTRB(room.Left, room.Top + Image.Height, room.Right, room.Bottom);
                 TextRenderer.DrawText(e.Graphics, Text, Font, room, Enabled ? ForeColor : SystemColors.GrayText,
                     TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
             }
