@@ -587,15 +587,17 @@ namespace FenbeNor.BaseUIManager
                 //Init Ticker
                 xtraTicker1.InitialiseTickerMap();
                 tickerTape1.InitTickerTape(string.Empty);
-                // Only one ticker panel is shown, chosen by the ticker type setting. Both tickers
-                // are initialised above regardless of which one is shown.
+                // Only one ticker panel is shown, chosen by the ticker type setting, and the other is
+                // hidden, as an earlier logon may have shown it. Both tickers are initialised above.
                 if (CacheManager.CacheManager.ApplicationSettings.TickerType == (int)TickerType.SimpleTicker)
                 {
                     ShowTickerPanel(true);
+                    ShowRollingTickerPanel(false);
                 }
                 else
                 {
                     ShowRollingTickerPanel(true);
+                    ShowTickerPanel(false);
                 }
 
                 //2.1. Loading OrderEntry and QuickOrderEntry

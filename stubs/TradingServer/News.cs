@@ -22,8 +22,10 @@ namespace FenbeNor.TradingServer
 
         public News(Market Market, DateTime Now)
         {
+            // The market opened at the start of regular trading (09:30), or now if the server starts before it.
+            DateTime opened = Now.Date.Add(new TimeSpan(9, 30, 0));
             if (Market.Instruments.Count > 0)
-                Add(Now, Market.Instruments[0].Exchange, "", "Market open", "The market opened: " + Market.Instruments.Count + " instruments are traded, "
+                Add(Now < opened ? Now : opened, Market.Instruments[0].Exchange, "", "Market open", "The market opened: " + Market.Instruments.Count + " instruments are traded, "
                     + Market.Instruments.Count(i => i.Option != null) + " of them options.");
             foreach (Instrument item in Market.Instruments)
                 m_Range[item] = new[] { item.DayHigh, item.DayLow };
