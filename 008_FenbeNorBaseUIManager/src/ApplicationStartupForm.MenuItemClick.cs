@@ -319,6 +319,14 @@ namespace FenbeNor.BaseUIManager
                             CreateTabbedOrderEntry(OrderVerb.BUY, "BUY", e.Item.Tag);
                         }
                         break;
+                    case "MNU_OCBUYORDERENTRY":
+                        // The option chain's "+" and "-" (the sender is the row's option) open the
+                        // quick order entry on it, as the positions' "+" and "-" keys do.
+                        Widget_OnQuickOrderEntry(sender as BaseObject, "BUY", null, null);
+                        break;
+                    case "MNU_OCSELLORDERENTRY":
+                        Widget_OnQuickOrderEntry(sender as BaseObject, "SELL", null, null);
+                        break;
                     case "MNU_TRANSACTIONORDERENTRY":
                         OpenTransactionOrderEntry(e.Item.Tag as Orders, false);
                         break;

@@ -3151,6 +3151,9 @@ namespace FenbeNor.Utilities
                                     }
 
                                     objStockInfo.TradeLot = 1;
+                                    // A derivative's line names no board: it trades on the normal board, as an equity line
+                                    // without its board column does, so the order entries' symbol lists (board NR) hold it.
+                                    objStockInfo.BoardType = "NR";
 
                                     
                                     System.Type typeProduct;

@@ -561,10 +561,13 @@ namespace FenbeNor.BaseUI.Common
                     ObjSelected = this.cmbSymbol.GetSelectedDataRow() as InstrumentMaster;
                     if (ObjSelected != null)
                     {
-                        objOpcArgs.UniqueSymbol = ObjSelected.StockItemData.UniqueSymbol;
+                        // The symbol's row is one of its options; its underlying is keyed
+                        // "ExDestination-ExchangeSymbol" in UnderlyingSymbols, as the option chain files it.
+                        string underlyingKey = ObjSelected.StockItemData.ExDestination + "-" + ObjSelected.StockItemData.ExchangeSymbol;
+                        objOpcArgs.UniqueSymbol = CacheManager.CacheManager.UnderlyingSymbols.ContainsKey(underlyingKey) ? CacheManager.CacheManager.UnderlyingSymbols[underlyingKey] : ObjSelected.StockItemData.UniqueSymbol;
                         objOpcArgs.ExpiryDate = cmbExpiryDate.Text;
-                        // The underlying price is the last market trade price, narrowed to float.
-                        objOpcArgs.UnderlyingPrice = (float)ObjSelected.MarketItemData.TradeInfo.MarketTradePrice;
+                        // The underlying price is its last market trade price, narrowed to float.
+                        objOpcArgs.UnderlyingPrice = (float)CacheManager.CacheManager.GetInstrumentMaster[objOpcArgs.UniqueSymbol].MarketItemData.TradeInfo.MarketTradePrice;
                         objOpcArgs.StrikePrice = CacheManager.CacheManager.GetFloatValue(cmbPrice.Text);
                         // The expiry text is parsed again and passed as a yyyy-MM-dd string to
                         // compute the time to expiry.
