@@ -215,5 +215,85 @@ namespace FenbeNor.Tests
                 Cache.ApplicationSettings.AlertSettings.ShowAlertpopup = popups;
             }
         }
+
+        /// <summary>
+        /// The logged-on user's products switched on (INV001's product map), ACME and the stand-in's master line of its
+        /// 90 call read as the start reads it.
+        /// </summary>
+        static InstrumentMaster[] AcmeAndItsCall()
+        {
+            string data = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource"), master = Path.GetTempFileName();
+            Cache.LoadEnumMasterDB(Path.Combine(data, "FenbeNorEnums.xml"));
+            Cache.LoadExchangeProductDB(Path.Combine(data, "ProductMap.xml"));
+            Cache.UserContext.ProductMap = "00-1F";
+            typeof(FenbeNor.Controller.AppController).GetMethod("ApplyProductMap", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Cache.EnbaledProductList();
+            InstrumentMaster acme = new InstrumentMaster();
+            acme.StockItemData = new FenbeNor.ObjectFactory.StockMasters.StockInfo { UniqueSymbol = "CSE-5-ACME", ExDestination = "CSE", ExchangeSymbol = "ACME.N0000", Product = "EQUITY", InstrumentGroup = "EQ", Status = "A" };
+            Cache.GetInstrumentMaster[acme.StockItemData.UniqueSymbol] = acme;
+            Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", acme);
+            File.WriteAllText(master, "CSE|Acme Holdings PLC|ACME2703C90|OPTSTK-ACME-25Mar2027-90-CE|CSE|ACME.N0000|100|13|OCE|CE|90|2027-03-25|A|A|1|1|1|1|N|||0.05\n");
+            FenbeNor.Utilities.UtilitiesBase.ProcessFNOFile(master, "CSE", "13");
+            File.Delete(master);
+            return new[] { acme, Cache.GetInstrumentMaster["CSE-13-ACME2703C90"] };
+        }
+
+        [Fact]
+        public void An_option_chain_rows_plus_and_minus_open_the_quick_order_entry_on_its_option_for_the_side()
+        {
+            using (MainWindows windows = new MainWindows())
+            using (Form form = new Form { Width = 1200, Height = 500 })
+            using (var user = new Timer { Interval = 50 })
+            {
+                // The shipped layout of the calls, beside the program.
+                string layout = Path.Combine(Application.StartupPath, "CFG", "Layout", "OptionChainGrid_CALL.xml");
+                Directory.CreateDirectory(Path.GetDirectoryName(layout));
+                File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "OptionChainGrid_CALL.xml"), layout, true);
+                InstrumentMaster call = AcmeAndItsCall()[1];
+                // The chain raises its order items to the main window's menu handler, as OpenOptionChain joins them.
+                var chain = new FenbeNor.BaseUI.Common.OptionChain { Dock = DockStyle.Fill };
+                chain.OptionChainClicked += (ItemClickEventHandler)System.Delegate.CreateDelegate(typeof(ItemClickEventHandler), windows.New(), "MenuItemClick");
+                form.Controls.Add(chain);
+                form.Show();
+                var calls = Field<Dapfor.Net.Ui.Grid>(chain, "OptionChainGrid_CALL");
+                calls.DataSource = new ThreadSafeBindingList<InstrumentMaster> { call };
+                // The user answers Yes to "Do you want to place Call Buy Order".
+                user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick()); };
+                user.Start();
+                foreach (string[] cell in new[] { new[] { "Plus", "BUY" }, new[] { "Minus", "SELL" } })
+                {
+                    System.Drawing.Rectangle bounds = calls.Rows[0][cell[0]].VirtualBounds;
+                    chain.GetType().GetMethod("OptionChainGrid_CALL_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(chain, new object[] { calls, new MouseEventArgs(MouseButtons.Left, 2, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0) });
+                    Form quick = Application.OpenForms.OfType<FenbeNor.BaseUI.Common.QuickOrderEntry>().Single();
+                    // The option is the entry's chosen symbol, which its order sends.
+                    Assert.Same(call, ((FenbeNor.BaseControls.Controls.ScriptCombo)quick.Controls.Find("cmbScript", true)[0]).GetSelectedDataRow());
+                    Assert.Equal("OPTSTK", ((DevExpress.XtraEditors.BaseEdit)quick.Controls.Find("cmbProduct", true)[0]).EditValue);
+                    Assert.Equal(cell[1], quick.Controls.Find("btnDepthOrder", true)[0].Text);
+                }
+                Application.OpenForms.OfType<FenbeNor.BaseUI.Common.QuickOrderEntry>().Single().Dispose();
+                File.Delete(layout);
+            }
+        }
+
+        [Fact]
+        public void The_option_calculators_take_the_stock_price_of_the_options_underlying()
+        {
+            using (MainWindows windows = new MainWindows())
+            {
+                InstrumentMaster[] acme = AcmeAndItsCall();
+                acme[0].MarketItemData.TradeInfo.MarketTradePrice = 102.5;
+                acme[1].MarketItemData.TradeInfo.MarketTradePrice = 13.35;
+                Cache.ActiveLanguage = new LanguageMaster { CurrencyFormat = "n2" };
+                // The header opens on the watch's ACME: its options' symbol, the first expiry and strike (90).
+                Cache.MarketWatchSelectedItem = acme[0];
+                var header = new FenbeNor.BaseUI.Common.OptionPricingCalculatorlHeader();
+                var detail = new FenbeNor.BaseUI.Common.OptionPricingCalculatorDetail();
+                header.OnRefreshClicked += (source, args) => detail.SetOpcArgs((FenbeNor.CacheManager.OptionFormula.OpcArgs)args[0]);
+                SimpleButtonClick(header, "cmdRefresh");
+                Assert.Equal(102.5, System.Convert.ToDouble(Find<DevExpress.XtraEditors.BaseEdit>(detail, "edtStockPrice").EditValue), 2);
+                Assert.Equal(90, System.Convert.ToDouble(Find<DevExpress.XtraEditors.BaseEdit>(detail, "edtStrikePrice").EditValue), 2);
+            }
+        }
     }
 }
