@@ -627,11 +627,15 @@ namespace AxSTOCKCHARTXLib
 
         #region Painting
 
+        // A change from another thread (a reply's values) is drawn after whatever paint is under way on the
+        // control's thread, which skips only the changes made while it paints.
         void Repaint()
         {
-            if (painting) return;
-            if (!InvokeRequired) Invalidate();
-            else if (IsHandleCreated) BeginInvoke((MethodInvoker)Invalidate);
+            if (InvokeRequired)
+            {
+                if (IsHandleCreated) BeginInvoke((MethodInvoker)Invalidate);
+            }
+            else if (!painting) Invalidate();
         }
 
         // Redraws at once, as after new values.
