@@ -96,8 +96,17 @@ namespace FenbeNor.Tests
                 terminal.Click("MNU_CASH");
                 Assert.IsType<FenbeNor.BaseUI.Common.CashStatement>(terminal.Panels("CashStatement").Single().ControlContainer.Controls[0]);
 
-                // What the statement's free cash row raises.
-                terminal.Click("MNU_CASHWITHDRAWAL", new AccoutingQueryRequest { ClientID = "INV001" });
+                // What the statement's free cash row raises, with the margin group of the logon (MRNGRPQ), which the
+                // withdrawal's shown header asks for before its query.
+                Cache.ApplicationCache.MarginGroupInfoCacheDict["DEFAULT"] = new FenbeNor.ObjectFactory.MarginGroupInfo { MarginGroupNo = 1 };
+                try
+                {
+                    terminal.Click("MNU_CASHWITHDRAWAL", new AccoutingQueryRequest { ClientID = "INV001" });
+                }
+                finally
+                {
+                    Cache.ApplicationCache.MarginGroupInfoCacheDict.Remove("DEFAULT");
+                }
                 var withdrawal = (FenbeNor.BaseUI.Common.CashWithdrawal)terminal.Panels("CashWithdrawal").Single().ControlContainer.Controls[0];
                 var header = (FenbeNor.BaseUI.Common.StatementHeader)typeof(FenbeNor.BaseUI.Common.CashWithdrawal).GetField("StatementHeader", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(withdrawal);
                 Assert.Equal("INV001", header.GetInvestorObject.EditValue);
