@@ -190,6 +190,8 @@ namespace FenbeNor.BaseUIManager
                     ObjMktWatch.LinkWindow += ObjMktWatch_LinkWindow;
                     ObjMktWatch.MarketWatchMenuClicked -= this.MenuItemClick;
                     ObjMktWatch.MarketWatchMenuClicked += this.MenuItemClick;
+                    ObjMktWatch.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                    ObjMktWatch.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
                     ObjMktWatch.ProcessCompleted -= UI_OperationCompleted;
                     ObjMktWatch.ProcessCompleted += UI_OperationCompleted;
 

@@ -228,6 +228,8 @@ namespace FenbeNor.BaseUIManager
                             objMktWatch.UnLoadScripts += UnLoadScripts;
                             objMktWatch.DepthInstrumentDetailsClicked -= MenuItemClick;
                             objMktWatch.DepthInstrumentDetailsClicked += MenuItemClick;
+                            objMktWatch.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                            objMktWatch.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
                             // The strip is built from the full UID string, not only the instrument
                             // key taken above.
                             objMktWatch.CreateDepthStrib(UID);

@@ -471,6 +471,9 @@ namespace FenbeNor.BaseUIManager
                 _OrderEntry.CloseBox = true;
                 _OrderEntry.Controls.Add(_tabCtrlOrderEntry);
                 _tabCtrlOrderEntry.Dock = DockStyle.Fill;
+                // Turning to a tab sets its entry's defaults (the debt tab's layout, board and types).
+                _tabCtrlOrderEntry.Selected -= _tabCtrlOrderEntry_TabIndexChanged;
+                _tabCtrlOrderEntry.Selected += _tabCtrlOrderEntry_TabIndexChanged;
                 _OrderEntry.KeyPreview = true;
                 _OrderEntry.StartPosition = FormStartPosition.CenterScreen;
                 _OrderEntry.ShowInTaskbar = false;

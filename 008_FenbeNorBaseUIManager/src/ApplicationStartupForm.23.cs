@@ -623,6 +623,8 @@ namespace FenbeNor.BaseUIManager
                         m.LinkWindow += new OperationCompeled(ObjMktWatch_LinkWindow);
                         m.MarketWatchMenuClicked -= new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
                         m.MarketWatchMenuClicked += new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
+                        m.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                        m.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
                         m.ProcessCompleted -= new OperationCompeled(UI_OperationCompleted);
                         m.ProcessCompleted += new OperationCompeled(UI_OperationCompleted);
 

@@ -284,6 +284,8 @@ namespace FenbeNor.BaseUIManager
                         _Wactive.LinkWindow += new FenbeNor.ObjectFactory.OperationCompeled(ObjMktWatch_LinkWindow);
                         _Wactive.MarketWatchMenuClicked -= new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
                         _Wactive.MarketWatchMenuClicked += new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
+                        _Wactive.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                        _Wactive.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
                         _Wactive.ProcessCompleted -= new FenbeNor.ObjectFactory.OperationCompeled(UI_OperationCompleted);
                         _Wactive.ProcessCompleted += new FenbeNor.ObjectFactory.OperationCompeled(UI_OperationCompleted);
                         if (viewWorkspace.ActiveDocument != null)

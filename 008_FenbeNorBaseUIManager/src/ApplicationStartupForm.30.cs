@@ -183,6 +183,8 @@ namespace FenbeNor.BaseUIManager
                     objMarketWatch.LinkWindow += new OperationCompeled(ObjMktWatch_LinkWindow);
                     objMarketWatch.MarketWatchMenuClicked -= new ItemClickEventHandler(MenuItemClick);
                     objMarketWatch.MarketWatchMenuClicked += new ItemClickEventHandler(MenuItemClick);
+                    objMarketWatch.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                    objMarketWatch.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
                     objMarketWatch.ProcessCompleted -= new OperationCompeled(UI_OperationCompleted);
                     objMarketWatch.ProcessCompleted += new OperationCompeled(UI_OperationCompleted);
                     

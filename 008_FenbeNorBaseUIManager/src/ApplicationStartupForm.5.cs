@@ -460,7 +460,8 @@ namespace FenbeNor.BaseUIManager
                     //This instance of Order Entry is for the debt product sub types of the exchange
                     BindingList<FenbenorEnum> prodSubTypes = new BindingList<FenbenorEnum>();
                     // Only sub types with APIValue "9" are kept, so the debt screen lists just the
-                    // debt products of the DALVEVIK exchange; if none match, it is given an empty list.
+                    // debt products of the DALVEVIK exchange (BILL, ZBOND, CORPBOND), and it starts
+                    // on the first of them: the product list holds no "DEBT".
                     foreach (FenbenorEnum enm in CacheManager.CacheManager.Product[CacheManager.CacheManager.GetExchangeByAPIValue("DALVEVIK").DisplayString])
                     {
                         if (enm.APIValue == "9")
@@ -468,7 +469,7 @@ namespace FenbeNor.BaseUIManager
                             prodSubTypes.Add(enm);
                         }
                     }
-                    Common.OrderEntry oeDebtDalvevik = new Common.OrderEntry("CSE", Products.Debt.ToString().ToUpper(), "A", "NR", prodSubTypes);
+                    Common.OrderEntry oeDebtDalvevik = new Common.OrderEntry("CSE", prodSubTypes[0].DisplayString, "A", "NR", prodSubTypes);
                     oeDebtDalvevik.OperationCompleted -= new OperationCompeled(UI_OperationCompleted);
                     oeDebtDalvevik.OperationCompleted += new OperationCompeled(UI_OperationCompleted);
                     oeDebtDalvevik.SelectionChanged -= new ScriptChanged(OrderEntry_ScriptSelectionChanged);

@@ -877,6 +877,8 @@ namespace FenbeNor.BaseUIManager
             depth.UnLoadScripts += UnLoadScripts;
             depth.DepthInstrumentDetailsClicked -= MenuItemClick;
             depth.DepthInstrumentDetailsClicked += MenuItemClick;
+            depth.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+            depth.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
             if (Instrument != null)
             {
                 depth.CreateDepthStrib(Instrument.StockItemData.UniqueSymbol);

@@ -25,10 +25,10 @@ namespace FenbeNor.BaseUIManager
         private QuickOrderEntry _quickOrderEntry;
 
         /// <summary>
-        /// A screen's quick order (OnQuickOrderEntry: the positions' "+" and "-" keys) opens the
-        /// quick order entry, filled from the depth row or the instrument and its position (the
-        /// quantity in APIVersion, the segment in APITopic); its order goes out as the order
-        /// entry's does.
+        /// A screen's quick order (OnQuickOrderEntry: the "+" and "-" keys of the watches, the strip
+        /// depths and the positions) opens the quick order entry, filled from the depth row or the
+        /// instrument and its position (the quantity in APIVersion, the segment in APITopic, the
+        /// investor in ParamObject); its order goes out as the order entry's does.
         /// </summary>
         private void Widget_OnQuickOrderEntry(BaseObject InstrumentItem, string Side, object UID, BaseObject DepthOrderItem)
         {

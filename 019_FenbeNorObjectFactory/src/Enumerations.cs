@@ -747,7 +747,7 @@ namespace FenbeNor.ObjectFactory
         EQ = DataFile,
         InstrumentMaster = DataFile,
         Investors = InvestorFile,
-        CustomerMaster = InvestorFile,
+        CustomerMaster = AllInvestors,
         Custodian = CustodianFile,
         Sector = SectorFile,
         SectorMaster = SectorFile,

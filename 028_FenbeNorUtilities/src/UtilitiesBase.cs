@@ -41,6 +41,7 @@ namespace FenbeNor.Utilities
         const string m_CurrencyFileParam = "INSCU";
         const string m_commodityFileParam = "INSCO";
         const string m_FNOFileParam = "INSFO";
+        const string m_DebtFileParam = "INSDEBT";
         const string m_IPOFileParam = ".dat";
         const string m_MFFileParam = ".dat";
         const string m_MFNAVFileParam = ".dat";
@@ -1190,7 +1191,7 @@ namespace FenbeNor.Utilities
                         string strLineValue;
                         while ((strLineValue = sr.ReadLine()) != null)
                         {
-                            if (!strLineValue.Contains(m_FileParam))
+                            if (!strLineValue.Contains(m_DebtFileParam))
                             {
                                 try
                                 {

@@ -846,6 +846,9 @@ namespace FenbeNor.BaseUI.Common
                     CacheManager.CacheManager.ProcessRetainInvesterCode(cmbinvestor);
                     if (prop != null)
                     {
+                        // A position's order goes for its investor (ParamObject), not the retained one.
+                        if (prop.ParamObject != null)
+                            cmbinvestor.EditValue = prop.ParamObject;
                         // The quantity is carried in prop's APIVersion and the segment in its
                         // APITopic. Both are applied only when prop is given.
                         txtQuantity.Text = prop.APIVersion;

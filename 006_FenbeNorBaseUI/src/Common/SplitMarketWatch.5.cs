@@ -493,6 +493,15 @@ namespace FenbeNor.BaseUI.Common
                     MarketwatchDelete();
                 }
             }
+            // Plus buys and minus sells the selected row's instrument in the quick order entry, as
+            // the market watch's keys do (IPO never; the password is authenticated first).
+            else if ((e.KeyCode == Keys.Add || e.KeyCode == Keys.Oemplus || e.KeyCode == Keys.Subtract || e.KeyCode == Keys.OemMinus)
+                && OnQuickOrderEntry != null && m_SelectedItem != null && m_SelectedItem.StockItemData.Product != "IPO" && IsPasswordAuthenticated())
+            {
+                bool buy = e.KeyCode == Keys.Add || e.KeyCode == Keys.Oemplus;
+                CacheManager.CacheManager.OrderVerb = buy ? OrderVerb.BUY : OrderVerb.SELL;
+                OnQuickOrderEntry(m_SelectedItem, buy ? "BUY" : "SELL", null, null);
+            }
         }
 
 

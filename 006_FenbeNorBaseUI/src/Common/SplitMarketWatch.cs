@@ -50,6 +50,7 @@ namespace FenbeNor.BaseUI.Common
         public event FenbeNor.ObjectFactory.OperationCompeled ProcessCompleted;
         public event FenbeNor.ObjectFactory.OperationCompeled LinkWindow;
         public event DevExpress.XtraBars.ItemClickEventHandler MarketWatchMenuClicked;
+        public event FenbeNor.ObjectFactory.QuickOrderEntryProcess OnQuickOrderEntry;
         private FenbeNor.ObjectFactory.ScriptOperations dd { get { return ScriptEvent; } }
         private FenbeNor.ObjectFactory.MarketWatchScriptLoad de { get { return LoadScript; } }
         private FenbeNor.ObjectFactory.GridSelectionChanged df { get { return SelectionChanged; } }

@@ -504,6 +504,10 @@ namespace FenbeNor.BaseUI.Market
                             positionData.APITopic = (selection[0].DataObject as PositionDetailInfo).CashMargin;
                             positionData.APIVersion = (selection[0].DataObject as PositionDetailInfo).NetTradedQty.ToString();
                         }
+                        // The order goes for the position's investor: a local position's own, else the one
+                        // the positions were asked for (ParamObject).
+                        positionData.ParamObject = selection[0].DataObject is LocalPosition ? (selection[0].DataObject as LocalPosition).ClientID
+                            : m_RequestObj is FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest ? ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)m_RequestObj).ClientID : null;
                         // A symbol missing from the instrument cache does nothing, so rows for
                         // instruments that have not been loaded are skipped silently.
                         if (UniqueSymbol != null)
@@ -550,6 +554,10 @@ namespace FenbeNor.BaseUI.Market
                             localPositionData.APITopic = (selection[0].DataObject as PositionDetailInfo).CashMargin;
                             localPositionData.APIVersion = (selection[0].DataObject as PositionDetailInfo).NetTradedQty.ToString();
                         }
+                        // The order goes for the position's investor: a local position's own, else the one
+                        // the positions were asked for (ParamObject).
+                        localPositionData.ParamObject = selection[0].DataObject is LocalPosition ? (selection[0].DataObject as LocalPosition).ClientID
+                            : m_RequestObj is FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest ? ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)m_RequestObj).ClientID : null;
                         if (UniqueSymbol != null)
                         {
                             InstrumentMaster Instrument = CacheManager.CacheManager.GetInstrumentMaster[UniqueSymbol];
