@@ -53,7 +53,7 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>The shipped language texts (CFG/Language/English.restext), as the build turns them into English.resources.</summary>
-        static FenbeNor.ResourceManager.Manager ShippedTexts()
+        internal static FenbeNor.ResourceManager.Manager ShippedTexts()
         {
             string folder = Path.Combine(Path.GetTempPath(), "lang" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(folder);

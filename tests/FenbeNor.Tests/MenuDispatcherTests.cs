@@ -25,7 +25,7 @@ namespace FenbeNor.Tests
         /// The main window after a logon: the start's data loaded, the user's products switched on
         /// by his product map, workspace WS1 open. The requests it sends are kept.
         /// </summary>
-        sealed class Terminal : IDisposable
+        internal sealed class Terminal : IDisposable
         {
             public readonly ApplicationStartupForm Main;
             public readonly List<string> Sent = new List<string>();
@@ -568,7 +568,7 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>An instrument of the CSE equity market, in the instrument master.</summary>
-        static InstrumentMaster Equity(string symbol)
+        internal static InstrumentMaster Equity(string symbol)
         {
             InstrumentMaster item = new InstrumentMaster();
             item.StockItemData.UniqueSymbol = "CSE-5-" + symbol;
@@ -669,7 +669,7 @@ namespace FenbeNor.Tests
         /// The equity positions as the terminal builds them, with one position of the instrument
         /// selected.
         /// </summary>
-        static FenbeNor.BaseUI.Market.Positions PositionOf(Terminal terminal, string uniqueSymbol, long netQty, out FenbeNor.BaseControls.Controls.TxGrid grid)
+        internal static FenbeNor.BaseUI.Market.Positions PositionOf(Terminal terminal, string uniqueSymbol, long netQty, out FenbeNor.BaseControls.Controls.TxGrid grid)
         {
             Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", QtyFormat = "n0" };
             var positions = (FenbeNor.BaseUI.Market.Positions)typeof(ApplicationStartupForm).GetMethod("CreateEquityPositionBaseControl", BindingFlags.NonPublic | BindingFlags.Instance)

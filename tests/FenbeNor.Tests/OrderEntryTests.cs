@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
@@ -113,6 +115,82 @@ namespace FenbeNor.Tests
             {
                 Cache.GetLocalOrderBookCache = oldBook;
                 Cache.ExchangeDictonary = oldExchanges;
+            }
+        }
+
+        [Fact]
+        public void A_watch_rows_plus_and_minus_keys_open_the_quick_order_entry_to_buy_and_to_sell_its_instrument()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                Cache.ApplicationSettings.CreatePanelMarketwatch = true;
+                InstrumentMaster init = MenuDispatcherTests.Equity("INIT");
+                Cache.SectorInstrumentList["BANKS"] = new List<string> { "CSE-5-INIT" };
+                try
+                {
+                    terminal.Click("MNU_BANKS");
+                    var watch = (SplitMarketWatch)terminal.Panels("BANKS").Single().ControlContainer.Controls[0];
+                    typeof(SplitMarketWatch).GetField("m_SelectedItem", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(watch, init);
+                    MethodInfo keyUp = typeof(SplitMarketWatch).GetMethod("MarketWatchGrid_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                    keyUp.Invoke(watch, new object[] { null, new KeyEventArgs(Keys.Add) });
+                    QuickOrderEntry quick = Application.OpenForms.OfType<QuickOrderEntry>().Single();
+                    Assert.Equal("CSE-5-INIT", ((DevExpress.XtraEditors.BaseEdit)quick.Controls.Find("cmbScript", true)[0]).EditValue);
+                    Assert.Equal("BUY", quick.Controls.Find("btnDepthOrder", true)[0].Text);
+                    keyUp.Invoke(watch, new object[] { null, new KeyEventArgs(Keys.OemMinus) });
+                    Assert.Equal("SELL", quick.Controls.Find("btnDepthOrder", true)[0].Text);
+                }
+                finally
+                {
+                    Cache.SectorInstrumentList.Remove("BANKS");
+                }
+            }
+        }
+
+        [Fact]
+        public void A_dealers_quick_order_from_a_position_goes_for_the_investor_whose_positions_they_are()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                MenuDispatcherTests.Equity("INIT");
+                FenbeNor.BaseControls.Controls.TxGrid grid;
+                var positions = MenuDispatcherTests.PositionOf(terminal, "CSE-5-INIT", 30, out grid);
+                positions.RequestObject = new FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest { ClientID = "INV001" };
+                positions.InvokeQuickBuyOrderEntry(grid);
+                QuickOrderEntry quick = Application.OpenForms.OfType<QuickOrderEntry>().Single();
+                Assert.Equal("INV001", ((DevExpress.XtraEditors.BaseEdit)quick.Controls.Find("cmbinvestor", true)[0]).EditValue);
+            }
+        }
+
+        [Fact]
+        public void The_buy_windows_debt_tab_starts_on_a_debt_product_the_user_may_change_with_its_board_and_types()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                // The shipped settings, with the debt products' order entry defaults.
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "ApplicationSetings.xml"));
+                terminal.Main.CreateOrderEntry();
+                terminal.Click("MNU_BUYORDERENTRY");
+                var debt = (Control)Cache.OrderEntry["CSE_DEBT"];
+                ((DevExpress.XtraTab.XtraTabControl)debt.Parent.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)debt.Parent;
+                Func<string, Control> edit = name => debt.Controls.Find(name, true)[0];
+                Assert.Equal("BILL", ((DevExpress.XtraEditors.BaseEdit)edit("cmbProduct")).EditValue);
+                Assert.True(edit("cmbProduct").Enabled);
+                Assert.Equal("Normal", edit("cmbBoard").Text);
+                Assert.Equal("LMT", edit("cmbPriceType").Text);
+                Assert.Equal("GFD", edit("cmbFillType").Text);
+            }
+        }
+
+        [Fact]
+        public void Modifying_an_order_with_nothing_changed_says_that_its_details_are_not_modified()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                Cache.LanguageResource = ControllerTests.ShippedTexts();
+                terminal.Main.CreateOrderEntry();
+                var entry = (FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry)Cache.OrderEntry["CSE_EQUITY"];
+                string said = (string)typeof(FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry).GetField("m_strOrderDetails", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry);
+                Assert.Contains("not modified", said, System.StringComparison.OrdinalIgnoreCase);
             }
         }
 
