@@ -577,7 +577,7 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>An instrument of the CSE equity market, in the instrument master.</summary>
-        static InstrumentMaster Equity(string symbol)
+        internal static InstrumentMaster Equity(string symbol)
         {
             InstrumentMaster item = new InstrumentMaster();
             item.StockItemData.UniqueSymbol = "CSE-5-" + symbol;
@@ -678,7 +678,7 @@ namespace FenbeNor.Tests
         /// The equity positions as the terminal builds them, with one position of the instrument
         /// selected.
         /// </summary>
-        static FenbeNor.BaseUI.Market.Positions PositionOf(Terminal terminal, string uniqueSymbol, long netQty, out FenbeNor.BaseControls.Controls.TxGrid grid)
+        internal static FenbeNor.BaseUI.Market.Positions PositionOf(Terminal terminal, string uniqueSymbol, long netQty, out FenbeNor.BaseControls.Controls.TxGrid grid)
         {
             Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", QtyFormat = "n0" };
             var positions = (FenbeNor.BaseUI.Market.Positions)typeof(ApplicationStartupForm).GetMethod("CreateEquityPositionBaseControl", BindingFlags.NonPublic | BindingFlags.Instance)
