@@ -425,8 +425,9 @@ namespace DevExpress.XtraTab
             XtraTabPage prev = _selectedPage;
             _selectedPage = page;
             OnSelectedPageChanged(this, new ViewInfoTabPageChangedEventArgs(prev, page));
+            // Selected tells of a page that was selected; none is when the last page goes (a cleared control).
             TabPageEventHandler handler = Selected;
-            if (handler != null) handler(this, new TabPageEventArgs(page));
+            if (handler != null && page != null) handler(this, new TabPageEventArgs(page));
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
