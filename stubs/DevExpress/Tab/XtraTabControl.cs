@@ -426,7 +426,7 @@ namespace DevExpress.XtraTab
             _selectedPage = page;
             OnSelectedPageChanged(this, new ViewInfoTabPageChangedEventArgs(prev, page));
             TabPageEventHandler handler = Selected;
-            if (handler != null) handler(this, new TabPageEventArgs(page));
+            if (handler != null && page != null) handler(this, new TabPageEventArgs(page));
         }
 
         protected override void OnSelecting(TabControlCancelEventArgs e)
