@@ -381,6 +381,7 @@ namespace FenbeNor.BaseUIManager
                 control = new ShortCutHelp();
                 control.Dock = DockStyle.Fill;
                 // A key assigned, reset or removed there reaches its menu item at once.
+                CacheManager.CacheManager.ShortcutList.ListChanged -= ShortcutList_ListChanged;
                 CacheManager.CacheManager.ShortcutList.ListChanged += ShortcutList_ListChanged;
             }
             catch (Exception ex)

@@ -506,8 +506,7 @@ namespace FenbeNor.BaseUI.Market
                         }
                         // The order goes for the position's investor: a local position's own, else the one
                         // the positions were asked for (ParamObject).
-                        positionData.ParamObject = selection[0].DataObject is LocalPosition ? (selection[0].DataObject as LocalPosition).ClientID
-                            : m_RequestObj is FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest ? ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)m_RequestObj).ClientID : null;
+                        positionData.ParamObject = InvestorOf(selection[0].DataObject);
                         // A symbol missing from the instrument cache does nothing, so rows for
                         // instruments that have not been loaded are skipped silently.
                         if (UniqueSymbol != null)
@@ -554,10 +553,8 @@ namespace FenbeNor.BaseUI.Market
                             localPositionData.APITopic = (selection[0].DataObject as PositionDetailInfo).CashMargin;
                             localPositionData.APIVersion = (selection[0].DataObject as PositionDetailInfo).NetTradedQty.ToString();
                         }
-                        // The order goes for the position's investor: a local position's own, else the one
-                        // the positions were asked for (ParamObject).
-                        localPositionData.ParamObject = selection[0].DataObject is LocalPosition ? (selection[0].DataObject as LocalPosition).ClientID
-                            : m_RequestObj is FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest ? ((FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest)m_RequestObj).ClientID : null;
+                        // The order goes for the position's investor.
+                        localPositionData.ParamObject = InvestorOf(selection[0].DataObject);
                         if (UniqueSymbol != null)
                         {
                             InstrumentMaster Instrument = CacheManager.CacheManager.GetInstrumentMaster[UniqueSymbol];
@@ -802,6 +799,17 @@ namespace FenbeNor.BaseUI.Market
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
+        }
+
+        /// <summary>
+        /// The investor a position row's order goes for: a local position's own, else the one the positions were asked for.
+        /// </summary>
+        private object InvestorOf(object row)
+        {
+            if (row is LocalPosition)
+                return (row as LocalPosition).ClientID;
+            FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest asked = m_RequestObj as FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
+            return asked != null ? asked.ClientID : null;
         }
     }
 }
