@@ -77,7 +77,8 @@ namespace DevExpress.XtraBars
             view.ToolTipText = Hint;
             view.Width = Width;
             Control panel = host.Control;
-            panel.Width = Width;
+            // The tool strip sizes a hosted control by its preferred size, which Width fixes.
+            panel.MinimumSize = panel.MaximumSize = new System.Drawing.Size(Width, 0);
             Control editor = panel.Controls.Count > 0 ? panel.Controls[0] : null;
             BaseEdit baseEdit = editor as BaseEdit;
             if (editor == null || (editor.Tag != _edit))

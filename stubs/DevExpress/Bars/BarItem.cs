@@ -190,7 +190,8 @@ namespace DevExpress.XtraBars
                     ? (image == null || PaintStyle == BarItemPaintStyle.Caption ? ToolStripItemDisplayStyle.Text : ToolStripItemDisplayStyle.ImageAndText)
                     : ToolStripItemDisplayStyle.Image;
             }
-            view.Alignment = Alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            // A left item keeps the side its strip gave it (the ribbon's header sets its links right).
+            if (Alignment == BarItemLinkAlignment.Right) view.Alignment = ToolStripItemAlignment.Right;
             ToolStripMenuItem menuItem = view as ToolStripMenuItem;
             if (menuItem != null)
             {

@@ -103,7 +103,6 @@ namespace DevExpress.XtraBars.Ribbon
         private readonly MenuStrip _pageStrip = new MenuStrip();
         private readonly ToolStrip _toolbarStrip = new ToolStrip();
         private readonly RibbonViewInfo _viewInfo;
-        private bool _minimized;
         private bool _rebuildPending;
         private int _initCount;
         private RibbonStatusBar _statusBar;
@@ -174,17 +173,8 @@ namespace DevExpress.XtraBars.Ribbon
             }
         }
 
-        /// <summary>A minimized ribbon hides its quick access toolbar.</summary>
-        public bool Minimized
-        {
-            get { return _minimized; }
-            set
-            {
-                _minimized = value;
-                _toolbarStrip.Visible = !value && _toolbar.ItemLinks.Count > 0;
-                UpdateHeight();
-            }
-        }
+        /// <summary>The pages show as menus either way; the quick access toolbar stays when minimized.</summary>
+        public bool Minimized { get; set; }
 
         public void BeginInit()
         {
@@ -256,13 +246,18 @@ namespace DevExpress.XtraBars.Ribbon
             }
             int headerStart = _pageStrip.Items.Count;
             BarLinksView.Fill(_pageStrip.Items, _pageHeaderItemLinks, false);
-            for (int i = headerStart; i < _pageStrip.Items.Count; i++) _pageStrip.Items[i].Alignment = ToolStripItemAlignment.Right;
+            // Right-aligned items run from the strip's right end, so the last link goes in first.
+            for (int i = headerStart; i < _pageStrip.Items.Count; i++)
+            {
+                _pageStrip.Items.Insert(i, _pageStrip.Items[_pageStrip.Items.Count - 1]);
+                _pageStrip.Items[i].Alignment = ToolStripItemAlignment.Right;
+            }
             _pageStrip.ResumeLayout(true);
 
             _toolbarStrip.SuspendLayout();
             BarLinksView.Clear(_toolbarStrip.Items);
             BarLinksView.Fill(_toolbarStrip.Items, _toolbar.ItemLinks, false);
-            _toolbarStrip.Visible = !_minimized && _toolbarStrip.Items.Count > 0;
+            _toolbarStrip.Visible = _toolbarStrip.Items.Count > 0;
             _toolbarStrip.ResumeLayout(true);
             UpdateHeight();
         }
