@@ -105,7 +105,7 @@ namespace FenbeNor.BaseUIManager
                                         else
                                             App.ClosePopupForm();
                                     }
-                                    else if (ObjFrm.Text.ToLower() == "Bulk Order".ToLower())
+                                    else if (ObjFrm.Text.ToLower() == "Batch Upload".ToLower())
                                         ObjFrm.Close();
                                     else
                                         ObjFrm.Close();
@@ -122,7 +122,7 @@ namespace FenbeNor.BaseUIManager
                                     else
                                         App.ClosePopupForm();
                                 }
-                                else if (ObjFrm.Text.ToLower() == "Bulk Order".ToLower())
+                                else if (ObjFrm.Text.ToLower() == "Batch Upload".ToLower())
                                     ObjFrm.Close();
                                 else
                                     ObjFrm.Close();
@@ -178,7 +178,7 @@ namespace FenbeNor.BaseUIManager
                                 // the modification and cancels the close, so a second close is
                                 // needed to actually shut the window. When not in modify mode,
                                 // unsaved orders are saved and the close goes ahead.
-                                if (mObjForm.Text.ToLower() == "Bulk Order".ToLower())
+                                if (mObjForm.Text.ToLower() == "Batch Upload".ToLower())
                                 {
                                     Control[] Ctrls = mObjForm.Controls.Find("BulkOrder", true);
                                     if (Ctrls[0] != null)

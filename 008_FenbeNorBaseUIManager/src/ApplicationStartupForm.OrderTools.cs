@@ -41,6 +41,7 @@ namespace FenbeNor.BaseUIManager
                     _quickOrderEntry.ShowInTaskbar = false;
                     _quickOrderEntry.OperationCompleted -= UI_OperationCompleted;
                     _quickOrderEntry.OperationCompleted += UI_OperationCompleted;
+                    _quickOrderEntry.KeyUp += ObjForm_KeyUp;
                 }
                 if (InstrumentItem is BidPriceInfo)
                 {

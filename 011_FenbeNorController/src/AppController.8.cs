@@ -155,6 +155,16 @@ namespace FenbeNor.Controller
                 }
                 else if (Topic == "ORBQRYRP" || Topic == "MMORQRYP" || Topic == "DORBQYRP" || Topic == "SPORQYRP")
                 {
+                    // The books' cancel and modify take the board and product by their names, as the local book's
+                    // orders carry them (the product of the instrument); the reply names them by their codes.
+                    foreach (Orders Item in ObjResponse.RespList.OfType<Orders>())
+                    {
+                        InstrumentMaster Instrument;
+                        if (Item.UniqueSymbol != null && CacheManager.CacheManager.GetInstrumentMaster.TryGetValue(Item.UniqueSymbol, out Instrument))
+                            Item.Product = Instrument.StockItemData.Product;
+                        if (Item.BoardID != null)
+                            Item.BoardID = CacheManager.CacheManager.GetBoardEnumStringValue(Item.BoardID.Trim()) ?? Item.BoardID;
+                    }
                     string UID = FillQueryBinding(m_RequestObject, Topic == "MMORQRYP" ? "MMORQRYQ" : Topic.Substring(0, 6) + "RQ", ObjResponse.RespList);
                     // The book headers refresh again once their reply is in.
                     CacheManager.CacheManager.SuccessDownload = true;
@@ -188,7 +198,10 @@ namespace FenbeNor.Controller
                     string RequestKey = ObjAccounts.Count > 0 && AccountViewKeys.ContainsKey(ObjAccounts[0].AccountQueryType ?? "") ? AccountViewKeys[ObjAccounts[0].AccountQueryType] : new string[] { "UI_CASTMTACCVIEWQ", "UI_STMTACCVIEWQ", "UI_STKPIPOACCVIEWQ", "ACCVIEWQ" }
                         .Where(Key => m_RequestObject.ContainsKey(Key) && m_RequestObject[Key] is UIManagerTransactions)
                         .OrderBy(Key => ((UIManagerTransactions)m_RequestObject[Key]).UniqueRequestID).LastOrDefault();
-                    if (RequestKey != null)
+                    // The order entry's query (type P) is answered with the buying power and the symbol's holdings.
+                    if (ObjAccounts.Count > 0 && ObjAccounts[0].OrderEntryUpdate != null)
+                        InvokeUIManager(() => CacheManager.CacheManager.FireServerDataRecived(ObjAccounts[0].OrderEntryUpdate, "OEBUYPWR"));
+                    else if (RequestKey != null)
                     {
                         string UID = FillQueryBinding(m_RequestObject, RequestKey, ObjAccounts.Count > 0 ? ObjAccounts.SelectMany(AccountDetails) : ObjResponse.RespList, RequestKey == "ACCVIEWQ");
                         CacheManager.CacheManager.FireServerDataRecived(null, RequestKey == "UI_STMTACCVIEWQ" ? "STOCKSTMT" : Topic, UID);

@@ -472,7 +472,7 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// The account view of the investor asked for, by the query's AccountQueryType: 0 the cash statement,
         /// 1 the margin statement, 2 the stock statement (an entry a stock), 8 the pay-in and pay-out, 14 the fund units
-        /// held in the DP account (an entry a scheme). Each entry
+        /// held in the DP account (an entry a scheme), P the order entry's buying power and holdings of a symbol. Each entry
         /// carries its statement under that type.
         /// </summary>
         Reply AccountView(User User, FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest Query)
@@ -492,6 +492,12 @@ namespace FenbeNor.TradingServer
                 details.Add(Accounts.PayIn(investor, Date(), reply));
             else if (account != null && type == "14")
                 details.AddRange(m_Investments.DpHoldings(investor.Id));
+            else if (account != null && type == "P")
+            {
+                // The order entry's buying power (the free cash) and the net holdings of its symbol.
+                StockHolding held = Accounts.Holdings(investor, account).FirstOrDefault(h => h.Symbol.Equals((Query.UniqueSymbolAPI ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
+                details.Add(new OrderEntryUpdate { UniqueSymbolAPI = Query.UniqueSymbolAPI, AvailabeMargins = Accounts.FreeCash(investor, account), AvailableHoldings = held == null ? 0 : held.BalanceNetQty });
+            }
             foreach (BaseObject detail in details)
             {
                 FenbeNor.ObjectFactory.Accounting.AccountingInfo entry = new FenbeNor.ObjectFactory.Accounting.AccountingInfo { AccountQueryType = type };

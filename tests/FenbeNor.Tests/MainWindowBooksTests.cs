@@ -100,6 +100,42 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The dealer book's reply names an order's board by its code (NR); cancelled from the book, the order goes out
+        /// on its board, as one of the local book does.
+        /// </summary>
+        [Fact]
+        public void An_order_of_the_dealer_book_is_cancelled_on_its_board()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                object adaptor = FormatterServices.GetUninitializedObject(typeof(FenbeNor.Adaptor.Adaptor));
+                var sent = new FenbeNor.ThreadSafeQueue.ThreadSafeQueue();
+                typeof(FenbeNor.Adaptor.Adaptor).GetField("m_OutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
+                typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, adaptor);
+                MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+                ((IUIManager)terminal.Main).ProcessCompleted += (item, type) => toController.Invoke(null, new object[] { item, type });
+                MenuDispatcherTests.Equity("GLBX");
+                Cache.ApplicationSettings.AlertSettings.ShowCancelAlert = false;
+                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2" };
+
+                terminal.Click("MNU_DEALERQUERYORDERBOOK");
+                var book = (TransactionBooks)terminal.Panels("DealerQueryOrderBook").Single().ControlContainer.Controls[0];
+                typeof(TransactionBooks).GetMethod("orderBookHeader1_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                var reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = "DORBQYRP" } };
+                reply.AddRespObjToList(new Orders { OrderID = "1000002", ClientID = "INV001", ExDestination = "CSE", Product = "5", Symbol = "GLBX", UniqueSymbol = "CSE-5-GLBX", BoardID = "NR", Side = "BUY", OrderStatus = "PENDING" });
+                typeof(AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, "DORBQYRP" });
+                Orders row = (Orders)((Grid)book.Controls.Find("QueryOB_Buy", true)[0]).Rows.Cast<Row>().Single().DataObject;
+                while (sent.Count > 0)
+                    sent.Pop();
+
+                typeof(TransactionBooks).GetField("_selectedOrder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(book, row);
+                typeof(TransactionBooks).GetMethod("headerBookDetails1_OnCancelClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                Orders cancel = Assert.IsType<Orders>(sent.Pop());
+                Assert.Equal(new[] { "EQORCARQ", "1000002", "NR" }, new[] { cancel.APITopic, cancel.OrderID, cancel.BoardID });
+            }
+        }
+
+        /// <summary>
         /// The margin reply, read with the shipped templates: its equity list, then its derivative list, whose
         /// entries the equity derivative margins list, at each refresh.
         /// </summary>

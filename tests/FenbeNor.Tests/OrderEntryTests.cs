@@ -194,6 +194,74 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The order entry's account view query (type P) is answered with the investor's available margin and holdings
+        /// of the symbol, read with the shipped templates; the entry shows them as its buying power and holdings.
+        /// </summary>
+        [Fact]
+        public void The_account_views_buying_power_answer_shows_in_the_order_entry()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                var entry = (FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry)Cache.OrderEntry["CSE_EQUITY"];
+                var swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
+                var wire = new FenbeNor.MessageFormatter.DataPacker();
+                wire.PackShort(1, swap);
+                wire.PackString("P", 2);
+                wire.PackShort(1, swap);
+                wire.PackString("ACME", 32);
+                wire.PackLongLong(9983000000, swap);
+                wire.PackLongLong(1000, swap);
+                var parser = new FenbeNor.MessageFormatter.APIParser { APIFilename = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "AppInterface.xml") };
+                parser.ReloadParser();
+                BaseObject reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = "ACCVIEWP" } };
+                parser.UnPackData(new FenbeNor.MessageFormatter.DataPacker { DataStream = wire.DataStreamList.ToArray() }, ref reply, "ACCVIEWP");
+                typeof(FenbeNor.Controller.AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, "ACCVIEWP" });
+
+                Func<string, string> shown = name => ((Control)typeof(FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry)).Text;
+                Assert.Equal(new[] { "998,300.00", "1000" }, new[] { shown("txtBuyingPower"), shown("txtHoldings") });
+            }
+        }
+
+        /// <summary>
+        /// Closing the batch upload while a row is being modified asks to abort the modification, and stays open; closed
+        /// with rows not saved, it asks to save them.
+        /// </summary>
+        [Fact]
+        public void Closing_the_batch_upload_asks_to_abort_a_rows_modification_and_to_save_its_rows()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            using (var user = new Timer { Interval = 50 })
+            {
+                var asked = new List<string>();
+                // The user aborts the modification and does not save.
+                user.Tick += delegate
+                {
+                    foreach (FenbeNor.BaseControls.Controls.TxXtraMessageBox box in Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList())
+                    {
+                        Func<string, Control> field = name => (Control)typeof(FenbeNor.BaseControls.Controls.TxXtraMessageBox).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                        asked.Add(field("lblMsg").Text);
+                        ((DevExpress.XtraEditors.SimpleButton)field(asked.Last().StartsWith("Abort") ? "btn1" : "btn2")).PerformClick();
+                    }
+                };
+                Cache.ApplicationSettings.UseNonDialogUI = true;
+                terminal.Click("MNU_BULKORDERUPLOAD");
+                Form batch = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Batch Upload");
+                var bulk = (FenbeNor.BaseUI.DALVEVIK.Common.BulkOrder)batch.Controls.Find("BulkOrder", true)[0];
+                ((BindingList<Orders>)((Dapfor.Net.Ui.Grid)bulk.Controls.Find("txGrdOrders", true)[0]).DataSource).Add(new Orders { ExDestination = "CSE", Symbol = "ACME", OrderQty = 10, Price = 90 });
+                bulk.IsOrderModifyMode = true;
+                user.Start();
+
+                batch.Close();
+                Assert.Equal(new[] { "Abort Modification is in Progress" }, asked);
+                Assert.True(batch.Visible);
+                batch.Close();
+                Assert.Equal("Do you want to Save order(s) ?", asked.Last());
+                Assert.False(batch.Visible);
+            }
+        }
+
         static Orders Notice(string id, string status, long time)
         {
             return new Orders { OrderID = id, ExDestination = "CSE", Symbol = "COMB", OrderStatus = status, TransactionDate = 20240102, TransactionTime = time };

@@ -19,6 +19,7 @@ namespace FenbeNor.ObjectFactory.Accounting
         private MFHolding m_MFHolding;
         private StockStatement m_StockStatement;
         private StockStatementDetailInfo m_StockStatementDetailInfo;
+        private OrderEntryUpdate m_OrderEntryUpdate;
 
         public StockStatement StockStatement
         {
@@ -76,6 +77,15 @@ namespace FenbeNor.ObjectFactory.Accounting
         {
             get { return m_MFHolding; }
             set { m_MFHolding = value; }
+        }
+
+        /// <summary>
+        /// The order entry's buying power and holdings of its symbol (query type P).
+        /// </summary>
+        public OrderEntryUpdate OrderEntryUpdate
+        {
+            get { return m_OrderEntryUpdate; }
+            set { m_OrderEntryUpdate = value; }
         }
     }
 }
