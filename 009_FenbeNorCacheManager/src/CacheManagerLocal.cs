@@ -114,8 +114,9 @@ namespace FenbeNor.CacheManager{
                         }
 
                         // The product compared here is the one just taken from the instrument
-                        // master, not the incoming one.
-                        if (tradeorder.Product != "EQUITY")
+                        // master, not the incoming one. Debt, like equity, is valued at quantity x
+                        // price: its master sets no contract ratios, as the position's update knows.
+                        if (tradeorder.Product != "EQUITY" && tradeorder.Product != "BILL" && tradeorder.Product != "ZBOND" && tradeorder.Product != "CORPBOND")
                         {
                             // Only TradeValue is scaled by the quantity ratio, the price ratio and
                             // the lot. Example: TradeValue 400 with quantity 1/1, price 1/1 and
@@ -286,7 +287,7 @@ namespace FenbeNor.CacheManager{
                             }
                         }
 
-                        if (tradeorder.Product != "EQUITY")
+                        if (tradeorder.Product != "EQUITY" && tradeorder.Product != "BILL" && tradeorder.Product != "ZBOND" && tradeorder.Product != "CORPBOND")
                         {
                             tradeorder.TradeValue = tradeorder.TradeValue * (((double)m_Instrument.StockItemData.QuantityNumerator / (double)m_Instrument.StockItemData.QuantityDenominator) * (m_Instrument.StockItemData.PriceNumerator / m_Instrument.StockItemData.PriceDenominator)) * m_Instrument.StockItemData.TradeLot;
                         }

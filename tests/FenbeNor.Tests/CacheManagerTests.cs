@@ -219,6 +219,33 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A debt trade is worth its quantity at its price in the trade book and its summary: the debt master sets
+        /// no contract ratios, which the value of the other products that are not equity is scaled by.
+        /// </summary>
+        [Fact]
+        public void A_debt_trade_is_worth_its_quantity_at_its_price_in_the_trade_book_and_its_summary()
+        {
+            Cache.LoadEnumMasterDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "FenbeNorEnums.xml"));
+            Dictionary<string, InstrumentMaster> oldMaster = Cache.GetInstrumentMaster;
+            InstrumentMaster debt = new InstrumentMaster();
+            debt.StockItemData.Product = "CORPBOND";
+            debt.StockItemData.IsCurrency = true;
+            Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster> { { "CSE-9-ACMED29", debt } };
+            try
+            {
+                Cache.AddLocalTradeBookCache(new Orders { TradeID = Guid.NewGuid().ToString("N"), ExDestination = "CSE", Product = "9", Symbol = "ACMED29", Side = "BUY", Price = 101.36, OrderQty = 10, TradedQty = 10 });
+
+                Assert.Equal(1013.6, Cache.GetLocalTradeBookCache[0].TradeValue, 6);
+                Assert.Equal(1013.6, Cache.TotalTradeSummaryCache["CSE_DEBT"].TotalBuyValue, 6);
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster = oldMaster;
+                Cache.TotalTradeSummaryCache.Remove("CSE_DEBT");
+            }
+        }
+
         static void Serialize<T>(string file, T value)
         {
             using (StreamWriter writer = new StreamWriter(file))

@@ -100,6 +100,27 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The trade history's summary has a row for each product of its trades, the option trade's among them.
+        /// </summary>
+        [Fact]
+        public void The_trade_history_summary_has_a_row_for_the_option_trade()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                Cache.TotalTradeQuerySummaryCache.Clear();
+                Cache.TotalTradeQuerySummaryDataSource.Clear();
+                var reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = "TRDQRYRP" } };
+                reply.AddRespObjToList(new Orders { ExDestination = "CSE", Product = "5", Symbol = "ACME", Side = "BUY", TradedQty = 100, TradeValue = 1200 });
+                reply.AddRespObjToList(new Orders { ExDestination = "CSE", Product = "13", Symbol = "ACME2703C100", Side = "BUY", TradedQty = 100, TradeValue = 835 });
+                typeof(AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, "TRDQRYRP" });
+
+                Assert.Equal(new object[] { "EQUITY", 1200.0, "DERIVATIVE", 835.0 }, Cache.TotalTradeQuerySummaryDataSource.SelectMany(s => new object[] { s.Product, s.TotalBuyValue }));
+                Cache.TotalTradeQuerySummaryCache.Clear();
+                Cache.TotalTradeQuerySummaryDataSource.Clear();
+            }
+        }
+
+        /// <summary>
         /// The margin reply, read with the shipped templates: its equity list, then its derivative list, whose
         /// entries the equity derivative margins list, at each refresh.
         /// </summary>
