@@ -42,7 +42,8 @@ namespace FenbeNor.TradingServer
 
     /// <summary>
     /// A row of the stock statement and of the stock statement of a symbol, as their templates (STOCKSTMTINFO)
-    /// carry it: the product as its code and the description as name~group, which the terminal's row splits.
+    /// carry it: the product as its code and the description as name~group, which the terminal's row splits; then
+    /// its exchanges (NoOfRecords), the one of its instrument.
     /// </summary>
     sealed class StockHolding : BaseObject
     {
@@ -63,6 +64,7 @@ namespace FenbeNor.TradingServer
         public double BalanceMktValue { get; set; }
         public double RealisedProfitLoss { get; set; }
         public double UnRealisedProfitLoss { get; set; }
+        public short NoOfRecords { get; set; }
     }
 
     sealed class Accounts
@@ -162,8 +164,9 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// The margin statement: the cleared cash, and per product traded (equity 5, debt 9, options 13) the day's
-        /// purchases and sales, the profit or loss at the last price and the margin held; the limits are the free cash.
+        /// The margin statement: the cleared cash, the option premium paid and received (the day's option purchases
+        /// and sales), and per product traded (equity 5, debt 9, options 13) the day's purchases and sales, the profit
+        /// or loss at the last price and the margin held; the limits are the free cash.
         /// </summary>
         public MarginStatementDetailInfo Margin(User Investor, Account Account, Reply Reply)
         {
@@ -189,6 +192,8 @@ namespace FenbeNor.TradingServer
                 segment.MarginHeld = Math.Round(own.Sum(p => p.MarginHeld), 4);
                 segments.Add(segment);
             }
+            statement.OptionPremiumPaid = segments[2].EQPurchases;
+            statement.OptionPremiumReceived = segments[2].EquitySalesProceeds;
             Reply.List(statement, "NoOfSections", segments);
             return statement;
         }
@@ -197,7 +202,7 @@ namespace FenbeNor.TradingServer
         /// The stock statement: per stock held or traded today, the demat and pool quantities, the day's bought and
         /// sold quantities under settlement, and their value and profit or loss at the last price.
         /// </summary>
-        public List<StockHolding> Holdings(User Investor, Account Account)
+        public List<StockHolding> Holdings(User Investor, Account Account, Reply Reply)
         {
             List<Orders> trades = Trades(Investor).ToList();
             IEnumerable<Instrument> items = Account.Stocks.Keys.Union(trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null));
@@ -223,6 +228,7 @@ namespace FenbeNor.TradingServer
                 holding.BalanceMktValue = Math.Round(holding.BalanceNetQty * item.Last, 4);
                 holding.RealisedProfitLoss = Math.Round(soldValue - sold * holding.StockAvgPrice, 4);
                 holding.UnRealisedProfitLoss = Math.Round(holding.BalanceNetQty * (item.Last - holding.StockAvgPrice), 4);
+                Reply.List(holding, "NoOfRecords", new[] { new FenbeNor.ObjectFactory.Accounting.StockStmtExchangeWiseInfo { ExDestination = item.Exchange } });
                 holdings.Add(holding);
             }
             return holdings;
@@ -231,14 +237,15 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// The holdings of one symbol of every investor the user sees (the dealer's stock statement of a symbol).
         /// </summary>
-        public List<StockHolding> Holders(User User, string Symbol)
+        public Reply Holders(User User, string Symbol)
         {
-            List<StockHolding> holdings = new List<StockHolding>();
+            Reply holdings = new Reply();
             foreach (User investor in m_Users.Investors.Where(u => !User.IsInvestor || u == User))
             {
                 User found;
                 Account account = Find(User, investor.Id, out found);
-                holdings.AddRange(Holdings(investor, account).Where(h => h.Symbol.Equals((Symbol ?? "").Trim(), StringComparison.OrdinalIgnoreCase)));
+                foreach (StockHolding holding in Holdings(investor, account, holdings).Where(h => h.Symbol.Equals((Symbol ?? "").Trim(), StringComparison.OrdinalIgnoreCase)))
+                    holdings.Add(holding);
             }
             return holdings;
         }

@@ -284,7 +284,7 @@ namespace FenbeNor.TradingServer
                     Send(Connection, "ACCVIEWP", 0, AccountView(user, Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic)));
                     return;
                 case "DSTKSTRQ":
-                    Send(Connection, "DSTKSTRP", 0, List(Accounts.Holders(user, Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic).UniqueSymbolAPI)));
+                    Send(Connection, "DSTKSTRP", 0, Accounts.Holders(user, Read<FenbeNor.ObjectFactory.Accounting.AccoutingQueryRequest>(Body, Topic).UniqueSymbolAPI));
                     return;
                 case "CASHQRYQ":
                 case "STOCQRYQ":
@@ -487,7 +487,7 @@ namespace FenbeNor.TradingServer
             else if (account != null && type == "1")
                 details.Add(Accounts.Margin(investor, account, reply));
             else if (account != null && type == "2")
-                details.AddRange(Accounts.Holdings(investor, account));
+                details.AddRange(Accounts.Holdings(investor, account, reply));
             else if (account != null && type == "8")
                 details.Add(Accounts.PayIn(investor, Date(), reply));
             else if (account != null && type == "14")

@@ -257,6 +257,8 @@ namespace FenbeNor.Tests
             wire.PackString("Acme Debenture~DEBT", 60);
             foreach (long value in new long[] { 200, 200, 0, 10, 0, 210, 1000000, 1020000, 214200000, 0, 4200000 })
                 wire.PackLongLong(value, Swap);
+            wire.PackShort(1, Swap);
+            wire.PackString("CSE", 8);
             Receive("ACCVIEWP", Unpack("ACCVIEWP", wire));
 
             wire = new FenbeNor.MessageFormatter.DataPacker();
@@ -264,7 +266,7 @@ namespace FenbeNor.Tests
             wire.PackString("1", 2);
             wire.PackShort(1, Swap);
             wire.PackString("N", 1);
-            foreach (long value in new long[] { 10000000000, 0, 0, 0, 0, 0 })
+            foreach (long value in new long[] { 10000000000, 0, 0, 0, 0, 0, 0, 0 })
                 wire.PackLongLong(value, Swap);
             wire.PackShort(1, Swap);
             wire.PackString("5", 8);
