@@ -34,6 +34,10 @@ namespace FenbeNor.TradingServer
         public int Payments;
         public DateTime Maturity;
         public OptionContract Option;
+        /// <summary>
+        /// A spread's two legs (options of the master): it is priced at the second leg's price less the first's.
+        /// </summary>
+        public Instrument[] Legs;
         public long Lot;
         public double Tick;
         public double Low, High;
@@ -78,6 +82,7 @@ namespace FenbeNor.TradingServer
         /// face value (18)|...|present value (22); the walk starts at the present value, within 10%.
         /// Option master: exchange|company|symbol|contract|underlying exchange|underlying's exchange symbol (5)|
         /// lot (6)|...|type (9)|strike (10)|expiry yyyy-MM-dd (11)|...|tick (21); its price follows the underlying.
+        /// A spread of it names its two legs' symbols (19, 20), listed before it.
         /// </summary>
         public Market(string MasterFolder, int Seed)
         {
@@ -114,6 +119,18 @@ namespace FenbeNor.TradingServer
                     middle = Number(f, 22, Number(f, 18, 100));
                     item.Low = middle * 0.9;
                     item.High = middle * 1.1;
+                }
+                else if (Product == "13" && f.Length > 20 && f[19].Length > 0)
+                {
+                    item.Symbol = f[2];
+                    item.Lot = (long)Number(f, 6, 1);
+                    item.Tick = Number(f, 21, 0.05);
+                    item.Legs = new[] { Find(f[0], Product, f[19]), Find(f[0], Product, f[20]) };
+                    if (item.Legs.Contains(null))
+                        continue;
+                    item.Low = item.Tick;
+                    item.High = item.Legs[1].High;
+                    middle = Math.Max(item.Low, item.Legs[1].Last - item.Legs[0].Last);
                 }
                 else if (Product == "13")
                 {
@@ -183,13 +200,14 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// One step of the walk: each instrument moves up to two ticks (an option to its price from its
-        /// underlying's) and trades some lots.
+        /// underlying's, a spread to its legs' difference) and trades some lots.
         /// </summary>
         public void Step(long Time)
         {
             foreach (Instrument item in Instruments)
             {
-                double next = item.Option != null ? item.Round(item.Option.Value(DateTime.Now)) : item.Round(item.Last + m_Random.Next(-2, 3) * item.Tick);
+                double next = item.Option != null ? item.Round(item.Option.Value(DateTime.Now)) : item.Legs != null ? item.Round(item.Legs[1].Last - item.Legs[0].Last)
+                    : item.Round(item.Last + m_Random.Next(-2, 3) * item.Tick);
                 item.Last = Math.Max(item.Round(item.Low), Math.Min(item.Round(item.High), next));
                 item.LastQty = m_Random.Next(1, 20) * item.Lot;
                 item.Volume += item.LastQty;
