@@ -45,6 +45,8 @@ namespace FenbeNor.TradingServer
     {
         public string Code, Client, PaymentMode, DpId, DpAccount;
         public Issue Issue;
+        // Its joint applicants (ApplicantName2, ApplicantPAN2, ApplicantName3, ApplicantPAN3), as the application carried them.
+        public JointDPDetailInfo Joint;
         public readonly List<Bid> Bids = new List<Bid>();
 
         public bool IsOpen
@@ -213,7 +215,7 @@ namespace FenbeNor.TradingServer
                 if (Code != 0)
                     return null;
                 Application application = new Application { Code = (2700000 + ++m_LastApplication).ToString(), Client = investor.Id, Issue = issue,
-                    PaymentMode = order.PaymentMode, DpId = Request.DPDetailInfo.DpNo, DpAccount = Request.DPDetailInfo.InvDpAccNo };
+                    PaymentMode = order.PaymentMode, DpId = Request.DPDetailInfo.DpNo, DpAccount = Request.DPDetailInfo.InvDpAccNo, Joint = Request.JointDPDetailInfo };
                 foreach (LegRecord leg in legs)
                     AddBid(application, leg);
                 m_Applications.Add(application);
@@ -274,6 +276,27 @@ namespace FenbeNor.TradingServer
             bid.RefNo = Application.Code + "-" + bid.No;
             bid.Versions.Add(Version(bid, "New"));
             Application.Bids.Add(bid);
+        }
+
+        /// <summary>
+        /// An issue's bids as its depth shows them (entry A): each price of the accepted bids of its applications,
+        /// highest first (0 the cut-off price), with their quantity and number, and their total buy quantity (entry
+        /// B); null for what is no issue.
+        /// </summary>
+        public FenbeNor.ObjectFactory.MarketDetails.MarketInfo Depth(string UniqueSymbol, long Date, long Time, Reply Reply)
+        {
+            Issue issue = Issues.FirstOrDefault(i => i.UniqueSymbol == UniqueSymbol);
+            if (issue == null)
+                return null;
+            List<Bid> bids = m_Applications.Where(a => a.Issue == issue).SelectMany(a => a.Bids).Where(b => b.Status == "Accepted").ToList();
+            var info = new FenbeNor.ObjectFactory.MarketDetails.MarketInfo { UniqueSymbolAPI = issue.Symbol, CurrentDate = Date, CurrentTime = Time, LastModifiedTime = Time,
+                ExDestination = issue.Exchange, Product = issue.UniqueSymbol.Split('-')[1] };
+            var depth = new FenbeNor.ObjectFactory.MarketDetails.IPOBidInfo();
+            Reply.List(depth, "NoofPositions", bids.GroupBy(b => b.Price).OrderByDescending(g => g.Key)
+                .Select(g => new FenbeNor.ObjectFactory.MarketDetails.PriceInfo { MDEntryPx = g.Key, MDEntrySize = g.Sum(b => b.Qty), NumberOfOrders = g.Count() }).ToList());
+            Reply.List(info, "NoMDEntries", new[] { new KeyValuePair<string, BaseObject>("A", depth),
+                new KeyValuePair<string, BaseObject>("B", new FenbeNor.ObjectFactory.MarketDetails.VolumeInfo { TotalBuyQty = bids.Sum(b => b.Qty) }) });
+            return info;
         }
 
         public OrdersDetail Detail(Application Application)
@@ -543,7 +566,8 @@ namespace FenbeNor.TradingServer
                     User investor = m_Users.Find(application.Client);
                     records.Add(record("O", Detail(application)));
                     records.AddRange(application.Bids.Select(b => record("L", Version(b, ""))));
-                    records.Add(record("A", new JointDPDetailInfo { ApplicantName2 = "", ApplicantPAN = Column(investor, 0)[0], CutoffFlag = application.Bids.Any(b => b.Price == 0) ? "Y" : "N" }));
+                    records.Add(record("A", new JointDPDetailInfo { ApplicantName2 = application.Joint.ApplicantName2, ApplicantPAN2 = application.Joint.ApplicantPAN2, ApplicantName3 = application.Joint.ApplicantName3,
+                        ApplicantPAN3 = application.Joint.ApplicantPAN3, ApplicantPAN = Column(investor, 0)[0], CutoffFlag = application.Bids.Any(b => b.Price == 0) ? "Y" : "N" }));
                 }
                 else if (order != null && type == "D")
                 {

@@ -774,7 +774,8 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The current prices of the instruments asked for, each followed by its last trade alone when the connection
-        /// has not had that trade yet, as a feed sends each trade; an unsubscribe (RequestType 8) is answered with none.
+        /// has not had that trade yet, as a feed sends each trade, and an IPO issue's bids; an unsubscribe (RequestType
+        /// 8) is answered with none.
         /// </summary>
         void Prices(Connection Connection, MarketInfoRequest Request)
         {
@@ -790,6 +791,9 @@ namespace FenbeNor.TradingServer
                     foreach (StockRequest stock in product.StockObjects)
                     {
                         Instrument item = Market.Find(stock.UniqueSymbol) ?? Market.Find(product.ExDestination + "-" + product.Product + "-" + stock.UniqueSymbolAPI);
+                        MarketInfo issue = item == null ? m_Investments.Depth(stock.UniqueSymbol, Date(), Time(), reply) : null;
+                        if (issue != null)
+                            reply.Add(issue);
                         if (item == null)
                             continue;
                         reply.Add(Market.Quote(item, Date(), Time(), reply, false));
@@ -839,7 +843,8 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// A strategy order as the strategy order book lists it: with its leg number, which its ClientOrderID (the
-        /// strategy's code, "~", the leg) carries, and its instrument's lot size.
+        /// strategy's code, "~", the leg) carries, its instrument's lot size, and its value: its quantity at its
+        /// average fill, or at its limit while none is filled.
         /// </summary>
         Orders StrategyLeg(Orders Order)
         {
@@ -850,6 +855,7 @@ namespace FenbeNor.TradingServer
                 leg.OrderLegNo = number;
             Instrument item = Market.Find(Order.UniqueSymbol);
             leg.Lot = item == null ? 0 : item.Lot;
+            leg.OrderValue = Math.Round(leg.OrderQty * (leg.ExecutedQty > 0 ? leg.AvgExecutedPrice : leg.Price), 4);
             return leg;
         }
 

@@ -286,5 +286,45 @@ namespace FenbeNor.Tests
             Assert.Equal("Meera Kumar", Field<Control>(again, "txtApplicant2Name").Text);
             Assert.False(Field<Control>(again, "txtApplicant2Name").Enabled);
         }
+
+        /// <summary>
+        /// A joint applicant typed in the applicant details goes out with the application as its second applicant,
+        /// name and PAN, in the request as the shipped template packs it (IPOORDQ).
+        /// </summary>
+        [Fact]
+        public void An_IPO_application_carries_the_joint_applicant_typed_in_the_applicant_details()
+        {
+            var queue = Requests();
+            InstrumentMaster oldIssue = Cache.IPOMarketWatchSelectedItem;
+            try
+            {
+                Cache.IPOMarketWatchSelectedItem = new InstrumentMaster
+                {
+                    IPOStockInfo = new IPOStockInfo
+                    {
+                        IPOCoyName = "Coral Logistics Limited", UniqueSymbol = "NSE-14-CORALLOG", IPOLotSize = 100, IPOMinOrdQty = "100", IPOFloorPrice = 45, IPOCapPrice = 48,
+                        IPORetailInvMaxVal = 200000, IPOBookBuildingFlag = "Book Building", IPONIDisAvil = "N", IPONIDisVal = "0", IPORetailDisAvil = "N"
+                    }
+                };
+                IPOOrderEntry entry = new IPOOrderEntry();
+                var investor = new FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo();
+                entry.InvInfo = investor;
+                var details = new FenbeNor.InvestmentBaseUI.ApplicantDetails(investor);
+                Field<Control>(details, "txtApplicant2Name").Text = "Jane Doe";
+                Field<Control>(details, "txtPAN2").Text = "ABCPJ1234K";
+                details.GetType().GetMethod("cmdOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(details, new object[] { null, EventArgs.Empty });
+                IPOOrderDetails order = Field<IPOOrderDetails>(entry, "OrderDetails");
+                order.BidQty1.EditValue = 200m;
+                order.BidPrice1.EditValue = 46m;
+                Field<IPOOrderEntryHeader>(entry, "OrderEntryHeader").ClientType.EditValue = "Registered";
+                Assert.True((bool)typeof(IPOOrderEntry).GetMethod("PopulateIPOOrderDeatils", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(entry, null));
+                var read = SendInvestment(queue, Field<FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster>(entry, "ObjInvestmentMas"), "Send IPO Order", "IPOORDQ");
+                Assert.Equal(new[] { "Jane Doe", "ABCPJ1234K", "" }, new[] { read.JointDPDetailInfo.ApplicantName2, read.JointDPDetailInfo.ApplicantPAN2, read.JointDPDetailInfo.ApplicantName3 }.Select(t => t.Trim()));
+            }
+            finally
+            {
+                Cache.IPOMarketWatchSelectedItem = oldIssue;
+            }
+        }
     }
 }

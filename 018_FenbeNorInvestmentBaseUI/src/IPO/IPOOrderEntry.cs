@@ -1876,8 +1876,8 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 }
                 ObjInvestmentMas.DPDetailInfo.PartDepName = InvestorDetails.ParticipantDPName.Text;
 
-                // Joint applicants 2 and 3 come from the first two entries of the lookup list.
-                // Missing entries or null fields become empty strings.
+                // Joint applicants 2 and 3 come from the first two entries of the lookup list, each
+                // a holder's name, PAN and salutation. Missing entries or null fields become empty strings.
                 if (ObjInvInfo != null && ObjInvInfo.InvJointApplicantDetailsList != null)
                 {
                     if (ObjInvInfo.InvJointApplicantDetailsList.Count > 0)
@@ -1890,17 +1890,17 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         {
                             ObjInvestmentMas.JointDPDetailInfo.ApplicantName2 = string.Empty;
                         }
-                        if (ObjInvInfo.InvJointApplicantDetailsList[0].JointApplicantPAN2 != null)
+                        if (ObjInvInfo.InvJointApplicantDetailsList[0].JointApplicantPAN != null)
                         {
-                            ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN2 = ObjInvInfo.InvJointApplicantDetailsList[0].JointApplicantPAN2;
+                            ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN2 = ObjInvInfo.InvJointApplicantDetailsList[0].JointApplicantPAN;
                         }
                         else
                         {
                             ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN2 = string.Empty;
                         }
-                        if (ObjInvInfo.InvJointApplicantDetailsList[0].Jointdetailsalutation2 != null)
+                        if (ObjInvInfo.InvJointApplicantDetailsList[0].Jointdetailsalutation != null)
                         {
-                            ObjInvestmentMas.JointDPDetailInfo.ApplicantSalutation2 = ObjInvInfo.InvJointApplicantDetailsList[0].Jointdetailsalutation2;
+                            ObjInvestmentMas.JointDPDetailInfo.ApplicantSalutation2 = ObjInvInfo.InvJointApplicantDetailsList[0].Jointdetailsalutation;
                         }
                         else
                         {
@@ -1926,17 +1926,17 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         {
                             ObjInvestmentMas.JointDPDetailInfo.ApplicantName3 = string.Empty;
                         }
-                        if (ObjInvInfo.InvJointApplicantDetailsList[1].JointApplicantPAN2 != null)
+                        if (ObjInvInfo.InvJointApplicantDetailsList[1].JointApplicantPAN != null)
                         {
-                            ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN3 = ObjInvInfo.InvJointApplicantDetailsList[1].JointApplicantPAN2;
+                            ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN3 = ObjInvInfo.InvJointApplicantDetailsList[1].JointApplicantPAN;
                         }
                         else
                         {
                             ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN3 = string.Empty;
                         }
-                        if (ObjInvInfo.InvJointApplicantDetailsList[1].Jointdetailsalutation3 != null)
+                        if (ObjInvInfo.InvJointApplicantDetailsList[1].Jointdetailsalutation != null)
                         {
-                            ObjInvestmentMas.JointDPDetailInfo.ApplicantSalutation3 = ObjInvInfo.InvJointApplicantDetailsList[1].Jointdetailsalutation3;
+                            ObjInvestmentMas.JointDPDetailInfo.ApplicantSalutation3 = ObjInvInfo.InvJointApplicantDetailsList[1].Jointdetailsalutation;
                         }
                         else
                         {

@@ -167,6 +167,11 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 layHeader.Expanded = false;
                 ApplyGridSettings();
                 SetDataSource(_currentItem);
+                // The issue it opens on is subscribed as a symbol chosen later is, so its bids arrive.
+                if (_currentItem != null && ScriptEvent != null)
+                {
+                    ScriptEvent(_currentItem.StockItemData.UniqueSymbol, "MarketwatchScriptAdd");
+                }
             }
         }
 
