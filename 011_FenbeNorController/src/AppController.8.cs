@@ -742,6 +742,19 @@ namespace FenbeNor.Controller
 
         #region Downloads
         /// <summary>
+        /// An order into the local order book, or into the spread order book when its instrument is a spread (the
+        /// order's replies carry no spread flag; the instrument master does).
+        /// </summary>
+        private static void AddLocalOrder(Orders ObjOrder)
+        {
+            InstrumentMaster Instrument;
+            if (ObjOrder.IsSpreadContract || (ObjOrder.UniqueSymbol != null && CacheManager.CacheManager.GetInstrumentMaster.TryGetValue(ObjOrder.UniqueSymbol, out Instrument) && Instrument.StockItemData.IsSpreadContract))
+                CacheManager.CacheManager.AddLocalSpreadOrderBookCache(ObjOrder);
+            else
+                CacheManager.CacheManager.AddLocalOrderBookCache(ObjOrder);
+        }
+
+        /// <summary>
         /// The orders of the day into the local order book, page by page while the server marks
         /// more to come; then the trades are asked.
         /// </summary>
@@ -753,10 +766,7 @@ namespace FenbeNor.Controller
                 Orders ObjOrder = Item as Orders;
                 if (ObjOrder == null)
                     continue;
-                if (ObjOrder.IsSpreadContract)
-                    CacheManager.CacheManager.AddLocalSpreadOrderBookCache(ObjOrder);
-                else
-                    CacheManager.CacheManager.AddLocalOrderBookCache(ObjOrder);
+                AddLocalOrder(ObjOrder);
                 ObjLastOrder = ObjOrder;
             }
             if (ObjResponse.EndOfBlock == "N" && ObjLastOrder != null)
@@ -831,15 +841,11 @@ namespace FenbeNor.Controller
                         // The trade's Price is the fill's; the order keeps its own (OrderPrice).
                         ObjOrderState.Price = ObjOrderState.OrderPrice;
                         CacheManager.CacheManager.AddLocalTradeBookCache(ObjEntry.Orders);
-                        CacheManager.CacheManager.AddLocalOrderBookCache(ObjOrderState);
-                    }
-                    else if (ObjEntry.Orders.IsSpreadContract)
-                    {
-                        CacheManager.CacheManager.AddLocalSpreadOrderBookCache(ObjEntry.Orders);
+                        AddLocalOrder(ObjOrderState);
                     }
                     else
                     {
-                        CacheManager.CacheManager.AddLocalOrderBookCache(ObjEntry.Orders);
+                        AddLocalOrder(ObjEntry.Orders);
                     }
                     if (Enum.IsDefined(typeof(SubjectID), EntryType))
                         MessageBuilder.MessageConstruction((SubjectID)Enum.Parse(typeof(SubjectID), EntryType), MessageType.NOTIFICATIONS, ObjEntry.Orders, ObjHeader, false);
