@@ -9,7 +9,7 @@ namespace FenbeNor.BaseControls.Controls
 
     /// <summary>
     /// Lookup editor over the application skins (the themes of the language database). EditValue
-    /// is the theme name; GetSelectedDataRow gives the TxThemes row.
+    /// is the TxThemes row itself, shown by its name; GetSelectedDataRow gives that row.
     /// </summary>
     [ToolboxBitmap(typeof(ComboBoxEdit))]
     public class TxThemeCombo : LookUpEdit
@@ -30,7 +30,6 @@ namespace FenbeNor.BaseControls.Controls
                 this.Properties.Columns.Add(new LookUpColumnInfo("ThemeName", "Theme"));
                 this.Properties.DataSource = CacheManager.LanguageDB.Themes;
                 this.Properties.DisplayMember = "ThemeName";
-                this.Properties.ValueMember = "ThemeName";
                 this.Properties.BestFitMode = BestFitMode.BestFitResizePopup;
                 this.Properties.PopupFormMinSize = new Size(10, 10);
                 this.Properties.PopupWidth = 0;

@@ -344,8 +344,8 @@ namespace FenbeNor.Controller
         /// <summary>
         /// A logon reply of code 0: the user as the server knows it goes into the shared
         /// UserContext, whose product map then enables the exchanges and products, and the logon
-        /// goes on with the system information. A repeated logon after a reconnect only subscribes
-        /// again. A refused logon comes as "ERROR" instead.
+        /// goes on with the system information. A repeated logon after a reconnect subscribes again
+        /// and lets the polls go on. A refused logon comes as "ERROR" instead.
         /// </summary>
         private static void ProcessLogonResponse(Response ObjResponse)
         {
@@ -381,6 +381,13 @@ namespace FenbeNor.Controller
             {
                 CacheManager.CacheManager.FireServerDataRecived(false, "PRIMARY", "MENUOPERATION");
                 ProcessSubscribeRequest();
+                // The queries sent on the lost connection get no reply: the watches' instruments are
+                // asked again, whose reply lets the price poll go on, and the index poll goes on.
+                if (ObjPoll != null)
+                {
+                    ObjPoll.IndexProcessCompleted = true;
+                    ObjPoll.SendReconnectRequest();
+                }
                 return;
             }
 
@@ -459,6 +466,8 @@ namespace FenbeNor.Controller
             }
             CacheManager.CacheManager.UserContext = new UserContext();
             CacheManager.CacheManager.UserContext.UserLoggedOnStatus = "LogggedOff";
+            // The investor's password check ends with his session; the next user is asked again.
+            CacheManager.CacheManager.IsAuthenticated = false;
             m_ObjCache.Clear();
             m_RequestObject.Clear();
             m_TradeRequestObject.Clear();

@@ -161,6 +161,70 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_log_off_ends_the_investors_password_check_so_that_the_next_investor_is_asked()
+        {
+            AppController.UIManager = new Screens();
+            object[] old = Books();
+            try
+            {
+                Cache.LocalPassword = "inv002";
+                Assert.True(FenbeNor.BaseUI.Common.PasswordAuthentication.Authenticate("inv002"));
+                Cache.UserContext = new UserContext { UserLoggedOnStatus = "1" };
+                Receive("LOGOFFP", Reply("LOGOFFP"));
+                Assert.False(Cache.IsAuthenticated);
+            }
+            finally
+            {
+                AppController.UIManager = null;
+                Restore(old);
+                Cache.UserContext = new UserContext();
+                Cache.LocalPassword = null;
+                Cache.IsAuthenticated = false;
+            }
+        }
+
+        /// <summary>
+        /// The price and index queries sent on the lost connection get no reply; a logon again after the reconnect
+        /// asks the watch's instruments again, and both polls go on.
+        /// </summary>
+        [Fact]
+        public void A_logon_again_after_a_reconnect_asks_the_watches_instruments_again_and_both_polls_go_on()
+        {
+            Queue sent = Requests();
+            object adaptor = typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            typeof(FenbeNor.Adaptor.Adaptor).GetField("m_MarketDataOutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
+            FieldInfo field = typeof(AppController).GetField("ObjPoll", BindingFlags.NonPublic | BindingFlags.Static);
+            var poll = new PollingController((FenbeNor.Adaptor.Adaptor)adaptor);
+            field.SetValue(null, poll);
+            object[] old = Books();
+            try
+            {
+                InstrumentMaster acme = new InstrumentMaster();
+                acme.StockItemData.UniqueSymbol = "ACME";
+                acme.StockItemData.Exchange_Product = "CSE_EQUITY";
+                Cache.GetInstrumentMaster["ACME"] = acme;
+                typeof(AppController).GetMethod("BaseUIManager_MarketWatchLoad", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { null, new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> { acme }, "LoadWatch" });
+                Sent(sent);
+                poll.IndexProcessCompleted = false;
+
+                Cache.UserContext = new UserContext { UserLoggedOnStatus = "1" };
+                Receive("LOGONP", Reply("LOGONP", new UserContext { UserCode = "INV002", UserType = "IN", UserLoggedOnStatus = "1", ProductMap = "00-01", PasswordExpiry = 30 }));
+                Assert.Equal(new[] { "SUBSCRIB", "PRICQRYQ" }, Sent(sent));
+                Assert.True(poll.IndexProcessCompleted);
+                Receive("PRICQRYP", Reply("PRICQRYP"));
+                Assert.True(poll.MarketProcessCompleted);
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster.Remove("ACME");
+                field.SetValue(null, null);
+                Restore(old);
+                Cache.UserContext = new UserContext();
+            }
+        }
+
+        [Fact]
         public void A_watch_that_loads_subscribes_its_instruments_for_prices()
         {
             Queue sent = Requests();
