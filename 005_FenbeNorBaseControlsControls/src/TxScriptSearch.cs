@@ -66,6 +66,12 @@ namespace FenbeNor.BaseControls.Controls
                     list.Add(item);
                 }
                 m_DataBinding = list;
+                // The dropdown lists the symbol and its company's name, as the script combos do,
+                // not a column for each field of the instrument.
+                this.Properties.View.Columns.Clear();
+                this.Properties.View.Columns.AddField(displayMember);
+                this.Properties.View.Columns.AddField("CompanyName");
+                this.Properties.View.OptionsView.ShowColumnHeaders = false;
                 this.Properties.DataSource = m_DataBinding;
                 this.Properties.DisplayMember = displayMember;
                 this.Properties.ValueMember = valueMember;
