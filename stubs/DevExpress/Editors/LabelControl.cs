@@ -125,15 +125,17 @@ namespace DevExpress.XtraEditors
                     int h = Math.Max(text.Height, img != null ? img.Height : 0) + Padding.Vertical;
                     if (Height != h) Height = h;
                 }
-                else
-                {
-                    text = TextRenderer.MeasureText(DisplayText.Length > 0 ? DisplayText : " ", PaintFont, Size.Empty, TextFormatFlags.NoPrefix);
-                    int w = text.Width + (img != null ? img.Width + 4 : 0) + Padding.Horizontal;
-                    int h = Math.Max(text.Height, img != null ? img.Height : 0) + Padding.Vertical;
-                    Size = new Size(w, h);
-                }
+                else Size = GetPreferredSize(Size.Empty);
             }
             finally { adjusting = false; }
+        }
+
+        /// <summary>The size of the text on one line, with the image and padding.</summary>
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Image img = Appearance.Image;
+            Size text = TextRenderer.MeasureText(DisplayText.Length > 0 ? DisplayText : " ", PaintFont, Size.Empty, TextFormatFlags.NoPrefix);
+            return new Size(text.Width + (img != null ? img.Width + 4 : 0) + Padding.Horizontal, Math.Max(text.Height, img != null ? img.Height : 0) + Padding.Vertical);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -438,6 +438,7 @@ namespace DevExpress.XtraLayout
             {
                 SuspendLayout();
                 ResolveAutoItems(_root);
+                FitLabels(_root);
                 Size design = _root.Size;
                 if (design.Width <= 0 || design.Height <= 0) design = ClientSize;
                 List<Placed> groups = new List<Placed>();
@@ -609,6 +610,30 @@ namespace DevExpress.XtraLayout
             }
         }
 
+        /// <summary>
+        /// A label that sizes itself to its text widens its item to the text, as an item is never narrower than its
+        /// control's minimum: the items after it on its row move right, and the widest of them gives up the room.
+        /// </summary>
+        private static void FitLabels(LayoutGroup group)
+        {
+            foreach (BaseLayoutItem item in group.Items)
+            {
+                if (item is LayoutGroup) FitLabels((LayoutGroup)item);
+                LayoutControlItem controlItem = item as LayoutControlItem;
+                LabelControl label = controlItem != null ? controlItem.Control as LabelControl : null;
+                if (label == null || !item.IsShownInLayout || label.AutoSizeMode == LabelAutoSizeMode.None || label.AutoSizeMode == LabelAutoSizeMode.Vertical) continue;
+                int by = label.GetPreferredSize(Size.Empty).Width + item.Padding.Width - item.Size.Width;
+                BaseLayoutItem donor = null;
+                foreach (BaseLayoutItem other in group.Items)
+                    if (other.Location.Y == item.Location.Y && other.Location.X >= item.Bounds.Right && (donor == null || other.Size.Width > donor.Size.Width)) donor = other;
+                if (by <= 0 || donor == null || donor.Size.Width - by < donor.MinSize.Width) continue;
+                foreach (BaseLayoutItem other in group.Items)
+                    if (other.Location.Y == item.Location.Y && other.Location.X >= item.Bounds.Right && other.Location.X <= donor.Location.X)
+                        other.SetBoundsCore(new Point(other.Location.X + by, other.Location.Y), new Size(other.Size.Width - (other == donor ? by : 0), other.Size.Height));
+                item.SetBoundsCore(item.Location, new Size(item.Size.Width + by, item.Size.Height));
+            }
+        }
+
         private static void Shift(LayoutGroup group, BaseLayoutItem inserted, int from, int by, bool horizontal)
         {
             foreach (BaseLayoutItem other in group.Items)
@@ -617,6 +642,22 @@ namespace DevExpress.XtraLayout
                 Point p = other.Location;
                 if (horizontal && p.X >= from) other.SetBoundsCore(new Point(p.X + by, p.Y), other.Size);
                 if (!horizontal && p.Y >= from) other.SetBoundsCore(new Point(p.X, p.Y + by), other.Size);
+            }
+        }
+
+        /// <summary>
+        /// An expanded group takes its content's height, a collapsed one its caption's: the items below it move
+        /// and the groups around it grow or shrink by as much.
+        /// </summary>
+        internal void FitGroupHeight(LayoutGroup group)
+        {
+            if (group.Size.IsEmpty) return;
+            int frame = group.Size.Height - group.ContentRectangle(new Rectangle(Point.Empty, group.Size)).Height;
+            int by = (group.Expanded ? AutoSize(group).Height : frame) - group.Size.Height;
+            for (BaseLayoutItem item = group; by != 0 && item != null; item = item.Parent)
+            {
+                if (item.Parent != null) Shift(item.Parent, item, item.Bounds.Bottom, by, false);
+                item.SetBoundsCore(item.Location, new Size(item.Size.Width, item.Size.Height + by));
             }
         }
 
@@ -729,16 +770,18 @@ namespace DevExpress.XtraLayout
             return new AxisMap(points, fixedIntervals, designExtent, actualExtent);
         }
 
-        /// <summary>An item keeps its size on an axis when its MaxSize says so, or (down) when it holds a one-line control.</summary>
+        /// <summary>An item keeps its size on an axis when its MaxSize says so, across when it holds a label fitted to its text, or (down) when it holds a one-line control.</summary>
         private static bool IsFixed(Placed p, bool horizontal)
         {
             BaseLayoutItem item = p.Item;
             int max = horizontal ? item.MaxSize.Width : item.MaxSize.Height;
             int size = horizontal ? p.Design.Width : p.Design.Height;
             if (max > 0 && max <= size) return true;
-            if (horizontal) return false;
-            if (item is SimpleLabelItem || item is SplitterItem) return true;
             LayoutControlItem controlItem = item as LayoutControlItem;
+            LabelControl label = controlItem != null ? controlItem.Control as LabelControl : null;
+            // A label as wide as its text (FitLabels) keeps that width.
+            if (horizontal) return label != null && label.AutoSizeMode != LabelAutoSizeMode.None && label.AutoSizeMode != LabelAutoSizeMode.Vertical && label.GetPreferredSize(Size.Empty).Width + item.Padding.Width >= size;
+            if (item is SimpleLabelItem || item is SplitterItem) return true;
             if (controlItem == null || controlItem.Control == null) return false;
             Control control = controlItem.Control;
             return control.Height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);

@@ -535,7 +535,7 @@ namespace DevExpress.XtraLayout
             set { _expandButtonVisible = value; Changed(); }
         }
 
-        /// <summary>A collapsed group shows its caption only; the change raises GroupExpandChanged.</summary>
+        /// <summary>A collapsed group shows its caption only, an expanded one its content; the change raises GroupExpandChanged.</summary>
         public override bool Expanded
         {
             get { return _expanded; }
@@ -544,6 +544,7 @@ namespace DevExpress.XtraLayout
                 if (_expanded == value) return;
                 _expanded = value;
                 LayoutControl owner = Owner;
+                if (owner != null) owner.FitGroupHeight(this);
                 if (owner != null) owner.RaiseGroupExpandChanged(this);
                 Changed();
             }
