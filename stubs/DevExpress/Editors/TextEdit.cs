@@ -32,6 +32,8 @@ namespace DevExpress.XtraEditors
             maskBox.TextChanged += OnMaskBoxTextChanged;
             maskBox.LostFocus += delegate { if (!ContainsFocus) OnEditorLeave(); };
             maskBox.Enter += delegate (object s, EventArgs e) { OnEditorEnter(e); };
+            // The focus can come back to the box without Enter (the box was the form's first one): the prompt goes too.
+            maskBox.GotFocus += delegate { if (showingNullText) SetMaskBoxText(string.Empty); EndNullText(); };
             SetInnerControl(maskBox);
             OnPropertiesChanged();
         }
