@@ -235,7 +235,7 @@ namespace FenbeNor.TradingServer
                 case "ORBQRYRQ":
                 case "DORBQYRQ":
                     TranscationsQueryRequest orders = Read<TranscationsQueryRequest>(Body, Topic);
-                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Orders.Where(o => OrderBook.Sees(user, o) && Selected(orders, o)).Select(m_Book.Snapshot)));
+                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Orders.Where(o => OrderBook.Sees(user, o) && Selected(orders, o) && (Topic == "ORBDLDRQ" || OfProduct(o.UniqueSymbol, orders.Product))).Select(m_Book.Snapshot)));
                     return;
                 case "SPORQYRQ":
                     TranscationsQueryRequest spreadOrders = Read<TranscationsQueryRequest>(Body, Topic);
@@ -253,11 +253,14 @@ namespace FenbeNor.TradingServer
                 case "TRDQRYRQ":
                 case "MMTRQRYQ":
                     TranscationsQueryRequest trades = Read<TranscationsQueryRequest>(Body, Topic);
-                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t) && (Topic != "MMTRQRYQ" || m_Quotes.Contains(t.OrderID)))));
+                    Send(Connection, ReplyTopic(Topic), 0, List(m_Book.Trades.Where(t => OrderBook.Sees(user, t) && Selected(trades, t) && (Topic == "TRDDLDRQ" || OfProduct(t.UniqueSymbol, trades.Product)) && (Topic != "MMTRQRYQ" || m_Quotes.Contains(t.OrderID)))));
                     return;
                 case "EQPOSIRQ":
-                    string positions = Read<TranscationsQueryRequest>(Body, Topic).Product;
-                    Send(Connection, "EQPOSIRP", 0, List(m_Book.Positions(user).Where(p => OfProduct(p.UniqueSymbol, positions))));
+                    FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest positionQuery = Read<FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest>(Body, Topic);
+                    string positions = positionQuery.Product;
+                    // A dealer's positions are those of the investor he asked for.
+                    User positionHolder = user.IsInvestor ? user : Users.Find(positionQuery.ClientID) ?? user;
+                    Send(Connection, "EQPOSIRP", 0, List(m_Book.Positions(positionHolder).Where(p => OfProduct(p.UniqueSymbol, positions))));
                     return;
                 case "MRGNDQ":
                     string margins = Read<TranscationsQueryRequest>(Body, Topic).Product;

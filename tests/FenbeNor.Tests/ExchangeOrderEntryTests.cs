@@ -16,7 +16,7 @@ namespace FenbeNor.Tests
 {
     public class ExchangeOrderEntryTests
     {
-        static readonly string[] Seeded = { "ApplicationSettings", "ActiveLanguage", "ColorTemplate", "Exchange", "Product", "BoardType", "PriceType", "Segment", "FillType", "GetInstrumentMaster", "ExchangeProdStockItems", "ExchangeProdTradeItems", "OrderVerb" };
+        static readonly string[] Seeded = { "ApplicationSettings", "ActiveLanguage", "ColorTemplate", "Exchange", "Product", "BoardType", "PriceType", "Segment", "FillType", "GetInstrumentMaster", "ExchangeProdStockItems", "ExchangeProdTradeItems", "OrderVerb", "OrderValues" };
 
         static BindingList<FenbenorEnum> List(params string[] names)
         {
@@ -142,6 +142,35 @@ namespace FenbeNor.Tests
                 Assert.Equal("7", sent.OrderID);
                 Assert.Equal(300, sent.OrderQty);
                 Assert.Equal("3", sent.TimeInForce);
+            });
+        }
+
+        /// <summary>The captions and values of the order preview of the order.</summary>
+        static string Preview(Orders order)
+        {
+            Cache.OrderValues = order;
+            Control table = new FenbeNor.BaseUI.Common.OrderPreview().Controls.OfType<TableLayoutPanel>().Single();
+            return string.Join(" ", table.Controls.Cast<Control>().Select(label => label.Text));
+        }
+
+        [Fact]
+        public void An_entry_filled_from_a_depth_row_shows_no_unset_value_and_the_preview_shows_the_yield_of_the_entry_only()
+        {
+            OnCse("NR", delegate
+            {
+                OrderEntry entry = new OrderEntry("CSE", "EQUITY", "A", "NR");
+                // As a depth row builds its order: no protection nor commission.
+                entry.FillTransactionalSelectedRow(new Orders { ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-COMB", OrderType = "LMT", TimeInForce = "DAY", RemainingQty = 200, Price = 10.25, MaxFloor = 0, StopPrice = 0, ExpiryDate = long.Parse(DateTime.Today.ToString("yyyyMMdd")) }, "BUY", true);
+                Assert.Equal(new[] { "0", "0" }, new[] { Field<BaseEdit>(entry, "txtProtectPercent").EditValue.ToString(), Field<BaseEdit>(entry, "cmbCommission").EditValue.ToString() });
+
+                Field<Control>(entry, "cmbInvestor").Text = "INV001";
+                Set(entry, "cmbYield", "11.3975");
+                Orders sent = null;
+                entry.OperationCompleted += (item, type) => sent = (Orders)item;
+                entry.btnPlaceOrder_Click(null, EventArgs.Empty);
+                Assert.Contains("Yield 11.3975", Preview(sent));
+                // An order whose entry computes no yield keeps the unset value.
+                Assert.DoesNotContain("Yield", Preview(new Orders { OrderType = "LMT" }));
             });
         }
 

@@ -42,8 +42,8 @@ namespace FenbeNor.BaseUI.Common
                 AddRow("Trigger Price", order.StopPrice.ToString(priceFormat));
             if (order.MaxFloor > 0)
                 AddRow("Disclosed Qty", order.MaxFloor.ToString(qtyFormat));
-            if (order.Yield != 0)
-                AddRow("Yield", order.Yield.ToString(priceFormat));
+            if (order.Yield > 0)
+                AddRow("Yield", order.Yield.ToString());
             AddRow("Fill Type", order.TimeInForce);
             AddRow("Investor", order.ClientID);
 

@@ -329,8 +329,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 if (txtTriggerPrice.Enabled)
                     txtTriggerPrice.Text = ObjTransaction.StopPrice.ToString();
                 txtDisscQty.EditValue = ObjTransaction.MaxFloor;
-                txtProtectPercent.EditValue = ObjTransaction.MktProtectionPercent;
-                cmbCommission.EditValue = ObjTransaction.Commission;
+                txtProtectPercent.EditValue = Math.Max(ObjTransaction.MktProtectionPercent, 0);
+                cmbCommission.EditValue = Math.Max(ObjTransaction.Commission, 0);
                 if (!string.IsNullOrEmpty(ObjTransaction.BrokerClientType))
                     cmbBrokerClient.EditValue = SetBrokerClientValue(ObjTransaction.BrokerClientType);
                 // An entry filled from an instrument names no investor and keeps the one it has.

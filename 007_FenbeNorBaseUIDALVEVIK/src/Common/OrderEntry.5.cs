@@ -495,6 +495,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     }
                     m_Orders.CseFees = CacheManager.GetDoubleValue(this.cmbCseFees.Text);
                     m_Orders.Commission = CacheManager.GetDoubleValue(this.cmbCommission.Text);
+                    m_Orders.Yield = CacheManager.GetDoubleValue(this.cmbYield.EditValue);
                     m_Orders.Reason = " ";
                     ReturnValue = true;
 
