@@ -198,6 +198,25 @@ namespace FenbeNor.Tests
                 windows.Dispose();
             }
         }
+
+        /// <summary>
+        /// The IPO depth's Total Buy Qty follows the issue's total buy quantity as it comes after the depth is open, as
+        /// its bids do.
+        /// </summary>
+        [Fact]
+        public void The_IPO_depth_shows_the_total_buy_quantity_that_comes_after_it_opens()
+        {
+            var issue = new InstrumentMaster { IPOStockInfo = new IPOStockInfo { UniqueSymbol = "NSE-14-CORALLOG" } };
+            using (var form = new Form())
+            {
+                var depth = new MarketDepth();
+                form.Controls.Add(depth);
+                form.CreateControl();
+                depth.SetDataSource(issue);
+                issue.MarketItemData.VolumeInfo.TotalBuyQty = 400;
+                Assert.Equal("400", Part<Control>(depth, "lblTotalBuyQty").Text);
+            }
+        }
     }
 
     public partial class ControllerTests

@@ -215,6 +215,24 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     lblMinQty.DataBindings.Add("Text", _currentItem.IPOStockInfo, "IPOMinOrdQty");
                     lblRetailMaxValue.DataBindings.Add("Text", _currentItem.IPOStockInfo, "IPORetailInvMaxVal");
                     lblCutOffTime.DataBindings.Add("Text", _currentItem.IPOStockInfo, "IPOCutOffTime");
+                    // Mono's bindings don't follow PropertyChanged of a plain object: the total is read again when it comes.
+                    _currentItem.MarketItemData.VolumeInfo.PropertyChanged -= VolumeInfo_PropertyChanged;
+                    _currentItem.MarketItemData.VolumeInfo.PropertyChanged += VolumeInfo_PropertyChanged;
+                }
+            }
+            catch (Exception ext)
+            {
+                Log4FenbeNor.LogError(ext.ToString());
+            }
+        }
+
+        private void VolumeInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            try
+            {
+                if (!IsDisposed && _currentItem != null && sender == _currentItem.MarketItemData.VolumeInfo && lblTotalBuyQty.DataBindings.Count > 0)
+                {
+                    lblTotalBuyQty.DataBindings[0].ReadValue();
                 }
             }
             catch (Exception ext)
