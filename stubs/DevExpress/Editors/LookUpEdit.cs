@@ -68,7 +68,8 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        protected override object ParseEditValue(string text) { return EditValue; }
+        /// <summary>Typed text stands for the value until it is accepted; shown text for its row's key.</summary>
+        protected override object ParseEditValue(string text) { return textDirty ? EditValue : Properties.GetKeyValueByDisplayText(text); }
 
         protected override void OnTextTyped(string text)
         {
