@@ -9,7 +9,8 @@ namespace FenbeNor.BaseControls.Controls
 
     /// <summary>
     /// Lookup editor over the application skins (the themes of the language database). EditValue
-    /// is the TxThemes row itself, shown by its name; GetSelectedDataRow gives that row.
+    /// is the TxThemes row itself, shown by its name (a name set as the value stands for its row, as the settings'
+    /// reset sets it); GetSelectedDataRow gives that row.
     /// </summary>
     [ToolboxBitmap(typeof(ComboBoxEdit))]
     public class TxThemeCombo : LookUpEdit
@@ -17,6 +18,12 @@ namespace FenbeNor.BaseControls.Controls
         public TxThemeCombo()
         {
             this.Properties.NullText = "";
+        }
+
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { base.EditValue = value is string ? Properties.GetDataSourceRowByDisplayValue(value) ?? value : value; }
         }
 
         /// <summary>

@@ -388,9 +388,9 @@ namespace FenbeNor.BaseUI.Common
         {
             if (_defaultSettings != null)
             {
-                // The theme resets to a fixed skin name's row, not a value from the defaults. The
+                // The theme resets to a fixed skin name, not a value from the defaults. The
                 // defaults only need to be loaded.
-                cmbThemeName.EditValue = cmbThemeName.Properties.GetDataSourceRowByDisplayValue("VS2010");
+                cmbThemeName.EditValue = "VS2010";
             }
         }
 
