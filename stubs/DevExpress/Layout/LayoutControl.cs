@@ -619,9 +619,8 @@ namespace DevExpress.XtraLayout
             foreach (BaseLayoutItem item in group.Items)
             {
                 if (item is LayoutGroup) FitLabels((LayoutGroup)item);
-                LayoutControlItem controlItem = item as LayoutControlItem;
-                LabelControl label = controlItem != null ? controlItem.Control as LabelControl : null;
-                if (label == null || !item.IsShownInLayout || label.AutoSizeMode == LabelAutoSizeMode.None || label.AutoSizeMode == LabelAutoSizeMode.Vertical) continue;
+                LabelControl label = FittedLabel(item);
+                if (label == null || !item.IsShownInLayout) continue;
                 int by = label.GetPreferredSize(Size.Empty).Width + item.Padding.Width - item.Size.Width;
                 BaseLayoutItem donor = null;
                 foreach (BaseLayoutItem other in group.Items)
@@ -632,6 +631,14 @@ namespace DevExpress.XtraLayout
                         other.SetBoundsCore(new Point(other.Location.X + by, other.Location.Y), new Size(other.Size.Width - (other == donor ? by : 0), other.Size.Height));
                 item.SetBoundsCore(item.Location, new Size(item.Size.Width + by, item.Size.Height));
             }
+        }
+
+        /// <summary>The label of an item that sizes itself to its text across, else null.</summary>
+        private static LabelControl FittedLabel(BaseLayoutItem item)
+        {
+            LayoutControlItem controlItem = item as LayoutControlItem;
+            LabelControl label = controlItem != null ? controlItem.Control as LabelControl : null;
+            return label != null && label.AutoSizeMode != LabelAutoSizeMode.None && label.AutoSizeMode != LabelAutoSizeMode.Vertical ? label : null;
         }
 
         private static void Shift(LayoutGroup group, BaseLayoutItem inserted, int from, int by, bool horizontal)
@@ -777,11 +784,11 @@ namespace DevExpress.XtraLayout
             int max = horizontal ? item.MaxSize.Width : item.MaxSize.Height;
             int size = horizontal ? p.Design.Width : p.Design.Height;
             if (max > 0 && max <= size) return true;
-            LayoutControlItem controlItem = item as LayoutControlItem;
-            LabelControl label = controlItem != null ? controlItem.Control as LabelControl : null;
             // A label as wide as its text (FitLabels) keeps that width.
-            if (horizontal) return label != null && label.AutoSizeMode != LabelAutoSizeMode.None && label.AutoSizeMode != LabelAutoSizeMode.Vertical && label.GetPreferredSize(Size.Empty).Width + item.Padding.Width >= size;
+            LabelControl label = FittedLabel(item);
+            if (horizontal) return label != null && label.GetPreferredSize(Size.Empty).Width + item.Padding.Width >= size;
             if (item is SimpleLabelItem || item is SplitterItem) return true;
+            LayoutControlItem controlItem = item as LayoutControlItem;
             if (controlItem == null || controlItem.Control == null) return false;
             Control control = controlItem.Control;
             return control.Height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);
