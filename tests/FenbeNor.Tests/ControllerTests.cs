@@ -191,20 +191,11 @@ namespace FenbeNor.Tests
         public void A_logon_again_after_a_reconnect_asks_the_watches_instruments_again_and_both_polls_go_on()
         {
             Queue sent = Requests();
-            object adaptor = typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            typeof(FenbeNor.Adaptor.Adaptor).GetField("m_MarketDataOutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
-            FieldInfo field = typeof(AppController).GetField("ObjPoll", BindingFlags.NonPublic | BindingFlags.Static);
-            var poll = new PollingController((FenbeNor.Adaptor.Adaptor)adaptor);
-            field.SetValue(null, poll);
+            PollingController poll = Poll(sent);
             object[] old = Books();
             try
             {
-                InstrumentMaster acme = new InstrumentMaster();
-                acme.StockItemData.UniqueSymbol = "ACME";
-                acme.StockItemData.Exchange_Product = "CSE_EQUITY";
-                Cache.GetInstrumentMaster["ACME"] = acme;
-                typeof(AppController).GetMethod("BaseUIManager_MarketWatchLoad", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { null, new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> { acme }, "LoadWatch" });
+                Cache.GetInstrumentMaster["ACME"] = LoadAcmeWatch();
                 Sent(sent);
                 poll.IndexProcessCompleted = false;
 
@@ -218,7 +209,7 @@ namespace FenbeNor.Tests
             finally
             {
                 Cache.GetInstrumentMaster.Remove("ACME");
-                field.SetValue(null, null);
+                Poll(null);
                 Restore(old);
                 Cache.UserContext = new UserContext();
             }
@@ -228,18 +219,11 @@ namespace FenbeNor.Tests
         public void A_watch_that_loads_subscribes_its_instruments_for_prices()
         {
             Queue sent = Requests();
-            object adaptor = typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            typeof(FenbeNor.Adaptor.Adaptor).GetField("m_MarketDataOutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
-            FieldInfo poll = typeof(AppController).GetField("ObjPoll", BindingFlags.NonPublic | BindingFlags.Static);
-            poll.SetValue(null, new PollingController((FenbeNor.Adaptor.Adaptor)adaptor));
+            PollingController poll = Poll(sent);
             object[] old = Books();
             try
             {
-                InstrumentMaster acme = new InstrumentMaster();
-                acme.StockItemData.UniqueSymbol = "ACME";
-                acme.StockItemData.Exchange_Product = "CSE_EQUITY";
-                typeof(AppController).GetMethod("BaseUIManager_MarketWatchLoad", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { null, new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> { acme }, "LoadWatch" });
+                InstrumentMaster acme = LoadAcmeWatch();
                 Assert.True(acme.MarketItemData.TradeInfo.IsSubscribed);
                 Assert.Equal(new[] { "CONNECTMARKETFEED", "PRICQRYQ" }, Sent(sent));
 
@@ -247,15 +231,44 @@ namespace FenbeNor.Tests
                 Cache.GetInstrumentMaster["ACME"] = acme;
                 typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { new BaseObject { APITopic = "ACME" }, "DEPTHADDSCRIPT" });
-                ((PollingController)poll.GetValue(null)).SendStockQuery(0, 0);
+                poll.SendStockQuery(0, 0);
                 Assert.Equal(new[] { "PRICQRYQ" }, Sent(sent));
             }
             finally
             {
                 Cache.GetInstrumentMaster.Remove("ACME");
-                poll.SetValue(null, null);
+                Poll(null);
                 Restore(old);
             }
+        }
+
+        /// <summary>
+        /// The controller's price poll, its market data requests going to Sent; none when Sent is null.
+        /// </summary>
+        static PollingController Poll(Queue Sent)
+        {
+            object adaptor = typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            PollingController poll = null;
+            if (Sent != null)
+            {
+                typeof(FenbeNor.Adaptor.Adaptor).GetField("m_MarketDataOutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, Sent);
+                poll = new PollingController((FenbeNor.Adaptor.Adaptor)adaptor);
+            }
+            typeof(AppController).GetField("ObjPoll", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, poll);
+            return poll;
+        }
+
+        /// <summary>
+        /// A watch loads ACME (CSE equity), as the controller is told of a watch that opens.
+        /// </summary>
+        static InstrumentMaster LoadAcmeWatch()
+        {
+            InstrumentMaster acme = new InstrumentMaster();
+            acme.StockItemData.UniqueSymbol = "ACME";
+            acme.StockItemData.Exchange_Product = "CSE_EQUITY";
+            typeof(AppController).GetMethod("BaseUIManager_MarketWatchLoad", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { null, new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster> { acme }, "LoadWatch" });
+            return acme;
         }
 
         [Fact]
