@@ -71,12 +71,9 @@ namespace FenbeNor.Tests
             var language = Cache.ActiveLanguage;
             Cache.ActiveLanguage = new LanguageMaster { NumberFormat = "n2" };
             // The shipped layout of the snapshot grid, beside the program as the program finds it.
-            string layout = Path.Combine(Application.StartupPath, "CFG", "Layout", "RestoreSORMarketSnapshot.xml");
-            bool made = !File.Exists(layout);
             try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(layout));
-                if (made) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "RestoreSORMarketSnapshot.xml"), layout);
+                BesideTheProgram.Put(Path.Combine("Layout", "RestoreSORMarketSnapshot.xml"));
                 var snapshot = new FenbeNor.BaseUI.Common.SORSnapshotGridControl();
                 snapshot.SetDataSource(market, "BUY");
                 var grid = (TxGrid)typeof(FenbeNor.BaseUI.Common.SORSnapshotGridControl).GetField("grdSnap", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(snapshot);
@@ -86,7 +83,6 @@ namespace FenbeNor.Tests
             finally
             {
                 Cache.ActiveLanguage = language;
-                if (made) File.Delete(layout);
             }
         }
 

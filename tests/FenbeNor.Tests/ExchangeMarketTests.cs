@@ -117,14 +117,11 @@ namespace FenbeNor.Tests
         public void Time_and_sales_asks_for_the_trades_of_its_scrip_and_charts_each_trade_of_the_reply_marking_block_trades()
         {
             var old = Cse();
-            string graph = Path.Combine(Application.StartupPath, "CFG", "Layout", "TimeinSalesGraph.xml");
-            bool made = !File.Exists(graph);
             Form form = new Form();
             try
             {
                 // This file beside the program turns the time and sales chart on.
-                Directory.CreateDirectory(Path.GetDirectoryName(graph));
-                if (made) File.WriteAllText(graph, "<Layout />");
+                BesideTheProgram.Put(Path.Combine("Layout", "TimeinSalesGraph.xml"), System.Text.Encoding.UTF8.GetBytes("<Layout />"));
                 InstrumentMaster abc = new InstrumentMaster();
                 abc.StockItemData.UniqueSymbol = "CSE-5-ABC";
                 abc.StockItemData.UniqueSymbolAPI = "ABC";
@@ -156,7 +153,6 @@ namespace FenbeNor.Tests
             finally
             {
                 form.Dispose();
-                if (made) File.Delete(graph);
                 Restore(old);
             }
         }
@@ -246,9 +242,7 @@ namespace FenbeNor.Tests
             using (var user = new Timer { Interval = 50 })
             {
                 // The shipped layout of the calls, beside the program.
-                string layout = Path.Combine(Application.StartupPath, "CFG", "Layout", "OptionChainGrid_CALL.xml");
-                Directory.CreateDirectory(Path.GetDirectoryName(layout));
-                File.Copy(Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "OptionChainGrid_CALL.xml"), layout, true);
+                BesideTheProgram.Put(Path.Combine("Layout", "OptionChainGrid_CALL.xml"));
                 InstrumentMaster call = AcmeAndItsCall()[1];
                 // The chain raises its order items to the main window's menu handler, as OpenOptionChain joins them.
                 var chain = new FenbeNor.BaseUI.Common.OptionChain { Dock = DockStyle.Fill };
@@ -272,7 +266,6 @@ namespace FenbeNor.Tests
                     Assert.Equal(cell[1], quick.Controls.Find("btnDepthOrder", true)[0].Text);
                 }
                 Application.OpenForms.OfType<FenbeNor.BaseUI.Common.QuickOrderEntry>().Single().Dispose();
-                File.Delete(layout);
             }
         }
 

@@ -233,10 +233,7 @@ namespace FenbeNor.Tests
             ApplicationStartupForm main = Joined(windows);
             var sent = Requests();
             // The screen reads its layout beside the program, where the shipped one is put.
-            string layout = Path.Combine(Application.StartupPath, "CFG", "Layout", "MFDPHoldings.xml");
-            bool made = !File.Exists(layout);
-            Directory.CreateDirectory(Path.GetDirectoryName(layout));
-            if (made) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "MFDPHoldings.xml"), layout);
+            BesideTheProgram.Put(Path.Combine("Layout", "MFDPHoldings.xml"));
             try
             {
                 Books();
@@ -268,7 +265,6 @@ namespace FenbeNor.Tests
             }
             finally
             {
-                if (made) File.Delete(layout);
                 AppController.UIManager = null;
                 windows.Dispose();
             }

@@ -56,22 +56,12 @@ namespace FenbeNor.Tests
         public void The_history_of_an_order_shows_the_columns_of_its_shipped_layout()
         {
             // The history reads its layout beside the program, where the shipped one is put.
-            string layout = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "CFG", "Layout", "OrderHistory.xml");
-            bool made = !System.IO.File.Exists(layout);
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(layout));
-            if (made) System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "OrderHistory.xml"), layout);
+            BesideTheProgram.Put(System.IO.Path.Combine("Layout", "OrderHistory.xml"));
             var order = new FenbeNor.ObjectFactory.Transactional.Orders { OrderID = "1000001", ExDestination = "CSE", Product = "EQUITY" };
-            try
+            using (OrderHistory history = new OrderHistory(new System.ComponentModel.BindingList<BaseObject>(), order))
             {
-                using (OrderHistory history = new OrderHistory(new System.ComponentModel.BindingList<BaseObject>(), order))
-                {
-                    var grid = (Dapfor.Net.Ui.Grid)history.Controls.Find("Grid_OrderHistory", true)[0];
-                    Assert.NotNull(grid.Headers[0]["OrderStatus"]);
-                }
-            }
-            finally
-            {
-                if (made) System.IO.File.Delete(layout);
+                var grid = (Dapfor.Net.Ui.Grid)history.Controls.Find("Grid_OrderHistory", true)[0];
+                Assert.NotNull(grid.Headers[0]["OrderStatus"]);
             }
         }
 

@@ -30,10 +30,7 @@ namespace FenbeNor.Tests
         {
             string cfg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG");
             // The ribbon's icons are read beside the program.
-            string icons = Path.Combine(Application.StartupPath, "CFG", "Resources", "MenuSmallIcons.resources");
-            bool made = !File.Exists(icons);
-            Directory.CreateDirectory(Path.GetDirectoryName(icons));
-            if (made) File.Copy(Path.Combine(cfg, "Resources", "MenuSmallIcons.resources"), icons);
+            BesideTheProgram.Put(Path.Combine("Resources", "MenuSmallIcons.resources"));
             string mtas = Cache.UserContext.IsMTASAllowed;
             try
             {
@@ -61,7 +58,6 @@ namespace FenbeNor.Tests
             }
             finally
             {
-                if (made) File.Delete(icons);
                 Cache.UserContext.IsMTASAllowed = mtas;
             }
         }
@@ -84,10 +80,7 @@ namespace FenbeNor.Tests
         public void The_workspace_tabs_come_from_the_users_file_else_from_the_default_one()
         {
             string folder = Path.Combine(Application.StartupPath, "CFG", "Workspace");
-            string first = Path.Combine(folder, "Default", "Default_Workspaces.xml");
-            bool made = !File.Exists(first);
-            Directory.CreateDirectory(Path.GetDirectoryName(first));
-            if (made) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Workspace", "Default", "Default_Workspaces.xml"), first);
+            BesideTheProgram.Put(Path.Combine("Workspace", "Default", "Default_Workspaces.xml"));
             Cache.LoggedInUser = "mwtest" + Guid.NewGuid().ToString("N");
             Cache.WorkspaceCount = 10;
             Cache.WorkspacesManager = new SerializableDictionary<string, SerializableDictionary<string, WorkspaceManager>>();
@@ -109,7 +102,6 @@ namespace FenbeNor.Tests
             }
             finally
             {
-                if (made) File.Delete(first);
                 Directory.Delete(Path.Combine(folder, Cache.LoggedInUser), true);
             }
         }

@@ -105,7 +105,7 @@ namespace FenbeNor.Tests
             using (MainWindows windows = new MainWindows())
             {
                 ApplicationStartupForm main = windows.New();
-                Cache.LoggedInUser = "alerttest";
+                string user = Cache.LoggedInUser = "alerttest" + Guid.NewGuid().ToString("N");
                 foreach (string index in new[] { "ASI", "SPL" })
                     Cache.AlertSettings.Add(new FenbeNor.CacheManager.AlertEngine { AlertTypes = new FenbenorEnum { DisplayString = "INDEX" }, Validity = DateTime.Now,
                         IndexObject = new FenbeNor.ObjectFactory.MarketDetails.IndexStatDetailInfo { IndexName = index } });
@@ -120,7 +120,7 @@ namespace FenbeNor.Tests
                 }
                 finally
                 {
-                    System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", "alerttest"), true);
+                    System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", user), true);
                 }
             }
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -65,5 +66,26 @@ namespace FenbeNor.Tests
         public Form LogonForm() { return null; }
         public void ApplyProductBasedMenu() { }
         public virtual Control GetUIControl(string ControlType, string UID, DockPanel Panel = null, string WorkspaceName = null, WidgetDetails Widget = null) { return null; }
+    }
+
+    /// <summary>
+    /// The folder of the program (Application.StartupPath) is the test host's, which every test run on the machine
+    /// shares, so a file a screen reads there is put whole in one step and left: each run puts the same bytes.
+    /// </summary>
+    static class BesideTheProgram
+    {
+        /// <summary>Puts the shipped file of that path under CFG (or these bytes) beside the program; gives its path.</summary>
+        public static string Put(string file, byte[] bytes = null)
+        {
+            string beside = Path.Combine(Application.StartupPath, "CFG", file), own = beside + Guid.NewGuid().ToString("N");
+            bytes = bytes ?? File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", file));
+            if (File.Exists(beside) && File.ReadAllBytes(beside).SequenceEqual(bytes))
+                return beside;
+            Directory.CreateDirectory(Path.GetDirectoryName(beside));
+            File.WriteAllBytes(own, bytes);
+            try { File.Move(own, beside); }
+            catch (IOException) { File.Replace(own, beside, null); }
+            return beside;
+        }
     }
 }

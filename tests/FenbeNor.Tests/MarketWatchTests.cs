@@ -200,12 +200,9 @@ namespace FenbeNor.Tests
         {
             var old = Cache.ApplicationSettings;
             // The shipped layout of the other settings, beside the program as the program finds it.
-            string layout = System.IO.Path.Combine(Application.StartupPath, "CFG", "Layout", "GeneralSetting_OtherSettings.xml");
-            bool made = !System.IO.File.Exists(layout);
             try
             {
-                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(layout));
-                if (made) System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", "GeneralSetting_OtherSettings.xml"), layout);
+                BesideTheProgram.Put(System.IO.Path.Combine("Layout", "GeneralSetting_OtherSettings.xml"));
                 Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "ApplicationSetings.xml"));
                 using (var general = new GeneralSettings())
                 {
@@ -222,7 +219,6 @@ namespace FenbeNor.Tests
             finally
             {
                 Cache.ApplicationSettings = old;
-                if (made) System.IO.File.Delete(layout);
             }
         }
     }

@@ -203,62 +203,47 @@ namespace FenbeNor.Tests
                 Assert.DoesNotContain(items, item => !Cache.MenuDB.Menu[ribbon].ContainsKey(item));
 
             // The grids of Instrument Select and Market Phase read their shipped layouts beside the program.
-            var layouts = new List<string>();
             foreach (string name in new[] { "InstrumentSelect.xml", "MarketPhase.xml" })
+                BesideTheProgram.Put(Path.Combine("Layout", name));
+            using (Terminal terminal = new Terminal())
             {
-                string beside = Path.Combine(Application.StartupPath, "CFG", "Layout", name);
-                if (File.Exists(beside))
-                    continue;
-                Directory.CreateDirectory(Path.GetDirectoryName(beside));
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Layout", name), beside);
-                layouts.Add(beside);
-            }
-            try
-            {
-                using (Terminal terminal = new Terminal())
+                Cache.LocalPassword = "secret1";
+                var shown = new List<string>();
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 })
                 {
-                    Cache.LocalPassword = "secret1";
-                    var shown = new List<string>();
-                    using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 })
+                    // The user reads each dialog and closes it; the lock opens with the logon password only.
+                    user.Tick += delegate
                     {
-                        // The user reads each dialog and closes it; the lock opens with the logon password only.
-                        user.Tick += delegate
+                        Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                        if (dialog == null)
+                            return;
+                        Control screen = dialog.Controls.Count > 0 && !(dialog is FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo) ? dialog.Controls[0] : dialog;
+                        shown.Add(screen.GetType().Name + ":" + dialog.Text);
+                        if (screen is FenbeNor.BaseUI.Common.Lock)
                         {
-                            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                            if (dialog == null)
-                                return;
-                            Control screen = dialog.Controls.Count > 0 && !(dialog is FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo) ? dialog.Controls[0] : dialog;
-                            shown.Add(screen.GetType().Name + ":" + dialog.Text);
-                            if (screen is FenbeNor.BaseUI.Common.Lock)
-                            {
-                                screen.Controls.Find("txtPassword", true)[0].Text = shown.Count(s => s.StartsWith("Lock")) == 1 ? "wrong1" : "secret1";
-                                ((DevExpress.XtraEditors.SimpleButton)screen.Controls.Find("btnUnlock", true)[0]).PerformClick();
-                            }
-                            else
-                            {
-                                dialog.Close();
-                            }
-                        };
-                        user.Start();
-                        foreach (string item in items)
-                            terminal.Click(item);
-                    }
-                    Assert.Equal(new[] { "Lock:Lock Screen", "Lock:Lock Screen", "SLPOperations:Second Level Password", "ChangePassword:Change Second Level Password",
-                        "ApplicationSettings:Application Settings - OrderEntry Settings", "About:...::: About :::...", "SEBIRegistratonInfo:" + new FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo().Text,
-                        "AboutWorkspace:...::: About Workspace:::..." }, shown);
-                    List<Form> windows = Application.OpenForms.Cast<Form>().Where(f => f.Controls.Count > 0 && (f.Controls[0] is FenbeNor.BaseUI.Common.ErrorCodes || f.Controls[0] is FenbeNor.BaseUI.Market.MarketPhase)).ToList();
-                    windows.ForEach(f => f.Close());
-                    Assert.Equal(2, windows.Count);
-                    // Instrument Select shows its instruments in the shipped layout, with the column of the rows to add.
-                    Control select = terminal.Panels("InstrumentSelect").Single().ControlContainer.Controls[0];
-                    Assert.Equal("InstrumentSelect", select.GetType().Name);
-                    var grid = (Dapfor.Net.Ui.Grid)select.Controls.Find("grdScripts", true)[0];
-                    Assert.NotNull(grid.Headers[0]["MakeSelect"]);
+                            screen.Controls.Find("txtPassword", true)[0].Text = shown.Count(s => s.StartsWith("Lock")) == 1 ? "wrong1" : "secret1";
+                            ((DevExpress.XtraEditors.SimpleButton)screen.Controls.Find("btnUnlock", true)[0]).PerformClick();
+                        }
+                        else
+                        {
+                            dialog.Close();
+                        }
+                    };
+                    user.Start();
+                    foreach (string item in items)
+                        terminal.Click(item);
                 }
-            }
-            finally
-            {
-                layouts.ForEach(File.Delete);
+                Assert.Equal(new[] { "Lock:Lock Screen", "Lock:Lock Screen", "SLPOperations:Second Level Password", "ChangePassword:Change Second Level Password",
+                    "ApplicationSettings:Application Settings - OrderEntry Settings", "About:...::: About :::...", "SEBIRegistratonInfo:" + new FenbeNor.BaseUI.DALVEVIK.Common.SEBIRegistratonInfo().Text,
+                    "AboutWorkspace:...::: About Workspace:::..." }, shown);
+                List<Form> windows = Application.OpenForms.Cast<Form>().Where(f => f.Controls.Count > 0 && (f.Controls[0] is FenbeNor.BaseUI.Common.ErrorCodes || f.Controls[0] is FenbeNor.BaseUI.Market.MarketPhase)).ToList();
+                windows.ForEach(f => f.Close());
+                Assert.Equal(2, windows.Count);
+                // Instrument Select shows its instruments in the shipped layout, with the column of the rows to add.
+                Control select = terminal.Panels("InstrumentSelect").Single().ControlContainer.Controls[0];
+                Assert.Equal("InstrumentSelect", select.GetType().Name);
+                var grid = (Dapfor.Net.Ui.Grid)select.Controls.Find("grdScripts", true)[0];
+                Assert.NotNull(grid.Headers[0]["MakeSelect"]);
             }
         }
 

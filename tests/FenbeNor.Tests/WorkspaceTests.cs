@@ -87,7 +87,6 @@ namespace FenbeNor.Tests
                 opened.ForEach(ws => ws.Dispose());
                 if (Directory.Exists(Folder))
                     Directory.Delete(Folder, true);
-                File.Delete(Path.Combine(Application.StartupPath, "CFG", "DataSource", "WS.xml"));
                 Cache.LoggedInUser = oldUser;
                 Cache.ActiveWSName = oldWS;
                 Cache.UIManager = oldMain;
