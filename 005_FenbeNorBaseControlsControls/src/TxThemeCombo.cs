@@ -10,7 +10,8 @@ namespace FenbeNor.BaseControls.Controls
     /// <summary>
     /// Lookup editor over the application skins (the themes of the language database). EditValue
     /// is the TxThemes row itself, shown by its name (a name set as the value stands for its row, as the settings'
-    /// reset sets it); GetSelectedDataRow gives that row.
+    /// reset sets it), or the ValueMember of a caller that sets one (the logon settings' name); GetSelectedDataRow
+    /// gives that row.
     /// </summary>
     [ToolboxBitmap(typeof(ComboBoxEdit))]
     public class TxThemeCombo : LookUpEdit
@@ -23,7 +24,7 @@ namespace FenbeNor.BaseControls.Controls
         public override object EditValue
         {
             get { return base.EditValue; }
-            set { base.EditValue = value is string ? Properties.GetDataSourceRowByDisplayValue(value) ?? value : value; }
+            set { base.EditValue = value is string && Properties.ValueMember.Length == 0 ? Properties.GetDataSourceRowByDisplayValue(value) ?? value : value; }
         }
 
         /// <summary>
