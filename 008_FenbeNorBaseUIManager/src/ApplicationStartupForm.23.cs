@@ -392,7 +392,8 @@ namespace FenbeNor.BaseUIManager
         }
 
         /// <summary>
-        /// Gives the menu item of a changed shortcut its new key, as the ribbon's build does.
+        /// Gives the ribbon's item of a changed shortcut its new key, as the ribbon's build does; a watch reloads
+        /// MenuDB, whose entries then hold no item.
         /// </summary>
         private void ShortcutList_ListChanged(object sender, ListChangedEventArgs e)
         {
@@ -404,7 +405,7 @@ namespace FenbeNor.BaseUIManager
             {
                 FenbeNorMenuMaster menu;
                 object item;
-                if (menus.TryGetValue(changed.MenuKey, out menu) && (item = menu.Item) != null)
+                if (menus.TryGetValue(changed.MenuKey, out menu) && (item = ribbon.Items[changed.MenuKey]) != null)
                     AssignShortcut(menu.Shortcut, menu.MenuID, ref item);
             }
         }

@@ -17,6 +17,7 @@ namespace DevExpress.XtraBars
     {
         private string _caption = string.Empty;
         private string _hint = string.Empty;
+        private BarShortcut _itemShortcut;
         private bool _enabled = true;
         private int _imageIndex = -1;
         private BarItemVisibility _visibility = BarItemVisibility.Always;
@@ -51,7 +52,12 @@ namespace DevExpress.XtraBars
         public int LargeImageIndexDisabled { get; set; }
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarItemLinkAlignment Alignment { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
+        /// <summary>The item's key; its menu entries show the new one at once.</summary>
+        public BarShortcut ItemShortcut
+        {
+            get { return _itemShortcut; }
+            set { _itemShortcut = value; UpdateViews(); }
+        }
         public string ShortcutKeyDisplayString { get; set; }
 
         /// <summary>The manager whose Items hold this item; setting it registers the item there.</summary>
