@@ -129,10 +129,7 @@ namespace FenbeNor.Tests
         public void A_shortcut_changed_on_the_shortcut_keys_screen_reaches_the_ribbons_item_at_once_with_a_watch_open()
         {
             // A watch reads the menu database again from beside the program (MarketWatch.LoadMarketWatch).
-            string menus = System.IO.Path.Combine(Application.StartupPath, "CFG", "DataSource", "MenuMaster.xml");
-            bool made = !System.IO.File.Exists(menus);
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(menus));
-            if (made) System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "MenuMaster.xml"), menus);
+            BesideTheProgram.Put(System.IO.Path.Combine("DataSource", "MenuMaster.xml"));
             using (MainWindows windows = new MainWindows())
             {
                 ApplicationStartupForm main = windows.New();
@@ -140,20 +137,13 @@ namespace FenbeNor.Tests
                 ((DevExpress.XtraBars.Ribbon.RibbonControl)typeof(ApplicationStartupForm).GetField("ribbon", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main)).Items.Add(tradeBook);
                 Cache.ShortcutList = new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.DB_Layers.Shortcuts> {
                     new FenbeNor.ObjectFactory.DB_Layers.Shortcuts { MenuKey = "MNU_LOCALTRADEBOOK", Shortcut = "F8", ShortcutDefault = "F8" } };
-                try
+                using (new FenbeNor.BaseUI.Common.MarketWatch(new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster>(), "W1"))
+                using (Control screen = (Control)typeof(ApplicationStartupForm).GetMethod("CreateShortcutKeysBaseControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null))
                 {
-                    using (new FenbeNor.BaseUI.Common.MarketWatch(new Dapfor.Net.Data.ThreadSafeBindingList<InstrumentMaster>(), "W1"))
-                    using (Control screen = (Control)typeof(ApplicationStartupForm).GetMethod("CreateShortcutKeysBaseControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, null))
-                    {
-                        // What the screen's Assign does with the new key.
-                        Cache.ShortcutList.Single(s => s.MenuKey == "MNU_LOCALTRADEBOOK").Shortcut = "F9";
-                        Assert.Equal(Keys.F9, tradeBook.ItemShortcut.Key);
-                        Assert.Equal("F9", Cache.ShortcutDictonary["MNU_LOCALTRADEBOOK"]);
-                    }
-                }
-                finally
-                {
-                    if (made) System.IO.File.Delete(menus);
+                    // What the screen's Assign does with the new key.
+                    Cache.ShortcutList.Single(s => s.MenuKey == "MNU_LOCALTRADEBOOK").Shortcut = "F9";
+                    Assert.Equal(Keys.F9, tradeBook.ItemShortcut.Key);
+                    Assert.Equal("F9", Cache.ShortcutDictonary["MNU_LOCALTRADEBOOK"]);
                 }
             }
         }
