@@ -38,6 +38,9 @@ namespace FenbeNor.BaseUIManager
         private void ActivateOrderEntry(string Mode, Object stockData = null, bool IsNewOrder=false,
             bool IsCopyOrder = false)
         {
+            // A tab selected here keeps the entry's fill: the Selected handler, which sets a tab's
+            // defaults, is for a tab turned to by hand.
+            _tabCtrlOrderEntry.Selected -= _tabCtrlOrderEntry_TabIndexChanged;
             // The outer catch logs and swallows every failure. A missing OrderEntry key or a null
             // Product therefore only shows up in the log, with no message to the user.
             try
@@ -471,6 +474,10 @@ namespace FenbeNor.BaseUIManager
             catch (Exception ex)
             {
                 Log4FenbeNor.LogError(ex.ToString());
+            }
+            finally
+            {
+                _tabCtrlOrderEntry.Selected += _tabCtrlOrderEntry_TabIndexChanged;
             }
         }
         #endregion

@@ -100,6 +100,28 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// Squared off after the order entry was left on its debt tab, a position's entry keeps its fill when its tab is selected.
+        /// </summary>
+        [Fact]
+        public void A_position_squared_off_after_the_debt_tab_keeps_its_fill_when_its_tab_is_selected()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                terminal.Click("MNU_BUYORDERENTRY");
+                var debt = (Control)Cache.OrderEntry["CSE_DEBT"];
+                var tabs = (DevExpress.XtraTab.XtraTabControl)debt.Parent.Parent;
+                tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)debt.Parent;
+                MenuDispatcherTests.Equity("GLBX");
+                FenbeNor.BaseControls.Controls.TxGrid grid;
+                MenuDispatcherTests.PositionOf(terminal, "CSE-5-GLBX", 30, out grid).InvokeSellOrderEntry(grid);
+                Control entry = (Control)Cache.OrderEntry["CSE_EQUITY"];
+                Assert.Same(entry.Parent, tabs.SelectedTabPage);
+                Assert.Equal(new object[] { "CSE-5-GLBX", "30" }, new object[] { ((DevExpress.XtraEditors.BaseEdit)entry.Controls.Find("cmbScript", true)[0]).EditValue, entry.Controls.Find("txtQty", true)[0].Text });
+            }
+        }
+
+        /// <summary>
         /// The dealer book's reply names an order's board by its code (NR); cancelled from the book, the order goes out
         /// on its board, as one of the local book does.
         /// </summary>
