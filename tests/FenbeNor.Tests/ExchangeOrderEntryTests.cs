@@ -199,8 +199,9 @@ namespace FenbeNor.Tests
                 Assert.Equal("Normal", Field<Control>(entry, "cmbBoard").Text);
                 Assert.Equal("GFD", Field<Control>(entry, "cmbFillType").Text);
 
-                // The book's order carries back the fill type as the entry sent it, by its API value.
-                Orders booked = new Orders { OrderID = "7", ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-COMB", OrderType = "LMT", TimeInForce = Cache.FillType["CSE_EQUITY_LMT"][0].APIValue, OrderQty = 200, RemainingQty = 200, Price = 10, MaxFloor = 0, Commission = 0, ExpiryDate = long.Parse(DateTime.Today.ToString("yyyyMMdd")), ClientID = "INV001" };
+                // The book's order carries back the fill type as the entry sent it, by its API value, and no commission
+                // (the order messages carry none).
+                Orders booked = new Orders { OrderID = "7", ExDestination = "CSE", Product = "EQUITY", BoardID = "Normal", UniqueSymbol = "CSE-5-COMB", OrderType = "LMT", TimeInForce = Cache.FillType["CSE_EQUITY_LMT"][0].APIValue, OrderQty = 200, RemainingQty = 200, Price = 10, MaxFloor = 0, ExpiryDate = long.Parse(DateTime.Today.ToString("yyyyMMdd")), ClientID = "INV001" };
                 entry.FillTransactionalSelectedRow(booked, "BUY");
                 Field<Control>(entry, "cmbInvestor").Text = "INV001";
                 List<string> sent = new List<string>();

@@ -330,7 +330,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     txtTriggerPrice.Text = ObjTransaction.StopPrice.ToString();
                 txtDisscQty.EditValue = ObjTransaction.MaxFloor;
                 txtProtectPercent.EditValue = Math.Max(ObjTransaction.MktProtectionPercent, 0);
-                cmbCommission.EditValue = Math.Max(ObjTransaction.Commission, 0);
+                // The order messages carry no commission: the order takes the box's, so that an unchanged modify compares equal.
+                cmbCommission.EditValue = ObjTransaction.Commission = Math.Max(ObjTransaction.Commission, 0);
                 if (!string.IsNullOrEmpty(ObjTransaction.BrokerClientType))
                     cmbBrokerClient.EditValue = SetBrokerClientValue(ObjTransaction.BrokerClientType);
                 // An entry filled from an instrument names no investor and keeps the one it has.
