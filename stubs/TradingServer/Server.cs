@@ -368,8 +368,12 @@ namespace FenbeNor.TradingServer
                     Send(Connection, "CTODACRP", converted, new Reply().Add(conversion));
                     return;
                 case "CTODQRYQ":
+                    int carriedAt = Body.StartPosition;
                     TranscationsQueryRequest carried = Read<TranscationsQueryRequest>(Body, Topic);
-                    Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(user, c) && Selected(carried, c)
+                    // A dealer's carry forward is that of the investor he asked for (ClientID, which the Transactional request carries).
+                    Body.StartPosition = carriedAt;
+                    User carrier = user.IsInvestor ? user : Users.Find(Read<FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest>(Body, Topic).ClientID) ?? user;
+                    Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(carrier, c) && Selected(carried, c)
                         && (carried.StartDate <= 0 || c.TransactionDate >= carried.StartDate) && (carried.EndDate <= 0 || c.TransactionDate <= carried.EndDate))));
                     return;
                 case "QTEORDRQ":
@@ -498,7 +502,10 @@ namespace FenbeNor.TradingServer
             else if (account != null && type == "P")
             {
                 // The order entry's buying power (the free cash) and the net holdings of its symbol.
-                StockHolding held = Accounts.Holdings(investor, account, new Reply()).FirstOrDefault(h => h.Symbol.Equals((Query.UniqueSymbolAPI ?? "").Trim(), StringComparison.OrdinalIgnoreCase));
+                // An other board's symbol (ACME.OD) holds the stock of the normal board's symbol of its exchange symbol (ACME).
+                Instrument asked = Market.Find((Query.UniqueSymbolAPI ?? "").Trim());
+                string symbol = asked == null ? (Query.UniqueSymbolAPI ?? "").Trim() : (Market.Instruments.FirstOrDefault(i => i.Board == "NR" && i.ExchangeSymbol != null && i.ExchangeSymbol == asked.ExchangeSymbol) ?? asked).Symbol;
+                StockHolding held = Accounts.Holdings(investor, account, new Reply()).FirstOrDefault(h => h.Symbol.Equals(symbol, StringComparison.OrdinalIgnoreCase));
                 details.Add(new OrderEntryUpdate { UniqueSymbolAPI = Query.UniqueSymbolAPI, AvailabeMargins = Accounts.FreeCash(investor, account), AvailableHoldings = held == null ? 0 : held.BalanceNetQty });
             }
             foreach (BaseObject detail in details)
