@@ -1074,6 +1074,8 @@ namespace FenbeNor.Controller
                     continue;
                 OtherMarketInfo ObjMarketInfo = CacheManager.CacheManager.OtherMarketRequestInfo[(OtherMarket)ObjTick.SubjectId];
                 ObjMarketInfo.LastSequenceNo = ObjTick.LastSequnceNUM;
+                // An open board that has its ticks is subscribed: the other-market poll asks it for the next ones.
+                ObjMarketInfo.Subcribed = ObjMarketInfo.IsBookOpened;
                 FillQueryBinding(m_RequestObject, "UI_RECREQ" + ObjTick.SubjectId.ToString(), ObjTick.OtherMarketOrderList);
                 foreach (OtherMarketPrice ObjPrice in ObjTick.OtherMarketOrderList.OfType<OtherMarketPrice>().ToList())
                     UpdateOtherMarketWatch((OtherMarket)ObjTick.SubjectId, ObjPrice);

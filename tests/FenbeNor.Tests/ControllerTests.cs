@@ -243,6 +243,44 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// An other board's watch asks for its ticks when it opens; its reply marks the board subscribed, so the
+        /// other-market poll asks for the ticks after the last one, until the watch closes.
+        /// </summary>
+        [Fact]
+        public void An_open_boards_ticks_are_polled_after_its_last_reply_until_its_watch_closes()
+        {
+            Queue sent = Requests();
+            PollingController poll = Poll(sent);
+            var old = Cache.OtherMarketRequestInfo;
+            MethodInfo watch = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            try
+            {
+                Cache.OtherMarketRequestInfo = new Dictionary<OtherMarket, OtherMarketInfo>();
+                Cache.UserContext = new UserContext { UserLoggedOnStatus = "1" };
+                var oddLot = new OtherMarketOrder { SubjectId = (short)OtherMarket.Oddlot, Mode = default(OtherMarketMode).ToString() };
+                watch.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = oddLot, UniqueRequestID = "1" }, "RECREQ" });
+                Assert.Equal(new[] { "RECREQ" }, Sent(sent));
+
+                Receive("ODDTCKM", Reply("ODDTCKM", new OtherMarketOrder { SubjectId = (short)OtherMarket.Oddlot, LastSequnceNUM = 1 }));
+                poll.OtherMarketPollingRequest();
+                OtherMarketOrder asked = Assert.IsType<OtherMarketOrder>(sent.Pop());
+                Assert.Equal(new object[] { "RECREQ", (short)OtherMarket.Oddlot, 1L }, new object[] { asked.APITopic, asked.SubjectId, asked.StartSequnceNUM });
+
+                // A reply to the last poll that comes after the watch closed leaves the board unpolled.
+                watch.Invoke(null, new object[] { new UIManagerTransactions { RequestObject = oddLot }, "UI_REMRECREQ" });
+                Receive("ODDTCKM", Reply("ODDTCKM", new OtherMarketOrder { SubjectId = (short)OtherMarket.Oddlot, LastSequnceNUM = 2 }));
+                poll.OtherMarketPollingRequest();
+                Assert.Empty(Sent(sent));
+            }
+            finally
+            {
+                Cache.OtherMarketRequestInfo = old;
+                Poll(null);
+                Cache.UserContext = new UserContext();
+            }
+        }
+
+        /// <summary>
         /// The controller's price poll, its market data requests going to Sent; none when Sent is null.
         /// </summary>
         static PollingController Poll(Queue Sent)
