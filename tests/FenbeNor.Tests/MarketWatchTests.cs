@@ -132,6 +132,31 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The calculator's delta, gamma and vega discount the price by the dividend yield alone (e^-qT), as the
+        /// Black-Scholes model of its d1 with a dividend yield does, for a call and a put.
+        /// </summary>
+        [Fact]
+        public void The_option_calculators_delta_gamma_and_vega_discount_by_the_dividend_yield()
+        {
+            using (OptionCalc calc = new OptionCalc())
+            {
+                foreach (var input in new[] { new[] { "edtCurrentPrice", "106" }, new[] { "edtStrikePrice", "90" }, new[] { "edtIntRate", "10" }, new[] { "edtDividentYield", "1" }, new[] { "edtVolatility", "25" } })
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, input[0]).Text = input[1];
+                Field<DevExpress.XtraEditors.BaseEdit>(calc, "LookUpExerciseType").EditValue = "European";
+                Field<DevExpress.XtraEditors.BaseEdit>(calc, "dtValuation").EditValue = new System.DateTime(2026, 12, 15);
+                Field<DevExpress.XtraEditors.BaseEdit>(calc, "dtExercise").EditValue = new System.DateTime(2027, 3, 25);
+                var shown = new List<string>();
+                foreach (string type in new[] { "Call", "Put" })
+                {
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, "LookUpOptType").EditValue = type;
+                    calc.GetType().GetMethod("cmdCompute_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calc, new object[] { null, System.EventArgs.Empty });
+                    shown.AddRange(new[] { "edtDelta", "edtGamma", "edtVeha" }.Select(box => Field<DevExpress.XtraEditors.BaseEdit>(calc, box).Text));
+                }
+                Assert.Equal(new[] { "0.93119", "0.00925", "7.12006", "-0.06607", "0.00925", "7.12006" }, shown);
+            }
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>

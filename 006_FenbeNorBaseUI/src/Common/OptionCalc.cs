@@ -374,12 +374,12 @@ namespace FenbeNor.BaseUI.Common
                 // never positive.
                 if (flg == true)
                 {
-                    Option_delta = Math.Round(Math.Exp((divident - inrrate) * timexp) * CND(d1), 5);
+                    Option_delta = Math.Round(Math.Exp(-divident * timexp) * CND(d1), 5);
 
                 }
                 else
                 {
-                    Option_delta = Math.Round(Math.Exp((divident - inrrate) * timexp) * (CND(d1) - 1), 5);
+                    Option_delta = Math.Round(Math.Exp(-divident * timexp) * (CND(d1) - 1), 5);
 
                 }
             }
@@ -408,7 +408,7 @@ namespace FenbeNor.BaseUI.Common
                 double tmp = Math.Log(curprice / strprice);
                 double d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / (volatil * Math.Sqrt(timexp));
                 // flg is ignored because the same expression is used for calls and puts.
-                Option_gamma = Math.Round(ND(d1) * Math.Exp((divident - inrrate) * timexp) / (curprice * volatil * Math.Sqrt(timexp)), 5);
+                Option_gamma = Math.Round(ND(d1) * Math.Exp(-divident * timexp) / (curprice * volatil * Math.Sqrt(timexp)), 5);
 
             }
             catch (Exception)
@@ -439,7 +439,7 @@ namespace FenbeNor.BaseUI.Common
                 d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / (volatil * Math.Sqrt(timexp));
                 // flg is ignored, and the value is for the volatility as a fraction, so it is per
                 // 1.00 change in volatility.
-                vega = Math.Round((curprice * Math.Exp((divident - inrrate) * timexp)) * (ND(d1)) * Math.Sqrt(timexp), 5);
+                vega = Math.Round((curprice * Math.Exp(-divident * timexp)) * (ND(d1)) * Math.Sqrt(timexp), 5);
                 option_vega = vega;
             }
             catch (Exception)
