@@ -76,7 +76,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
         {
             try
             {
-                FenbeNor.BaseUI.Common.InstrumentSelect select = new FenbeNor.BaseUI.Common.InstrumentSelect();
+                FenbeNor.BaseUI.Common.InstrumentSelect select = new FenbeNor.BaseUI.Common.InstrumentSelect(InstrumentSelectionSource.ScripSelection);
                 select.ScriptSelctionCompleted += new InstrumentSelected(AddInstruments);
                 TxForm form = new TxForm();
                 form.Text = "Select Instruments";
