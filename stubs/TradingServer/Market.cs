@@ -227,9 +227,9 @@ namespace FenbeNor.TradingServer
         /// <summary>
         /// The instrument's prices as the price reply carries them: the MarketInfo of its header fields and its
         /// market-data entries, each a pair of its MDEntryType and the fragment: its last trade alone (Trade), as a feed
-        /// sends each trade, or the rest of its prices.
+        /// sends each trade, or the rest of its prices with the day's traded Value.
         /// </summary>
-        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply, bool Trade)
+        public MarketInfo Quote(Instrument Item, long Date, long Time, Reply Reply, bool Trade, double Value = 0)
         {
             MarketInfo info = new MarketInfo();
             info.UniqueSymbolAPI = Item.Symbol;
@@ -249,7 +249,7 @@ namespace FenbeNor.TradingServer
             trade.MarketLastTradeTime = Item.LastTradeTime;
             trade.MarketNetChangeValue = Math.Round(Item.Last - Item.PreviousClose, 4);
             trade.MarketNetChangePercentage = Math.Round((Item.Last - Item.PreviousClose) * 100 / Item.PreviousClose, 2);
-            VolumeInfo volume = new VolumeInfo { TotalTradeQty = Item.Volume, TotalBuyQty = Item.BuyQty, TotalSellQty = Item.SellQty };
+            VolumeInfo volume = new VolumeInfo { TotalTradeQty = Item.Volume, TotalTradeValue = (long)Math.Round(Value), NoofTrades = Item.Trades, TotalBuyQty = Item.BuyQty, TotalSellQty = Item.SellQty };
 
             Reply.List(info, "NoMDEntries", Trade ? new[] { Entry("2", trade) } : new[]
             {

@@ -805,7 +805,7 @@ namespace FenbeNor.TradingServer
                             reply.Add(issue);
                         if (item == null)
                             continue;
-                        reply.Add(Market.Quote(item, Date(), Time(), reply, false));
+                        reply.Add(Market.Quote(item, Date(), Time(), reply, false, Analytics.DayValue(History, item)));
                         long last;
                         if (!sent.TryGetValue(item, out last) || last != item.LastTradeTime)
                             reply.Add(Market.Quote(item, Date(), Time(), reply, true));
