@@ -51,6 +51,10 @@ namespace FenbeNor.TradingServer
         public string ClientName { get; set; }
         public string ExDestination { get; set; }
         public string Symbol { get; set; }
+        /// <summary>
+        /// The instrument's code in its key EXCH-PRODUCT-CODE, by which the terminal looks a debt holding up.
+        /// </summary>
+        public string UserDPAccNo { get; set; }
         public string Product { get; set; }
         public string Description { get; set; }
         public long DPQty { get; set; }
@@ -205,7 +209,7 @@ namespace FenbeNor.TradingServer
         public List<StockHolding> Holdings(User Investor, Account Account, Reply Reply)
         {
             List<Orders> trades = Trades(Investor).ToList();
-            IEnumerable<Instrument> items = Account.Stocks.Keys.Union(trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null));
+            IEnumerable<Instrument> items = Account.Stocks.Keys.Union(trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null && i.Product != "13"));
             List<StockHolding> holdings = new List<StockHolding>();
             foreach (Instrument item in items.Distinct())
             {
@@ -214,7 +218,7 @@ namespace FenbeNor.TradingServer
                 double boughtValue = trades.Where(t => t.UniqueSymbol == item.UniqueSymbol && OrderBook.IsBuy(t)).Sum(t => t.TradeValue);
                 double soldValue = trades.Where(t => t.UniqueSymbol == item.UniqueSymbol && !OrderBook.IsBuy(t)).Sum(t => t.TradeValue);
                 long held = stock.Demat + stock.Pool;
-                StockHolding holding = new StockHolding { ClientID = Investor.Id, ClientName = Investor.Name, ExDestination = item.Exchange, Symbol = item.Symbol };
+                StockHolding holding = new StockHolding { ClientID = Investor.Id, ClientName = Investor.Name, ExDestination = item.Exchange, Symbol = item.Symbol, UserDPAccNo = item.Symbol };
                 holding.Product = item.Product;
                 holding.Description = item.Name + "~" + (item.Product == "9" ? "DEBT" : "EQ");
                 holding.DPQty = held;

@@ -456,9 +456,9 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
-        /// Per option of the user's orders, grouped by its underlying: the traded (open position) and open order
-        /// quantities and values, and the margin held, a quarter of the net position at the last price and of the
-        /// open buy value.
+        /// Per option or spread (its type and underlying those of its first leg) of the user's orders, grouped by its
+        /// underlying: the traded (open position) and open order quantities and values, and the margin held, a
+        /// quarter of the net position at the last price and of the open buy value.
         /// </summary>
         public List<DerivativeMarginDetailInfo> DerivativeMargins(User User)
         {
@@ -466,14 +466,15 @@ namespace FenbeNor.TradingServer
             foreach (PositionDetailInfo position in Positions(User).GroupBy(p => p.UniqueSymbol).Select(Sum))
             {
                 Instrument item = m_Market.Find(position.UniqueSymbol);
-                if (item == null || item.Option == null)
+                OptionContract option = item == null ? null : item.Option ?? (item.Legs == null ? null : item.Legs[0].Option);
+                if (option == null)
                     continue;
                 DerivativeMarginDetailInfo margin = new DerivativeMarginDetailInfo();
                 margin.ContractID = position.DisplaySymbol;
-                margin.SegmentType = item.Option.Type;
+                margin.SegmentType = option.Type;
                 margin.ExDestination = position.ExDestination;
-                margin.UnderlyingSymbol = margin.GroupedUnderlying = item.Option.Underlying.Symbol;
-                margin.UnderlyingLTP = item.Option.Underlying.Last;
+                margin.UnderlyingSymbol = margin.GroupedUnderlying = option.Underlying.Symbol;
+                margin.UnderlyingLTP = option.Underlying.Last;
                 margin.OpenPosBuyQty = position.BuyTradedQty;
                 margin.OpenPosBuyValue = position.BuyTradedValue;
                 margin.OpenPosSellQty = position.SellTradedQty;

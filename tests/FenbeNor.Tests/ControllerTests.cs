@@ -328,7 +328,7 @@ namespace FenbeNor.Tests
             wire.PackShort(1, Swap);
             wire.PackString("2", 2);
             wire.PackShort(1, Swap);
-            foreach (string text in new[] { "INV001", "Investor One", "ACMED29" })
+            foreach (string text in new[] { "INV001", "Investor One", "ACMED29", "ACMED29" })
                 wire.PackString(text, text == "Investor One" ? 30 : text == "INV001" ? 12 : 20);
             wire.PackString("9", 8);
             wire.PackString("Acme Debenture~DEBT", 60);
