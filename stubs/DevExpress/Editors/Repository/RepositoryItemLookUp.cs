@@ -350,6 +350,8 @@ namespace DevExpress.XtraEditors.Repository
             GridControl grid = CreateGrid();
             grid.MainView = View;
             grid.DataSource = DataSource;
+            // The list only picks a row: its cells never open an editor.
+            grid.Grid.EditMode = DataGridViewEditMode.EditProgrammatically;
             return grid;
         }
 
