@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using DevExpress.LookAndFeel;
@@ -396,18 +397,32 @@ namespace DevExpress.XtraLayout
             private readonly List<int> _points = new List<int>();
             private readonly List<double> _mapped = new List<double>();
 
-            public AxisMap(List<int> points, List<bool> fixedIntervals, int designExtent, int actualExtent)
+            public AxisMap(List<int> points, List<bool> fixedIntervals, List<bool> emptyIntervals, int designExtent, int actualExtent)
             {
                 _points.AddRange(points);
+                int count = fixedIntervals.Count;
+                int[] lengths = new int[count];
+                for (int i = 0; i < count; i++) lengths[i] = points[i + 1] - points[i];
+                // A band that shows no item (a hidden one's place) gives its room to the nearest stretchable piece before it, else after it.
+                for (int i = 0; i < count; i++)
+                {
+                    if (!emptyIntervals[i]) continue;
+                    int j = i - 1;
+                    while (j >= 0 && (fixedIntervals[j] || emptyIntervals[j])) j--;
+                    if (j < 0) for (j = i + 1; j < count && (fixedIntervals[j] || emptyIntervals[j]); j++) { }
+                    if (j >= count) continue;
+                    lengths[j] += lengths[i];
+                    lengths[i] = 0;
+                }
                 int flexible = 0;
-                for (int i = 0; i < fixedIntervals.Count; i++)
-                    if (!fixedIntervals[i]) flexible += points[i + 1] - points[i];
+                for (int i = 0; i < count; i++)
+                    if (!fixedIntervals[i]) flexible += lengths[i];
                 double extra = actualExtent - designExtent;
                 double position = points[0];
                 _mapped.Add(position);
-                for (int i = 0; i < fixedIntervals.Count; i++)
+                for (int i = 0; i < count; i++)
                 {
-                    double length = points[i + 1] - points[i];
+                    double length = lengths[i];
                     if (!fixedIntervals[i] && flexible > 0) length = Math.Max(0, length + extra * length / flexible);
                     position += length;
                     _mapped.Add(position);
@@ -752,16 +767,18 @@ namespace DevExpress.XtraLayout
                 }
             }
             List<int> points = new List<int>(edges);
-            List<bool> fixedIntervals = new List<bool>();
+            List<bool> fixedIntervals = new List<bool>(), emptyIntervals = new List<bool>();
             for (int i = 0; i + 1 < points.Count; i++)
             {
                 int a = points[i], b = points[i + 1];
-                bool isFixed = false;
-                foreach (Placed p in leaves)
+                bool isFixed = false, covered = false;
+                foreach (Placed p in leaves.Concat(groups.Where(q => q.Item.Parent != null)))
                 {
                     int start = horizontal ? p.Design.Left : p.Design.Top;
                     int end = horizontal ? p.Design.Right : p.Design.Bottom;
-                    if (start <= a && end >= b && IsFixed(p, horizontal)) { isFixed = true; break; }
+                    if (start > a || end < b) continue;
+                    covered = true;
+                    if (!(p.Item is LayoutGroup) && IsFixed(p, horizontal)) { isFixed = true; break; }
                 }
                 if (!isFixed)
                 {
@@ -773,11 +790,12 @@ namespace DevExpress.XtraLayout
                     }
                 }
                 fixedIntervals.Add(isFixed);
+                emptyIntervals.Add(!covered && !isFixed);
             }
-            return new AxisMap(points, fixedIntervals, designExtent, actualExtent);
+            return new AxisMap(points, fixedIntervals, emptyIntervals, designExtent, actualExtent);
         }
 
-        /// <summary>An item keeps its size on an axis when its MaxSize says so, across when it holds a label fitted to its text, or (down) when it holds a one-line control.</summary>
+        /// <summary>An item keeps its size on an axis when its MaxSize says so, across when it holds a label fitted to its text, or (down) when it holds a one-line control (one without scroll bars).</summary>
         private static bool IsFixed(Placed p, bool horizontal)
         {
             BaseLayoutItem item = p.Item;
@@ -791,7 +809,7 @@ namespace DevExpress.XtraLayout
             LayoutControlItem controlItem = item as LayoutControlItem;
             if (controlItem == null || controlItem.Control == null) return false;
             Control control = controlItem.Control;
-            return control.Height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);
+            return control.Height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1) && !control.Controls.OfType<ScrollBar>().Any();
         }
 
         private static Rectangle MapRect(Rectangle r, AxisMap mapX, AxisMap mapY)
