@@ -791,7 +791,16 @@ namespace DevExpress.XtraLayout
             LayoutControlItem controlItem = item as LayoutControlItem;
             if (controlItem == null || controlItem.Control == null) return false;
             Control control = controlItem.Control;
+            // Rows to scroll through are more than a line: the IPO details' address section holds a vertical grid.
+            if (HoldsScrollBar(control)) return false;
             return control.Height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);
+        }
+
+        private static bool HoldsScrollBar(Control control)
+        {
+            foreach (Control child in control.Controls)
+                if (child is ScrollBar || HoldsScrollBar(child)) return true;
+            return false;
         }
 
         private static Rectangle MapRect(Rectangle r, AxisMap mapX, AxisMap mapY)
