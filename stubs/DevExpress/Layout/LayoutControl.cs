@@ -521,6 +521,7 @@ namespace DevExpress.XtraLayout
                     if (controlItem == null || controlItem.Control == null) continue;
                     Control control = controlItem.Control;
                     if (control.Parent != this) Controls.Add(control);
+                    if (controlItem.DesignedControlHeight == 0) controlItem.DesignedControlHeight = control.Height;
                     control.Bounds = content;
                     if (_orphans.Remove(control)) control.Visible = true;
                     if (controlItem.ControlHiddenByLayout || !controlItem.ContentVisible)
@@ -795,7 +796,7 @@ namespace DevExpress.XtraLayout
             return new AxisMap(points, fixedIntervals, emptyIntervals, designExtent, actualExtent);
         }
 
-        /// <summary>An item keeps its size on an axis when its MaxSize says so, across when it holds a label fitted to its text, or (down) when it holds a one-line control (one without scroll bars).</summary>
+        /// <summary>An item keeps its size on an axis when its MaxSize says so, across when it holds a label fitted to its text, or (down) when it holds a one-line control (one designed at most 30 px high, without scroll bars).</summary>
         private static bool IsFixed(Placed p, bool horizontal)
         {
             BaseLayoutItem item = p.Item;
@@ -811,7 +812,8 @@ namespace DevExpress.XtraLayout
             Control control = controlItem.Control;
             // Rows to scroll through are more than a line: the IPO details' address section holds a vertical grid.
             if (HoldsScrollBar(control)) return false;
-            return control.Height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);
+            int height = controlItem.DesignedControlHeight > 0 ? controlItem.DesignedControlHeight : control.Height;
+            return height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);
         }
 
         private static bool HoldsScrollBar(Control control)

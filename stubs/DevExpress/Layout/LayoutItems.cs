@@ -412,6 +412,7 @@ namespace DevExpress.XtraLayout
             set
             {
                 _control = value;
+                DesignedControlHeight = 0;
                 LayoutControl owner = Owner;
                 if (owner != null && value != null && value.Parent != owner) owner.Controls.Add(value);
                 Changed();
@@ -425,6 +426,9 @@ namespace DevExpress.XtraLayout
         }
 
         internal bool ControlHiddenByLayout { get; set; }
+
+        /// <summary>The control's height before a layout first placed it: its designed one.</summary>
+        internal int DesignedControlHeight { get; set; }
 
         internal bool ControlDisabledByLayout { get; set; }
 
