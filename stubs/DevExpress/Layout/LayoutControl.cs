@@ -810,10 +810,9 @@ namespace DevExpress.XtraLayout
             LayoutControlItem controlItem = item as LayoutControlItem;
             if (controlItem == null || controlItem.Control == null) return false;
             Control control = controlItem.Control;
-            // Rows to scroll through are more than a line: the IPO details' address section holds a vertical grid.
-            if (HoldsScrollBar(control)) return false;
             int height = controlItem.DesignedControlHeight > 0 ? controlItem.DesignedControlHeight : control.Height;
-            return height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1);
+            // Rows to scroll through are more than a line: the IPO details' address section holds a vertical grid.
+            return height <= 30 && !(control is ScrollableControl && control.Controls.Count > 1) && !HoldsScrollBar(control);
         }
 
         private static bool HoldsScrollBar(Control control)
