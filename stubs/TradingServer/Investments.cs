@@ -564,10 +564,12 @@ namespace FenbeNor.TradingServer
                 if (application != null)
                 {
                     User investor = m_Users.Find(application.Client);
+                    string[] address = (investor == null || investor.Investor == null ? "" : investor.Investor).Split('/').Select(p => p.Trim()).Concat(Enumerable.Repeat("", 7)).ToArray();
                     records.Add(record("O", Detail(application)));
                     records.AddRange(application.Bids.Select(b => record("L", Version(b, ""))));
                     records.Add(record("A", new JointDPDetailInfo { ApplicantName2 = application.Joint.ApplicantName2, ApplicantPAN2 = application.Joint.ApplicantPAN2, ApplicantName3 = application.Joint.ApplicantName3,
-                        ApplicantPAN3 = application.Joint.ApplicantPAN3, ApplicantPAN = Column(investor, 0)[0], CutoffFlag = application.Bids.Any(b => b.Price == 0) ? "Y" : "N" }));
+                        ApplicantPAN3 = application.Joint.ApplicantPAN3, ApplicantPAN = Column(investor, 0)[0],
+                        AddressLine1 = address[4], AddressLine2 = address[5], AddressLine3 = address[6], CutoffFlag = application.Bids.Any(b => b.Price == 0) ? "Y" : "N" }));
                 }
                 else if (order != null && type == "D")
                 {
