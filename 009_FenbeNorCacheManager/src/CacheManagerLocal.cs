@@ -416,9 +416,12 @@ namespace FenbeNor.CacheManager{
                     if (IsInQueryMode)
                     {
                         #region QueryMode
-                        if (TotalTradeQuerySummaryCache.ContainsKey(key))
+                        // The trade cancellation screen's query fills its own summary.
+                        var querySummaryCache = IsTradeCancelQuerySummaryRequested ? TotalTradeCancelQuerySummaryCache : TotalTradeQuerySummaryCache;
+                        var querySummaryDataSource = IsTradeCancelQuerySummaryRequested ? TotalTradeCancelQuerySummaryDataSource : TotalTradeQuerySummaryDataSource;
+                        if (querySummaryCache.ContainsKey(key))
                         {
-                            tradesummary = TotalTradeQuerySummaryCache[key] as TotalTradeSummary;
+                            tradesummary = querySummaryCache[key] as TotalTradeSummary;
                             if (Item.Side.ToUpper() == "BUY")
                             {
                                 tradesummary.TotalBuyQty = tradesummary.TotalBuyQty + Item.TradedQty;
@@ -464,8 +467,8 @@ namespace FenbeNor.CacheManager{
                             // The same object goes into the cache and the bound data source. Later
                             // updates through the cache therefore change the displayed row in
                             // place.
-                            TotalTradeQuerySummaryCache.Add(key, tradesummary);
-                            TotalTradeQuerySummaryDataSource.Add(TotalTradeQuerySummaryCache[key]);
+                            querySummaryCache.Add(key, tradesummary);
+                            querySummaryDataSource.Add(querySummaryCache[key]);
                         }
                         #endregion
                     }

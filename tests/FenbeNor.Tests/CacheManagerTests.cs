@@ -246,6 +246,30 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The trades that the Trade Cancellation screen asked for are summed in its own summary, not the trade history's.
+        /// </summary>
+        [Fact]
+        public void The_trades_that_the_trade_cancellation_asked_for_fill_its_summary()
+        {
+            Cache.LoadEnumMasterDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "FenbeNorEnums.xml"));
+            Cache.IsTradeCancelQuerySummaryRequested = true;
+            try
+            {
+                Cache.UpdateTradeSummary(new Orders { ExDestination = "CSE", Product = "EQUITY", Side = "BUY", TradedQty = 100, TradeValue = 1200 }, true);
+                Cache.UpdateTradeSummary(new Orders { ExDestination = "CSE", Product = "EQUITY", Side = "SELL", TradedQty = 40, TradeValue = 500 }, true);
+
+                TotalTradeSummary summary = Cache.TotalTradeCancelQuerySummaryDataSource.Single();
+                Assert.Equal(new object[] { 100L, 1200.0, 40L, 500.0 }, new object[] { summary.TotalBuyQty, summary.TotalBuyValue, summary.TotalSellQty, summary.TotalSellValue });
+            }
+            finally
+            {
+                Cache.IsTradeCancelQuerySummaryRequested = false;
+                Cache.TotalTradeCancelQuerySummaryCache.Clear();
+                Cache.TotalTradeCancelQuerySummaryDataSource.Clear();
+            }
+        }
+
         static void Serialize<T>(string file, T value)
         {
             using (StreamWriter writer = new StreamWriter(file))

@@ -613,6 +613,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     m_Orders.ReferenceID = this.txtRefID.Text;
                     m_Orders.CseFees = CacheManager.GetDoubleValue(this.cmbCseFees.EditValue);
                     m_Orders.Commission = CacheManager.GetDoubleValue(this.cmbCommission.EditValue);
+                    m_Orders.Yield = CacheManager.GetDoubleValue(this.cmbYield.EditValue);
                     m_Orders.Reason = " ";
                     ReturnValue = true;
                 }
