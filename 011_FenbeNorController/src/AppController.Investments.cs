@@ -151,10 +151,12 @@ namespace FenbeNor.Controller
                     ObjLastOrder = (OrdersDetail)Record;
                     Rows.Add(Record);
                 }
-                else if ((Record is LegRecord || Record is FenbeNor.ObjectFactory.InvestorInfo.JointDPDetailInfo) && ObjLastOrder != null)
+                else if ((Record is LegRecord || Record is FenbeNor.ObjectFactory.InvestorInfo.JointDPDetailInfo || Record is BankTransfer) && ObjLastOrder != null)
                 {
                     if (Record is LegRecord)
                         ObjLastOrder.OrdersLegRecordInfoList.Add(Record);
+                    else if (Record is BankTransfer)
+                        (ObjLastOrder.BankTransfer = ObjLastOrder.BankTransfer ?? new BankTransfer()).AddBankTransferList(Record);
                     else
                         ObjLastOrder.JointDPDetailInfoList.Add(Record);
                 }

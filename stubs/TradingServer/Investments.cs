@@ -43,10 +43,13 @@ namespace FenbeNor.TradingServer
 
     sealed class Application
     {
-        public string Code, Client, PaymentMode, DpId, DpAccount;
+        // Number: the application number it carried (its prefix and number), or Code where it carried none.
+        public string Code, Number, Client, PaymentMode, DpId, DpAccount;
         public Issue Issue;
         // Its joint applicants (ApplicantName2, ApplicantPAN2, ApplicantName3, ApplicantPAN3), as the application carried them.
         public JointDPDetailInfo Joint;
+        // The cheque or DD it was paid by, as it carried it.
+        public BankTransfer Cheque;
         public readonly List<Bid> Bids = new List<Bid>();
 
         public bool IsOpen
@@ -209,19 +212,21 @@ namespace FenbeNor.TradingServer
                 return null;
             }
             List<LegRecord> legs = Enumerable.Range(0, order.NoOfOrderLegs).Select(i => (LegRecord)order.GetObjectFromList(i)).ToList();
+            string number = ((order.AppNoPrefix ?? "") + order.ApplicationNumber).Trim();
             if (side == "1")
             {
                 Code = CheckBids(issue, legs);
                 if (Code != 0)
                     return null;
                 Application application = new Application { Code = (2700000 + ++m_LastApplication).ToString(), Client = investor.Id, Issue = issue,
-                    PaymentMode = order.PaymentMode, DpId = Request.DPDetailInfo.DpNo, DpAccount = Request.DPDetailInfo.InvDpAccNo, Joint = Request.JointDPDetailInfo };
+                    PaymentMode = order.PaymentMode, DpId = Request.DPDetailInfo.DpNo, DpAccount = Request.DPDetailInfo.InvDpAccNo, Joint = Request.JointDPDetailInfo, Cheque = Request.BankTransferInfo };
+                application.Number = number == "" || number == "0" ? application.Code : number;
                 foreach (LegRecord leg in legs)
                     AddBid(application, leg);
                 m_Applications.Add(application);
                 return application;
             }
-            Application found = m_Applications.FirstOrDefault(a => a.Code == (order.ApplicationNumber ?? "").Trim() && Sees(User, a.Client));
+            Application found = m_Applications.FirstOrDefault(a => a.Number == number && Sees(User, a.Client));
             Code = found == null ? OrderBook.UnknownOrder : !found.IsOpen ? OrderBook.OrderNotOpen : 0;
             if (Code != 0 || side == "9")
                 return found;
@@ -303,10 +308,10 @@ namespace FenbeNor.TradingServer
         {
             User investor = m_Users.Find(Application.Client);
             List<Bid> open = Application.Bids.Where(b => b.Status == "Accepted").ToList();
-            double value = Application.Bids.Max(b => b.Qty * (b.Price == 0 ? Application.Issue.Cap : b.Price));
+            double value = open.Select(b => b.Qty * (b.Price == 0 ? Application.Issue.Cap : b.Price)).DefaultIfEmpty().Max();
             return new OrdersDetail
             {
-                OrderCode = Application.Code, ApplicationNO = Application.Code, ExchangeRefNo = Application.Bids[0].RefNo, UserCode = Application.Client,
+                OrderCode = Application.Code, ApplicationNO = Application.Number, ExchangeRefNo = Application.Bids[0].RefNo, UserCode = Application.Client,
                 ClientName = investor == null ? Application.Client : investor.Name, fenbeNorUniqueSymbol = Application.Issue.UniqueSymbol,
                 Symbol = Application.Issue.Symbol, Series = Application.Issue.Series, ExDestination = Application.Issue.Exchange,
                 FundValue = Application.Issue.Name, SchemeValue = Application.Issue.Name, Side = "Bid", BidType = Application.Issue.BookBuilding ? "BookBuilding" : "NA",
@@ -538,7 +543,7 @@ namespace FenbeNor.TradingServer
         // ------------------------------------------------------------------ queries
 
         /// <summary>
-        /// The records that answer a query (IPOQRYRQ), each a pair of its kind (O, L, A, Y, H, T) and the record:
+        /// The records that answer a query (IPOQRYRQ), each a pair of its kind (O, L, A, C, Y, H, T) and the record:
         /// the books (S), plans (G), details (D), a bid's or fund order's history (B, M), holdings (H, P), a
         /// holding's transactions (A); J cancels a plan.
         /// </summary>
@@ -565,6 +570,8 @@ namespace FenbeNor.TradingServer
                 {
                     User investor = m_Users.Find(application.Client);
                     records.Add(record("O", Detail(application)));
+                    if (application.PaymentMode != "2")
+                        records.Add(record("C", application.Cheque));
                     records.AddRange(application.Bids.Select(b => record("L", Version(b, ""))));
                     records.Add(record("A", new JointDPDetailInfo { ApplicantName2 = application.Joint.ApplicantName2, ApplicantPAN2 = application.Joint.ApplicantPAN2, ApplicantName3 = application.Joint.ApplicantName3,
                         ApplicantPAN3 = application.Joint.ApplicantPAN3, ApplicantPAN = Column(investor, 0)[0], CutoffFlag = application.Bids.Any(b => b.Price == 0) ? "Y" : "N" }));

@@ -341,5 +341,20 @@ namespace FenbeNor.Tests
                 Cache.IPOMarketWatchSelectedItem = oldIssue;
             }
         }
+
+        /// <summary>
+        /// The cheque record (C) of an application's details, read with the shipped templates, is the application's
+        /// cheque in IPO Order Details' Payment Details.
+        /// </summary>
+        [Fact]
+        public void An_IPO_applications_details_carry_the_cheque_it_was_paid_by()
+        {
+            var rows = QueryInvestments(Requests(), "IPO Order Detail Requested", "D", "IPO",
+                Tuple.Create("O", "INVORDER", (BaseObject)new OrdersDetail { OrderCode = "2700001", ApplicationNO = "3001", UserCode = "INV001", IPOStatus = "Accepted", Side = "Bid" }),
+                Tuple.Create("C", "INVCHEQUE", (BaseObject)new BankTransfer { BankName = "Harbour Bank", BranchName = "Main", ChequeorDDNo = "123456", CheckOrDDdate = 20261215, Amount = 9400 }),
+                Tuple.Create("A", "INVAPPLICANT", (BaseObject)new FenbeNor.ObjectFactory.InvestorInfo.JointDPDetailInfo { ApplicantName2 = "Second Holder" }));
+            var cheque = (BankTransfer)((OrdersDetail)rows.Single()).BankTransfer.BankTransferList.Single();
+            Assert.Equal(new object[] { "Harbour Bank", "Main", "123456", 20261215L, 9400.0 }, new object[] { cheque.BankName.Trim(), cheque.BranchName.Trim(), cheque.ChequeorDDNo.Trim(), cheque.CheckOrDDdate, cheque.Amount });
+        }
     }
 }
