@@ -11,7 +11,7 @@ using FenbeNor.ObjectFactory.Transactional;
 using FenbeNor.ObjectFactory.InvestmentMaster;
 using FenbeNor.ObjectFactory.InvestorInfo;
 using FenbeNor.ObjectFactory.Investments.Transactional;
-using TranscationsQueryRequest = FenbeNor.ObjectFactory.TranscationsQueryRequest;
+using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 
 namespace FenbeNor.TradingServer
 {
@@ -449,11 +449,13 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// Whether an order or trade is one that the query asks for: changed after its LastModifiedDate and
-        /// LastModifiedTime (a download resumed after its last record), and of its OrderID, Symbol (or
-        /// instrument key) and OrderStatus, each when given ("ALL" is any status).
+        /// LastModifiedTime (a download resumed after its last record), and of its investor (ClientID, which a book's
+        /// header asks for), OrderID, Symbol (or instrument key) and OrderStatus, each when given ("ALL" is any status).
         /// </summary>
         static bool Selected(TranscationsQueryRequest Query, Orders Record)
         {
+            if (!string.IsNullOrWhiteSpace(Query.ClientID) && !string.Equals(Query.ClientID.Trim(), Record.ClientID, StringComparison.OrdinalIgnoreCase))
+                return false;
             if (Query.LastModifiedDate > 0 && Record.TransactionDate * 1000000 + Record.TransactionTime <= Query.LastModifiedDate * 1000000 + Math.Max(Query.LastModifiedTime, 0))
                 return false;
             if (!string.IsNullOrWhiteSpace(Query.OrderID) && Query.OrderID.Trim() != Record.OrderID)
