@@ -204,7 +204,8 @@ namespace FenbeNor.TradingServer
 
         /// <summary>
         /// The stock statement: per stock held or traded today, the demat and pool quantities, the day's bought and
-        /// sold quantities under settlement, and their value and profit or loss at the last price.
+        /// sold quantities under settlement, and their value and profit or loss at the last price; per exchange, the most
+        /// that may be sold: what is held and bought, less the day's sales and open sell orders.
         /// </summary>
         public List<StockHolding> Holdings(User Investor, Account Account, Reply Reply)
         {
@@ -232,7 +233,9 @@ namespace FenbeNor.TradingServer
                 holding.BalanceMktValue = Math.Round(holding.BalanceNetQty * item.Last, 4);
                 holding.RealisedProfitLoss = Math.Round(soldValue - sold * holding.StockAvgPrice, 4);
                 holding.UnRealisedProfitLoss = Math.Round(holding.BalanceNetQty * (item.Last - holding.StockAvgPrice), 4);
-                Reply.List(holding, "NoOfRecords", new[] { new FenbeNor.ObjectFactory.Accounting.StockStmtExchangeWiseInfo { ExDestination = item.Exchange } });
+                Reply.List(holding, "NoOfRecords", new[] { new FenbeNor.ObjectFactory.Accounting.StockStmtExchangeWiseInfo { ExDestination = item.Exchange,
+                    BalanceCurrentStlBought = bought, BalanceCurrentStlSold = sold, BalanceCurrentSettlementShortSold = Math.Max(0, sold - held - bought),
+                    LmtNetAvailOrBlkCurrentStl = bought - sold, LmtMaxAvailForSale = Math.Max(0, held + bought - Blocked(Investor, trades, item)) } });
                 holdings.Add(holding);
             }
             return holdings;
@@ -271,7 +274,7 @@ namespace FenbeNor.TradingServer
             List<Orders> trades = Trades(Investor).ToList();
             PayInPayOut payIn = new PayInPayOut { ViewType = "D", ExDestination = "", Date = Date };
             List<ExchWiseCashOrStockPayInPayOut> exchanges = new List<ExchWiseCashOrStockPayInPayOut>();
-            foreach (var exchange in trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null).Distinct().GroupBy(i => i.Exchange))
+            foreach (var exchange in trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null && i.Product != "13").Distinct().GroupBy(i => i.Exchange))
             {
                 ExchWiseCashOrStockPayInPayOut perExchange = new ExchWiseCashOrStockPayInPayOut { ExDestination = exchange.Key };
                 DateWisePayInPayOutStockSummary day = new DateWisePayInPayOutStockSummary();

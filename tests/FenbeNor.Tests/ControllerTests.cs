@@ -349,7 +349,8 @@ namespace FenbeNor.Tests
         /// <summary>
         /// The statements ask on ACCVIEWQ; each entry of the reply, read with the shipped templates, names its query
         /// type and carries its statement, which fills the list of the statement of that type: here a stock of the
-        /// stock statement (2) and the margin statement (1), whose segments make its totals.
+        /// stock statement (2), whose exchange's most available for sale a SELL on it starts at, and the margin statement
+        /// (1), whose segments make its totals.
         /// </summary>
         [Fact]
         public void The_account_view_fills_the_stock_and_margin_statements_with_their_entries()
@@ -374,6 +375,8 @@ namespace FenbeNor.Tests
                 wire.PackLongLong(value, Swap);
             wire.PackShort(1, Swap);
             wire.PackString("CSE", 8);
+            foreach (long value in new long[] { 10, 0, 0, 10, 210 })
+                wire.PackLongLong(value, Swap);
             Receive("ACCVIEWP", Unpack("ACCVIEWP", wire));
 
             wire = new FenbeNor.MessageFormatter.DataPacker();
@@ -392,7 +395,7 @@ namespace FenbeNor.Tests
             Receive("ACCVIEWP", Unpack("ACCVIEWP", wire));
 
             var stock = (FenbeNor.ObjectFactory.Accounting.StockStatementDetailInfo)stocks.Single();
-            Assert.Equal(new object[] { "ACMED29", "DEBT", "Acme Debenture", 210L, 21420.0 }, new object[] { stock.Symbol, stock.Product, stock.Description, stock.BalanceNetQty, stock.BalanceMktValue });
+            Assert.Equal(new object[] { "ACMED29", "DEBT", "Acme Debenture", 210L, 21420.0, 210L }, new object[] { stock.Symbol, stock.Product, stock.Description, stock.BalanceNetQty, stock.BalanceMktValue, stock.LmtMaxAvailForSale_First });
             var statement = (FenbeNor.ObjectFactory.Accounting.MarginStatementDetailInfo)margin.Single();
             Assert.Equal(new[] { 1000000.0, 40, 1000, 250, 1250 }, new[] { statement.ClosingBalance, statement.EquitySalesProceeds, statement.EQPurchases, statement.MarginHeld, statement.MarginUsage });
         }
