@@ -351,7 +351,7 @@ namespace DevExpress.XtraEditors.Repository
             grid.MainView = View;
             grid.DataSource = DataSource;
             // The list only picks a row: its cells never open an editor.
-            grid.Grid.EditMode = DataGridViewEditMode.EditProgrammatically;
+            View.OptionsBehavior.Editable = false;
             return grid;
         }
 
