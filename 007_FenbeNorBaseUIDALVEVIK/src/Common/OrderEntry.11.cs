@@ -332,6 +332,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 txtProtectPercent.EditValue = Math.Max(ObjTransaction.MktProtectionPercent, 0);
                 // The order messages carry no commission: the order takes the box's, so that an unchanged modify compares equal.
                 cmbCommission.EditValue = ObjTransaction.Commission = Math.Max(ObjTransaction.Commission, 0);
+                // A debt order carries no yield: the entry asks for its price's, as on leaving the price box.
+                if (cmbProduct.Text != "EQUITY")
+                    SendComputeRequest("P");
                 if (!string.IsNullOrEmpty(ObjTransaction.BrokerClientType))
                     cmbBrokerClient.EditValue = SetBrokerClientValue(ObjTransaction.BrokerClientType);
                 // An entry filled from an instrument names no investor and keeps the one it has.
