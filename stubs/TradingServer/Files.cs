@@ -55,7 +55,7 @@ namespace FenbeNor.TradingServer
         /// (the line the terminal checks the download by, with a date it parses in any culture), then the records of
         /// masters/INSEQ.dat (IPO.dat's and NAV.dat's dates, which they keep as days from today, as dates).
         /// CUST<mmdd>.dat lists the investors of the users file, INV<user><mmdd>.dat the investors
-        /// that user trades for.
+        /// that user trades for (a market maker's own account too, under which its quotes stand).
         /// </summary>
         string Master(string Name)
         {
@@ -70,7 +70,7 @@ namespace FenbeNor.TradingServer
                 User user = m_Users.Find(Name.Substring(3, Name.Length - 11));
                 if (user == null)
                     return null;
-                records = (user.IsInvestor ? new[] { user } : m_Users.Investors).Select(Investor).ToArray();
+                records = (user.IsInvestor ? new[] { user } : m_Users.All.Where(u => u.IsInvestor || u == user && u.Type == "MM")).Select(Investor).ToArray();
             }
             else
             {
