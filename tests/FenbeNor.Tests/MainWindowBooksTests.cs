@@ -120,22 +120,9 @@ namespace FenbeNor.Tests
         {
             using (var terminal = new MenuDispatcherTests.Terminal())
             {
-                object adaptor = FormatterServices.GetUninitializedObject(typeof(FenbeNor.Adaptor.Adaptor));
                 var sent = new FenbeNor.ThreadSafeQueue.ThreadSafeQueue();
-                typeof(FenbeNor.Adaptor.Adaptor).GetField("m_OutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
-                typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, adaptor);
-                MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
-                ((IUIManager)terminal.Main).ProcessCompleted += (item, type) => toController.Invoke(null, new object[] { item, type });
-                MenuDispatcherTests.Equity("GLBX");
                 Cache.ApplicationSettings.AlertSettings.ShowCancelAlert = false;
-                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2" };
-
-                terminal.Click("MNU_DEALERQUERYORDERBOOK");
-                var book = (TransactionBooks)terminal.Panels("DealerQueryOrderBook").Single().ControlContainer.Controls[0];
-                typeof(TransactionBooks).GetMethod("orderBookHeader1_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
-                var reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = "DORBQYRP" } };
-                reply.AddRespObjToList(new Orders { OrderID = "1000002", ClientID = "INV001", ExDestination = "CSE", Product = "5", Symbol = "GLBX", UniqueSymbol = "CSE-5-GLBX", BoardID = "NR", Side = "BUY", OrderStatus = "PENDING" });
-                typeof(AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, "DORBQYRP" });
+                TransactionBooks book = DealerBookListing(terminal, sent, new Orders { OrderID = "1000002", ClientID = "INV001", ExDestination = "CSE", Product = "5", Symbol = "GLBX", UniqueSymbol = "CSE-5-GLBX", BoardID = "NR", Side = "BUY", OrderStatus = "PENDING" });
                 Orders row = (Orders)((Grid)book.Controls.Find("QueryOB_Buy", true)[0]).Rows.Cast<Row>().Single().DataObject;
                 while (sent.Count > 0)
                     sent.Pop();
@@ -145,6 +132,51 @@ namespace FenbeNor.Tests
                 Orders cancel = Assert.IsType<Orders>(sent.Pop());
                 Assert.Equal(new[] { "EQORCARQ", "1000002", "NR" }, new[] { cancel.APITopic, cancel.OrderID, cancel.BoardID });
             }
+        }
+
+        /// <summary>
+        /// Copy Order of the dealer book opens the order entry filled with the selected order: its symbol, side,
+        /// quantity, price and investor.
+        /// </summary>
+        [Fact]
+        public void Copy_Order_of_the_dealer_book_opens_the_order_entry_filled_with_the_order()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            {
+                terminal.Main.CreateOrderEntry();
+                TransactionBooks book = DealerBookListing(terminal, new FenbeNor.ThreadSafeQueue.ThreadSafeQueue(), new Orders { OrderID = "1000003", ClientID = "INV003", ExDestination = "CSE", Product = "5", Symbol = "GLBX", UniqueSymbol = "CSE-5-GLBX", BoardID = "NR", Side = "SELL", OrderQty = 300, Price = 12.5, OrderStatus = "PENDING" });
+                Row row = ((Grid)book.Controls.Find("QueryOB_Buy", true)[0]).Rows.Cast<Row>().Single();
+                typeof(TransactionBooks).GetMethod("UpdateSelectOrderObject", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { row });
+
+                typeof(TransactionBooks).GetMethod("headerBookDetails1_OnCopyClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                Control entry = (Control)Cache.OrderEntry["CSE_EQUITY"];
+                Func<string, object> shown = name => ((DevExpress.XtraEditors.BaseEdit)entry.Controls.Find(name, true)[0]).EditValue;
+                Assert.Equal(OrderVerb.SELL, Cache.OrderVerb);
+                Assert.Equal(new object[] { "CSE-5-GLBX", "300", "12.5", "INV003" }, new object[] { shown("cmbScript"), entry.Controls.Find("txtQty", true)[0].Text, entry.Controls.Find("txtPrice", true)[0].Text, shown("cmbInvestor") });
+            }
+        }
+
+        /// <summary>
+        /// The dealer book, refreshed through the controller, with the order its reply lists; what the terminal sends
+        /// goes to the queue.
+        /// </summary>
+        static TransactionBooks DealerBookListing(MenuDispatcherTests.Terminal terminal, FenbeNor.ThreadSafeQueue.ThreadSafeQueue sent, Orders order)
+        {
+            object adaptor = FormatterServices.GetUninitializedObject(typeof(FenbeNor.Adaptor.Adaptor));
+            typeof(FenbeNor.Adaptor.Adaptor).GetField("m_OutGoingObjQueue", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(adaptor, sent);
+            typeof(AppController).GetField("objAdaptor", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, adaptor);
+            MethodInfo toController = typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static);
+            ((IUIManager)terminal.Main).ProcessCompleted += (item, type) => toController.Invoke(null, new object[] { item, type });
+            MenuDispatcherTests.Equity(order.Symbol);
+            Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2" };
+
+            terminal.Click("MNU_DEALERQUERYORDERBOOK");
+            var book = (TransactionBooks)terminal.Panels("DealerQueryOrderBook").Single().ControlContainer.Controls[0];
+            typeof(TransactionBooks).GetMethod("orderBookHeader1_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+            var reply = new Response { EndOfBlock = "Y", ParamObject = new AppHeader { AppMsgType = "DORBQYRP" } };
+            reply.AddRespObjToList(order);
+            typeof(AppController).GetMethod("Adaptor_OnInComingBuffer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { reply, "DORBQYRP" });
+            return book;
         }
 
         /// <summary>

@@ -323,7 +323,7 @@ namespace FenbeNor.BaseUI.Common
             string xFile = "OrderEntry_modify.xml";
             string lngMessage = null;
             string[] msgArr = null;
-            if (RequestType == "MNU_LOCALORDERBOOK")
+            if (RequestType == "MNU_LOCALORDERBOOK" || RequestType == "MNU_LOCALORDERBOOK_EQUITY" || RequestType == "MNU_LOCALORDERBOOK_DEBT")
             {
                 if (CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem != null)
                 {
@@ -389,7 +389,7 @@ namespace FenbeNor.BaseUI.Common
                     DevExpress.XtraEditors.XtraMessageBox.Show(this, msgArr[0], msgArr[1], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            else if (RequestType == "MNU_QUERYORDERBOOK")
+            else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" || RequestType == "MNU_QUERYORDERBOOK_MM")
             {
                 if (CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem != null)
                 {
