@@ -203,7 +203,12 @@ namespace FenbeNor.Tests
         {
             using (var terminal = new MenuDispatcherTests.Terminal())
             {
+                // The entry shows the answer for the symbol it has.
+                InstrumentMaster acme = MenuDispatcherTests.Equity("ACME");
+                Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", acme);
+                Cache.AddInstrumentItemToExchangeProdBindingList("CSE_EQUITY", acme);
                 terminal.Main.CreateOrderEntry();
+                terminal.Click("MNU_DEPTHORDERENTRY", acme);
                 var entry = (FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry)Cache.OrderEntry["CSE_EQUITY"];
                 var swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
                 var wire = new FenbeNor.MessageFormatter.DataPacker();

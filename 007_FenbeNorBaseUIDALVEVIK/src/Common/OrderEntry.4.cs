@@ -336,7 +336,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         if (Data != null)
                         {
                             OrderEntryUpdate obj = Data as OrderEntryUpdate;
-                            if (obj != null)
+                            if (obj != null && cmbScript.SelectedItem != null && cmbScript.SelectedItem.StockItemData.UniqueSymbolAPI == obj.UniqueSymbolAPI)
                             {
                                 // Buying power is shown with thousands separators and two
                                 // decimals, for example 1234567.891 shows as "1,234,567.89".

@@ -129,7 +129,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         {
 
                             OrderEntryUpdate OeUpdate = Data as OrderEntryUpdate;
-                            if (OeUpdate != null)
+                            if (OeUpdate != null && cmbScript.SelectedItem != null && cmbScript.SelectedItem.StockItemData.UniqueSymbolAPI == OeUpdate.UniqueSymbolAPI)
                             {
                                 txtBuyingPower.Text = OeUpdate.AvailabeMargins.ToString("#,#0.00");
                                 txtHoldings.Text = OeUpdate.AvailableHoldings.ToString(txtQuantity.Properties.DisplayFormat.FormatString);
