@@ -206,7 +206,8 @@ namespace FenbeNor.Tests
                 // The entry shows the answer for the symbol it has.
                 InstrumentMaster acme = MenuDispatcherTests.Equity("ACME");
                 Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", acme);
-                Cache.AddInstrumentItemToExchangeProdBindingList("CSE_EQUITY", acme);
+                // The entry lists the symbol even where an earlier test listed others.
+                Cache.ExchangeProdTradeItems["CSE_EQUITY"] = new List<string> { acme.StockItemData.UniqueSymbol };
                 terminal.Main.CreateOrderEntry();
                 terminal.Click("MNU_DEPTHORDERENTRY", acme);
                 var entry = (FenbeNor.BaseUI.DALVEVIK.Common.OrderEntry)Cache.OrderEntry["CSE_EQUITY"];
