@@ -368,11 +368,9 @@ namespace FenbeNor.TradingServer
                     Send(Connection, "CTODACRP", converted, new Reply().Add(conversion));
                     return;
                 case "CTODQRYQ":
-                    int carriedAt = Body.StartPosition;
                     TranscationsQueryRequest carried = Read<TranscationsQueryRequest>(Body, Topic);
-                    // A dealer's carry forward is that of the investor he asked for (ClientID, which the Transactional request carries).
-                    Body.StartPosition = carriedAt;
-                    User carrier = user.IsInvestor ? user : Users.Find(Read<FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest>(Body, Topic).ClientID) ?? user;
+                    // A dealer's carry forward is that of the investor he asked for.
+                    User carrier = user.IsInvestor ? user : Users.Find(carried.ClientID) ?? user;
                     Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(carrier, c) && Selected(carried, c)
                         && (carried.StartDate <= 0 || c.TransactionDate >= carried.StartDate) && (carried.EndDate <= 0 || c.TransactionDate <= carried.EndDate))));
                     return;
