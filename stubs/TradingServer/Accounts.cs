@@ -203,6 +203,14 @@ namespace FenbeNor.TradingServer
         }
 
         /// <summary>
+        /// The instruments of the trades that are stocks: options and spreads (product 13) left out.
+        /// </summary>
+        IEnumerable<Instrument> Stocks(IEnumerable<Orders> Trades)
+        {
+            return Trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null && i.Product != "13");
+        }
+
+        /// <summary>
         /// The stock statement: per stock held or traded today, the demat and pool quantities, the day's bought and
         /// sold quantities under settlement, and their value and profit or loss at the last price; per exchange, the most
         /// that may be sold: what is held and bought, less the day's sales and open sell orders.
@@ -210,7 +218,7 @@ namespace FenbeNor.TradingServer
         public List<StockHolding> Holdings(User Investor, Account Account, Reply Reply)
         {
             List<Orders> trades = Trades(Investor).ToList();
-            IEnumerable<Instrument> items = Account.Stocks.Keys.Union(trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null && i.Product != "13"));
+            IEnumerable<Instrument> items = Account.Stocks.Keys.Union(Stocks(trades));
             List<StockHolding> holdings = new List<StockHolding>();
             foreach (Instrument item in items.Distinct())
             {
@@ -274,7 +282,7 @@ namespace FenbeNor.TradingServer
             List<Orders> trades = Trades(Investor).ToList();
             PayInPayOut payIn = new PayInPayOut { ViewType = "D", ExDestination = "", Date = Date };
             List<ExchWiseCashOrStockPayInPayOut> exchanges = new List<ExchWiseCashOrStockPayInPayOut>();
-            foreach (var exchange in trades.Select(t => m_Market.Find(t.UniqueSymbol)).Where(i => i != null && i.Product != "13").Distinct().GroupBy(i => i.Exchange))
+            foreach (var exchange in Stocks(trades).Distinct().GroupBy(i => i.Exchange))
             {
                 ExchWiseCashOrStockPayInPayOut perExchange = new ExchWiseCashOrStockPayInPayOut { ExDestination = exchange.Key };
                 DateWisePayInPayOutStockSummary day = new DateWisePayInPayOutStockSummary();

@@ -369,9 +369,7 @@ namespace FenbeNor.TradingServer
                     return;
                 case "CTODQRYQ":
                     TranscationsQueryRequest carried = Read<TranscationsQueryRequest>(Body, Topic);
-                    // A dealer's carry forward is that of the investor he asked for.
-                    User carrier = user.IsInvestor ? user : Users.Find(carried.ClientID) ?? user;
-                    Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(carrier, c) && Selected(carried, c)
+                    Send(Connection, "CTODQRYP", 0, List(m_Book.Conversions.Where(c => OrderBook.Sees(user, c) && Selected(carried, c)
                         && (carried.StartDate <= 0 || c.TransactionDate >= carried.StartDate) && (carried.EndDate <= 0 || c.TransactionDate <= carried.EndDate))));
                     return;
                 case "QTEORDRQ":
