@@ -193,9 +193,10 @@ namespace FenbeNor.TradingServer
         // ------------------------------------------------------------------ IPO
 
         /// <summary>
-        /// An application (Side 1), its modification (5: the bids again, in order) or cancellation (C: the bids
-        /// to cancel), or the checks of the order entry (8: the issue takes applications) and of the book (9: the
-        /// application may be modified). Code 0, or why it is refused; the reply is the application, if any.
+        /// An application (Side 1), its modification (5: the bids again, in order, and any cheque typed) or
+        /// cancellation (C: the bids to cancel), or the checks of the order entry (8: the issue takes applications)
+        /// and of the book (9: the application may be modified). Code 0, or why it is refused; the reply is the
+        /// application, if any.
         /// </summary>
         public Application Apply(User User, InvestMaster Request, out int Code)
         {
@@ -235,6 +236,8 @@ namespace FenbeNor.TradingServer
                 Code = CheckBids(issue, legs);
                 if (Code != 0)
                     return found;
+                if (!string.IsNullOrWhiteSpace(Request.BankTransferInfo.ChequeorDDNo))
+                    found.Cheque = Request.BankTransferInfo;
                 for (int i = 0; i < legs.Count; i++)
                 {
                     Bid bid = i < found.Bids.Count ? found.Bids[i] : null;
