@@ -173,8 +173,8 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
             #region Initializing
 
             // A failed TryParse sets the field to 0, so non-numeric text fails the "<= 0" checks
-            // below. A null EditValue skips the parse, and the field keeps its value from the
-            // previous call.
+            // below. A null EditValue skips the parse; the quantity then reads 0, and the other
+            // fields keep their value from the previous call.
             if (TextBoxprice.EditValue != null)
             {
                 double.TryParse(TextBoxprice.EditValue.ToString(), out dblprice);
@@ -185,6 +185,7 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
                 double.TryParse(TextBoxTrigPrice.EditValue.ToString(), out dbltrigprice);
             }
 
+            IntQty = 0;
             if (TextBoxQty.EditValue != null)
             {
                 int.TryParse(TextBoxQty.EditValue.ToString(), out IntQty);
@@ -213,19 +214,21 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
 
             //for min disclose percentage
             string strSubstring = "";
-            // This runs before the try block, so an exception from an unset combo selection
-            // reaches the caller instead of being logged. It also runs before the checks for an
-            // empty exchange or product.
-            strSubstring = ExchangeCombo.SelectedItem.DisplayString + "_" + ProductCombo.SelectedItem.APIValue;
-
-            ExchangeProductInfo Exchange = CacheManager.ApplicationCache.GetSysInfoCache(strSubstring);
-            if (Exchange != null)
+            // This runs before the try block and before the checks for an empty exchange or
+            // product, so it is skipped while either combo has no selection.
+            if (ExchangeCombo.SelectedItem != null && ProductCombo.SelectedItem != null)
             {
-                // When the cache has no entry for this exchange and product key, lDisscQty keeps
-                // its value from the previous check.
-                lDisscQty = Exchange.MinDiscloseQtyPercent;
+                strSubstring = ExchangeCombo.SelectedItem.DisplayString + "_" + ProductCombo.SelectedItem.APIValue;
+
+                ExchangeProductInfo Exchange = CacheManager.ApplicationCache.GetSysInfoCache(strSubstring);
+                if (Exchange != null)
+                {
+                    // When the cache has no entry for this exchange and product key, lDisscQty keeps
+                    // its value from the previous check.
+                    lDisscQty = Exchange.MinDiscloseQtyPercent;
+                }
+                Exchange = null;
             }
-            Exchange = null;
 
 
             #endregion

@@ -211,8 +211,9 @@ namespace FenbeNor.Equity.Derivatives.NSE.Common
         public virtual bool CheckSPDValidations()
         {
             bool bAllowClick = false;
-            // A null box leaves its field with the value from the previous call. Text that does
-            // not parse sets the field to 0, so the later checks treat it as 0.
+            // A null box leaves its field with the value from the previous call, but the quantity
+            // reads 0. Text that does not parse sets the field to 0, so the later checks treat it
+            // as 0.
             if (TextBoxprice.EditValue != null)
             {
                 double.TryParse(TextBoxprice.EditValue.ToString(), out dblprice);
@@ -221,6 +222,7 @@ namespace FenbeNor.Equity.Derivatives.NSE.Common
             {
                 double.TryParse(TextBoxTrigPrice.EditValue.ToString(), out dbltrigprice);
             }
+            IntQty = 0;
             if (TextBoxQty.EditValue != null)
             {
                 int.TryParse(TextBoxQty.EditValue.ToString(), out IntQty);

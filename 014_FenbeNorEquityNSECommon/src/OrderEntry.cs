@@ -186,14 +186,15 @@ namespace FenbeNor.Equity.NSE.Common
         { 
             bool valid = false;
             // These fields are only overwritten when EditValue is not null. Otherwise they keep
-            // the value from the previous call. TryParse sets the field to 0 when the text does
-            // not parse.
+            // the value from the previous call, but the quantity reads 0. TryParse sets the field
+            // to 0 when the text does not parse.
             if(TextBoxprice.EditValue != null)
                 double.TryParse(TextBoxprice.EditValue.ToString(),out dblprice);
 
             if(TextBoxTrigPrice.EditValue != null)
                 double.TryParse(TextBoxTrigPrice.EditValue.ToString(), out dbltrigprice);
 
+            IntQty = 0;
             if(TextBoxQty.EditValue != null)
                 int.TryParse(TextBoxQty.EditValue.ToString(),out IntQty);
 

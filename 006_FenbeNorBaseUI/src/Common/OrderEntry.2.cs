@@ -345,7 +345,7 @@ namespace FenbeNor.BaseUI.Common
 
             // TryParse sets its out value to 0 when the text does not parse, so non-numeric input
             // fails the "<= 0" checks below. A null EditValue leaves the field's earlier value in
-            // place.
+            // place, but the quantity then reads 0.
             if ((txtPrice.EditValue != null))
             {
                 Double.TryParse(txtPrice.EditValue.ToString(), out dblprice);
@@ -356,6 +356,7 @@ namespace FenbeNor.BaseUI.Common
                 Double.TryParse(txtTriggerPrice.EditValue.ToString(), out dbltrigprice);
             }
 
+            IntQty = 0;
             if ((txtQty.EditValue != null))
             {
                 Int32.TryParse(txtQty.EditValue.ToString(), out IntQty);
