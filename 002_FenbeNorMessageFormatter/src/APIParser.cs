@@ -1010,7 +1010,7 @@ namespace FenbeNor.MessageFormatter
                             // and 1234 is unpacked as 12.34.
                             if (isReqOrResp != true)
                             {
-                                double QueriedValue = (double)(double.Parse(enumName.ToString()) * ActulValue);
+                                double QueriedValue = Math.Round((double)(double.Parse(enumName.ToString()) * ActulValue));
                                 info = QueriedValue;
                             }
                             else
@@ -1421,6 +1421,10 @@ namespace FenbeNor.MessageFormatter
                                     }
                                     FieldList refField = null;
                                     refField = GetRefObject(tempObj, field, ref refObj);
+                                    if (refField == null)
+                                    {
+                                        break;
+                                    }
                                     ProcessBody(ref objData, ref refObj, refField.TemplateRefName);
                                     if (field.ForceInsert != null && field.ForceInsert == "Y")
                                     {
@@ -1609,7 +1613,6 @@ namespace FenbeNor.MessageFormatter
                                     FieldList refField = null;
                                     BaseObject refObj = null;
                                     refField = GetRefObject(ChildObject, SeqObjField, ref refObj, SeqObjField.IsCreateInstance);
-                                    XMLTemplate refTempValue = APIData[refField.TemplateRefName];
                                     // When no target object could be resolved, the remaining
                                     // referenced entries are not read. The bytes for them are left
                                     // in place.
@@ -1617,6 +1620,7 @@ namespace FenbeNor.MessageFormatter
                                     {
                                         break;
                                     }
+                                    XMLTemplate refTempValue = APIData[refField.TemplateRefName];
                                     ProcessBody(ref objData, ref refObj, refField.TemplateRefName);
                                     Object[] args1 = new object[1];
                                     args1[0] = refObj;
@@ -1722,7 +1726,7 @@ namespace FenbeNor.MessageFormatter
                                         else
                                             if (FenbeNor.CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(strKeys.ToString().Trim()))
                                             {
-                                                MarketInfo objMD = FenbeNor.CacheManager.CacheManager.GetInstrumentMaster[strKeys.ToString()].MarketItemData;
+                                                MarketInfo objMD = FenbeNor.CacheManager.CacheManager.GetInstrumentMaster[strKeys.ToString().Trim()].MarketItemData;
                                                 ChildObject = objMD;
                                             }
                                             else
@@ -1895,7 +1899,6 @@ namespace FenbeNor.MessageFormatter
                 Type Typeobj = null;
                 foreach (FieldList refField in SeqObjField.m_RefSeqFieldList)
                 {
-                    Field = refField;
                     if (refField.ClassID != null && refField.FieldID != null)
                     {
                         Typeobj = Type.GetType("FenbeNor.ObjectFactory." + refField.ClassID + ",FenbeNor.ObjectFactory");
@@ -1913,6 +1916,7 @@ namespace FenbeNor.MessageFormatter
                         args1 = null;
                         if ((string)info == refField.RefMapValue)
                         {
+                            Field = refField;
                             // The last dotted segment of NameSpace names the property on the
                             // response that holds the target object. An existing object is reused
                             // unless stCreateInst is "A", and otherwise a new instance is created
@@ -2094,7 +2098,7 @@ namespace FenbeNor.MessageFormatter
                         {
                             if (info == null)
                             {
-                                objData.PackShort((Int16.Parse(info.ToString())), ObjField);
+                                objData.PackShort((Int16)0, ObjField);
                             }
                             else
                             {
@@ -2107,7 +2111,7 @@ namespace FenbeNor.MessageFormatter
                         {
                             if (info == null)
                             {
-                                objData.PackInt(Int32.Parse(info.ToString()), ObjField);
+                                objData.PackInt((Int32)0, ObjField);
                             }
                             else
                             {
@@ -2120,7 +2124,7 @@ namespace FenbeNor.MessageFormatter
                         {
                             if (info == null)
                             {
-                                objData.PackLong(Int64.Parse(info.ToString()), ObjField);
+                                objData.PackLong((Int64)0, ObjField);
                             }
                             else
                             {
