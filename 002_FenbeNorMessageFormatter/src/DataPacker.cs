@@ -232,9 +232,8 @@ namespace FenbeNor.MessageFormatter
 
         public void PackDynamicString(string Data, FieldList Field)
         {
-            // The length prefix counts characters while the payload is resized to that many bytes,
-            // so multi-byte text gets cut to fit the prefix. Strings longer than 32767 characters
-            // overflow the short.
+            // The length prefix counts the encoded bytes of the text, and exactly that many bytes
+            // follow it. Text longer than 32767 bytes overflows the short.
             short length = (short)Data.Length;
 
             // A Size of 0 or less means no limit; otherwise the text is cut to Size characters.
@@ -243,6 +242,8 @@ namespace FenbeNor.MessageFormatter
                 length = (short)Field.Size;
                 Data = Data.Substring(0, length);
             }
+
+            length = (short)Encoding.UTF8.GetByteCount(Data);
 
             //Two bytes length
             PackShort(length, Field);
