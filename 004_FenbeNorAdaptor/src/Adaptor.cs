@@ -142,10 +142,10 @@ namespace FenbeNor.Adaptor
                     if (objFetchClientPlugheader.ResponseCode == SocketState.SUCCESS)
                     {
                         long nextStartPos = 0;
-                        // Walks every frame packed into one datagram. nextStartPos is set from the
-                        // broadcast header on each pass, and the loop ends only when it lands
-                        // exactly on MessageLength. A length that overshoots or never matches
-                        // keeps the loop going until an exception reaches the catch below.
+                        // Walks every frame packed into one datagram. nextStartPos moves on by each
+                        // frame's length from its broadcast header, and the loop ends when it lands
+                        // exactly on MessageLength. A length that overshoots ends it through an
+                        // exception that reaches the catch below.
                         while (objFetchClientPlugheader.MessageLength != nextStartPos)
                         {
                             byte[] FinalBuff = new byte[objFetchClientPlugheader.MessageLength];
@@ -156,8 +156,8 @@ namespace FenbeNor.Adaptor
                             long BodyLength = 0;
 
                             // Only the first byte of the buffer is read here, not the byte at
-                            // nextStartPos. So this check and the type read below always look at
-                            // the start of the datagram.
+                            // nextStartPos. The type and lengths below are read from the frame at
+                            // nextStartPos.
                             Array.Copy(objFetchClientPlugheader.MessageBuff, 0, Sztmp, 0, 1);
                             strResult = System.Text.Encoding.UTF8.GetString(Sztmp, 0, 1);
                             Int64.TryParse(strResult, out PlugHeader);
@@ -174,15 +174,15 @@ namespace FenbeNor.Adaptor
                             // In this layout the frame length is a 4-byte value at offset 12 and
                             // the body length is a 2-byte value at offset 16. BitConverter reads
                             // both in machine byte order, with no swap.
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, 12, Sztmp, 0, 4);
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, 16, itmp, 0, 2);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 12, Sztmp, 0, 4);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 16, itmp, 0, 2);
                             MsgLen = BitConverter.ToInt32(Sztmp, 0);
                             // BodyLength is read as a signed 16-bit value. A stored value of 32768
                             // or more comes out negative, and then MsgLen keeps the 4-byte length
                             // read above.
                             BodyLength = BitConverter.ToInt16(itmp, 0);
 
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, 4, MktDataType, 0, 8);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, MktDataType, 0, 8);
                             strResult = System.Text.Encoding.UTF8.GetString(MktDataType, 0, 8);
                             // Trimming with new char[1] strips only NUL padding. The 8-byte type
                             // field is compared against names shorter than 8 characters.
@@ -215,7 +215,7 @@ namespace FenbeNor.Adaptor
                             if (MsgLen > (objFetchClientPlugheader.MessageBuff.Length - nextStartPos))
                                 Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos, FinalBuff, 0, (objFetchClientPlugheader.MessageBuff.Length - nextStartPos));
                             else
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos, FinalBuff, 0, objFetchClientPlugheader.MessageBuff.Length);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos, FinalBuff, 0, (objFetchClientPlugheader.MessageBuff.Length - nextStartPos));
 
                             // ObjMktDataPacker is shared with ProcessNewAPIs. Both only run under
                             // _dataLock on the UI thread, so the reset of DataStream and
@@ -251,17 +251,17 @@ namespace FenbeNor.Adaptor
                                     if (strResult.Equals("NMKTNEWS") || strResult.Equals("BMKTNEWS") || 
                                         strResult.Equals("NMKTSTS") || strResult.Equals("BMKTSTS") || 
                                         strResult.Equals("PUBNEWNO") || strResult.Equals("ODDTCKM"))
-                                        nextStartPos = (ObjBcastHeaderObj.CompBodyLen + 24);
+                                        nextStartPos += (ObjBcastHeaderObj.CompBodyLen + 24);
                                     else
-                                        nextStartPos = (ObjBcastHeaderObj.CompBodyLen + 18);
+                                        nextStartPos += (ObjBcastHeaderObj.CompBodyLen + 18);
                                     IsCompress = true;
                                 }
                                 else if (strResult.Equals("NMKTNEWS") || strResult.Equals("BMKTNEWS") || 
                                     strResult.Equals("NMKTSTS") || strResult.Equals("BMKTSTS") || 
                                     strResult.Equals("PUBNEWNO") || strResult.Equals("ODDTCKM"))
-                                    nextStartPos = (ObjBcastHeaderObj.MsgLength + 24);
+                                    nextStartPos += (ObjBcastHeaderObj.MsgLength + 24);
                                 else
-                                    nextStartPos = (ObjBcastHeaderObj.MsgLength + 18);
+                                    nextStartPos += (ObjBcastHeaderObj.MsgLength + 18);
 
                                 // The trimmed AppMsgType becomes the topic for UnPackData and for
                                 // OnInComingBuffer subscribers.
@@ -563,6 +563,8 @@ namespace FenbeNor.Adaptor
                             CacheManager.CacheManager.IsConnectedToPrimary = ConnectedToPrimary(curAttriubte);
                             break;
                         }
+                        else
+                            InteractiveContext = null;
                     }
                     else
                     {
@@ -809,12 +811,12 @@ namespace FenbeNor.Adaptor
                             }
                             else
                             {
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, 12, Sztmp, 0, 4);
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, 16, itmp, 0, 2);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 12, Sztmp, 0, 4);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 16, itmp, 0, 2);
                                 MsgLen = BitConverter.ToInt32(Sztmp, 0);
                                 BodyLength = BitConverter.ToInt16(itmp, 0);
 
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, 4, MktDataType, 0, 8);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, MktDataType, 0, 8);
                                 strResult = System.Text.Encoding.UTF8.GetString(MktDataType, 0, 8);
                                 strResult = strResult.Trim(new char[1]);
                                 if (BodyLength > 0)
@@ -857,15 +859,15 @@ namespace FenbeNor.Adaptor
                                 if ((ObjBcastHeaderObj != null) && ObjBcastHeaderObj.CompBodyLen > 0)
                                 {
                                     if (strResult.Equals("NMKTNEWS") || strResult.Equals("BMKTNEWS") || strResult.Equals("NMKTSTS") || strResult.Equals("BMKTSTS") || strResult.Equals("PUBNEWNO"))
-                                        nextStartPos = (ObjBcastHeaderObj.CompBodyLen + 24);
+                                        nextStartPos += (ObjBcastHeaderObj.CompBodyLen + 24);
                                     else
-                                        nextStartPos = (ObjBcastHeaderObj.CompBodyLen + 18);
+                                        nextStartPos += (ObjBcastHeaderObj.CompBodyLen + 18);
                                     IsCompress = true;
                                 }
                                 else if (strResult.Equals("NMKTNEWS") || strResult.Equals("BMKTNEWS") || strResult.Equals("NMKTSTS") || strResult.Equals("BMKTSTS") || strResult.Equals("PUBNEWNO"))
-                                    nextStartPos = (ObjBcastHeaderObj.MsgLength + 24);
+                                    nextStartPos += (ObjBcastHeaderObj.MsgLength + 24);
                                 else
-                                    nextStartPos = (ObjBcastHeaderObj.MsgLength + 18);
+                                    nextStartPos += (ObjBcastHeaderObj.MsgLength + 18);
 
                                 TransCode = ObjBcastHeaderObj.AppMsgType;
                                 ResCode = 0;
@@ -1898,12 +1900,12 @@ namespace FenbeNor.Adaptor
                         Int64 MsgLen = 0;
                         Int64 BColumnLength = 0;
 
-                        Array.Copy(objFetchClientPlugheader.MessageBuff, 2, itmp, 0, 2);
-                        Array.Copy(objFetchClientPlugheader.MessageBuff, 4, Btmp, 0, 2);
+                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 2, itmp, 0, 2);
+                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, Btmp, 0, 2);
                         MsgLen = BitConverter.ToInt16(itmp, 0);
                         BColumnLength = BitConverter.ToInt16(Btmp, 0);
 
-                        Array.Copy(objFetchClientPlugheader.MessageBuff, 1, TransCode, 0, 1);
+                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 1, TransCode, 0, 1);
                         strResult = System.Text.Encoding.UTF8.GetString(TransCode, 0, 1);
                         strResult = strResult.Trim(new char[1]);
                         if (BColumnLength > 0)
@@ -1920,7 +1922,7 @@ namespace FenbeNor.Adaptor
                         if (MsgLen > (objFetchClientPlugheader.MessageBuff.Length - nextStartPos))
                             Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos, FinalBuff, 0, (objFetchClientPlugheader.MessageBuff.Length - nextStartPos));
                         else
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos, FinalBuff, 0, objFetchClientPlugheader.MessageBuff.Length);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos, FinalBuff, 0, (objFetchClientPlugheader.MessageBuff.Length - nextStartPos));
 
                         ObjMktDataPacker.DataStream = FinalBuff;
 
@@ -1946,15 +1948,15 @@ namespace FenbeNor.Adaptor
                             if ((ObjBcastHeaderObj != null) && ObjBcastHeaderObj.CompBodyLen > 0)
                             {
                                 if (strResult.Equals("B") || strResult.Equals("F") || strResult.Equals("b") || strResult.Equals("ODDTCKM"))
-                                    nextStartPos = (ObjBcastHeaderObj.CompBodyLen + 10);
+                                    nextStartPos += (ObjBcastHeaderObj.CompBodyLen + 10);
                                 else
-                                    nextStartPos = (ObjBcastHeaderObj.CompBodyLen + 6);
+                                    nextStartPos += (ObjBcastHeaderObj.CompBodyLen + 6);
                                 IsCompress = true;
                             }
                             else if (strResult.Equals("B") || strResult.Equals("F") || strResult.Equals("b") || strResult.Equals("ODDTCKM"))
-                                nextStartPos = (ObjBcastHeaderObj.MsgLength + 10);
+                                nextStartPos += (ObjBcastHeaderObj.MsgLength + 10);
                             else
-                                nextStartPos = (ObjBcastHeaderObj.MsgLength + 6);
+                                nextStartPos += (ObjBcastHeaderObj.MsgLength + 6);
                             TransactionCode = ObjBcastHeaderObj.AppMsgType.Trim(new char[1]);
                             ResCode = 0;
                         }

@@ -153,6 +153,28 @@ namespace FenbeNor.Tests
         }
     
         [Fact]
+        public void Broadcast_frames_in_one_datagram_are_handed_on_in_turn()
+        {
+            APIParser parser;
+            Adaptor.Adaptor adaptor = Create(out parser);
+            IUIManager main = Cache.UIManager;
+            Cache.UIManager = new Main();
+            List<string> seen = new List<string>();
+            adaptor.OnInComingBuffer += (data, topic) => seen.Add(topic);
+
+            // A market status frame: the 24-byte recovery header (version, type, body length, compressed
+            // length, subject, sequence), then a body of no records.
+            byte[] frame = Encoding.ASCII.GetBytes("1.0\0NMKTSTS\0").Concat(BitConverter.GetBytes(2)).Concat(new byte[10]).ToArray();
+            byte[] datagram = frame.Concat(frame).ToArray();
+            typeof(Adaptor.Adaptor).GetMethod("ServerPlug_OnMulticastRecived", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(adaptor, new object[] { new ClientPlugHeader(0) { MessageBuff = datagram, MessageLength = datagram.Length,
+                    ResponseCode = SocketState.SUCCESS, MessageType = ConnectionType.MULTICAST } });
+            Cache.UIManager = main;
+
+            Assert.Equal(new[] { "NMKTSTS", "NMKTSTS" }, seen);
+        }
+
+        [Fact]
         public void A_logon_to_a_server_that_does_not_answer_tells_the_logon_screen_the_host_that_failed()
         {
             APIParser parser;
