@@ -124,7 +124,7 @@ namespace FenbeNor.BaseControls.Controls
                 m_ObjParam = value;
                 if (m_ObjParam != null)
                 {
-                    this.EditValue = m_ObjParam;
+                    this.EditValue = m_ObjParam.DisplayString;
                 }
             }
         }

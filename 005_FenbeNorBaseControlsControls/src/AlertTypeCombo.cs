@@ -152,9 +152,8 @@ namespace FenbeNor.BaseControls.Controls
                 // Assigning null clears the cached item but leaves EditValue as it was.
                 if (m_ObjParam != null)
                 {
-                    // The object is assigned even though ValueMember is a display field, so the
-                    // match depends on how the lookup compares values.
-                    this.EditValue = m_ObjParam;
+                    // ValueMember is the display field, so the object's display string is assigned.
+                    this.EditValue = m_ObjParam.DisplayString;
                 }
               
             }
