@@ -297,7 +297,7 @@ namespace FenbeNor.BaseControls.Controls
         {
             get { return m_ObjParam; }
             // Assigning null clears the stored item but leaves EditValue unchanged.
-            set { m_ObjParam = value; if (m_ObjParam != null) this.EditValue = m_ObjParam; }
+            set { m_ObjParam = value; if (m_ObjParam != null) this.EditValue = m_ObjParam.DisplayString; }
         }
 
         public bool EnableAutoFocus
