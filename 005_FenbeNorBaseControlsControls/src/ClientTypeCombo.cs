@@ -148,16 +148,15 @@ namespace FenbeNor.BaseControls.Controls
                 m_ObjBind = new BindingList<FenbenorEnum>();
                 if (Type != null)
                 {
-                    // This permanently marks the first cached delivery mode inactive for every
-                    // later binding, including the null-Type one.
-                    CacheManager.DeliveryMode[0].Active = false;
+                    // The first cached delivery mode is left out of typed bindings; the shared
+                    // cache itself is not changed.
                     if (Type == "MFOrderEntry")
                     {                        
                         // Only the first three cached delivery modes are considered, so the cache
                         // must hold at least three or an exception is logged and binding stops.
                         for (int i = 0; i < 3; i++)
                         {
-                            if (CacheManager.DeliveryMode[i].Active)
+                            if (i > 0 && CacheManager.DeliveryMode[i].Active)
                             {
                                 m_ObjBind.Add(CacheManager.DeliveryMode[i]);
                             }
