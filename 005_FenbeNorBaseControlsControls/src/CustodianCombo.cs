@@ -45,13 +45,13 @@ namespace FenbeNor.BaseControls.Controls
         private BindingList<CustodianMaster> m_ObjBind = null;
 
         /// <summary>
-        /// Shared by every instance. Once any combo that allows new entries has subscribed to
-        /// ServerDataRecived, later instances do not subscribe again.
+        /// Shared by every instance. Set once any combo that allows new entries has subscribed to
+        /// ServerDataRecived; each such instance subscribes its own handler.
         /// </summary>
         private static bool _isServerDataRecivedEventRegistered = false;
         /// <summary>
         /// The entry most recently typed into any instance. A SETTLORIDERROR reply removes it from
-        /// the list of the instance whose handler is subscribed, then forgets it.
+        /// the list that holds it, then forgets it.
         /// </summary>
         private static CustodianMaster _lastAddedUser;
         /// <summary>
@@ -141,12 +141,9 @@ namespace FenbeNor.BaseControls.Controls
                 // Removing before adding keeps exactly one subscription across repeated calls.
                 this.ProcessNewValue -= ProcessNewData;
                 this.ProcessNewValue += ProcessNewData;
-                if (!_isServerDataRecivedEventRegistered)
-                {
-                    _isServerDataRecivedEventRegistered = true;
-                    CacheManager.CacheManager.ServerDataRecived -= CacheManager_ServerDataRecived;
-                    CacheManager.CacheManager.ServerDataRecived += CacheManager_ServerDataRecived;
-                }
+                _isServerDataRecivedEventRegistered = true;
+                CacheManager.CacheManager.ServerDataRecived -= CacheManager_ServerDataRecived;
+                CacheManager.CacheManager.ServerDataRecived += CacheManager_ServerDataRecived;
             }
             else
             {
@@ -163,8 +160,8 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     // If the entry is not in the list, or is null, BindingList.Remove leaves the
                     // list unchanged.
-                    m_ObjBind.Remove(_lastAddedUser);
-                    _lastAddedUser = null;
+                    if (m_ObjBind.Remove(_lastAddedUser))
+                        _lastAddedUser = null;
                 }
             }
         }
@@ -344,12 +341,8 @@ namespace FenbeNor.BaseControls.Controls
                     // Subscribers are notified even when the selection is null.
                     m_CustodianSelected(this, new EventArgs(), m_ObjParam);
                 }
-                // Base listeners are notified only when a row is selected, so they do not see the
-                // value being cleared.
-                if (m_ObjParam != null)
-                {
-                    base.OnEditValueChanged();
-                }
+                // Base listeners are notified on every change, including the value being cleared.
+                base.OnEditValueChanged();
             }
             catch (Exception ex)
             {
