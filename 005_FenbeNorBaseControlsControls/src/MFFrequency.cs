@@ -100,6 +100,7 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     FenbenorEnum paramVal = null;
                     paramVal = CacheManager.CacheManager.MFFrequency[count];
+                    bool isActive = paramVal.Active == true;
                     if (forceActive != null)
                     {
                         foreach (string activeFrequency in forceActive)
@@ -108,12 +109,12 @@ namespace FenbeNor.BaseControls.Controls
                             // scan for this item.
                             if ((!string.IsNullOrEmpty(activeFrequency)) && (paramVal.APIValue.Equals(activeFrequency)))
                             {
-                                paramVal.Active = true;
+                                isActive = true;
                                 break;
                             }
                         }
                     }
-                    if (paramVal.Active == true)
+                    if (isActive)
                     {
                         m_ObjBind.Add(paramVal);
                     }

@@ -164,10 +164,10 @@ namespace FenbeNor.Tests
             return new FenbenorEnum { DisplayString = text, APIValue = text, Active = active };
         }
 
-        static string Listed(ExchangeCombo combo)
+        static string Listed(DevExpress.XtraEditors.LookUpEdit combo)
         {
             List<string> names = new List<string>();
-            foreach (FenbenorEnum item in (BindingList<FenbenorEnum>)combo.DataSource)
+            foreach (FenbenorEnum item in (BindingList<FenbenorEnum>)combo.Properties.DataSource)
                 names.Add(item.DisplayString);
             return string.Join(",", names);
         }
@@ -197,6 +197,30 @@ namespace FenbeNor.Tests
             {
                 Cache.Exchange = oldExchanges;
                 Cache.Product = oldProducts;
+            }
+        }
+
+        /// <summary>
+        /// A plan's modification lists the frequencies the scheme names even where the cache marks them off; the
+        /// next fund order's list still leaves them out.
+        /// </summary>
+        [Fact]
+        public void A_frequency_listed_for_one_plan_stays_out_of_the_next_fund_orders_list()
+        {
+            BindingList<FenbenorEnum> oldFrequencies = Cache.MFFrequency;
+            try
+            {
+                Cache.MFFrequency = new BindingList<FenbenorEnum> { Item("DAILY", false), Item("MONTHLY") };
+                MFFrequency combo = new MFFrequency();
+
+                combo.BindControl(new[] { "DAILY" });
+                Assert.Equal("DAILY,MONTHLY", Listed(combo));
+                combo.BindControl(null);
+                Assert.Equal("MONTHLY", Listed(combo));
+            }
+            finally
+            {
+                Cache.MFFrequency = oldFrequencies;
             }
         }
 
