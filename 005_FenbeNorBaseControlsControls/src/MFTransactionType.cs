@@ -97,11 +97,11 @@ namespace FenbeNor.BaseControls.Controls
                 m_ObjBind = new BindingList<FenbenorEnum>();
                 Properties.Columns.Add(columnInfo);
 
-                // Only the first four cached entries are read, and inactive ones are dropped.
-                for (int count = 0; count < 4; count++)
+                // Every cached entry is read, and inactive ones are dropped.
+                foreach (FenbenorEnum cachedVal in CacheManager.CacheManager.MFTransactionType)
                 {
                     FenbenorEnum paramVal = null;
-                    paramVal = CacheManager.CacheManager.MFTransactionType[count];
+                    paramVal = cachedVal;
                     if (paramVal.Active == true)
                     {
                         m_ObjBind.Add(paramVal);
