@@ -105,14 +105,14 @@ namespace FenbeNor.BaseControls.Controls
         public FenbenorEnum SelectedItem
         {
             get { return m_ObjParam; }
-            // The value member is the display string, but here the whole enum object is assigned,
-            // so the displayed value matches only when the two compare equal.
+            // The value member is the display string, so the enum object's display string is
+            // assigned.
             set
             {
                 m_ObjParam = value;
                 if (m_ObjParam != null)
                 {
-                    this.EditValue = m_ObjParam;
+                    this.EditValue = m_ObjParam.DisplayString;
                 }
 
             }
