@@ -191,7 +191,7 @@ namespace FenbeNor.BaseControls.Controls
                 // Assigning null clears the cached item but leaves EditValue as it was.
                 if (m_ObjParam != null)
                 {
-                    this.EditValue = m_ObjParam;
+                    this.EditValue = m_ObjParam.DisplayString;
                 }
 
             }
