@@ -156,7 +156,7 @@ namespace FenbeNor.BaseControls.Controls
             {
                 // GetSelectedDataRow gives null when no row matches the value, so SelectedItem
                 // becomes null.
-                this.m_ObjParam = (FenbenorEnum)this.GetSelectedDataRow();
+                this.m_ObjParam = this.GetSelectedDataRow() as FenbenorEnum;
                 if (SegmentSelected != null)
                 {
                     SegmentSelected(this, new EventArgs(), this.m_ObjParam);
