@@ -228,9 +228,7 @@ namespace FenbeNor.BaseControls.Controls
                 m_ObjParam = value;
                 if (m_ObjParam != null)
                 {
-                    // Unlike the fill type picker, the whole object is assigned while ValueMember
-                    // is the display string, so matching relies on how the lookup compares it.
-                    EditValue = m_ObjParam;
+                    EditValue = m_ObjParam.DisplayString;
                 }
             }
         }

@@ -190,7 +190,7 @@ namespace FenbeNor.BaseControls.Controls
                 m_ObjParam = value;
                 if (m_ObjParam != null)
                 {
-                    EditValue = m_ObjParam;
+                    EditValue = m_ObjParam.DisplayString;
                 }
             }
         }
