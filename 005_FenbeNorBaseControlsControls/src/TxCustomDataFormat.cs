@@ -153,7 +153,7 @@ namespace FenbeNor.BaseControls.Controls
                         else if (_DataType == FenbeNorDataTypes.dtNanoTime)
                             ServerLocalDate = ConvertServerTimeToLocal(dataField.Value, "HH:mm:ss.ffffff");
                         else
-                            ServerLocalDate = ConvertServerTimeToLocal(dataField.Value, "hh:mm:ss.fff");
+                            ServerLocalDate = ConvertServerTimeToLocal(dataField.Value, "HH:mm:ss.fff");
 
                         if (ServerLocalDate != null)
                             sFormat = string.Format(_format, ServerLocalDate);
