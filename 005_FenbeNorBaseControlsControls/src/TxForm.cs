@@ -68,7 +68,7 @@ namespace FenbeNor.BaseControls.Controls
         void _KeyBordHook_OnKeyPressEvent(object sender, KeyPressEventArgs e)
         {
             //When tx form control active and escape key pressed then close the form
-            if (e.KeyChar == Convert.ToChar(Keys.Escape) && Focused)
+            if (e.KeyChar == Convert.ToChar(Keys.Escape) && ContainsFocus)
             {
                 this.Close();
             }
