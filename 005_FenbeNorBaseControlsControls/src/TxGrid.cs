@@ -610,13 +610,12 @@ namespace FenbeNor.BaseControls.Controls
 
                         if (H.FixedColumns.Count > 0)
                         {
-                            // The earlier fixed-column colours are kept before being overwritten,
-                            // and the row font update later re-applies them to each row's first
-                            // cell.
-                            _fixedColumnsBackColor = H.FixedColumns[0].Appearance.CellBackColor;
+                            // The new fixed-column colours are stored as well, and the row font
+                            // update later re-applies them to each row's first cell.
+                            _fixedColumnsBackColor = Item.GridFirstColumnColor;
                             H.FixedColumns[0].Appearance.CellBackColor = Item.GridFirstColumnColor;
 
-                            _fixedColumnsForeColor = H.FixedColumns[0].Appearance.CellForeColor;
+                            _fixedColumnsForeColor = Item.GridFirstColumnTextColor;
                             H.FixedColumns[0].Appearance.CellForeColor = Item.GridFirstColumnTextColor;
                         }
 
@@ -2036,7 +2035,7 @@ namespace FenbeNor.BaseControls.Controls
                 base.OnKeyPress(e);
                 // Characters build up as a lower-case prefix until the reset timer clears them.
                 // IsMatched compares the lower-cased property against this prefix.
-                _chars += e.KeyChar.ToString().ToLower();
+                _chars = e.KeyChar == '\b' ? (String.IsNullOrEmpty(_chars) ? _chars : _chars.Substring(0, _chars.Length - 1)) : _chars + e.KeyChar.ToString().ToLower();
                 this.Invalidate();
 
 
@@ -2125,7 +2124,7 @@ namespace FenbeNor.BaseControls.Controls
 
                     if (e.KeyChar == '\b')
                     {
-                        if (_matchString.Length > 0)
+                        if (!string.IsNullOrEmpty(_matchString))
                         {
                             _matchString = _matchString.Substring(0, _matchString.Length - 1);
                         }
@@ -2227,11 +2226,13 @@ namespace FenbeNor.BaseControls.Controls
             {
                 case Keys.Escape:
                     _chars = string.Empty;
-                    // Escape clears the typed text and, in filter mode, the match string, which
-                    // shows all rows again.
+                    // Escape clears the typed text and, in filter mode, the match string,
+                    // pattern and number, which shows all rows again.
                     if (m_SearchMode == GridSearchMode.Filter)
                     {
                         _matchString = null;
+                        _regExpression = null;
+                        _matchValue = null;
                         this.FilterRefresh();
                         this.Invalidate(false);
                     }
@@ -2239,16 +2240,6 @@ namespace FenbeNor.BaseControls.Controls
                 case Keys.Back:
                     if (m_SearchMode == GridSearchMode.Filter && _matchString != null)
                     {
-                        if (_matchString.Length > 0)
-                        {
-                            _matchString = _matchString.Substring(0, _matchString.Length - 1);
-                        }
-
-                        else
-                        {
-                            _matchString = null;
-                        }
-
                         this.FilterRefresh();
                         this.Invalidate(false);
                     }
