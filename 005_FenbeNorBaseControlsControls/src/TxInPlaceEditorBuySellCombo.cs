@@ -41,7 +41,7 @@ namespace FenbeNor.BaseControls.Controls
 
                     // This blocks until the editor closes; only then is the value read back.
                     returnValue = service.CellEditControl(control, cell.VirtualBounds, reason);
-                    if (control.EditValue != null)
+                    if (returnValue != StopEditReason.EditCanceled && control.EditValue != null)
                     {
                         cell.Value = Convert.ChangeType(control.EditValue, cell.DataField.FieldType);
                     }

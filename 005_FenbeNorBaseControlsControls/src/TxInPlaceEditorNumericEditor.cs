@@ -132,10 +132,13 @@ namespace FenbeNor.BaseControls.Controls
                     // This blocks until the editor closes; only after that is the control's value
                     // read back.
                     returnValue = service.CellEditControl(control, cell.VirtualBounds, reason);
-                    // The value is written back whatever stop reason was returned, converted to
+                    // Unless the edit was cancelled, the value is written back, converted to
                     // the field's declared type, so a decimal field and an int field both get a
                     // value of their own type.
-                    cell.Value = Convert.ChangeType(control.Value, cell.DataField.FieldType);
+                    if (returnValue != StopEditReason.EditCanceled)
+                    {
+                        cell.Value = Convert.ChangeType(control.Value, cell.DataField.FieldType);
+                    }
                 }
             }
             return returnValue;
