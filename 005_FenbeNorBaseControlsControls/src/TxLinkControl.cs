@@ -125,8 +125,8 @@ namespace FenbeNor.BaseControls.Controls
 
         private void TxLinkControl_CustomDisplayText(object sender, CustomDisplayTextEventArgs e)
         {
-            // The cast assumes EditValue is always a Color.
-            if( ((Color)e.Value) == Color.White)
+            // The cast runs only when EditValue is a Color.
+            if( e.Value is Color && ((Color)e.Value) == Color.White)
             {
                 e.DisplayText = "None";
             }
