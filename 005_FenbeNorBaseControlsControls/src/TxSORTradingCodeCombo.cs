@@ -129,7 +129,8 @@ namespace FenbeNor.BaseControls.Controls
             try
             {
                 InitControl(DisplayName);
-                Properties.DataSource = m_ObjBind;
+                if (m_ObjBind != null)
+                    Properties.DataSource = m_ObjBind;
             }
             catch (Exception e)
             {
@@ -324,11 +325,11 @@ namespace FenbeNor.BaseControls.Controls
 
         private void RegisterNewValueProcess()
         {
+            // Removing the handler before adding it keeps repeated calls from subscribing it
+            // twice.
+            ProcessNewValue -= new ProcessNewValueEventHandler(Script_ProcessNewValue);
             if (m_IsAllowNewObject)
             {
-                // Removing the handler before adding it keeps repeated calls from subscribing it
-                // twice.
-                ProcessNewValue -= new ProcessNewValueEventHandler(Script_ProcessNewValue);
                 ProcessNewValue += new ProcessNewValueEventHandler(Script_ProcessNewValue);
             }
         }
