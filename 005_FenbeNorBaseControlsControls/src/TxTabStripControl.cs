@@ -115,9 +115,14 @@ namespace FenbeNor.BaseControls.Controls
                     _uSymbol = null;
                     _link = null;
                 }
-                // The base handler runs only when a page was selected.
-                base.OnSelectedPageChanged(sender, e);
             }
+            else
+            {
+                // No page is selected, so the symbol and the link are cleared.
+                _uSymbol = null;
+                _link = null;
+            }
+            base.OnSelectedPageChanged(sender, e);
         }
 
         protected override void OnTabPageAdded(XtraTabPage page)
@@ -154,9 +159,9 @@ namespace FenbeNor.BaseControls.Controls
                     }
                 }
 
-                // Needs a selected page that has a tag. With tabs ABC and DEF and DEF selected,
-                // the result is "ABC,DEF~DEF".
-                String[] sym = (SelectedTabPage.Tag).ToString().Split(new Char[] { '|' });
+                // Without a selected page that has a tag, the part after "~" is empty. With tabs
+                // ABC and DEF and DEF selected, the result is "ABC,DEF~DEF".
+                String[] sym = (SelectedTabPage != null && SelectedTabPage.Tag != null) ? (SelectedTabPage.Tag).ToString().Split(new Char[] { '|' }) : new String[] { "" };
 
                 return string.Join(",", u.ToArray()) + "~" + sym[0];
             }

@@ -271,7 +271,7 @@ namespace FenbeNor.BaseUI.Common
 
             try
             {
-                if (tabStripDepth.SelectedTabPage.Tag != null)
+                if (tabStripDepth.SelectedTabPage != null && tabStripDepth.SelectedTabPage.Tag != null)
                 {
 
                     string USmbol = string.Empty;

@@ -129,7 +129,7 @@ namespace FenbeNor.BaseUI.Market
             EnableDisableRemoveAllButton();
             try
             {
-                if (tabStripStockGraph.SelectedTabPage.Tag != null)
+                if (tabStripStockGraph.SelectedTabPage != null && tabStripStockGraph.SelectedTabPage.Tag != null)
                 {
 
 

@@ -848,7 +848,7 @@ namespace FenbeNor.BaseUI.Market
 
             try
             {
-                if (tabStripStockGraph.SelectedTabPage.Tag != null)
+                if (tabStripStockGraph.SelectedTabPage != null && tabStripStockGraph.SelectedTabPage.Tag != null)
                 {
                     string Usymbol = string.Empty;
 

@@ -540,7 +540,7 @@ namespace FenbeNor.BaseUI.Query
             EnableDisableRemoveAllButton();
             try
             {
-                if (this.tabStripStockGraph.SelectedTabPage.Tag != null)
+                if (this.tabStripStockGraph.SelectedTabPage != null && this.tabStripStockGraph.SelectedTabPage.Tag != null)
                 {
                     string SelectedUSymbol = string.Empty;
                     if (tabStripStockGraph.USymbol == null)

@@ -778,7 +778,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             try
             {
-                if (tabStripTimeInSales.SelectedTabPage.Tag != null)
+                if (tabStripTimeInSales.SelectedTabPage != null && tabStripTimeInSales.SelectedTabPage.Tag != null)
                 {
                     string uSymbol = string.Empty;
 
