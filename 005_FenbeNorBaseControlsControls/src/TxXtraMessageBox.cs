@@ -716,21 +716,20 @@ namespace FenbeNor.BaseControls.Controls
                     if (screen != null)
                     {
                         // The right and bottom edges are pulled back inside the working area. The
-                        // left and top edges are only clamped at 0, not at the working-area
-                        // origin.
+                        // left and top edges are clamped at the working-area origin.
                         if ((x + this.Width) > (screen.WorkingArea.Left + screen.WorkingArea.Width))
                         {
                             x = screen.WorkingArea.Left + screen.WorkingArea.Width - this.Width;
                         }
-                        if (x < 0)
-                            x = 0;
+                        if (x < screen.WorkingArea.Left)
+                            x = screen.WorkingArea.Left;
 
                         if (y + this.Height > (screen.WorkingArea.Top + screen.WorkingArea.Height))
                         {
                             y = screen.WorkingArea.Top + screen.WorkingArea.Height - this.Height;
                         }
-                        if (y < 0)
-                            y = 0;
+                        if (y < screen.WorkingArea.Top)
+                            y = screen.WorkingArea.Top;
                     }
 
                     this.Left = x;
