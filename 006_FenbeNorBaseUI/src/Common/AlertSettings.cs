@@ -233,6 +233,8 @@ namespace FenbeNor.BaseUI.Common
                                 }
 
                                 cmbAlerType.EditValue = alert.AlertType;
+                                if (alert.AlertTypes.DisplayString.Equals("PRICE"))
+                                    cmbFactor.EditValue = alert.AlertFactors.DisplayString;
                                 cmbCondition.EditValue = alert.AlertConditions.DisplayString;
                                 txtValue.EditValue = alert.AlertValue;
 
@@ -479,9 +481,9 @@ namespace FenbeNor.BaseUI.Common
                     {
                         cmbExchange.Enabled = true;
                         cmbProduct.Enabled = true;
-                        cmbScript.Enabled = true;
                     }
 
+                    cmbScript.Enabled = true;
                     cmbAlerType.Enabled = true;
                     grdSettings.Enabled = true;
                     if (laySettlementType.Visible)
