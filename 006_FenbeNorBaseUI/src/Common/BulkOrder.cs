@@ -42,6 +42,9 @@ namespace FenbeNor.BaseUI.Common
 
         private List<string> lstOrders = new List<string>();
 
+        // Line in lstOrders for each order in m_Bind, by position
+        private List<int> lstOrderLines = new List<int>();
+
         #endregion
 
         #region PUBLIC EVENTS
@@ -589,13 +592,8 @@ namespace FenbeNor.BaseUI.Common
                             {
                                 Orders OrderObject = (Orders)ObjGridSelected.DataObject;
 
-                                if (OrderObject != null)
-                                {
-                                    m_Bind.Remove(OrderObject);
-                                    FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Deleted Successfully", "Delete Order", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                }
-
-                                // lstRows[0] is used even when the selection is empty. The focus
+                                // The selection is read before the order is removed, because
+                                // removing it from the list also drops its grid row. The focus
                                 // index is clamped to the last row after removal, so deleting the
                                 // bottom row selects the one above.
                                 List<Row> lstRows = new List<Row>(this.txGrdOrders.Selection);
@@ -604,7 +602,15 @@ namespace FenbeNor.BaseUI.Common
                                 // into that slot gets focus.
                                 int nRowVisible = ((lstRows.Count > 0) ? lstRows[0].VisibleIndex : -1);
 
-                                lstRows[0].Remove();
+                                if (OrderObject != null)
+                                {
+                                    m_Bind.Remove(OrderObject);
+                                    FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Deleted Successfully", "Delete Order", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                }
+                                else if (lstRows.Count > 0)
+                                {
+                                    lstRows[0].Remove();
+                                }
                                 nRowVisible = ((nRowVisible < this.txGrdOrders.Rows.Count) ? nRowVisible : (this.txGrdOrders.Rows.Count - 1));
 
                                 if (nRowVisible >= 0)
@@ -679,10 +685,10 @@ namespace FenbeNor.BaseUI.Common
                     // always at _RemoveCount, which counts skipped rows still left ahead of it.
                     // Example: after two SKIPPED rows, the next PLACED row is removed at index 2.
                     m_Bind.RemoveAt(_RemoveCount);
-                    // Index + 1 addresses lstOrders, whose first entry is the header line, so
-                    // batch index 0 is file line 1. The whole file is rewritten with that row
-                    // marked sent.
-                    SaveBatchUploadFile(lstOrders, Index + 1, FileName, string.Empty);
+                    // lstOrderLines gives the line in lstOrders for each batch index; the first
+                    // entry of lstOrders is the header line. The whole file is rewritten with that
+                    // row marked sent.
+                    SaveBatchUploadFile(lstOrders, (Index < lstOrderLines.Count) ? lstOrderLines[Index] : Index + 1, FileName, string.Empty);
                 }
 
                 // COMPLETED re-enables the form, forgets the file so the next save asks for a
@@ -859,7 +865,6 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                lstOrders.Clear();
                 OpenFileDialog openDlg = new OpenFileDialog();
                 openDlg.Title = "Select the Order File";
                 openDlg.Filter = "Text CSV (*.csv) | *.csv";
@@ -874,6 +879,8 @@ namespace FenbeNor.BaseUI.Common
                     _sFileName = FileName;
                     if (!string.IsNullOrEmpty(FileName))
                     {
+                        lstOrders.Clear();
+                        lstOrderLines.Clear();
                         m_Bind.Clear();
                         this.txGrdOrders.Rows.Clear();
                         this.txGrdOrders.DataSource = null;
@@ -905,7 +912,8 @@ namespace FenbeNor.BaseUI.Common
                                             // the columns.
                                             if (dataPoint.Length > 11)
                                             {
-                                                PopulateObjectData(dataPoint);
+                                                if (PopulateObjectData(dataPoint))
+                                                    lstOrderLines.Add(lstOrders.Count - 1);
                                             }
                                             else
                                             {
@@ -1202,10 +1210,9 @@ namespace FenbeNor.BaseUI.Common
                             Item[Index] = Item[Index].Replace(",\"N\"", ",\"" + Mode + "\"");
                         }
 
-                        // OpenOrCreate does not truncate, so if the joined text is shorter than
-                        // the existing file, the old tail bytes remain. Lines are joined with "\n"
-                        // here but with "\r\n" in SaveFile.
-                        using (FileStream fs = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write))
+                        // Create truncates the existing file, so no old tail bytes remain. Lines
+                        // are joined with "\n" here but with "\r\n" in SaveFile.
+                        using (FileStream fs = new FileStream(FileName, FileMode.Create, FileAccess.Write, FileShare.Write))
                         {
                             using (StreamWriter writer = new StreamWriter(fs))
                             {
@@ -1227,7 +1234,7 @@ namespace FenbeNor.BaseUI.Common
 
         /// <summary>
         /// Returns false on the first failed rule. If an exception occurs, it is logged and the
-        /// order is treated as valid, because blnRetVal stays true.
+        /// order is treated as invalid.
         /// </summary>
         private bool ValidateOrder(Orders Order)
         {
@@ -1337,7 +1344,7 @@ namespace FenbeNor.BaseUI.Common
 
                         bBroker = true;
                         // This indexes Segment directly; a missing key throws and is caught below,
-                        // which makes the order pass as valid.
+                        // which makes the order invalid.
                         BindingList<FenbenorEnum> SegmentCol = CacheManager.CacheManager.Segment[sExProd];
                         foreach (FenbenorEnum priceType in SegmentCol)
                         {
@@ -1392,9 +1399,8 @@ namespace FenbeNor.BaseUI.Common
 
                         // Market-style orders must carry a zero price; stop-market orders also
                         // need a positive trigger price. The STOP* names from load are compared
-                        // against the enum names, so which branch applies depends on those enum
-                        // names.
-                        if (Order.OrderType.Equals(OrderType.MKT.ToString()) || Order.OrderType.Equals(OrderType.STPMKT.ToString()))
+                        // as well as the enum names.
+                        if (Order.OrderType.Equals(OrderType.MKT.ToString()) || Order.OrderType.Equals(OrderType.STPMKT.ToString()) || Order.OrderType.Equals("STOPMKT"))
                         {
                             // Validate Price for Market
                             if (Order.Price != 0)
@@ -1402,7 +1408,7 @@ namespace FenbeNor.BaseUI.Common
                                 return false;
                             }
 
-                            if (Order.OrderType.Equals(OrderType.STPMKT.ToString()))
+                            if (Order.OrderType.Equals(OrderType.STPMKT.ToString()) || Order.OrderType.Equals("STOPMKT"))
                             {
                                 if (Order.StopPrice <= 0)
                                 {
@@ -1419,7 +1425,7 @@ namespace FenbeNor.BaseUI.Common
                         }
 
                         // Validate Price Vs StopPrice
-                        if (Order.OrderType.Equals(OrderType.STPLMT.ToString()))
+                        if (Order.OrderType.Equals(OrderType.STPLMT.ToString()) || Order.OrderType.Equals("STOPLMT"))
                         {
                             if (Order.StopPrice <= 0)
                             {
@@ -1455,6 +1461,7 @@ namespace FenbeNor.BaseUI.Common
             }
             catch (Exception ex)
             {
+                blnRetVal = false;
                 Log4FenbeNor.LogError(ex.ToString());
             }
 
@@ -1607,6 +1614,7 @@ namespace FenbeNor.BaseUI.Common
 
                         string sSymbol = string.Empty;
                         lstOrders.Clear();
+                        lstOrderLines.Clear();
 
                         foreach (Orders Order in m_Bind)
                         {
@@ -1630,10 +1638,9 @@ namespace FenbeNor.BaseUI.Common
                                 sSymbol = Order.ExchangeSymbol;
                             }
 
-                            // The series is taken from the instrument master, so this throws for
-                            // an order whose UniqueSymbol is unknown; the catch then makes
-                            // SaveFile return false and nothing is written.
-                            data = "\"" + Order.ExDestination + "\",\"" + Order.DummyProduct + "\",\"" + sSymbol + "\",\"" + CacheManager.CacheManager.GetInstrumentMaster[Order.UniqueSymbol].StockItemData.InstrumentGroup + "\",\"" + Order.CashMargin + "\",\"" + Order.OrderQty.ToString() + "\",\"" + Order.Price.ToString() + "\",\"" + Order.ClientID + "\",\"" + Order.Side + "\",\"" + Order.OrderType + "\",\"" + Order.StopPrice.ToString();
+                            // The series is taken from the instrument master, or from the order
+                            // itself when its UniqueSymbol is unknown.
+                            data = "\"" + Order.ExDestination + "\",\"" + Order.DummyProduct + "\",\"" + sSymbol + "\",\"" + ((Order.UniqueSymbol != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(Order.UniqueSymbol)) ? CacheManager.CacheManager.GetInstrumentMaster[Order.UniqueSymbol].StockItemData.InstrumentGroup : Order.InstrumentGroup) + "\",\"" + Order.CashMargin + "\",\"" + Order.OrderQty.ToString() + "\",\"" + Order.Price.ToString() + "\",\"" + Order.ClientID + "\",\"" + Order.Side + "\",\"" + Order.OrderType + "\",\"" + Order.StopPrice.ToString();
                             // Orders entered by hand have no flag and are saved as "NO", so they
                             // count as unsent; ERROR and YES flags are written back as they are.
                             if (Order.BulkOrderFlag == string.Empty || Order.BulkOrderFlag == null)
@@ -1648,6 +1655,7 @@ namespace FenbeNor.BaseUI.Common
                             if (data != null)
                             {
                                 lstOrders.Add(data);
+                                lstOrderLines.Add(lstOrders.Count);
                                 data = null;
                             }
                         }
@@ -1655,7 +1663,7 @@ namespace FenbeNor.BaseUI.Common
                         using (StreamWriter writer = new StreamWriter(FileName))
                         {
                             // The header goes at index 0 so lstOrders lines up with file lines,
-                            // which the PLACED handler relies on through Index + 1.
+                            // which the PLACED handler relies on through lstOrderLines.
                             lstOrders.Insert(0,
                                    "\"Exch\"," +
                                    "\"Product\"," +
