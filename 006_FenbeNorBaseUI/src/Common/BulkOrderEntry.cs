@@ -415,11 +415,15 @@ namespace FenbeNor.BaseUI.Common
                 if (CheckValidation())
                 {
 
-                    // The return value is not checked. If building fails, m_Orders can still be
-                    // handed on as it was left.
-                    PopulateObjectData();
+                    // If building fails, nothing is handed on and the form is left as it is.
+                    if (!PopulateObjectData())
+                    {
+                        return;
+                    }
                     if (_OnOrderPlaced != null)
                     {
+                        if (_isModifyMode && _objMOrders != null)
+                            CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Modified Successfully", "Modify Order", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         _OnOrderPlaced(m_Orders, "BULKORD");
                     }
                     // The modify snapshot is dropped so the next submit is not compared against
@@ -787,8 +791,8 @@ namespace FenbeNor.BaseUI.Common
                 Int64 UpdQty;
                 double UpdTriggerPrice;
                 // In modify mode, an order whose price, quantity and trigger all equal the loaded
-                // order is refused as unchanged. Any difference shows the success message before
-                // the order is built.
+                // order is refused as unchanged. The success message is shown on submit, once the
+                // order is built.
                 if (_isModifyMode && _objMOrders != null)
                 {
                     UpdPrice = System.Convert.ToDouble(txtPrice.EditValue.ToString());
@@ -815,7 +819,6 @@ namespace FenbeNor.BaseUI.Common
                         }
                     }
 
-                    CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Modified Successfully", "Modify Order", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     bRetVal = true;
                 }
                 
