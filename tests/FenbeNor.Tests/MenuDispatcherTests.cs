@@ -478,7 +478,7 @@ namespace FenbeNor.Tests
                 Cache.GetInstrumentMaster["CSE-5-ACME"] = acme;
                 try
                 {
-                    var position = new FenbeNor.ObjectFactory.Transactional.PositionDetailInfo { UniqueSymbol = "CSE-5-ACME", ExDestination = "CSE", NetTradedQty = -200, SellTradedQty = 200 };
+                    var position = new FenbeNor.ObjectFactory.Transactional.PositionDetailInfo { UniqueSymbol = "CSE-5-ACME", ExDestination = "CSE", NetTradedQty = -200, SellTradedQty = 200, BuyOrderQty = 3, SellOrderQty = 1 };
                     terminal.Click("POSBULKCONVERT", new List<BaseObject> { position });
                 }
                 finally
@@ -489,6 +489,24 @@ namespace FenbeNor.Tests
                 var shown = new[] { "cmbInvestor", "cmbOrderVerb", "txtNetOpenQty" }.Select(field =>
                     Convert.ToString(((DevExpress.XtraEditors.BaseEdit)typeof(FenbeNor.BaseUI.Common.CTOD).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).EditValue));
                 Assert.Equal(new[] { "INV009", "SELL", "200" }, shown);
+
+                // Converting asks first, naming the position's open buy and sell orders each on its side.
+                string asked = null;
+                using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    user.Tick += delegate
+                    {
+                        foreach (var box in Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList())
+                        {
+                            Func<string, Control> field = name => (Control)typeof(FenbeNor.BaseControls.Controls.TxXtraMessageBox).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+                            asked = field("lblMsg").Text;
+                            ((DevExpress.XtraEditors.SimpleButton)field("btn2")).PerformClick();
+                        }
+                    };
+                    user.Start();
+                    ((DevExpress.XtraEditors.SimpleButton)window.Controls.Find("cmdConvertToDelivery", true)[0]).PerformClick();
+                }
+                Assert.StartsWith("You Have  3 Buy And 1 Sell Outstanding Orders", asked);
             }
         }
 

@@ -636,10 +636,10 @@ namespace FenbeNor.BaseUI.Common
                     if (!IsOutStandingOrders())
                         _messageTxt = _topMessageTxt;
                     else if (_outstandingBuyTradeQty != 0 && _outstandingSellTradeQty != 0)
-                        _messageTxt = "You Have  " + _outstandingSellOrdQty + " Buy And " + _outstandingBuyOrdQty + " Sell Outstanding Orders \n\n" + _topMessageTxt;
-                    else if (_outstandingBuyTradeQty != 0)
-                        _messageTxt = "You Have " + _outstandingSellOrdQty + " Outstanding Sell Orders \n\n" + _topMessageTxt;
+                        _messageTxt = "You Have  " + _outstandingBuyOrdQty + " Buy And " + _outstandingSellOrdQty + " Sell Outstanding Orders \n\n" + _topMessageTxt;
                     else if (_outstandingSellTradeQty != 0)
+                        _messageTxt = "You Have " + _outstandingSellOrdQty + " Outstanding Sell Orders \n\n" + _topMessageTxt;
+                    else if (_outstandingBuyTradeQty != 0)
                         _messageTxt = "You Have " + _outstandingBuyOrdQty + " Outstanding Buy Orders \n\n" + _topMessageTxt;
 
                 }
@@ -649,10 +649,10 @@ namespace FenbeNor.BaseUI.Common
                     if (!IsOutStandingOrders())
                         _messageTxt = _topMessageTxt;
                     else if (_outstandingBuyTradeQty != 0 && _outstandingSellTradeQty != 0)
-                        _messageTxt = "You Have  " + _outstandingSellOrdQty + " Buy And " + _outstandingBuyOrdQty + " Sell Outstanding Orders \n\n" + _topMessageTxt;
-                    else if (_outstandingBuyTradeQty != 0)
-                        _messageTxt = "You Have " + _outstandingSellOrdQty + " Outstanding Sell Orders \n\n" + _topMessageTxt;
+                        _messageTxt = "You Have  " + _outstandingBuyOrdQty + " Buy And " + _outstandingSellOrdQty + " Sell Outstanding Orders \n\n" + _topMessageTxt;
                     else if (_outstandingSellTradeQty != 0)
+                        _messageTxt = "You Have " + _outstandingSellOrdQty + " Outstanding Sell Orders \n\n" + _topMessageTxt;
+                    else if (_outstandingBuyTradeQty != 0)
                         _messageTxt = "You Have " + _outstandingBuyOrdQty + " Outstanding Buy Orders \n\n" + _topMessageTxt;
                 }
                 ret = CacheManager.CacheManager.CustomMessageBox.Show(this, _messageTxt, "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
