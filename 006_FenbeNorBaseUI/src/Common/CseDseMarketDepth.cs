@@ -568,7 +568,7 @@ namespace FenbeNor.BaseUI.Common
         /// <summary>
         /// The exchange and code are stored before any lookup, so Refresh repeats this same request
         /// even when it fails. A null code, or a null list from the cache, clears both sides and
-        /// shows a message. An empty list with no _currentItem leaves the grids as they are.
+        /// shows a message. A found list clears both sides before binding the legs it holds.
         /// </summary>
         private void GetDepthData(string Exchange, string TradingCode)
         {
@@ -584,6 +584,7 @@ namespace FenbeNor.BaseUI.Common
 
                     if (lstInsMaster != null)
                     {
+                        ClearDepth();
                         // An empty lookup falls back to the item passed to the constructor, and it
                         // is always shown on the CSE side.
                         if (lstInsMaster.Count <= 0 && _currentItem != null)
@@ -684,24 +685,25 @@ namespace FenbeNor.BaseUI.Common
 
         #region ScriptSearch
         /// <summary>
-        /// The new selection is loaded, and its add notice is sent, before the remove notice for
-        /// the previous value. Any exception here is swallowed without logging.
+        /// The remove notice for the previous value is sent before the new selection is loaded and
+        /// its add notice is sent. Any exception here is swallowed without logging.
         /// </summary>
         private void ScriptSearch_EditValueChanged(object sender, EventArgs e)
         {
             try
             {
                 ObjSelected = ScriptSearch.GetSelectedRow();
-                if (ObjSelected != null)
-                {
-                    GetDepthData(ObjSelected.StockItemData.Exchange_Product, ObjSelected.StockItemData.TradingCode);
-                }
 
                 // OldEditValue and EditValue are compared as objects, and the previous value is
                 // used as the key into the instrument master cache.
                 if (ScriptSearch.OldEditValue != null && ScriptSearch.OldEditValue != ScriptSearch.EditValue && OperationCompleted != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(ScriptSearch.OldEditValue.ToString()))
                 {
                     UnsuscribeScript(CacheManager.CacheManager.GetInstrumentMaster[ScriptSearch.OldEditValue.ToString()].StockItemData.TradingCode);
+                }
+
+                if (ObjSelected != null)
+                {
+                    GetDepthData(ObjSelected.StockItemData.Exchange_Product, ObjSelected.StockItemData.TradingCode);
                 }
                 // ObjSelected only holds a value while this handler runs.
                 ObjSelected = null;

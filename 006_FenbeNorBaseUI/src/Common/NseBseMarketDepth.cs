@@ -442,8 +442,8 @@ namespace FenbeNor.BaseUI.Common
         /// <summary>
         /// Looks up only by TradingCode. Exchange is stored so a refresh can repeat the call, but
         /// it takes no part in the lookup. Each entry whose ExDestination is "NSE" or "BSE" fills
-        /// its own side, and any other destination is skipped. A side with no matching entry keeps
-        /// whatever it showed before.
+        /// its own side, and any other destination is skipped. Both sides are cleared first, so a
+        /// side with no matching entry shows nothing.
         /// </summary>
         private void GetDepthData(string Exchange, string TradingCode)
         {
@@ -459,6 +459,7 @@ namespace FenbeNor.BaseUI.Common
                     InstList = null;
                 if (InstList != null)
                 {
+                    ClearDepth();
                     foreach (InstrumentMaster item in InstList)
                     {
                         // When Parent is set, Parent.Parent is assumed to be set as well. The
@@ -568,8 +569,8 @@ namespace FenbeNor.BaseUI.Common
             }
         }
         /// <summary>
-        /// Loads the new selection first, which raises MarketwatchScriptAdd. Then it raises
-        /// MarketwatchScriptRemove for the previous value. Any exception in this handler is
+        /// Raises MarketwatchScriptRemove for the previous value first. Then it loads the new
+        /// selection, which raises MarketwatchScriptAdd. Any exception in this handler is
         /// swallowed without logging.
         /// </summary>
         private void ScriptSearch_EditValueChanged(object sender, EventArgs e)
@@ -577,10 +578,6 @@ namespace FenbeNor.BaseUI.Common
             try
             {
                 ObjSelected = ScriptSearch.GetSelectedRow();
-                if (ObjSelected != null)
-                {
-                    GetDepthData(ObjSelected.StockItemData.Exchange_Product, ObjSelected.StockItemData.TradingCode);
-                }
 
                 // OldEditValue and EditValue are typed as object, so != compares references, not
                 // string contents.
@@ -588,6 +585,11 @@ namespace FenbeNor.BaseUI.Common
                         OperationCompleted != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(ScriptSearch.OldEditValue.ToString()))
                 {
                     UnsuscribeScript(CacheManager.CacheManager.GetInstrumentMaster[ScriptSearch.OldEditValue.ToString()].StockItemData.TradingCode);
+                }
+
+                if (ObjSelected != null)
+                {
+                    GetDepthData(ObjSelected.StockItemData.Exchange_Product, ObjSelected.StockItemData.TradingCode);
                 }
 
                 ObjSelected = null;
