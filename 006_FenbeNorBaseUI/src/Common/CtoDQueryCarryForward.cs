@@ -398,10 +398,9 @@ namespace FenbeNor.BaseUI.Common
                     }
                     requestObject.Product = this.cmbScriptSearch.ProductControl.EditValue != null ? this.cmbScriptSearch.ProductControl.EditValue.ToString() : string.Empty;
                    
-                    // Both exchange and product values are read with ToString() without a null
-                    // check; if either is empty this throws, is caught and logged, and no request
-                    // is sent.
-                    FenbenorEnum prodType = CacheManager.CacheManager.GetProduct(this.cmbScriptSearch.ExchangeControl.EditValue.ToString(), this.cmbScriptSearch.ProductControl.EditValue.ToString()); 
+                    // The product is looked up in the cache only when both exchange and product
+                    // values are set; otherwise the raw product text set above is kept.
+                    FenbenorEnum prodType = (this.cmbScriptSearch.ExchangeControl.EditValue != null && this.cmbScriptSearch.ProductControl.EditValue != null) ? CacheManager.CacheManager.GetProduct(this.cmbScriptSearch.ExchangeControl.EditValue.ToString(), this.cmbScriptSearch.ProductControl.EditValue.ToString()) : null; 
                     // When the cache resolves a product, its API value replaces the raw product
                     // text set just above.
                     if (prodType != null)
