@@ -661,6 +661,7 @@ namespace FenbeNor.BaseUI.Common
                                 kp.Value.Item = btn;
 
                                 //Add the Menu
+                                strParentType = "";
                                 if (kp.Value.ParentMenuID != null)
                                 {
                                     // Render the Menu
@@ -751,7 +752,11 @@ namespace FenbeNor.BaseUI.Common
                                 sub.ItemClick += new ItemClickEventHandler(ContextMenuItemClick);
 
                                 //Add the Menu
-                                if (MenuItem.ContainsKey(kp.Value.ParentMenuID.ToUpper()))
+                                if (kp.Value.ParentMenuID == null)
+                                {
+                                    Menu.ItemLinks.Add(sub, kp.Value.PageBeginGrp, sub.Description);
+                                }
+                                else if (MenuItem.ContainsKey(kp.Value.ParentMenuID.ToUpper()))
                                 {
                                     // Render the Menu
                                     oParent = MenuItem[kp.Value.ParentMenuID.ToUpper()].Item;
@@ -759,11 +764,11 @@ namespace FenbeNor.BaseUI.Common
                                     if (strParentType.Equals(SUB_ITEM))
                                     {
                                         BarSubItem subItem = (BarSubItem)oParent;
-                                        Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)kp.Value.Item));
+                                        subItem.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)kp.Value.Item));
                                     }
                                     else
                                     {
-                                        Menu.ItemLinks.Add((BarButtonItem)kp.Value.Item, kp.Value.PageBeginGrp, sub.Description);
+                                        Menu.ItemLinks.Add((BarItem)kp.Value.Item, kp.Value.PageBeginGrp, sub.Description);
                                     }
                                 }
                                 break;
