@@ -370,10 +370,10 @@ namespace FenbeNor.BaseUI.Common
         {
             bool result = false;
             double dlPrice = 0;
-            dlPrice = Convert.ToDouble(txtPrice.Text);
 
             try
             {
+                dlPrice = Convert.ToDouble(txtPrice.Text);
                 m_Orders = new FenbeNor.ObjectFactory.Transactional.Orders();
                 // Validate Symbol
 
@@ -718,14 +718,13 @@ namespace FenbeNor.BaseUI.Common
             }
             chkShortSell.CheckState = CheckState.Unchecked;
 
-            // Unlike the segment handler, this path does not check Side, so any side with a
-            // DELIVERY equity instrument shows short sell.
+            // Short sell is shown only for a non-BUY side with a DELIVERY equity instrument.
             if (cmbSegment.Text == "DELIVERY")
             {
                 if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(_UID))
                 {
                     InstrumentMaster ObjMaster = CacheManager.CacheManager.GetInstrumentMaster[_UID];
-                    if (ObjMaster.StockItemData.Product.Equals("EQUITY"))
+                    if (ObjMaster.StockItemData.Product.Equals("EQUITY") && Side != "BUY")
                     {
                         layShortSell.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                         chkShortSell.Enabled = true;
