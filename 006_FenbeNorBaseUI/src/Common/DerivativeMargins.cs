@@ -792,8 +792,12 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (UID == _requestID)
                 {
-                    // This Add runs on whatever thread raised the event. Only the DataSource
-                    // assignment inside SetDataObject is marshalled to the UI thread.
+                    // The reply is handed to the grid's thread before the bound list is touched.
+                    if (grdDerMar.InvokeRequired)
+                    {
+                        grdDerMar.Invoke((MethodInvoker)(() => CacheManager_ServerDataRecived(Data, Topic, UID)));
+                        return;
+                    }
                     m_DataBind.Add(Data as DerivativeMarginDetailInfo);
                     SetDataObject(m_DataBind);
                 }
@@ -1068,7 +1072,7 @@ namespace FenbeNor.BaseUI.Common
 
         /// <summary>
         /// The group row reads "Underlying: value [margins]". The margin figures come from the row
-        /// object that GetRow returns for the group handle. When that is not a
+        /// object that GetRow returns for the group's first child row. When that is not a
         /// DerivativeMarginDetailInfo, only the caption and value are shown. The commodity type
         /// adds special, additional and other margins to the four common figures.
         /// </summary>
@@ -1084,7 +1088,7 @@ namespace FenbeNor.BaseUI.Common
                 string _groupUnderlying = grdDerMarBandView.GetGroupRowValue(info.RowHandle) != null ? grdDerMarBandView.GetGroupRowValue(info.RowHandle).ToString() : String.Empty;
                 string _groupSummaryText = grdDerMarBandView.GetGroupSummaryText(info.RowHandle);
                 string _additionalText = String.Empty;
-                DerivativeMarginDetailInfo mInfo = grdDerMarBandView.GetRow(info.RowHandle) as DerivativeMarginDetailInfo;
+                DerivativeMarginDetailInfo mInfo = grdDerMarBandView.GetRow(grdDerMarBandView.GetChildRowHandle(info.RowHandle, 0)) as DerivativeMarginDetailInfo;
                 if (mInfo != null)
                 {
                     if (strDerivativeMarginsType.ToLower() == "COMMODITY".ToLower())

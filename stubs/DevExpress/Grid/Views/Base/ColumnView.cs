@@ -632,6 +632,18 @@ namespace DevExpress.XtraGrid.Views.Base
             return GetSourceValue(_dataRows[g.First], g.Column);
         }
 
+        /// <summary>The handle of a group row's index-th child: a nested group row where one is built, else a data row.</summary>
+        public int GetChildRowHandle(int rowHandle, int childIndex)
+        {
+            EnsureRows();
+            if (!IsGroupRow(rowHandle)) return GridControl.InvalidRowHandle;
+            GroupRow g = _groups[-rowHandle - 1];
+            int n = 0;
+            for (int i = -rowHandle; i < _groups.Count && _groups[i].Level > g.Level; i++)
+                if (_groups[i].Level == g.Level + 1 && n++ == childIndex) return -i - 1;
+            return n == 0 && g.First + childIndex <= g.Last ? g.First + childIndex : GridControl.InvalidRowHandle;
+        }
+
         /// <summary>The column a group row groups by.</summary>
         protected GridColumn GetGroupRowColumn(int rowHandle)
         {
