@@ -443,11 +443,11 @@ namespace FenbeNor.BaseUI.Common
                             BuildChart(gridDBList, _seriesName, calcCall.ToString() + "," + calcPut.ToString());
 
                             // The base is set before the check box so that it is ready when the
-                            // axis turns logarithmic. Setting Checked to true raises
-                            // CheckedChanged, which switches the Y axis and enables the base
-                            // selector.
+                            // axis turns logarithmic. Checked is cleared so that the Y axis stays
+                            // linear and zero or negative values and the zero line remain
+                            // visible.
                             this.cbLogarithmicBase.Text = "10";
-                            this.chLogarithmic.Checked = true;
+                            this.chLogarithmic.Checked = false;
 
                             // The control's Name is returned only when the data was bound. On an
                             // exception the error is logged and the caller receives null.
@@ -462,7 +462,7 @@ namespace FenbeNor.BaseUI.Common
                         BuildChart(gridDBList, _seriesName, calcCall.ToString() + "," + calcPut.ToString());
 
                         this.cbLogarithmicBase.Text = "10";
-                        this.chLogarithmic.Checked = true;
+                        this.chLogarithmic.Checked = false;
 
                         _result = this.Name;
                     }
