@@ -150,6 +150,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 ScriptSearch.DataSource = CacheManager.CacheManager.GetStockBindingItems(ObjItems.StockItemData.Exchange_Product, "A", ObjItems.StockItemData.BoardType);
             }
+            if (ObjItems == null) return;
             // Setting EditValue to the value it already holds raises no EditValueChanged, so the
             // same symbol is loaded directly and the method returns.
             if (ScriptSearch.EditValue != null && ScriptSearch.EditValue.Equals(ObjItems.StockItemData.UniqueSymbol))
