@@ -673,7 +673,8 @@ namespace FenbeNor.BaseUI.Common
                         if (items.Count > 0)
                         {
                             StockInfo info = items[0].DataObject as StockInfo;
-                            info.MakeSelect = !info.MakeSelect;
+                            if (info != null)
+                                info.MakeSelect = !info.MakeSelect;
                         }
                     }
                 }
