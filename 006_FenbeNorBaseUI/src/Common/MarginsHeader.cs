@@ -251,11 +251,15 @@ namespace FenbeNor.BaseUI.Common
                 // RequestObject must be set to a TranscationsQueryRequest before this runs. A null
                 // or other type throws, the error is only logged, and the request stays unfilled.
                 TranscationsQueryRequest objRequestObject = (TranscationsQueryRequest)this.m_RequestObject;
-                // ClientID is changed only when an investor with a non-empty UserCode is selected.
-                // Otherwise the request keeps the ClientID it already had.
+                // ClientID comes from the selected investor's UserCode when it is non-empty.
+                // Otherwise the text typed in the investor box is used.
                 if (this.cmbInvestor.SelectedItem != null && this.cmbInvestor.SelectedItem.UserCode != "")
                 {
                     objRequestObject.ClientID = this.cmbInvestor.SelectedItem.UserCode;
+                }
+                else
+                {
+                    objRequestObject.ClientID = this.cmbInvestor.Text.Trim();
                 }
                 objRequestObject.MarginType = "4";
                 objRequestObject.MKINumber = 0L;
@@ -282,6 +286,10 @@ namespace FenbeNor.BaseUI.Common
                 if (this.cmbInvestor.SelectedItem != null && this.cmbInvestor.SelectedItem.UserCode != "")
                 {
                     objRequestObject.ClientID = this.cmbInvestor.SelectedItem.UserCode;
+                }
+                else
+                {
+                    objRequestObject.ClientID = this.cmbInvestor.Text.Trim();
                 }
                 objRequestObject.MarginType = "2";
                 objRequestObject.MKINumber = 0L;
