@@ -235,9 +235,8 @@ namespace  FenbeNor.BaseUI.Common
             m_GridSettingMaster = FenbeNor.CacheManager.CacheManager.GetGridSettings("Depth_Buy");
             string layoutFilepath = FenbeNor.CacheManager.CacheManager.GetLayoutFileName("Depth_Buy.xml");
            
-            // Layouts are restored from fixed files under the startup folder; the layoutFilepath
-            // values computed around these calls are not passed to RestoreLayout.
-            this.DepthGrid_Buy.RestoreLayout(Application.StartupPath + "\\CFG\\Layout\\Depth_Buy.xml", null);
+            // Layouts are restored from the layoutFilepath values computed around these calls.
+            this.DepthGrid_Buy.RestoreLayout(layoutFilepath, null);
             // Headers[0] must exist after the restore, or the indexer throws and the catch skips
             // every remaining setup step below.
             this.DepthGrid_Buy.Headers[0].Configurable = false;
@@ -245,13 +244,13 @@ namespace  FenbeNor.BaseUI.Common
 
             //DepthGrid_Sell
             layoutFilepath = FenbeNor.CacheManager.CacheManager.GetLayoutFileName("Depth_Sell.xml");
-            this.DepthGrid_Sell.RestoreLayout(Application.StartupPath + "\\CFG\\Layout\\Depth_Sell.xml", null);
+            this.DepthGrid_Sell.RestoreLayout(layoutFilepath, null);
             this.DepthGrid_Sell.Headers[0].Configurable = false;
 
 
             //Trade History
             layoutFilepath = FenbeNor.CacheManager.CacheManager.GetLayoutFileName("TradeHistory.xml");
-            this.txGrid3.RestoreLayout(Application.StartupPath + "\\CFG\\Layout\\TradeHistory.xml", null);
+            this.txGrid3.RestoreLayout(layoutFilepath, null);
             this.txGrid3.Headers[0].Configurable = false;
             
 
