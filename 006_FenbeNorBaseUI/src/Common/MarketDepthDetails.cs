@@ -267,6 +267,11 @@ namespace FenbeNor.BaseUI.Common
         // A null Item leaves the current bindings and indicator untouched.
         if (Item != null)
         {
+          if (this._insItem != null && CacheManager.GetInstrumentMaster.ContainsKey(this._insItem.StockItemData.UniqueSymbol))
+          {
+            CacheManager.GetInstrumentMaster[this._insItem.StockItemData.UniqueSymbol].MarketItemData.DayTradeInfo.PropertyChanged -= this.DayTradeInfo_PropertyChanged;
+          }
+
           this._insItem = Item;
           MarketInfo mktInfo = null;
           // The spot market is looked up only when a spot symbol exists and the instrument's
@@ -582,15 +587,18 @@ namespace FenbeNor.BaseUI.Common
     /// <param name="e">e</param>
     private void TradeInfo_PropertyChanged(object sender, PropertyChangedEventArgs e)
     {
-      // Runs for every TradeInfo property change, not only the trade price; flag 0 raises nothing
-      // here, unlike in SetDataSource.
+      // Runs for every TradeInfo property change, not only the trade price.
       if (CacheManager.DepthUpDownFlag.Count == 0)
       {
         this.DoUpdateIndicatorImage(this._insItem.MarketItemData.TradeInfo.MarketNetChangeValue);  
       }
       else
       {
-        if (CacheManager.ApplicationSettings.DepthUpDownFlag == 1)
+        if (CacheManager.ApplicationSettings.DepthUpDownFlag == 0)
+        {
+          this.DoUpdateIndicatorImage(this._insItem.MarketItemData.TradeInfo.MarketTradePrice);
+        }
+        else if (CacheManager.ApplicationSettings.DepthUpDownFlag == 1)
         {
           this.DoUpdateIndicatorImage(this._insItem.MarketItemData.OpenInfo.OpenPrice);
         }
