@@ -462,8 +462,8 @@ namespace FenbeNor.BaseUI.Common
       this.lcSpotOpen.CustomizationFormText = "Spot Open";
       this.lcSpotOpen.Location = new System.Drawing.Point(0, 85);
       this.lcSpotOpen.Name = "lcSpotOpen";
-      // The bottom row items are 35 high instead of 17, so they fill the remaining height down to
-      // 120.
+      // The Spot Open and Spot NetChange items are 35 high instead of 17, so they fill the
+      // remaining height down to 120.
       this.lcSpotOpen.Size = new System.Drawing.Size(156, 35);
       this.lcSpotOpen.Text = "Spot Open";
       this.lcSpotOpen.TextSize = size2;
@@ -504,10 +504,10 @@ namespace FenbeNor.BaseUI.Common
       // 
       this.lcPreviousClosePrice.Control = this.lblPreviousClosePrice;
       this.lcPreviousClosePrice.CustomizationFormText = "Previous Close Price";
-      // Previous close shares the location of the close price item at (176, 17).
-      this.lcPreviousClosePrice.Location = new System.Drawing.Point(176, 17);
+      // Previous close sits below the spot close item at (176, 102) and fills the height down to 120.
+      this.lcPreviousClosePrice.Location = new System.Drawing.Point(176, 102);
       this.lcPreviousClosePrice.Name = "lcPreviousClosePrice";
-      this.lcPreviousClosePrice.Size = size3;
+      this.lcPreviousClosePrice.Size = new System.Drawing.Size(167, 18);
       this.lcPreviousClosePrice.Text = "Previous Close Price";
       this.lcPreviousClosePrice.TextSize = size2;
       // 
@@ -557,7 +557,7 @@ namespace FenbeNor.BaseUI.Common
       this.lcSpotClose.CustomizationFormText = "Spot Close";
       this.lcSpotClose.Location = new System.Drawing.Point(176, 85);
       this.lcSpotClose.Name = "lcSpotClose";
-      this.lcSpotClose.Size = new System.Drawing.Size(167, 35);
+      this.lcSpotClose.Size = size3;
       this.lcSpotClose.Text = "Spot Close";
       this.lcSpotClose.TextSize = size2;
       // 
