@@ -223,11 +223,11 @@ namespace FenbeNor.BaseUI.Common
                         // A new list is built on every load, so the grid always holds at most one
                         // row: the instrument that was last loaded.
                         ObjSymbol = new ThreadSafeBindingList<InstrumentMaster>();
-                        // Refresh looks the instrument up by UnderlyingSymbol, while a picker
-                        // change looks it up by UniqueSymbol, so the two paths can put different
-                        // rows in the grid for the same pick. A key missing from
-                        // GetInstrumentMaster throws, and the catch below only logs it.
-                        ObjSymbol.Add(FenbeNor.CacheManager.CacheManager.GetInstrumentMaster[ObjSelected.StockItemData.UnderlyingSymbol]);
+                        // Refresh looks the instrument up by UniqueSymbol, as a picker change
+                        // does, so both paths put the same row in the grid for the same pick.
+                        // A key missing from GetInstrumentMaster throws, and the catch below
+                        // only logs it.
+                        ObjSymbol.Add(FenbeNor.CacheManager.CacheManager.GetInstrumentMaster[ObjSelected.StockItemData.UniqueSymbol]);
                         DepthHeaderGrid.DataSource = ObjSymbol;
                     }
 
