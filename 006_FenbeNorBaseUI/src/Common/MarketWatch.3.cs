@@ -386,14 +386,17 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                // ObjSymbol is replaced only after InitControls has run. Anything InitControls
-                // bound to the list still points to the field's initial list, and a null ObjItems
-                // is stored as is.
+                // ObjSymbol is replaced only after InitControls has run, and the grid is then
+                // bound to it. A null ObjItems keeps the list created in the field initializer.
                 _watchName = WatchName;
 
                 InitControls();
 
-                ObjSymbol = ObjItems;
+                if (ObjItems != null)
+                {
+                    ObjSymbol = ObjItems;
+                }
+                MarketWatchGrid.DataSource = ObjSymbol;
             }
             catch (Exception ex)
             {

@@ -436,7 +436,8 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// The grid's controls are built before the caller's list is stored.
+        /// The grid's controls are built before the caller's list is stored, and the grid is then
+        /// bound to it. A null item list keeps the empty list created with the field.
         /// </summary>
         public SplitMarketWatch(Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.InstrumentMaster> ObjItems, string WatchName)
         {
@@ -446,7 +447,11 @@ namespace FenbeNor.BaseUI.Common
 
                 InitControls();
 
-                ObjSymbol = ObjItems;
+                if (ObjItems != null)
+                {
+                    ObjSymbol = ObjItems;
+                }
+                MarketWatchGrid.DataSource = ObjSymbol;
             }
             catch (Exception Ex)
             {
