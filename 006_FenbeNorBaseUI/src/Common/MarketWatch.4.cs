@@ -530,7 +530,7 @@ namespace FenbeNor.BaseUI.Common
                     {
                         e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
                         ma(sender, e);
-                        e.Item.Name = "MNU_BUYORDERENTRY";
+                        e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
 
                     }
                 }
@@ -538,9 +538,9 @@ namespace FenbeNor.BaseUI.Common
                 {
                     if (ma != null)
                     {
-                        e.Item.Name = "MNU_SELLORDERENTRY";
+                        e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
                         ma(sender, e);
-                        e.Item.Name = "MNU_SELLORDERENTRY";
+                        e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
 
                     }
                 }
@@ -803,9 +803,9 @@ namespace FenbeNor.BaseUI.Common
 							}
 							lstItem.Add(eInstrument);
 
-							// Adding stops once the total row count reaches the limit. The
+							// Adding stops once the non-blank row count reaches the limit. The
 							// selection list above is rebuilt on each pass.
-							if (ObjSymbol.Count >= CacheManager.MarketwatchScriptCount)
+							if (ObjSymbol.Count - GetDummyLineCount() >= CacheManager.MarketwatchScriptCount)
 							{
 								break;
 							}
