@@ -94,10 +94,9 @@ namespace FenbeNor.BaseUI.Common
                             // is possible and saving is allowed.
                             if (CacheManager.WorkspacesManager.ContainsKey(CacheManager.LoggedInUser))
                             {
-                                // The duplicate check looks in the _workspaceName workspace, but
-                                // the files below are written under ActiveWSName, so both must
-                                // refer to the same workspace for the check to be meaningful.
-                                if (!CacheManager.WorkspacesManager[CacheManager.LoggedInUser][_workspaceName].WorkspaceControls.ContainsKey(wathName))
+                                // The duplicate check looks in the ActiveWSName workspace, the
+                                // same workspace the files below are written under.
+                                if (!CacheManager.WorkspacesManager[CacheManager.LoggedInUser][CacheManager.ActiveWSName].WorkspaceControls.ContainsKey(wathName))
                                 {
                                     canSave = true;
                                 }
