@@ -506,6 +506,14 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (m_SelectedItem != null)
                 {
+                    if (ObjMenuManager.Items["MNU_REMOVESCRIPT"] != null)
+                    {
+                        ObjMenuManager.Items["MNU_REMOVESCRIPT"].Enabled = !this._isVolatile;
+                    }
+                    if (ObjMenuManager.Items["MNU_EMPTYROW"] != null)
+                    {
+                        ObjMenuManager.Items["MNU_EMPTYROW"].Enabled = !this._isVolatile;
+                    }
                     // SPOT and dummy rows lose every trading, depth and chart entry, including buy
                     // and sell order entry.
                     if (m_SelectedItem.StockItemData.InstrumentGroup == "SPOT" || m_SelectedItem.StockItemData.UniqueSymbol == "DUMMYLINE")
@@ -559,6 +567,14 @@ namespace FenbeNor.BaseUI.Common
                     }
                     else if (m_SelectedItem.StockItemData.Product == "IPO")
                     {
+                        if (ObjMenuManager.Items["MNU_MARKETDEPTH"] != null)
+                        {
+                            ObjMenuManager.Items["MNU_MARKETDEPTH"].Enabled = true;
+                        }
+                        if (ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
+                        {
+                            ObjMenuManager.Items["MNU_BUYORDERENTRY"].Enabled = true;
+                        }
                         if (ObjMenuManager.Items["MNU_NSEBSEDEPTH"] != null)
                         {
                             ObjMenuManager.Items["MNU_NSEBSEDEPTH"].Enabled = false;
