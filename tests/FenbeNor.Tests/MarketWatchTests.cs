@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using AxSTOCKCHARTXLib;
 using Dapfor.Net.Data;
+using DevExpress.XtraBars;
 using FenbeNor.BaseUI.Common;
 using FenbeNor.BaseUI.Market;
 using FenbeNor.ObjectFactory;
@@ -66,6 +67,23 @@ namespace FenbeNor.Tests
                 form.Dispose();
                 Cache.GetInstrumentMaster = (Dictionary<string, InstrumentMaster>)old[0];
                 Cache.MarketwatchScriptCount = (int)old[1];
+            }
+        }
+
+        [Fact]
+        public void The_watch_menu_puts_a_submenu_and_an_item_after_it_on_the_popup_and_a_child_in_its_submenu()
+        {
+            var menu = new Dictionary<string, FenbeNorMenuMaster>();
+            foreach (var entry in new[] { new FenbeNorMenuMaster { MenuID = "MNU_CHARTS", MenuType = MenuTypes.SubMenu },
+                new FenbeNorMenuMaster { MenuID = "MNU_PRICEGRAPH", MenuType = MenuTypes.MenuItem, ParentMenuID = "MNU_CHARTS" },
+                new FenbeNorMenuMaster { MenuID = "MNU_EXPORT", MenuType = MenuTypes.MenuItem } })
+                menu[entry.MenuID] = entry;
+            using (MarketWatch watch = new MarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), "W1"))
+            {
+                PopupMenu popup = new PopupMenu();
+                watch.CreateContextMenu(menu, new BarManager(), watch, popup);
+                Assert.Equal(new[] { "MNU_CHARTS", "MNU_EXPORT" }, popup.ItemLinks.Select(l => l.Item.Name).ToArray());
+                Assert.Equal(new[] { "MNU_PRICEGRAPH" }, ((BarSubItem)menu["MNU_CHARTS"].Item).ItemLinks.Select(l => l.Item.Name).ToArray());
             }
         }
 

@@ -93,10 +93,10 @@ namespace FenbeNor.BaseUI.Common
                                     Itm.Enabled = false;
                                 }
                                 mtm.Value.Item = Itm;
-                                // str1 and objects are declared outside the loop and are not reset
-                                // for each entry. An item with no parent therefore reuses the
-                                // parent type from the last entry that had one, and can be linked
-                                // into that submenu.
+                                // str1 and objects are declared outside the loop, so str1 is
+                                // cleared here and an item with no parent goes onto the popup
+                                // menu.
+                                str1 = "";
                                 if (mtm.Value.ParentMenuID != null)
                                 {
                                     // The parent must come earlier in the dictionary's order than
@@ -159,20 +159,24 @@ namespace FenbeNor.BaseUI.Common
                                 SubBarMenu.ItemClick += new ItemClickEventHandler(ContextMenuItemClick);
                                 // ParentMenuID is upper-cased for this lookup but not for menu
                                 // items above, so a submenu only finds its parent when the
-                                // dictionary key is upper case. A null ParentMenuID throws here,
-                                // and the catch below logs it and skips the entry.
-                                if (MenuItem.ContainsKey(mtm.Value.ParentMenuID.ToUpper()))
+                                // dictionary key is upper case. A submenu with no ParentMenuID
+                                // goes onto the popup menu.
+                                if (mtm.Value.ParentMenuID == null)
+                                {
+                                    Menu.ItemLinks.Add(SubBarMenu, mtm.Value.PageBeginGrp, SubBarMenu.Description);
+                                }
+                                else if (MenuItem.ContainsKey(mtm.Value.ParentMenuID.ToUpper()))
                                 {
                                     objects = MenuItem[mtm.Value.ParentMenuID.ToUpper()].Item;
                                     str1 = objects.GetType().Name;
                                     if (str1.Equals(SUB_ITEM))
                                     {
                                         BarSubItem objSubMenus = (BarSubItem)objects;
-                                        Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)mtm.Value.Item));
+                                        objSubMenus.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)mtm.Value.Item));
                                     }
                                     else
                                     {
-                                        Menu.ItemLinks.Add((BarButtonItem)mtm.Value.Item, mtm.Value.PageBeginGrp, SubBarMenu.Description);
+                                        Menu.ItemLinks.Add((BarItem)mtm.Value.Item, mtm.Value.PageBeginGrp, SubBarMenu.Description);
                                     }
                                 }
 
