@@ -108,11 +108,12 @@ namespace FenbeNor.BaseUI.Common
             // The unload request is sent only when a script-load handler has been set; with none,
             // disposal goes straight to freeing the controls.
             if (lw != null) lw.Invoke(this, ObjSymbol, "UnloadLoadWatch");
-            // The controls are disposed one by one and unconditionally, outside the disposing
-            // check. Any of them that is null, or one that throws, stops the rest of this list
+            // The controls are disposed one by one, only when disposing is true. Any of them that
+            // is null, or one that throws, stops the rest of this list
             // from being disposed.
             try
             {
+                if (!disposing) return;
                 this.txLayoutControl1.Dispose();
                 this.layoutControlGroup1.Dispose();
                 this.MarketWatchGrid.Dispose();
