@@ -208,9 +208,9 @@ namespace FenbeNor.BaseUI.Common
             // asked for.
             if (CacheManager.CacheManager.MarketWatchThemes.ThemeMaster.Count >= 3)
             {
-                msg = CacheManager.CacheManager.LanguageResource.GetString("MSGVALDELDEFAULTTHEME"); 
+                msg = CacheManager.CacheManager.LanguageResource.GetString("MSGMAXTHEMECOUNT"); 
                 if (msg == null)
-                    msg = "Can't delete default theme~Delete Theme";
+                    msg = "Maximum of 3 themes only can be created~New Theme";
                 str = msg.Split('~');
                 CacheManager.CacheManager.CustomMessageBox.Show(this, str[0], str[1], MessageBoxButtons.OK, MessageBoxIcon.Error); 
 
