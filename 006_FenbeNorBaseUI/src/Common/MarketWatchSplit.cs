@@ -99,8 +99,8 @@ namespace FenbeNor.BaseUI.Common
 
         /// <summary>
         /// Builds the context menu only when the menu cache holds a non-null "MARKETDEPTHOPT"
-        /// entry. When it does not, objPopupMenu stays null, and the MouseUp handlers read
-        /// objPopupMenu.Visible without checking for null. The empty catch hides any failure here,
+        /// entry. When it does not, objPopupMenu stays null, and the MouseUp handlers show no
+        /// popup. The empty catch hides any failure here,
         /// including failure to hook the layout and order-entry events.
         /// </summary>
         protected override void OnLoad(EventArgs e)
@@ -1117,9 +1117,8 @@ namespace FenbeNor.BaseUI.Common
                 Menu.Manager = MenuManager;
                 FenbeNor.ResourceManager.Manager resManager = CacheManager.CacheManager.LanguageResource;
 
-                // ParentType is declared outside the loop and is never reset. A command without a
-                // parent inherits the previous entry's parent type and can be attached to that
-                // submenu.
+                // ParentType is declared outside the loop and is reset for each command before its
+                // parent is looked up, so a command without a parent goes to the popup root.
                 string ParentType = "";
 
                 MenuManager.Images = CacheManager.CacheManager.SmallIcons;
@@ -1171,6 +1170,7 @@ namespace FenbeNor.BaseUI.Common
                                     }
                                     row.Value.Item = MyButton;
 
+                                    ParentType = "";
                                     if (row.Value.ParentMenuID != null)
                                     {
                                         // The parent ID is used exactly as stored here. The
@@ -1238,10 +1238,13 @@ namespace FenbeNor.BaseUI.Common
                                     MySubMenu.ItemClick -= ContextMenuItemClick;
                                     MySubMenu.ItemClick += ContextMenuItemClick;
                                     
-                                    // ParentMenuID is upper-cased without a null check. A
-                                    // top-level submenu with no parent throws here after it has
-                                    // been created, and the exception is logged.
-                                    if (MenuItem.ContainsKey(row.Value.ParentMenuID.ToUpper()))
+                                    // A top-level submenu with no parent is added to the popup
+                                    // root. Otherwise ParentMenuID is upper-cased for the lookup.
+                                    if (row.Value.ParentMenuID == null)
+                                    {
+                                        Menu.ItemLinks.Add(MySubMenu, row.Value.PageBeginGrp, MySubMenu.Description);
+                                    }
+                                    else if (MenuItem.ContainsKey(row.Value.ParentMenuID.ToUpper()))
                                     {
                                         item = MenuItem[row.Value.ParentMenuID.ToUpper()].Item;
                                         ParentType = item.GetType().Name;
@@ -1249,9 +1252,7 @@ namespace FenbeNor.BaseUI.Common
                                         if (ParentType.Equals(SUB_ITEM))
                                         {
                                             DevExpress.XtraBars.BarSubItem mItm = (DevExpress.XtraBars.BarSubItem)item;
-                                            // This adds the link to the popup root, not to the
-                                            // parent submenu held in mItm.
-                                            Menu.LinksPersistInfo.Add(new LinkPersistInfo(MySubMenu));
+                                            mItm.LinksPersistInfo.Add(new LinkPersistInfo(MySubMenu));
                                         }
                                         else
                                         {
@@ -1461,7 +1462,7 @@ namespace FenbeNor.BaseUI.Common
                     // on a stale row.
                     if (_rowMenuOrderEntry == null)
                     {
-                        if (!objPopupMenu.Visible)
+                        if (objPopupMenu != null && !objPopupMenu.Visible)
                         {
                             if (ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                             {
@@ -1486,7 +1487,7 @@ namespace FenbeNor.BaseUI.Common
                         _rowMenuOrderEntry.Focused = true;
                         _rowMenuOrderEntry.EnsureVisible();
 
-                        if (!objPopupMenu.Visible)
+                        if (objPopupMenu != null && !objPopupMenu.Visible)
                         {
                             if (ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                             {
@@ -1560,7 +1561,7 @@ namespace FenbeNor.BaseUI.Common
 
                     if (_rowMenuOrderEntry == null)
                     {
-                        if (!objPopupMenu.Visible)
+                        if (objPopupMenu != null && !objPopupMenu.Visible)
                         {
                             if (ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                             {
@@ -1583,7 +1584,7 @@ namespace FenbeNor.BaseUI.Common
                         _rowMenuOrderEntry.Selected = true;
                         _rowMenuOrderEntry.Focused = true;
                         _rowMenuOrderEntry.EnsureVisible();
-                        if (!objPopupMenu.Visible)
+                        if (objPopupMenu != null && !objPopupMenu.Visible)
                         {
                             if (ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                             {
@@ -1885,8 +1886,8 @@ namespace FenbeNor.BaseUI.Common
 
         /// <summary>
         /// When the control becomes visible, it reselects the current row, or the first row, in
-        /// each ladder so the selection highlight is refreshed. The cached bid and offer are always
-        /// taken from row 0, the top of the book, even when another row is selected.
+        /// each ladder so the selection highlight is refreshed. The cached bid and offer are
+        /// taken from the reselected row, or from row 0 when no row was selected.
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
@@ -1915,7 +1916,7 @@ namespace FenbeNor.BaseUI.Common
                         rowCollection[0].EnsureVisible();
                         if (rowCollection[0].DataObject != null)
                         {
-                            _marketDepthBidItem = (BidPriceInfo)grdBuy.Rows[0].DataObject;
+                            _marketDepthBidItem = (BidPriceInfo)rowCollection[0].DataObject;
                         }
                     }
                     rowCollection = null;
@@ -1941,7 +1942,7 @@ namespace FenbeNor.BaseUI.Common
                         rowCollection[0].EnsureVisible();
                         if (rowCollection[0].DataObject != null)
                         {
-                            _marketDepthOfferItem = (OfferPriceInfo)grdSell.Rows[0].DataObject;
+                            _marketDepthOfferItem = (OfferPriceInfo)rowCollection[0].DataObject;
                         }
                     }
                     rowCollection = null;
@@ -2017,7 +2018,7 @@ namespace FenbeNor.BaseUI.Common
         /// <summary>
         /// Mirrors a bid selection onto the offer row at the same visible index, so both sides of
         /// one depth level stay highlighted together. blSelected stops the mirrored selection from
-        /// echoing back. An index beyond the offer rows throws, and the exception is logged.
+        /// echoing back. An index beyond the offer rows mirrors nothing.
         /// </summary>
         void grdBuy_SelectionChanged(object sender, GridRowEventArgs e)
         {
