@@ -49,6 +49,7 @@ namespace FenbeNor.BaseUI.Common
                     // collection throws here and the catch skips the remaining BSE and all NSE
                     // setup.
                     DepthHeader_BSEGrid.Headers[0].Configurable = false;
+                    m_GridSettingMaster = FenbeNor.CacheManager.CacheManager.GetGridSettings("DepthHeaderGrid_BSE");
 
                     DepthHeader_BSEGrid.PattrenHighlightSettings = m_GridSettingMaster.PattrenSettings;
                     DepthHeader_BSEGrid.GridSettings = m_GridSettingMaster.GridHeaderSettings;
@@ -96,12 +97,12 @@ namespace FenbeNor.BaseUI.Common
                     #endregion
                     #region NSE Depth Header Binding
 
-                    // This restore has no existence check; if it throws, the catch below logs it
-                    // and the rest of the NSE setup is skipped.
+                    // RestoreLayout skips a missing file and logs a bad one itself, so the NSE
+                    // setup below always runs.
                     DepthHeader_NSEGrid.RestoreLayout(Application.StartupPath + @"\CFG\Layout\DepthHeaderGrid_NSE.xml", null);
                     // From here on the NSE grid uses the cached settings stored under
-                    // "DepthHeaderGrid_NSE", while the BSE block above read from the instance
-                    // created by the field initializer.
+                    // "DepthHeaderGrid_NSE", while the BSE block above read those stored under
+                    // "DepthHeaderGrid_BSE".
                     m_GridSettingMaster = FenbeNor.CacheManager.CacheManager.GetGridSettings("DepthHeaderGrid_NSE");
                     DepthHeader_NSEGrid.Headers[0].Configurable = false;
 
