@@ -653,19 +653,18 @@ namespace FenbeNor.BaseUI.Common
         #region Unsuscribe
 
         /// <summary>
-        /// Sends "MarketwatchScriptRemove" for every instrument that shares the trading code, so
+        /// Sends "MarketwatchScriptRemove" for every instrument that has the trading code, so
         /// both exchange legs are released together. It does nothing when no one is listening or
-        /// the code is not a key in the cache.
+        /// the code is empty.
         /// </summary>
         private void UnsuscribeScript(string TradingCode)
         {
             try
             {
-                if (OperationCompleted != null && !string.IsNullOrEmpty(TradingCode) && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(TradingCode))
+                if (OperationCompleted != null && !string.IsNullOrEmpty(TradingCode))
                 {
-                    InstrumentMaster ObjFInstrument = CacheManager.CacheManager.GetInstrumentMaster[TradingCode];
-
-                    ThreadSafeBindingList<InstrumentMaster> lstSelectedInsatrument = CacheManager.CacheManager.GetInstrumentMasterForTC(ObjFInstrument.StockItemData.TradingCode);
+                    ThreadSafeBindingList<InstrumentMaster> lstSelectedInsatrument = CacheManager.CacheManager.GetInstrumentMasterForTC(TradingCode);
+                    if (lstSelectedInsatrument != null)
                     foreach (InstrumentMaster ObjInstrument1 in lstSelectedInsatrument)
                     {
                         BaseObject objBase = new BaseObject();

@@ -541,20 +541,19 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// Does nothing unless a handler is attached, the code is non-empty and the code is a key
-        /// in GetInstrumentMaster. It then raises MarketwatchScriptRemove for every instrument that
-        /// shares the master's trading code, which covers both exchanges.
+        /// Does nothing unless a handler is attached and the code is non-empty. It then raises
+        /// MarketwatchScriptRemove for every instrument that has this trading code, which covers
+        /// both exchanges.
         /// </summary>
         private void UnsuscribeScript(string TradingCode)
         {
             try
             {
-                if (OperationCompleted != null && !String.IsNullOrEmpty(TradingCode) && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(TradingCode))
+                if (OperationCompleted != null && !String.IsNullOrEmpty(TradingCode))
                 {
-                    InstrumentMaster IMaster = CacheManager.CacheManager.GetInstrumentMaster[TradingCode];
+                    ThreadSafeBindingList<InstrumentMaster> InstList = CacheManager.CacheManager.GetInstrumentMasterForTC(TradingCode);
 
-                    ThreadSafeBindingList<InstrumentMaster> InstList = CacheManager.CacheManager.GetInstrumentMasterForTC(IMaster.StockItemData.TradingCode);
-
+                    if (InstList != null)
                     foreach (InstrumentMaster itemInst in InstList)
                     {
                         BaseObject objBase = new BaseObject();
