@@ -286,6 +286,14 @@ namespace FenbeNor.Tests
                 SimpleButtonClick(header, "cmdRefresh");
                 Assert.Equal(102.5, System.Convert.ToDouble(Find<DevExpress.XtraEditors.BaseEdit>(detail, "edtStockPrice").EditValue), 2);
                 Assert.Equal(90, System.Convert.ToDouble(Find<DevExpress.XtraEditors.BaseEdit>(detail, "edtStrikePrice").EditValue), 2);
+
+                // With no trade yet the detail waits for ACME's first one; another instrument chosen first keeps its own price.
+                acme[0].MarketItemData.TradeInfo.UniqueSymbol = acme[0].StockItemData.UniqueSymbol;
+                acme[0].MarketItemData.TradeInfo.MarketTradePrice = 0;
+                SimpleButtonClick(header, "cmdRefresh");
+                detail.SetOpcArgs(new FenbeNor.CacheManager.OptionFormula.OpcArgs { UniqueSymbol = acme[1].StockItemData.UniqueSymbol, ExpiryDate = "2027-03-25" });
+                acme[0].MarketItemData.TradeInfo.MarketTradePrice = 103;
+                Assert.Equal(13.35, System.Convert.ToDouble(Find<DevExpress.XtraEditors.BaseEdit>(detail, "edtStockPrice").EditValue), 2);
             }
         }
     }

@@ -225,6 +225,10 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
+                if (_opcArgs != null && CacheManager.GetInstrumentMaster.ContainsKey(_opcArgs.UniqueSymbol))
+                {
+                    CacheManager.GetInstrumentMaster[_opcArgs.UniqueSymbol].MarketItemData.TradeInfo.PropertyChanged -= TradeInfo_PropertyChanged;
+                }
                 _opcArgs = opcArgs;
                 if (_opcArgs != null)
                 {
