@@ -44,7 +44,7 @@ namespace FenbeNor.BaseUI.Common
             this.emptySpaceItem1 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.emptySpaceItem3 = new DevExpress.XtraLayout.EmptySpaceItem();
             this.emptySpaceItem2 = new DevExpress.XtraLayout.EmptySpaceItem();
-            this.scriptCombo1View = new FenbeNor.BaseControls.Controls.TxGridControl();
+            this.scriptCombo1View = new DevExpress.XtraGrid.Views.Grid.GridView();
             ((System.ComponentModel.ISupportInitialize)(this.txLayoutControl1)).BeginInit();
             this.txLayoutControl1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.cmbPrice.Properties)).BeginInit();
@@ -365,7 +365,7 @@ namespace FenbeNor.BaseUI.Common
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
         private DevExpress.XtraLayout.LayoutControlItem layExchange;
         private DevExpress.XtraLayout.LayoutControlItem layProduct;
-        private FenbeNor.BaseControls.Controls.TxGridControl scriptCombo1View;
+        private DevExpress.XtraGrid.Views.Grid.GridView scriptCombo1View;
         private FenbeNor.BaseControls.Controls.TxLookUpEdit cmbExpiryDate;
         private DevExpress.XtraLayout.LayoutControlItem layExpiryDate;
         private FenbeNor.BaseControls.Controls.ScriptCombo cmbSymbol;
