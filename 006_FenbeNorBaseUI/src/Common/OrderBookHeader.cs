@@ -1002,6 +1002,7 @@ namespace FenbeNor.BaseUI.Common
             // The ServerDataRecived subscription is removed before child controls are disposed, so
             // the static cache stops calling into a disposed control.
             CacheManager.ServerDataRecived -= CacheManager_ServerDataRecived;
+            CacheManager.BindInvestorCache -= new BindInvestorCache(CacheManager_BindInvestorCache);
             CacheManager.DisposeAllChilds(this);
 
             if (disposing && (components != null))
@@ -1025,7 +1026,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (methodSetColor == null)
                 {
-                    methodSetColor = delegate() { DisableDateRange(false);};
+                    methodSetColor = delegate() { DisableDateRange(Enable);};
                 }
                 Invoke(methodSetColor);
                 return;
