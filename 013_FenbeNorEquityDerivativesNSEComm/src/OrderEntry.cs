@@ -245,9 +245,14 @@ namespace FenbeNor.Equity.Derivatives.NSE.Common
             }
             string strkey;
             // The cache key is the exchange display text, an underscore, and the product's API
-            // value.
-            strkey = ExchangeCombo.SelectedItem.DisplayString + "_" + ProductCombo.SelectedItem.APIValue;
-            ExchangeProductInfo EProductInfo = CacheManager.ApplicationCache.GetSysInfoCache(strkey);
+            // value. With no exchange or product selected, the lookup is skipped and the checks
+            // below report the missing selection.
+            ExchangeProductInfo EProductInfo = null;
+            if (ExchangeCombo.SelectedItem != null && ProductCombo.SelectedItem != null)
+            {
+                strkey = ExchangeCombo.SelectedItem.DisplayString + "_" + ProductCombo.SelectedItem.APIValue;
+                EProductInfo = CacheManager.ApplicationCache.GetSysInfoCache(strkey);
+            }
             if (EProductInfo != null)
             {
                 // With no cache entry, lDisscQty keeps its earlier value, which starts at 0.

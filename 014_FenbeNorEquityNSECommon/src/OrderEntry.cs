@@ -209,10 +209,14 @@ namespace FenbeNor.Equity.NSE.Common
             if (TextBoxDiscQty.EditValue != null)
                 int.TryParse(TextBoxDiscQty.EditValue.ToString(), out DiscQty);
 
-            // This lookup runs before the try block, so an exception from a missing exchange or
-            // product selection is not caught or logged here and reaches the caller.
-            string m_key = this.ExchangeCombo.SelectedItem.DisplayString + "_" + this.ProductCombo.SelectedItem.APIValue;
-            ExchangeProductInfo m_ExchangeProduct = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(m_key);
+            // With no exchange or product selected, the lookup is skipped and the checks below
+            // report the missing selection.
+            ExchangeProductInfo m_ExchangeProduct = null;
+            if (this.ExchangeCombo.SelectedItem != null && this.ProductCombo.SelectedItem != null)
+            {
+                string m_key = this.ExchangeCombo.SelectedItem.DisplayString + "_" + this.ProductCombo.SelectedItem.APIValue;
+                m_ExchangeProduct = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(m_key);
+            }
             if (m_ExchangeProduct != null)
             {
                 // If no cache entry matches the key, lDisscQty keeps the value from the previous

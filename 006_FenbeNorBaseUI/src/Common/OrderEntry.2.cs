@@ -385,8 +385,12 @@ namespace FenbeNor.BaseUI.Common
             // This lookup key uses the product's APIValue, while GetExchangeProdKey uses its
             // display text. The minimum disclosed percentage appears to be held scaled by 100, as
             // the disclosed-quantity check below divides it by 100 twice.
-            string ExchangeProduct = cmbExchange.SelectedItem.DisplayString + "_" + cmbProduct.SelectedItem.APIValue;
-            ExchangeProductInfo md = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(ExchangeProduct);
+            ExchangeProductInfo md = null;
+            if (cmbExchange.SelectedItem != null && cmbProduct.SelectedItem != null)
+            {
+                string ExchangeProduct = cmbExchange.SelectedItem.DisplayString + "_" + cmbProduct.SelectedItem.APIValue;
+                md = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(ExchangeProduct);
+            }
             if (md != null)
             {
                 lDisscQty = md.MinDiscloseQtyPercent;
@@ -741,7 +745,7 @@ namespace FenbeNor.BaseUI.Common
             // The button text includes the "&" mnemonic marker, so this compares against "&SELL"
             // rather than "SELL". Segment 1 enables short sell and segment 2 disables it, without
             // changing its checked state.
-            if (this.btnPlaceOrder.Text == "&SELL" && cmbProduct.Text.Equals("EQUITY"))
+            if (selectedSegment != null && this.btnPlaceOrder.Text == "&SELL" && cmbProduct.Text.Equals("EQUITY"))
             {
                 if (selectedSegment.EnumId == 1)
                 {
