@@ -469,9 +469,9 @@ namespace FenbeNor.BaseUI.Common
             if (cmbExchange.Text == "BSE" && cmbProduct.Text == "EQUITY")
             {
                 FenbenorEnum objgotxPricetype = cmbPriceType.SelectedItem as FenbenorEnum;
-                // If nothing is selected, SelectedItem is null and EnumId throws. No catch
+                // If nothing is selected, SelectedItem is null and no case applies. No catch
                 // surrounds this method.
-                switch (objgotxPricetype.EnumId)
+                switch (objgotxPricetype != null ? objgotxPricetype.EnumId : 0)
                 {
                     case 2:
                         txtProtectPercent.Enabled = true;
@@ -481,7 +481,7 @@ namespace FenbeNor.BaseUI.Common
                         break;
                 }
             }
-            switch (objPriceType.EnumId)
+            switch (objPriceType != null ? objPriceType.EnumId : 0)
             {
                 case 1:
                     // If typewise is LMT
