@@ -121,6 +121,19 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_sell_of_the_book_taken_up_as_a_new_order_is_no_short_sell()
+        {
+            OnCse("NR", delegate
+            {
+                var entry = new FenbeNor.BaseUI.Common.OrderEntry("CSE", "EQUITY", "A", "NR");
+                Orders booked = new Orders { OrderID = "7", ExDestination = "CSE", Product = "EQUITY", UniqueSymbol = "CSE-5-COMB", Side = "SELL", OrderType = "LMT", CashMargin = "NORMAL", TimeInForce = "DAY", OrderQty = 200, RemainingQty = 200, Price = 10, ClientID = "INV001" };
+                entry.FillTransactionalSelectedRow(booked, "SELL", true);
+                // A ticked box makes the order go out as a short sell.
+                Assert.False(Field<CheckEdit>(entry, "oechkShortSell").Checked);
+            });
+        }
+
+        [Fact]
         public void An_order_of_the_book_comes_back_with_its_board_and_fill_type_for_its_modification()
         {
             OnCse("NR", delegate

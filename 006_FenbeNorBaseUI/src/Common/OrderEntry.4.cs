@@ -488,7 +488,7 @@ namespace FenbeNor.BaseUI.Common
                     }
                     else if (ObjTransaction.Side == "SELL")
                     {
-                        oechkShortSell.CheckState = CheckState.Checked;
+                        oechkShortSell.CheckState = CheckState.Unchecked;
                         layoutControlItem2.Visibility = LayoutVisibility.Never;
                     }
 
@@ -608,7 +608,7 @@ namespace FenbeNor.BaseUI.Common
             }
             // A non-EQUITY product on BSE locks the fill type. For amendments this is overridden
             // below.
-            if ((ObjTransaction.Product != "EQUITY") && (ObjTransaction.ExDestination == "BSE"))
+            if (ObjTransaction != null && (ObjTransaction.Product != "EQUITY") && (ObjTransaction.ExDestination == "BSE"))
             {
                 cmbFillType.Enabled = false;
             }
@@ -640,7 +640,7 @@ namespace FenbeNor.BaseUI.Common
                 txtDisscQty.Enabled = true;
                 // An amendment of a limit VTC order also locks price type, fill type and disclosed
                 // quantity.
-                if (ObjTransaction.OrderType == "LMT" && ObjTransaction.TimeInForce == "VTC")
+                if (ObjTransaction != null && ObjTransaction.OrderType == "LMT" && ObjTransaction.TimeInForce == "VTC")
                 {
                     cmbPriceType.Enabled = false;
                     cmbFillType.Enabled = false;
