@@ -157,9 +157,8 @@ namespace FenbeNor.BaseUI.Common
                     // so a short-sell flag never carries over from the previous order.
                     oechkShortSell.CheckState = CheckState.Unchecked;
 
-                    // A non-DELIVERY sell hides short sell. A DELIVERY sell of a non-equity item
-                    // falls through with no change, so it keeps whatever visibility and enabled
-                    // state were set before.
+                    // A non-DELIVERY sell hides short sell, and so does a DELIVERY sell of a
+                    // non-equity item.
                     if (cmbSegment.Text == "DELIVERY")
                     {
                         // The short-sell checkbox is shown and enabled only for a DELIVERY sell of
@@ -170,6 +169,11 @@ namespace FenbeNor.BaseUI.Common
                         {
                             layoutControlItem2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                             oechkShortSell.Enabled = true;
+                        }
+                        else
+                        {
+                            oechkShortSell.Enabled = false;
+                            layoutControlItem2.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                         }
                     }
                     else
