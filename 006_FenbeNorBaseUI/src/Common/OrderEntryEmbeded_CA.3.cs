@@ -150,12 +150,16 @@ namespace FenbeNor.BaseUI.Common
                     DiscQty = 0;
                 }
 
-                // This line runs outside the try block, so an unselected exchange or product makes
-                // SelectedItem null and the exception reaches the caller instead of being logged.
+                // With no exchange or product selected, the lookup is skipped and the checks below
+                // report the missing selection.
                 // The key has the form "<exchange display>_<product API value>".
-                string strTmpID = cmbExchange.SelectedItem.DisplayString + "_" + cmbProduct.SelectedItem.APIValue;
+                ExchangeProductInfo objTmpEP = null;
+                if (cmbExchange.SelectedItem != null && cmbProduct.SelectedItem != null)
+                {
+                    string strTmpID = cmbExchange.SelectedItem.DisplayString + "_" + cmbProduct.SelectedItem.APIValue;
 
-                ExchangeProductInfo objTmpEP = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(strTmpID);
+                    objTmpEP = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(strTmpID);
+                }
 
                 // When no cache entry exists, lDisscQty keeps its previous value.
                 if (objTmpEP != null)
