@@ -171,14 +171,10 @@ namespace FenbeNor.BaseUI.Common
 
 
         /// <summary>
-        /// Requires both exchange and product to be selected and an OEDefaultSettings entry to
-        /// exist for their key. Otherwise the lookup throws before any field is cleared.
+        /// Clears the fields and returns the entry to new-order mode.
         /// </summary>
         private void OnClear()
         {
-            string OEName = null;
-            OEName = ((this.cmbExchange.EditValue).ToString() + "_" + (this.cmbProduct.EditValue).ToString());
-            var oedetails = CacheManager.CacheManager.ApplicationSettings.OEDefaultSettings[OEName];
             this.ClearFields();
             // Keep the button state text in step with SwapOrderEntryMode, which sets the same
             // value.
