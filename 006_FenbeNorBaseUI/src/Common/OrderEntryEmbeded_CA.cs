@@ -87,6 +87,7 @@ namespace FenbeNor.BaseUI.Common
         
         private bool bOverrideProdBind;
         private bool isSymbolLTPUpdatedOnce;
+        private bool _commissionShownAsPercent;
 
         #endregion
 
@@ -201,6 +202,11 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         private void cmbCommission_GotFocus(object sender, EventArgs e)
         {
+            if (_commissionShownAsPercent)
+            {
+                return;
+            }
+            _commissionShownAsPercent = true;
             double value = CacheManager.CacheManager.GetDoubleValue(cmbCommission.EditValue);
             cmbCommission.EditValue = value * 100;
         }
@@ -212,6 +218,7 @@ namespace FenbeNor.BaseUI.Common
         {
             double value = CacheManager.CacheManager.GetDoubleValue(cmbCommission.EditValue);
             cmbCommission.EditValue = value / 100;
+            _commissionShownAsPercent = false;
             
             // Only non-equity products ask the server to recompute price and yields after a
             // commission change; the request reads the already-divided fraction.
