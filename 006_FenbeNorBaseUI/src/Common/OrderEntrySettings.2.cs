@@ -78,9 +78,9 @@ namespace FenbeNor.BaseUI.Common
                         cmbPriceType.EditValue.ToString();
                     CacheManager.CacheManager.ApplicationSettings.OEDefaultSettings[key].Segment =
                         cmbSegment.EditValue.ToString();
-                    CacheManager.CacheManager.ApplicationSettings.OEDefaultSettings[key].Board = cmbBoard.EditValue.ToString();
+                    CacheManager.CacheManager.ApplicationSettings.OEDefaultSettings[key].Board = Convert.ToString(cmbBoard.EditValue);
                     CacheManager.CacheManager.ApplicationSettings.OEDefaultSettings[key].BrokerClient =
-                        cmbBrokerClient.EditValue.ToString();
+                        Convert.ToString(cmbBrokerClient.EditValue);
                 }
                 else
                 {
@@ -88,8 +88,8 @@ namespace FenbeNor.BaseUI.Common
                     details.TimeInForce = cmbFillType.EditValue.ToString();
                     details.PriceType = cmbPriceType.EditValue.ToString();
                     details.Segment = cmbSegment.EditValue.ToString();
-                    details.Board = cmbBoard.EditValue.ToString();
-                    details.BrokerClient = cmbBrokerClient.EditValue.ToString();
+                    details.Board = Convert.ToString(cmbBoard.EditValue);
+                    details.BrokerClient = Convert.ToString(cmbBrokerClient.EditValue);
                     CacheManager.CacheManager.ApplicationSettings.OEDefaultSettings.Add(key, details);
                 }
                 // The settings are saved first and then read back from the active user's path. The
