@@ -235,12 +235,22 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// Called with no order, so this always restores the shipped standard layout, even when the
-        /// panel shows a commodity order.
+        /// Restores the shipped default layout that matches the layout file chosen for the panel's
+        /// order, or the standard layout when no order was loaded.
         /// </summary>
         public void RestoreIDefaultGridLayout()
         {
-            LoadGridLayout();
+            try
+            {
+                if (_layoutFile != null)
+                    Grid_OrderHistory.RestoreLayout(Application.StartupPath + "\\CFG\\Layout\\" + _layoutFile, null);
+                else
+                    LoadGridLayout();
+            }
+            catch (Exception ex)
+            {
+                Utilities.Log4FenbeNor.LogError(ex.ToString());
+            }
         }
 
         public void SaveIGridLayout()
