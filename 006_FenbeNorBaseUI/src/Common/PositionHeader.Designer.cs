@@ -84,6 +84,7 @@ namespace FenbeNor.BaseUI.Common
             finally
             {
                 CacheManager.CacheManager.ServerDataRecived -= CacheManager_ServerDataRecived;
+                CacheManager.CacheManager.BindInvestorCache -= CacheManager_BindInvestorCache;
                 if (disposing && (components != null))
                 {
                     components.Dispose();
