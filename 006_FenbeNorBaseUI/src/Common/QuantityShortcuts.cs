@@ -58,7 +58,7 @@ namespace FenbeNor.BaseUI.Common
         {
             // Lookups use the upper-case form to match how keys are stored. A key not in the map
             // leaves the previous quantity shown.
-            if (CacheManager.CacheManager.MappingQty.ContainsKey(cmbKey.EditValue.ToString().ToUpper()))
+            if (cmbKey.EditValue != null && CacheManager.CacheManager.MappingQty.ContainsKey(cmbKey.EditValue.ToString().ToUpper()))
             {
                 txtQty.EditValue = CacheManager.CacheManager.MappingQty[cmbKey.EditValue.ToString().ToUpper()];
             }
