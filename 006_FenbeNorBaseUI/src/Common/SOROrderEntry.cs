@@ -960,7 +960,7 @@ namespace FenbeNor.BaseUI.Common
                     }
 
                     //cmbScript
-                    cmbScript.EditValue = Item.TraderID;
+                    cmbScript.EditValue = Item.Symbol;
                     //txtQty
                     txtQty.EditValue = Item.OrderQty;
                     txtProtectionPrice.EditValue = Item.Price;
