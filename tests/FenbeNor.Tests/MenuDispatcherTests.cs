@@ -398,6 +398,18 @@ namespace FenbeNor.Tests
                 refresh.Invoke(orders, new object[] { null, EventArgs.Empty });
                 Assert.Equal(new[] { "SORQueryOrderBook" }, terminal.Sent);
 
+                // Printed outside split mode, each routed order is on the page once.
+                ((UIManagerTransactions)items.Last()).DataBinding.Add(new FenbeNor.ObjectFactory.Transactional.SorOrders { ParentOrderID = "S3000002", Side = "BUY" });
+                using (var closer = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    // The preview, and the box that finds no printer here, are closed.
+                    List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+                    closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Except(open).ToList().ForEach(f => f.Close());
+                    closer.Start();
+                    typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetMethod("headerOrderBookSettings1_OnPrintButtonClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(orders, new object[] { null, EventArgs.Empty });
+                }
+                Assert.Equal(1, ((Dapfor.Net.Ui.Grid)typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetField("QueryOB_Print", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(orders)).Rows.Count);
+
                 typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetField("_selectedSorOrder", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(orders, new FenbeNor.ObjectFactory.Transactional.SorOrders { ParentOrderID = "S3000001", MktSnapshotID = "M3000001" });
                 typeof(FenbeNor.BaseUI.Common.SORTransactionBooks).GetMethod("CreateMarketSnapshot", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(orders, null);
                 Assert.Equal(new[] { "SORQueryOrderBook", "Market Snapshot Requested" }, terminal.Sent);

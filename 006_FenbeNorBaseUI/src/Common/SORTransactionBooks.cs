@@ -1271,8 +1271,8 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// The hidden print grid is refilled on every print with the rows of the buy grid followed
-        /// by the sell grid. The page therefore shows both sides even in split mode.
+        /// The hidden print grid is refilled on every print with the rows of the buy grid followed,
+        /// in split mode, by the sell grid. The page therefore shows both sides even in split mode.
         /// </summary>
         void headerOrderBookSettings1_OnPrintButtonClicked(object sender, EventArgs e)
         {
@@ -1286,9 +1286,12 @@ namespace FenbeNor.BaseUI.Common
             {
                 QueryOB_Print.Rows.Add(r.DataAccessor);
             }
-            foreach (Dapfor.Net.Ui.Row r in QueryOB_Sell.Rows)
+            if (this._isInSplitMode)
             {
-                QueryOB_Print.Rows.Add(r.DataAccessor);
+                foreach (Dapfor.Net.Ui.Row r in QueryOB_Sell.Rows)
+                {
+                    QueryOB_Print.Rows.Add(r.DataAccessor);
+                }
             }
             using (PrintPreviewDialog printDialog = new PrintPreviewDialog())
             {
