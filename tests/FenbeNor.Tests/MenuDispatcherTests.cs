@@ -667,6 +667,15 @@ namespace FenbeNor.Tests
                     Assert.True(menu.Items["MNU_BUYORDERENTRY"].Enabled);
                     Assert.True(menu.Items["MNU_SELLORDERENTRY"].Enabled);
                     ((PopupMenu)typeof(FenbeNor.BaseUI.Common.SplitMarketWatch).GetField("objPopupMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(watch)).HidePopup();
+
+                    // Its Other Board Buy opens the other boards' entry at each click, never the plain one.
+                    terminal.Main.CreateOrderEntry();
+                    BarItem otherBuy = menu.Items["MNU_OTHERMARKETBUYORDERENTRY"];
+                    otherBuy.PerformClick();
+                    otherBuy.PerformClick();
+                    Func<string, Form> entry = name => (Form)typeof(ApplicationStartupForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(terminal.Main);
+                    Assert.True(entry("_OBOrderEntry").Visible);
+                    Assert.False(entry("_OrderEntry").Visible);
                 }
                 finally
                 {

@@ -324,9 +324,9 @@ namespace FenbeNor.BaseUI.Common
                     {
                         e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
                         di(sender, e);
-                        // The rename is kept on the menu item. Later clicks on it arrive as
-                        // MNU_BUYORDERENTRY and are handled by the buy branch above.
-                        e.Item.Name = "MNU_BUYORDERENTRY";
+                        // The menu item keeps its name, so later clicks on it arrive here
+                        // again as MNU_OTHERMARKETBUYORDERENTRY.
+                        e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
                     }
                 }
                 if (e.Item.Name == "MNU_OTHERMARKETSELLORDERENTRY")
@@ -335,9 +335,9 @@ namespace FenbeNor.BaseUI.Common
                     {
                         e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
                         di(sender, e);
-                        // The rename is kept on the menu item. Later clicks on it arrive as
-                        // MNU_SELLORDERENTRY and are handled by the sell branch above.
-                        e.Item.Name = "MNU_SELLORDERENTRY";
+                        // The menu item keeps its name, so later clicks on it arrive here
+                        // again as MNU_OTHERMARKETSELLORDERENTRY.
+                        e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
                     }
                 }
                 #endregion
