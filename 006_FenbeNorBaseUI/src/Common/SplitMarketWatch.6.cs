@@ -508,6 +508,7 @@ namespace FenbeNor.BaseUI.Common
                                 // A button with a BarSubItem parent is linked under that submenu.
                                 // Any other button goes straight into the popup, grouped by
                                 // PageBeginGrp.
+                                strParent = "";
                                 if (item.Value.ParentMenuID != null)
                                 {
                                     parent = MenuItem[item.Value.ParentMenuID].Item;
@@ -569,10 +570,11 @@ namespace FenbeNor.BaseUI.Common
                                 barSubItemMenu.ItemClick -= new DevExpress.XtraBars.ItemClickEventHandler(this.ContextMenuItemClick);
                                 barSubItemMenu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ContextMenuItemClick);
 
-                                // A null ParentMenuID throws here after the submenu is created.
-                                // The error is logged and the submenu stays unlinked. The parent
-                                // key is upper-cased here but looked up unchanged for buttons.
-                                if (MenuItem.ContainsKey(item.Value.ParentMenuID.ToUpper()))
+                                // A submenu with no ParentMenuID goes straight into the popup. The
+                                // parent key is upper-cased here but looked up unchanged for buttons.
+                                if (item.Value.ParentMenuID == null)
+                                    Menu.ItemLinks.Add(barSubItemMenu, item.Value.PageBeginGrp, barSubItemMenu.Description);
+                                else if (MenuItem.ContainsKey(item.Value.ParentMenuID.ToUpper()))
                                 {
                                     parent = MenuItem[item.Value.ParentMenuID.ToUpper()].Item;
                                     strParent = parent.GetType().Name;
@@ -581,7 +583,7 @@ namespace FenbeNor.BaseUI.Common
                                     if (strParent.Equals(SUB_ITEM))
                                     {
                                         BarSubItem barSubItems = (BarSubItem)parent;
-                                        Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)item.Value.Item));
+                                        barSubItems.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)item.Value.Item));
                                     }
                                     else
                                         Menu.ItemLinks.Add((BarSubItem)item.Value.Item, item.Value.PageBeginGrp, barSubItemMenu.Description);
