@@ -966,11 +966,10 @@ namespace FenbeNor.BaseUI.Common
                         MarketWatchMenuClicked(sender, e);
                     }
                 }
-                // The theme editor is opened on the active watch, which must be a MarketWatch for
-                // this cast to succeed.
+                // The theme editor is opened on the active watch when it is a MarketWatch.
                 if (e.Item.Name == "MNU_THEMEEDITOR")
                 {
-                    if (CacheManager.CacheManager.ActiveMarketwatch != null)
+                    if (CacheManager.CacheManager.ActiveMarketwatch is MarketWatch)
                         (CacheManager.CacheManager.ActiveMarketwatch as MarketWatch).ShowThemEditor();
 
                 }

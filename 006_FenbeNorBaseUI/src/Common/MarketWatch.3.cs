@@ -121,7 +121,7 @@ namespace FenbeNor.BaseUI.Common
                 if (this._themeName == "Default" && !string.IsNullOrEmpty(this._themeName))
                 {
                     this.MarketWatchGrid.ApplyDefaultTheme(themeObj);
-                    if (CacheManager.CacheManager.ActiveMarketwatch != null)
+                    if (CacheManager.CacheManager.ActiveMarketwatch is MarketWatch)
                     {
                         (CacheManager.CacheManager.ActiveMarketwatch as MarketWatch).MarketwatchSave(false,false);
                     }
@@ -222,7 +222,7 @@ namespace FenbeNor.BaseUI.Common
                     MarketWatchGrid.ApplyUserDefinedTheme(CacheManager.CacheManager.MarketWatchThemes.ThemeMaster[this._themeName]);
                     // Saves through the active market watch, which may be another window than this
                     // one. The two false arguments are passed as they stand.
-                    if (CacheManager.CacheManager.ActiveMarketwatch != null)
+                    if (CacheManager.CacheManager.ActiveMarketwatch is MarketWatch)
                     {
                         (CacheManager.CacheManager.ActiveMarketwatch as MarketWatch).MarketwatchSave(false,false);
                     }
@@ -343,16 +343,17 @@ namespace FenbeNor.BaseUI.Common
             IntRatings();
         }
         /// <summary>
-        /// Unlike the default constructor, this one does not hook SelectionChanged or call
-        /// IntRatings, and the WatchName argument is not stored.
+        /// Unlike the default constructor, this one does not call IntRatings.
         /// </summary>
         public MarketWatch(string WatchName)
         {
             try
             {
+                _watchName = WatchName;
                 InitializeComponent();
                 LoadMarketWatch();
                 MarketWatchGrid.DataSource = ObjSymbol;
+                MarketWatchGrid.SelectionChanged += new EventHandler<GridRowEventArgs>(MarketWatchGrid_SelectionChanged);
             }
             catch (Exception ex)
             {

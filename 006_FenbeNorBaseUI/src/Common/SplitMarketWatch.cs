@@ -205,7 +205,7 @@ namespace FenbeNor.BaseUI.Common
 
                     // Saves the active market watch, which may be a different instance from this
                     // one, so the chosen theme persists.
-                    if (CacheManager.CacheManager.ActiveMarketwatch != null)
+                    if (CacheManager.CacheManager.ActiveMarketwatch is SplitMarketWatch)
                     {
                         (CacheManager.CacheManager.ActiveMarketwatch as SplitMarketWatch).MarketwatchSave(false, false);
                     }
@@ -402,9 +402,11 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
+                _watchName = WatchName;
                 InitializeComponent();
                 LoadMarketWatch();
                 MarketWatchGrid.DataSource = ObjSymbol;
+                MarketWatchGrid.SelectionChanged += new EventHandler<Dapfor.Net.Ui.GridRowEventArgs>(MarketWatchGrid_SelectionChanged);
             }
             catch (Exception Ex)
             {
