@@ -555,6 +555,7 @@ namespace FenbeNor.BaseUI.Common
 
                 // Data arrives by mutation of the shared list. This subscription is how the panel
                 // learns of new statements.
+                m_DataBind = DataSource;
                 m_DataBind.ListChanged -= new ListChangedEventHandler(m_DataBind_ListChanged);
                 m_DataBind.ListChanged += new ListChangedEventHandler(m_DataBind_ListChanged);
             }
@@ -915,7 +916,7 @@ namespace FenbeNor.BaseUI.Common
                     if (propertyGridControl1.Rows["MarginUsage"] != null)
                     {
                         //(row) Margins held.
-                        var row = propertyGridControl1.Rows["MarginSources"].ChildRows["MarginsHeld"];
+                        var row = propertyGridControl1.Rows["MarginUsage"].ChildRows["MarginsHeld"];
                         if (row != null)
                         {
                             var row1 = row.ChildRows["Equity"];
@@ -940,7 +941,7 @@ namespace FenbeNor.BaseUI.Common
                         }
 
                         //(row) Cash payable
-                        row = propertyGridControl1.Rows["MarginSources"].ChildRows["CashPayables"];
+                        row = propertyGridControl1.Rows["MarginUsage"].ChildRows["CashPayables"];
                         if (row != null)
                         {
                             var row1 = row.ChildRows["EquityPurchase"];
