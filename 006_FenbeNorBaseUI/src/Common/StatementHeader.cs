@@ -331,7 +331,7 @@ namespace FenbeNor.BaseUI.Common
                 this.cmbProduct.Enabled = true;
                 this.cmbScript.Enabled = true;
                 this.cmbHierarchy.Enabled = true;
-                if (cmbHierarchy.SelectedItem.APIValue == "2")
+                if (cmbHierarchy.SelectedItem != null && cmbHierarchy.SelectedItem.APIValue == "2")
                 {
                     this.txtOrderID.Enabled = true;
                 }
@@ -453,8 +453,8 @@ namespace FenbeNor.BaseUI.Common
                     else
                         if (this.cmbInvestor.Text != null && this.cmbInvestor.Text.Trim() != "" && this.cmbInvestor.Text.Trim() != CacheManager.CacheManager.ApplicationSettings.RetainInformation.OfficeCode)
                         {
-                            objRequest.ClientID = this.cmbInvestor.SelectedItem.UserCode;
-                            ClientID = this.cmbInvestor.SelectedItem.UserCode;
+                            objRequest.ClientID = this.cmbInvestor.SelectedItem != null ? this.cmbInvestor.SelectedItem.UserCode : this.cmbInvestor.Text.Trim();
+                            ClientID = objRequest.ClientID;
                             GroupID = this.cmbGroupName.Text;
                             IsValid = true;
                         }
@@ -730,7 +730,7 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         public void BindScript()
         {
-            if (this.cmbProduct.EditValue.ToString() == "EQUITY")
+            if (this.cmbProduct.EditValue != null && this.cmbProduct.EditValue.ToString() == "EQUITY")
             {
                 this.cmbScript.BindControl(this.GetExchangeProdAPIKey(), "A", "NR");
             }
@@ -799,9 +799,10 @@ namespace FenbeNor.BaseUI.Common
 
         protected override void Dispose(bool disposing)
         {
-            // Detaches from the static cache event so the cache does not keep calling into a
+            // Detaches from the static cache events so the cache does not keep calling into a
             // disposed header.
             FenbeNor.CacheManager.CacheManager.ServerDataRecived -= new FenbeNor.ObjectFactory.ServerDataRecivedCompleted(CacheManager_ServerDataRecived);
+            CacheManager.CacheManager.BindInvestorCache -= new FenbeNor.ObjectFactory.BindInvestorCache(CacheManager_BindInvestorCache);
             FenbeNor.CacheManager.CacheManager.DisposeAllChilds(this);
             if (disposing && (components != null))
             {
