@@ -73,6 +73,7 @@ namespace FenbeNor.BaseUI.Common
             // Unsubscribes from the static cache events, so the static CacheManager no longer
             // holds a reference to this control after disposal.
             CacheManager.CacheManager.ServerDataRecived -= new FenbeNor.ObjectFactory.ServerDataRecivedCompleted(CacheManager_ServerDataRecived);
+            CacheManager.CacheManager.BindInvestorCache -= new FenbeNor.ObjectFactory.BindInvestorCache(CacheManager_BindInvestorCache);
             CacheManager.CacheManager.DisposeAllChilds(this);
             if (disposing && (components != null))
             {
