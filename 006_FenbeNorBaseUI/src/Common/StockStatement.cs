@@ -1066,7 +1066,8 @@ namespace FenbeNor.BaseUI.Common
 
                         e1.Item.Tag = _OEObject;
 
-                        StockSellClicked(sender, e1);
+                        if (StockSellClicked != null)
+                            StockSellClicked(sender, e1);
 
                     }
                 }
