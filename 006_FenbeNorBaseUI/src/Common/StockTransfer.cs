@@ -467,7 +467,7 @@ namespace FenbeNor.BaseUI.Common
                     StatementHeader.GetInvestorObject.Focus();
                     return;
                 }
-                if ((StatementHeader.GetInvestorObject.Text == null || StatementHeader.GetInvestorObject.Text == string.Empty))
+                if ((StatementHeader.GroupID == null || StatementHeader.GroupID == string.Empty))
                 {
                     CacheManager.CacheManager.CustomMessageBox.Show(this, "Select the Group", CacheManager.AppConstants.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     StatementHeader.GetInvestorObject.Focus();
