@@ -285,13 +285,13 @@ namespace FenbeNor.BaseUI.Common
                 if (CacheManager.CacheManager.ApplicationSettings.LotsAndQtys.CumulativeQty)
                 {
                     // With cumulative depth on, the buy order is sized from the offer side. It can
-                    // still yield an object with empty fields rather than null, and that blocks
-                    // the fallback below.
+                    // yield an object with empty fields rather than null; the fallback below
+                    // takes that case too.
                     foBject = this.GetBuyCumulativeQty();
                 }
                 // Non-cumulative case, or cumulative lookup failed: the quantity and price of the
                 // single clicked offer level are used.
-                if (foBject == null && _marketDepthOfferItem != null)
+                if ((foBject == null || foBject.APITopic == null) && _marketDepthOfferItem != null)
                 {
                     foBject = new BaseObject();
                     //Else Non-Cumulative Depth
@@ -355,7 +355,7 @@ namespace FenbeNor.BaseUI.Common
 
                 }
                 // Falls back to the clicked bid level's size and price.
-                if (foBject == null && _marketDepthBidItem != null)
+                if ((foBject == null || foBject.APITopic == null) && _marketDepthBidItem != null)
                 {
                     foBject = new BaseObject();
                     //Else Non-Cumulative Depth
