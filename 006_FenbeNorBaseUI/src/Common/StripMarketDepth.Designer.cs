@@ -112,6 +112,7 @@ namespace FenbeNor.BaseUI.Common
                                 }
                                 kp.Value.Item = mnuItem;
 
+                                ParentItem = "";
                                 if (kp.Value.ParentMenuID != null)
                                 {
                                     ParentMenuItem = MenuItem[kp.Value.ParentMenuID].Item;
@@ -177,14 +178,18 @@ namespace FenbeNor.BaseUI.Common
                                 pMenu.ItemClick -= new DevExpress.XtraBars.ItemClickEventHandler(ContextMenuItemClick);
                                 pMenu.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ContextMenuItemClick);
 
-                                if (MenuItem.ContainsKey(kp.Value.ParentMenuID.ToUpper()))
+                                if (kp.Value.ParentMenuID == null)
+                                {
+                                    Menu.ItemLinks.Add(pMenu, kp.Value.PageBeginGrp, pMenu.Description);
+                                }
+                                else if (MenuItem.ContainsKey(kp.Value.ParentMenuID.ToUpper()))
                                 {
                                     ParentMenuItem = MenuItem[kp.Value.ParentMenuID.ToUpper()].Item;
                                     ParentItem = ParentMenuItem.GetType().Name;
                                     if (ParentItem.Equals(SUB_ITEM))
                                     {
                                         DevExpress.XtraBars.BarSubItem suMenu = (DevExpress.XtraBars.BarSubItem)ParentMenuItem;
-                                        Menu.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(((DevExpress.XtraBars.BarSubItem)kp.Value.Item)));
+                                        suMenu.LinksPersistInfo.Add(new DevExpress.XtraBars.LinkPersistInfo(((DevExpress.XtraBars.BarSubItem)kp.Value.Item)));
                                     }
                                     else
                                     {
@@ -303,7 +308,7 @@ namespace FenbeNor.BaseUI.Common
 
                 if (_rowMenuOrderEntry == null)
                 {
-                    if (!objPopupMenu.Visible)
+                    if (objPopupMenu != null && !objPopupMenu.Visible)
                     {
                         if (this.ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                         {
@@ -330,7 +335,7 @@ namespace FenbeNor.BaseUI.Common
                     _rowMenuOrderEntry.Selected = true;
                     _rowMenuOrderEntry.Focused = true;
                     _rowMenuOrderEntry.EnsureVisible();
-                    if (!objPopupMenu.Visible)
+                    if (objPopupMenu != null && !objPopupMenu.Visible)
                     {
                         if (this.ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                         {
@@ -370,7 +375,7 @@ namespace FenbeNor.BaseUI.Common
 
                 if (_rowMenuOrderEntry == null)
                 {
-                    if (!objPopupMenu.Visible)
+                    if (objPopupMenu != null && !objPopupMenu.Visible)
                     {
                         if (this.ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                         {
@@ -401,7 +406,7 @@ namespace FenbeNor.BaseUI.Common
                     _rowMenuOrderEntry.Focused = true;
                     _rowMenuOrderEntry.EnsureVisible();
 
-                    if (!objPopupMenu.Visible)
+                    if (objPopupMenu != null && !objPopupMenu.Visible)
                     {
                         if (this.ObjMenuManager.Items["MNU_BUYORDERENTRY"] != null)
                         {
