@@ -331,7 +331,7 @@ namespace FenbeNor.BaseUI.Common {
                         selectedRows[0].EnsureVisible();
                         if (selectedRows[0].DataObject != null)
                         {
-                            _marketDepthBidItem = ((MarketDetails.BidPriceInfo)(grdBuy.Rows[0].DataObject));
+                            _marketDepthBidItem = ((MarketDetails.BidPriceInfo)(selectedRows[0].DataObject));
                         }
                     }
 
@@ -360,7 +360,7 @@ namespace FenbeNor.BaseUI.Common {
                         selectedRows[0].EnsureVisible();
                         if (selectedRows[0].DataObject != null)
                         {
-                            _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(grdSell.Rows[0].DataObject);
+                            _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(selectedRows[0].DataObject);
                         }
                     }
 
@@ -543,7 +543,7 @@ namespace FenbeNor.BaseUI.Common {
                             selectedRows[0].EnsureVisible();
                             if (selectedRows[0].DataObject != null)
                             {
-                                _marketDepthBidItem = (MarketDetails.BidPriceInfo)(grdBuy.Rows[0].DataObject);
+                                _marketDepthBidItem = (MarketDetails.BidPriceInfo)(selectedRows[0].DataObject);
                             }
                         }
                         selectedRows = null;
@@ -569,7 +569,7 @@ namespace FenbeNor.BaseUI.Common {
                             selectedRows[0].EnsureVisible();
                             if (selectedRows[0].DataObject != null)
                             {
-                                _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(grdSell.Rows[0].DataObject);
+                                _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(selectedRows[0].DataObject);
                             }
                         }
                         selectedRows = null;
