@@ -992,7 +992,7 @@ namespace FenbeNor.BaseUI.Common
             {
             // The display name is stored before the branches below. The last branch resets it to
             // empty when neither the local book path nor the link-colour path applies.
-            _getSyncLinkFilter = ObjInsMaster.StockItemData.DisplayName;
+            _getSyncLinkFilter = (ObjInsMaster != null) ? ObjInsMaster.StockItemData.DisplayName : string.Empty;
             
             // Local order books with the filter panel open use the instrument filter object
             // instead of the grid side filters.
