@@ -330,8 +330,8 @@ namespace FenbeNor.BaseUI.Common
                 ResourceManager.Manager objResourceManager = CacheManager.CacheManager.LanguageResource;
 
                 // ParentItem and ParentItemType live outside the loop, so their values carry over
-                // between entries. An entry without a parent id sees the previous entry's parent
-                // type.
+                // between entries. A button entry resets the parent type before its parent id is
+                // checked.
                 object Item = null;
                 object ParentItem = "";
                 string ParentItemType = "";
@@ -398,6 +398,7 @@ namespace FenbeNor.BaseUI.Common
                                 }
                                 lRow.Value.Item = buttonitem;
 
+                                ParentItemType = "";
                                 if (lRow.Value.ParentMenuID != null)
                                 {
                                     // Throws KeyNotFoundException if the parent id is not a key.
@@ -462,9 +463,13 @@ namespace FenbeNor.BaseUI.Common
                                 barsubitem.ItemClick -= new ItemClickEventHandler(ContextMenuItemClick);
                                 barsubitem.ItemClick += new ItemClickEventHandler(ContextMenuItemClick);
 
-                                // ParentMenuID is upper-cased here. A null parent id throws at
-                                // this point, and the sub item is registered but never linked.
-                                if (MenuItem.ContainsKey(lRow.Value.ParentMenuID.ToUpper()))
+                                // ParentMenuID is upper-cased here. A sub item with no parent id
+                                // is linked directly on the popup.
+                                if (lRow.Value.ParentMenuID == null)
+                                {
+                                    Menu.ItemLinks.Add(barsubitem, lRow.Value.PageBeginGrp, barsubitem.Description);
+                                }
+                                else if (MenuItem.ContainsKey(lRow.Value.ParentMenuID.ToUpper()))
                                 {
                                     ParentItem = MenuItem[lRow.Value.ParentMenuID.ToUpper()].Item;
                                     ParentItemType = ParentItem.GetType().Name;
@@ -472,7 +477,7 @@ namespace FenbeNor.BaseUI.Common
                                     {
                                         BarSubItem subitem = (BarSubItem)ParentItem;
 
-                                        Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)lRow.Value.Item));
+                                        subitem.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)lRow.Value.Item));
                                     }
                                     else
                                     {
@@ -657,7 +662,7 @@ namespace FenbeNor.BaseUI.Common
                         objview.PopulateOrderView(ObjectCopier.Clone(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem), RequestType);
                         CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem = null;
                     }
-                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK")
+                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" || RequestType == "MNU_QUERYORDERBOOK_MM")
                     {
                         QueryOB_Buy.Selection.Clear();
                         QueryOB_Sell.Selection.Clear();
@@ -694,7 +699,7 @@ namespace FenbeNor.BaseUI.Common
                         tmpHead = ObjectCopier.Clone(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem);
                         CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem = null;
                     }
-                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK")
+                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" || RequestType == "MNU_QUERYORDERBOOK_MM")
                     {
                         QueryOB_Buy.Selection.Clear();
                         QueryOB_Sell.Selection.Clear();
