@@ -66,8 +66,8 @@ namespace FenbeNor.BaseUI.Common
                     form.StartPosition = FormStartPosition.CenterScreen;
                     form.ShowInTaskbar = false;
 
-                    // "MNU_QUERYORDERBOOK_MM" gets its status set above but has no branch here.
-                    // The preview is then shown without PopulateOrderView being called.
+                    // Each request type whose status is set above has a branch here that
+                    // populates the preview.
                     if (RequestType == "MNU_LOCALORDERBOOK" || RequestType == "MNU_LOCALORDERBOOK_EQUITY" ||
                         RequestType == "MNU_LOCALORDERBOOK_DEBT")
                     {
@@ -81,7 +81,8 @@ namespace FenbeNor.BaseUI.Common
                         objview.PopulateOrderView(ObjectCopier.Clone(CacheManager.TransactionLocalOrderBookSelectedItem), RequestType);
                         CacheManager.TransactionLocalOrderBookSelectedItem = null;
                     }
-                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK")
+                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" ||
+                             RequestType == "MNU_QUERYORDERBOOK_MM")
                     {
                         QueryOB_Buy.Selection.Clear();
                         QueryOB_Sell.Selection.Clear();
@@ -115,7 +116,8 @@ namespace FenbeNor.BaseUI.Common
                             objview = ObjectCopier.Clone(CacheManager.TransactionLocalOrderBookSelectedItem);
                             CacheManager.TransactionLocalOrderBookSelectedItem = null;
                         }
-                        else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK")
+                        else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" ||
+                                 RequestType == "MNU_QUERYORDERBOOK_MM")
                         {
                             QueryOB_Buy.Selection.Clear();
                             QueryOB_Sell.Selection.Clear();
@@ -123,9 +125,8 @@ namespace FenbeNor.BaseUI.Common
                             objview = ObjectCopier.Clone(CacheManager.TransactionQueryOrderBookSelectedItem);
                             CacheManager.TransactionQueryOrderBookSelectedItem = null;
                         }
-                        // For the "MNU_QUERYORDERBOOK_MM" request type, and for any other type not
-                        // listed, objview stays null and this line throws. The catch logs the
-                        // exception.
+                        // For any request type not listed, objview stays null and this line
+                        // throws. The catch logs the exception.
                         if (objview.Product == "EQUITY")
                         {
                             // Only the product of the outgoing copy is rewritten from "EQUITY" to
@@ -197,7 +198,8 @@ namespace FenbeNor.BaseUI.Common
                         objview.PopulateOrderView(ObjectCopier.Clone(CacheManager.TransactionLocalOrderBookSelectedItem), RequestType);
                         CacheManager.TransactionLocalOrderBookSelectedItem = null;
                     }
-                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK")
+                    else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" ||
+                             RequestType == "MNU_QUERYORDERBOOK_MM")
                     {
                         QueryOB_Buy.Selection.Clear();
                         QueryOB_Sell.Selection.Clear();
@@ -225,7 +227,8 @@ namespace FenbeNor.BaseUI.Common
                             objview = ObjectCopier.Clone(CacheManager.TransactionLocalOrderBookSelectedItem);
                             CacheManager.TransactionLocalOrderBookSelectedItem = null;
                         }
-                        else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK")
+                        else if (RequestType == "MNU_QUERYORDERBOOK" || RequestType == "MNU_DEALERQUERYORDERBOOK" ||
+                                 RequestType == "MNU_QUERYORDERBOOK_MM")
                         {
                             QueryOB_Buy.Selection.Clear();
                             QueryOB_Sell.Selection.Clear();
