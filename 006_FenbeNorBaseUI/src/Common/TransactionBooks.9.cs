@@ -122,8 +122,8 @@ namespace FenbeNor.BaseUI.Common
                                 if (dr == System.Windows.Forms.DialogResult.Yes)
                                 {
                                     // The control is disabled so that no further clicks happen
-                                    // while the batch is pending. This method never enables it
-                                    // again.
+                                    // while the batch is pending. This method enables it again
+                                    // only when the batch cannot be built.
                                     if (this.InvokeRequired)
                                     {
                                         this.Invoke(new MethodInvoker(() =>
@@ -143,10 +143,15 @@ namespace FenbeNor.BaseUI.Common
                                         if (objectOrder.MakeSelect)
                                         {
                                             Orders objOrder=null;
-                                            // Unlike the single-order path, there is no
-                                            // instrument-master check here, so a ticked order with
-                                            // an unknown symbol throws and the whole batch is
-                                            // abandoned.
+                                            // As in the single-order path, a ticked order with an
+                                            // unknown symbol stops the whole batch with an error.
+                                            if (!CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(objectOrder.UniqueSymbol))
+                                            {
+                                                this.Enabled = true;
+                                                CacheManager.CacheManager.CustomMessageBox.Show(this, "Error Processing Cancel Request, kindly contact your vendor for further details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                                ActivateGrid(_activeControl);
+                                                return;
+                                            }
                                             SetOrderForCancel(out objOrder, objectOrder);
                                             orderList.Add(objOrder);
                                         }
