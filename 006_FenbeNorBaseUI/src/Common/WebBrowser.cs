@@ -41,6 +41,7 @@ namespace FenbeNor.BaseUI.Common
         public WebBrowser(string URLID)
         {
             InitializeComponent();
+            _URLKey = URLID;
 
             // The header wiring is skipped at design time; at run time the header always starts
             // hidden until ShowHeader is called.
