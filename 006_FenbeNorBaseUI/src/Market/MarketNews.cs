@@ -145,6 +145,18 @@ namespace FenbeNor.BaseUI.Market
                 {
                     rtcLow.Text = string.Empty;
                 }
+
+                if (txtNews.InvokeRequired)
+                {
+                    txtNews.Invoke((MethodInvoker)delegate
+                    {
+                        txtNews.Text = string.Empty;
+                    });
+                }
+                else
+                {
+                    txtNews.Text = string.Empty;
+                }
             }
             catch (Exception ex)
             {
