@@ -720,7 +720,10 @@ namespace FenbeNor.BaseUI.Market
                     totalExecutedQty += order.TotalTurnover;
                     totalExecutedValue += order.TotalQty;
                     totalOrderValue += order.StrikePrice;
-                    perFilled += order.ProtectionPrice;
+                }
+                if (totalQuantity > 0)
+                {
+                    perFilled = ((double)totalExecutedQty / (double)totalQuantity) * 100;
                 }
                 string orderSummaryInfo = string.Format(
                     "Summary: Orders {0}   Quantity {1}   Pending Qty {2}   Executed Qty {3}   Executed Value {4}   Total Value {5}   Filled {6} %",
