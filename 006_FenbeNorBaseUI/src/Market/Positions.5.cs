@@ -45,8 +45,9 @@ namespace FenbeNor.BaseUI.Market
     public partial class Positions : DevExpress.XtraEditors.XtraUserControl, IPersistentWidget
     {
         /// <summary>
-        /// Builds one summary row per ClientID from the local position cache, summing each numeric
-        /// field across that client's cached positions. The result is a new list on every call.
+        /// Builds one summary row per ClientID from the local position cache, summing quantities and
+        /// values across that client's cached positions and deriving prices from those sums. The
+        /// result is a new list on every call.
         /// </summary>
         private BindingList<LocalPosition> ComputePositionInvSummary()
         {
@@ -67,20 +68,20 @@ namespace FenbeNor.BaseUI.Market
                     {
                         LocalPosition newLocal = positionInvSummary[local.ClientID];
 
-                        // Adds every numeric field, price fields included, into the summary object
-                        // that this method created, so the cached positions themselves are not
-                        // changed.
+                        // Adds quantities and values into the summary object that this method
+                        // created and derives prices from the sums (unsigned, as the cache keeps
+                        // them), so the cached positions themselves are not changed.
                         newLocal.BuyTradedQty += local.BuyTradedQty;
                         newLocal.BuyTradedValue += local.BuyTradedValue;
-                        newLocal.BuyTradedPrice += local.BuyTradedPrice;
+                        newLocal.BuyTradedPrice = newLocal.BuyTradedQty != 0 ? Math.Abs(newLocal.BuyTradedValue / newLocal.BuyTradedQty) : 0;
 
                         newLocal.SellTradedQty += local.SellTradedQty;
                         newLocal.SellTradedValue += local.SellTradedValue;
-                        newLocal.SellTradedPrice += local.SellTradedPrice;
+                        newLocal.SellTradedPrice = newLocal.SellTradedQty != 0 ? Math.Abs(newLocal.SellTradedValue / newLocal.SellTradedQty) : 0;
 
                         newLocal.NetTradedQty += local.NetTradedQty;
                         newLocal.NetTradedValue += local.NetTradedValue;
-                        newLocal.NetAvgPrice += local.NetAvgPrice;
+                        newLocal.NetAvgPrice = newLocal.NetTradedQty != 0 ? Math.Abs(newLocal.NetTradedValue / newLocal.NetTradedQty) : 0;
 
 
                         newLocal.TotalQty += local.TotalQty;
