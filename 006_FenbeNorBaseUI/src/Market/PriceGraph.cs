@@ -169,7 +169,7 @@ namespace FenbeNor.BaseUI.Market
                 // A blank name leaves the chart unchanged.
                 if (IndexName.Trim() != string.Empty)
                 {
-                    InitIndex(IndexName);
+                    MyIndexSearch.EditValue = IndexName;
                 }
             }
             catch
@@ -290,7 +290,7 @@ namespace FenbeNor.BaseUI.Market
         {
             try
             {
-                intChartType = ChartType.Index;
+                if (MyScriptSearch.Text.Trim() == string.Empty) { intChartType = ChartType.Index; }
 
                 if (InvokeRequired)
                 {
@@ -312,8 +312,9 @@ namespace FenbeNor.BaseUI.Market
                 }
                 CacheManager.CacheManager.IndexChanged += new IndexDetailsChanged(CacheManager_IndexChanged);
 
-                // Clearing this flag lets index ticks plot directly in CacheManager_IndexChanged.
-                blnScripChartSubscribed = false;
+                // The flag is cleared only for an index-only chart, which lets index ticks plot
+                // directly in CacheManager_IndexChanged.
+                blnScripChartSubscribed = (intChartType != ChartType.Index);
             }
             catch (Exception ex)
             {
@@ -1488,6 +1489,23 @@ namespace FenbeNor.BaseUI.Market
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                try
+                {
+                    CacheManager.CacheManager.IndexChanged -= new IndexDetailsChanged(CacheManager_IndexChanged);
+                    if (ObjSymbolSelected != null)
+                    {
+                        ObjSymbolSelected.MarketItemData.TradeInfo.PropertyChanged -= new PropertyChangedEventHandler(TradeInfo_PropertyChanged);
+                        ObjSymbolSelected.MarketItemData.VolumeInfo.PropertyChanged -= new PropertyChangedEventHandler(VolumeInfo_PropertyChanged);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Log4FenbeNor.LogError("PriceGraph: Dispose >> " + ex.ToString());
+                }
+            }
+
             // DisposeAllChilds runs before the designer components are disposed.
             CacheManager.CacheManager.DisposeAllChilds(this);
 
