@@ -42,7 +42,7 @@ namespace FenbeNor.BaseUI.Market
                         _bar.jDate = GetJDateTime(dtTradeTime, ref this.AxChart);
                         _bar.OpenPrice = 0;
                         _bar.HighPrice = 0;
-                        _bar.LowPrice = 0;
+                        _bar.LowPrice = dblTradeIndex;
                         _bar.ClosePrice = dblTradePrice;
                         _bar.Volume = dblTradeQuantity;
                         PlotAxChart(ref this.AxChart, this.MyScriptSearch.Text, this.MyIndexSearch.Text, MyChartType, _bar);
