@@ -643,7 +643,7 @@ namespace FenbeNor.BaseUI.Market
 
                 // The request asks for up to 200 records over 3 days. lastExchTime=0 and
                 // lastDate=0 ask for history from the start instead of an incremental update.
-                string sWebParams = "reqType=RATE&exchange=" + exchange + "&product=" + Item.StockItemData.Product + "&symbol=" + Item.StockItemData.ExchangeSymbol + "&rateType=Stock&noOfRec=200&noOfDays=3&lastExchTime=0&lastDate=0&deviceType=AW";
+                string sWebParams = "reqType=RATE&exchange=" + exchange + "&product=" + Item.StockItemData.Product + "&symbol=" + symbol + "&rateType=Stock&noOfRec=200&noOfDays=3&lastExchTime=0&lastDate=0&deviceType=AW";
                 bStatus = DataLayer.RequestHandler.MTASRequest(sWebParams, "RATE", new DataLayer.RequestHandler
                     .ClientCallback(WebServerDataRecived), "");
 
