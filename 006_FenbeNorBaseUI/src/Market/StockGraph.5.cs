@@ -327,19 +327,20 @@ namespace FenbeNor.BaseUI.Market
                         else
                         {
                             this.ThreadSafeEnableDisable(false);
-                            // The server request runs on a task, but the UI thread waits at most
-                            // 500 ms for it. A send failure reported after that wait does not
-                            // switch to the local path.
+                            // The server request runs on a task without blocking the UI thread. A
+                            // send failure switches to the local path on the UI thread.
                             Task t = Task.Factory.StartNew(() =>
                             {
                                 if (!InitDataRequestForIndex(ObjItem.ExDestination, ObjItem.IndexName))
-                                    _subscribeDefaultIdx = true;
+                                    this.BeginInvoke(new MethodInvoker(delegate()
+                                    {
+                                        InitIndex(IndexName);
+                                        this.ThreadSafeEnableDisable(true);
+                                    }));
                             }
                             );
-                            // If the wait times out, _subscribeDefaultIdx is read before the task
-                            // may set it. The controls then stay disabled until the server
-                            // callback re-enables them.
-                            t.Wait(500);
+                            // Otherwise the controls stay disabled until the server callback
+                            // re-enables them.
                         }
                         
                     }
@@ -382,13 +383,13 @@ namespace FenbeNor.BaseUI.Market
             {
                 // SuccessDownload works as a single-use gate shared through CacheManager. It is
                 // cleared before sending, so only one chart request is in flight. It is set back
-                // to true when an exception occurs.
+                // to true when an exception occurs or nothing is sent.
                 if (ObjItems != null && CacheManager.CacheManager.SuccessDownload)
                 {
                     CacheManager.CacheManager.SuccessDownload = false;
 
                     // sz is the delegate that sends the request. When it is null, nothing is sent
-                    // and the gate stays cleared.
+                    // and the gate is set again.
                     if (sz != null)
                     {
                         ShowProcessSpashForm();
@@ -398,8 +399,8 @@ namespace FenbeNor.BaseUI.Market
                         TimeinSales ObjTis = new TimeinSales();
                         FenbenorEnum gEnum = CacheManager.CacheManager.GetProduct(ObjItems.StockItemData.ExDestination, ObjItems.StockItemData.Product);
 
-                        // An unknown exchange and product pair yields no request. The gate still
-                        // stays cleared.
+                        // An unknown exchange and product pair yields no request. The gate is
+                        // then set again.
                         if (gEnum != null)
                         {
                             ObjTis.Product = gEnum.APIValue;
@@ -427,7 +428,16 @@ namespace FenbeNor.BaseUI.Market
                             this.ThreadSafeEnableDisable(false);
                             sz(oUIManagerTransactions, "GRPTRDRQ");
                         }
+                        else
+                        {
+                            CloaseProcessSpashForm();
+                            CacheManager.CacheManager.SuccessDownload = true;
+                        }
 
+                    }
+                    else
+                    {
+                        CacheManager.CacheManager.SuccessDownload = true;
                     }
                 }
             }
