@@ -145,6 +145,40 @@ namespace FenbeNor.BaseUI.Market
         private string _syncLink;
 
         private int _seriesWeight = 1;
+        private Color _foreColor = ColorTranslator.FromHtml("White");
+        private Color _backColor = ColorTranslator.FromHtml("Black");
+        private int _barWidth = 5;
+        private int _scaleDecimals = 2;
+        private int _rightDrawingSpace = 10;
+        private int _visibleRecordsMax = 30;
+        private Color _gridColor = ColorTranslator.FromHtml("Gainsboro");
+        private Color _barColor = ColorTranslator.FromHtml("CornflowerBlue");
+        private Color _upColor = ColorTranslator.FromHtml("#80FF80");
+        private Color _downColor = ColorTranslator.FromHtml("#FF0000");
+        private Color _seriesColor = ColorTranslator.FromHtml("White");
+        private Color _openColor = ColorTranslator.FromHtml("OrangeRed");
+        private Color _closeColor = ColorTranslator.FromHtml("Lime");
+        private Color _highColor = ColorTranslator.FromHtml("DarkKhaki");
+        private Color _lowColor = ColorTranslator.FromHtml("DodgerBlue");
+        private bool _showXgrid = true;
+        private bool _showYgrid = true;
+        private bool _showPanelSeparators = true;
+        private bool _showPanelBorders = false;
+        private bool _displayTiles = true;
+        private bool _displayLeftClickBox = true;
+        private int _seriesPanelHeightRatio = 80;
+        private int _maxDisplayRecords = 75;
+        private int _visibleRecordsMin = 10;
+        private int _candleWickWidth = 1;
+        private string _scaleType = "Linear";
+        private string _scaleAlignment = "Left";
+        private bool _showThreeDCandle = true;
+        private bool _showWideCandle = false;
+        private bool _showDravasBoxes = false;
+        private bool _showRecordsOnXlables = false;
+        private bool _showRealTime = true;
+        private bool _showTimePrecision = true;
+        private bool _showRealTimeLabel = true;
         private string _LegendText = string.Empty;
         private string m_name = "";
         private Random random = new Random();
@@ -242,14 +276,14 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                // This always returns White regardless of any assigned value. The colour getters
-                // below likewise return fixed named or hex colours.
-                return ColorTranslator.FromHtml("White");
+                // This returns White until another colour is assigned. The colour getters below
+                // likewise start from fixed named or hex colours.
+                return _foreColor;
             }
 
             set
             {
-               _ForeColor  = value;
+               _foreColor  = value;
             }
         }
 
@@ -262,12 +296,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("Black");
+                return _backColor;
             }
 
             set
             {
-                _BackColor = value;
+                _backColor = value;
             }
         }
 
@@ -280,12 +314,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("Gainsboro");
+                return _gridColor;
             }
 
             set
             {
-                _GridColor = value;
+                _gridColor = value;
             }
         }
 
@@ -298,12 +332,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("CornflowerBlue");
+                return _barColor;
             }
 
             set
             {
-                _BarColor = value;
+                _barColor = value;
             }
         }
 
@@ -316,12 +350,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("#80FF80");
+                return _upColor;
             }
 
             set
             {
-                _UpColor = value;
+                _upColor = value;
             }
         }
 
@@ -334,12 +368,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("#FF0000");
+                return _downColor;
             }
 
             set
             {
-                _DownColor = value;
+                _downColor = value;
             }
         }
 
@@ -352,12 +386,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("White");
+                return _seriesColor;
             }
 
             set
             {
-                _SeriesColor = value;
+                _seriesColor = value;
             }
         }
 
@@ -371,12 +405,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("OrangeRed");
+                return _openColor;
             }
 
             set
             {
-                _OpenColor = value;
+                _openColor = value;
             }
         }
 
@@ -390,12 +424,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("Lime");
+                return _closeColor;
             }
 
             set
             {
-                _CloseColor = value;
+                _closeColor = value;
             }
         }
 
@@ -409,12 +443,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("DarkKhaki");
+                return _highColor;
             }
 
             set
             {
-                _HighColor = value;
+                _highColor = value;
             }
         }
 
@@ -428,12 +462,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return ColorTranslator.FromHtml("DodgerBlue");
+                return _lowColor;
             }
 
             set
             {
-                _LowColor = value;
+                _lowColor = value;
             }
         }
         #endregion
@@ -448,14 +482,14 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                // This always returns true. The show/hide getters in this region return fixed
-                // values.
-                return true;
+                // This returns true until another value is assigned. The show/hide getters in
+                // this region likewise start from fixed values.
+                return _showXgrid;
             }
 
             set
             {
-                _ShowXgrid = value;
+                _showXgrid = value;
             }
         }
 
@@ -467,12 +501,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _showYgrid;
             }
 
             set
             {
-                _ShowYgrid = value;
+                _showYgrid = value;
             }
         }
 
@@ -484,12 +518,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _showPanelSeparators;
             }
 
             set
             {
-                _ShowPanelSeparators = value;
+                _showPanelSeparators = value;
             }
         }
 
@@ -501,12 +535,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return false;
+                return _showPanelBorders;
             }
 
             set
             {
-                _ShowPanelBorders = value;
+                _showPanelBorders = value;
             }
         }
 
@@ -518,12 +552,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _displayTiles;
             }
 
             set
             {
-                _DisplayTiles = value;
+                _displayTiles = value;
             }
         }
 
@@ -536,12 +570,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _displayLeftClickBox;
             }
 
             set
             {
-                _DisplayLeftClickBox = value;
+                _displayLeftClickBox = value;
             }
         }
 
@@ -576,13 +610,14 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                // This always returns 5. Each getter in these sizing regions returns a constant.
-                return 5;
+                // This returns 5 until another width is assigned. Each getter in these sizing
+                // regions likewise starts from a constant.
+                return this._barWidth;
             }
 
             set
             {
-                this._BarWidth = value;
+                this._barWidth = value;
             }
         }
 
@@ -615,12 +650,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return 2;
+                return _scaleDecimals;
             }
 
             set
             {
-                _ScaleDecimals = value;
+                _scaleDecimals = value;
             }
         }
 
@@ -634,12 +669,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return 10;
+                return _rightDrawingSpace;
             }
 
             set
             {
-                _RightDrawingSpace = value;
+                _rightDrawingSpace = value;
             }
         }
 
@@ -652,12 +687,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return 80;
+                return _seriesPanelHeightRatio;
             }
 
             set
             {
-                _SeriesPanelHeightRatio = value;
+                _seriesPanelHeightRatio = value;
             }
         }
 
@@ -675,14 +710,14 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                // Upper zoom limit of 30 records. Together with _VisibleRecordsMin (10), it bounds
-                // the visible record count.
-                return 30;
+                // Upper zoom limit of 30 records unless another value is assigned. Together with
+                // _VisibleRecordsMin (10), it bounds the visible record count.
+                return _visibleRecordsMax;
             }
 
             set
             {
-                _VisibleRecordsMax = value;
+                _visibleRecordsMax = value;
             }
         }
 
@@ -695,12 +730,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return 75;
+                return _maxDisplayRecords;
             }
 
             set
             {
-                _MaxDisplayRecords = value;
+                _maxDisplayRecords = value;
             }
         }
 
@@ -713,13 +748,14 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                // Lower zoom limit of 10 records, below _VisibleRecordsMax (30).
-                return 10;
+                // Lower zoom limit of 10 records unless another value is assigned, below
+                // _VisibleRecordsMax (30).
+                return _visibleRecordsMin;
             }
 
             set
             {
-                _VisibleRecordsMin = value;
+                _visibleRecordsMin = value;
             }
         }
 
@@ -732,12 +768,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return 1;
+                return _candleWickWidth;
             }
 
             set
             {
-                _CandleWickWidth = value;
+                _candleWickWidth = value;
             }
         }
 
@@ -752,12 +788,12 @@ namespace FenbeNor.BaseUI.Market
             get
             {
                 // This always returns the string "Linear"; callers compare it as text.
-                return "Linear";
+                return _scaleType;
             }
 
             set
             {
-                _ScaleType = value;
+                _scaleType = value;
             }
         }
 
@@ -770,12 +806,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return "Left";
+                return _scaleAlignment;
             }
 
             set
             {
-                _ScaleAlignment = value;
+                _scaleAlignment = value;
             }
         }
 
@@ -792,12 +828,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _showThreeDCandle;
             }
 
             set
             {
-                _ShowThreeDCandle = value;
+                _showThreeDCandle = value;
             }
         }
 
@@ -811,12 +847,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return false;
+                return _showWideCandle;
             }
 
             set
             {
-                _ShowWideCandle = value;
+                _showWideCandle = value;
             }
         }
 
@@ -828,12 +864,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return false;
+                return _showDravasBoxes;
             }
 
             set
             {
-                _ShowDravasBoxes = value;
+                _showDravasBoxes = value;
             }
         }
         #endregion
@@ -847,12 +883,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return false;
+                return _showRecordsOnXlables;
             }
 
             set
             {
-                _ShowRecordsOnXlables = value;
+                _showRecordsOnXlables = value;
             }
         }
 
@@ -864,12 +900,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _showRealTime;
             }
 
             set
             {
-                _ShowRealTime = value;
+                _showRealTime = value;
             }
         }
 
@@ -881,12 +917,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _showTimePrecision;
             }
 
             set
             {
-                _ShowTimePrecision = value;
+                _showTimePrecision = value;
             }
         }
         #endregion
@@ -901,12 +937,12 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                return true;
+                return _showRealTimeLabel;
             }
 
             set
             {
-                _ShowRealTimeLabel = value;
+                _showRealTimeLabel = value;
             }
         }
         #endregion
@@ -1070,12 +1106,13 @@ namespace FenbeNor.BaseUI.Market
                 dblPercChange = _insItem.MarketItemData.TradeInfo.MarketNetChangePercentage;
                 dblPrevClosePrice = _insItem.MarketItemData.CloseInfo.PreviousClosePrice;
                 _IsCurrency = _insItem.MarketItemData.TradeInfo.IsCurrency;
-                // The event can be raised off the UI thread. In that case InitGraph is queued with
-                // BeginInvoke and has not run yet when the scale and line below are set.
+                // The event can be raised off the UI thread. In that case the whole handler is
+                // queued with BeginInvoke, so the chart is touched only on the UI thread.
                 if (this.InvokeRequired)
                 {
-                    System.Windows.Forms.MethodInvoker mi = () => { InitGraph(_insItem); };
+                    System.Windows.Forms.MethodInvoker mi = () => { CacheManager_ServerDataRecived(Data, Topic, UID); };
                     this.BeginInvoke(mi);
+                    return;
                 }
                 else
                 {
