@@ -162,15 +162,15 @@ namespace FenbeNor.BaseUI.Market
 
         #endregion
         /// <summary>
-        /// Runs on every Dispose call, whether disposing is true or false, so the control disposal
-        /// and cache clearing below also run on the finalizer path; only the components container
-        /// is guarded by the disposing flag.
+        /// Runs on every Dispose call, whether disposing is true or false. The control disposal,
+        /// cache clearing and components container disposal below run only when disposing is true.
         /// </summary>
         protected override void Dispose(bool disposing) {
             // Controls are disposed one after another in a single try block. The first call that
             // throws jumps straight to the catch, so every control after it and all six cache
             // clears are skipped for that call.
             try {
+                if (disposing) {
                 // layoutMain
                 layoutMain.Dispose();
                 // navBarControl1
@@ -410,6 +410,7 @@ namespace FenbeNor.BaseUI.Market
                 FenbeNor.CacheManager.CacheManager.TopValue.Clear();
                 FenbeNor.CacheManager.CacheManager.TopVolume.Clear();
                 #endregion
+                }
 
             } catch {
                 // When have exception we wiill be catch on the this event
