@@ -352,7 +352,7 @@ namespace FenbeNor.BaseUI.Common
                             // instead of a new tab being added next to it.
                             if (PageObj.Text.Equals("Default"))
                             {
-                                this.tabStripDepth.TabPages.Remove(this.tabStripDepth.SelectedTabPage);
+                                this.tabStripDepth.TabPages.Remove(PageObj);
                                 this.tabStripDepth.SelectedTabPage = this.tabStripDepth.AddTab(UniqueSymbol, "None", DispalyName);
                                 this.pageDefault.ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
 

@@ -486,7 +486,7 @@ namespace FenbeNor.BaseUI.Market
                         // so it never sits next to real charts.
                         if (item.Text.Equals("Default"))
                         {
-                                tabStripStockGraph.TabPages.Remove(tabStripStockGraph.SelectedTabPage);
+                                tabStripStockGraph.TabPages.Remove(item);
                                 tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_UniqueSymbol, "None", _caption);
                                 pageDefault.ShowCloseButton = DefaultBoolean.False;
                                 if (tabStripStockGraph.TabPages.Count == 1)
@@ -702,7 +702,7 @@ namespace FenbeNor.BaseUI.Market
                             // text.
                             if (item.Text.Equals("Default") || string.IsNullOrEmpty(item.Text))
                             {
-                                tabStripStockGraph.TabPages.Remove(tabStripStockGraph.SelectedTabPage);
+                                tabStripStockGraph.TabPages.Remove(item);
                                 tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_index, "None", _resolvedIndexName);
                                 if (tabStripStockGraph.TabPages.Count > 1)
                                 {
@@ -828,7 +828,7 @@ namespace FenbeNor.BaseUI.Market
                         
                         if (item.Text.Equals("Default"))
                         {
-                                tabStripStockGraph.TabPages.Remove(tabStripStockGraph.SelectedTabPage);
+                                tabStripStockGraph.TabPages.Remove(item);
                                 tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_index, "None", _resolvedIndexName);
                                 if (tabStripStockGraph.TabPages.Count > 1)
                                 {

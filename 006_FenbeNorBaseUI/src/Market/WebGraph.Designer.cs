@@ -1117,7 +1117,7 @@ namespace FenbeNor.BaseUI.Market
                     { 
                         if (page.Text.Equals(@"Default"))
                         {
-                            tabStripStockGraph.TabPages.Remove(tabStripStockGraph.SelectedTabPage);
+                            tabStripStockGraph.TabPages.Remove(page);
                             tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_UniqueSymbol, "None", _caption);
                             
                             pageDefault.ShowCloseButton = DefaultBoolean.False;
@@ -1129,11 +1129,11 @@ namespace FenbeNor.BaseUI.Market
 
                             if (tabStripStockGraph.Tag != null)
                             {
-                                page.Tag = tabStripStockGraph.Tag;
+                                tabStripStockGraph.SelectedTabPage.Tag = tabStripStockGraph.Tag;
                             }
                             else
                             {
-                                page.Tag = _UniqueSymbol + "|";
+                                tabStripStockGraph.SelectedTabPage.Tag = _UniqueSymbol + "|";
                             }
                             blnFoundTheTab = false;
                             break;
@@ -1277,7 +1277,7 @@ namespace FenbeNor.BaseUI.Market
                         {
                             if (page.Text.Equals(@"Default") || string.IsNullOrEmpty(page.Text))
                             {
-                                tabStripStockGraph.TabPages.Remove(tabStripStockGraph.SelectedTabPage);
+                                tabStripStockGraph.TabPages.Remove(page);
                                 tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_index, "None", proper_caption);
 
                                 if (tabStripStockGraph.TabPages.Count > 1)
@@ -1398,7 +1398,7 @@ namespace FenbeNor.BaseUI.Market
                     {
                         if (page.Text.Equals(@"Default"))
                         {
-                            tabStripStockGraph.TabPages.Remove(tabStripStockGraph.SelectedTabPage);
+                            tabStripStockGraph.TabPages.Remove(page);
                             tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_index, "None", proper_caption);
 
                             if (tabStripStockGraph.TabPages.Count > 1)
@@ -2233,7 +2233,7 @@ namespace FenbeNor.BaseUI.Market
                     {
                         strCaption = MAX_CHART_MSG_TITLE + " - " + _insItem.StockItemData.DisplayName + " [" + ExchangeItem.DisplayString + "]";
                     }
-                    else
+                    else if (_insItem != null)
                     {
                         strCaption = MAX_CHART_MSG_TITLE + " - " + _insItem.StockItemData.DisplayName + " [" + _insItem.StockItemData.ExDestination + "]";
                     }

@@ -794,7 +794,7 @@ namespace FenbeNor.BaseUI.Query
                         // first chosen instrument, not kept beside it.
                         if (item.Text.Equals("Default"))
                         {
-                            this.tabStripStockGraph.TabPages.Remove(this.tabStripStockGraph.SelectedTabPage);
+                            this.tabStripStockGraph.TabPages.Remove(item);
                             this.tabStripStockGraph.SelectedTabPage = this.tabStripStockGraph.AddTab(_UniqueSymbol, "None", _caption);
                             this.pageDefault.ShowCloseButton = DevExpress.Utils.DefaultBoolean.False;
                             if (this.tabStripStockGraph.TabPages.Count == 1)
@@ -930,7 +930,7 @@ namespace FenbeNor.BaseUI.Query
                         {
                             if (item.Text.Equals("Default") || string.IsNullOrEmpty(item.Text))
                             {
-                                this.tabStripStockGraph.TabPages.Remove(this.tabStripStockGraph.SelectedTabPage);
+                                this.tabStripStockGraph.TabPages.Remove(item);
                                 // The & is doubled so the tab shows it literally instead of
                                 // treating it as a mnemonic marker.
                                 this.tabStripStockGraph.SelectedTabPage = this.tabStripStockGraph.AddTab(_index, "None", displayName.Replace("&", "&&"));
@@ -1015,7 +1015,7 @@ namespace FenbeNor.BaseUI.Query
                     {
                         if (item.Text.Equals("Default"))
                         {
-                            this.tabStripStockGraph.TabPages.Remove(this.tabStripStockGraph.SelectedTabPage);
+                            this.tabStripStockGraph.TabPages.Remove(item);
                             this.tabStripStockGraph.SelectedTabPage = this.tabStripStockGraph.AddTab(_index, "None", displayName.Replace("&", "&&"));
                             if (this.tabStripStockGraph.TabPages.Count > 1)
                             {
