@@ -308,6 +308,10 @@ namespace FenbeNor.Tests
                     Assert.Single(terminal.Panels(calculator).Single().ControlContainer.Controls[0].Controls.OfType<FenbeNor.BaseUI.Common.OptionPricingCalculatorlHeader>());
                 foreach (string graph in new[] { "HISTORICALPRICEGRAPH", "HISTORICALINDEXGRAPH" })
                     Assert.IsType<FenbeNor.BaseUI.Query.HistoricalGraph>(terminal.Panels(graph).Single().ControlContainer.Controls[0]);
+                // A refresh that sends no request gives the graph's inputs back at once.
+                var history = (FenbeNor.BaseUI.Query.HistoricalGraph)terminal.Panels("HISTORICALPRICEGRAPH").Single().ControlContainer.Controls[0];
+                Field<DevExpress.XtraEditors.SimpleButton>(history, "cmdRefresh").PerformClick();
+                Assert.True(history.Enabled);
                 var active = Assert.IsType<FenbeNor.Graph.UI.ActiveVolumeValue>(terminal.Panels("MTAS_ACTIVE_VOLUME_VALUE").Single().ControlContainer.Controls[0]);
                 // Active by value: its page lists the reply's instruments with their traded value.
                 var pages = Field<DevExpress.XtraTab.XtraTabControl>(active, "MyXtraTabControl");

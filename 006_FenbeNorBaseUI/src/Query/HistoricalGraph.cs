@@ -88,290 +88,325 @@ namespace FenbeNor.BaseUI.Query
         TxSplashScreenManager _processSplashForm = null;
         private string _uiMode;
         private string _syncLink;
+        private Color _foreColor = ColorTranslator.FromHtml("White");
         public Color _ForeColor
         {
             get
             {
-                return ColorTranslator.FromHtml("White");
+                return _foreColor;
             }
-            set { _ForeColor = value; }
+            set { _foreColor = value; }
         }
+        private Color _backColor = ColorTranslator.FromHtml("Black");
         public Color _BackColor
         {
             get
             {
-                return ColorTranslator.FromHtml("Black");
+                return _backColor;
             }
-            set { _BackColor = value; }
+            set { _backColor = value; }
         }
+        private Color _gridColor = ColorTranslator.FromHtml("Gainsboro");
         public Color _GridColor
         {
             get
             {
-                return ColorTranslator.FromHtml("Gainsboro");
+                return _gridColor;
             }
-            set { _GridColor = value; }
+            set { _gridColor = value; }
         }
+        private Color _barColor = ColorTranslator.FromHtml("CornflowerBlue");
         public Color _BarColor
         {
             get
             {
-                return ColorTranslator.FromHtml("CornflowerBlue");
+                return _barColor;
             }
-            set { _BarColor = value; }
+            set { _barColor = value; }
         }
+        private Color _upColor = ColorTranslator.FromHtml("#80FF80");
         public Color _UpColor
         {
             get
             {
-                return ColorTranslator.FromHtml("#80FF80");
+                return _upColor;
             }
-            set { _UpColor = value; }
+            set { _upColor = value; }
         }
+        private Color _downColor = ColorTranslator.FromHtml("#FF0000");
         public Color _DownColor
         {
             get
             {
-                return ColorTranslator.FromHtml("#FF0000");
+                return _downColor;
             }
-            set { _DownColor = value; }
+            set { _downColor = value; }
         }
+        private Color _seriesColor = ColorTranslator.FromHtml("White");
         public Color _SeriesColor
         {
             get
             {
-                return ColorTranslator.FromHtml("White");
+                return _seriesColor;
             }
-            set { _SeriesColor = value; }
+            set { _seriesColor = value; }
         }
+        private Color _openColor = ColorTranslator.FromHtml("OrangeRed");
         public Color _OpenColor
         {
             get
             {
-                return ColorTranslator.FromHtml("OrangeRed");
+                return _openColor;
             }
-            set { _OpenColor = value; }
+            set { _openColor = value; }
         }
+        private Color _closeColor = ColorTranslator.FromHtml("Lime");
         public Color _CloseColor
         {
             get
             {
-                return ColorTranslator.FromHtml("Lime");
+                return _closeColor;
             }
-            set { _CloseColor = value; }
+            set { _closeColor = value; }
         }
+        private Color _highColor = ColorTranslator.FromHtml("DarkKhaki");
         public Color _HighColor
         {
             get
             {
-                return ColorTranslator.FromHtml("DarkKhaki");
+                return _highColor;
             }
-            set { _HighColor = value; }
+            set { _highColor = value; }
         }
+        private Color _lowColor = ColorTranslator.FromHtml("DodgerBlue");
         public Color _LowColor
         {
             get
             {
-                return ColorTranslator.FromHtml("DodgerBlue");
+                return _lowColor;
             }
-            set { _LowColor = value; }
+            set { _lowColor = value; }
         }
+        private bool _showXgrid = true;
         public bool _ShowXgrid
         {
             get
             {
-                return true;
+                return _showXgrid;
             }
-            set { _ShowXgrid = value; }
+            set { _showXgrid = value; }
         }
+        private bool _showYgrid = true;
         public bool _ShowYgrid
         {
             get
             {
-                return true;
+                return _showYgrid;
             }
-            set { _ShowYgrid = value; }
+            set { _showYgrid = value; }
         }
+        private bool _showPanelSeparators = true;
         public bool _ShowPanelSeparators
         {
             get
             {
-                return true;
+                return _showPanelSeparators;
             }
-            set { _ShowPanelSeparators = value; }
+            set { _showPanelSeparators = value; }
         }
+        private bool _showPanelBorders = false;
         public bool _ShowPanelBorders
         {
             get
             {
-                return false;
+                return _showPanelBorders;
             }
-            set { _ShowPanelBorders = value; }
+            set { _showPanelBorders = value; }
         }
+        private bool _displayTiles = true;
         public bool _DisplayTiles
         {
             get
             {
-                return true;
+                return _displayTiles;
             }
-            set { _DisplayTiles = value; }
+            set { _displayTiles = value; }
         }
+        private bool _displayLeftClickBox = true;
         public bool _DisplayLeftClickBox
         {
             get
             {
-                return true;
+                return _displayLeftClickBox;
             }
-            set { _DisplayLeftClickBox = value; }
+            set { _displayLeftClickBox = value; }
         }
         public bool ChartScrollOnDrag
         {
             get { return _ChartScrollOnDrag; }
             set { _ChartScrollOnDrag = value; }
         }
+        private int _barWidth = 5;
         public int _BarWidth
         {
             get
             {
-                return 5;
+                return _barWidth;
             }
-            set { _BarWidth = value; }
+            set { _barWidth = value; }
         }
+        private int _seriesWeight = 1;
         public int _SeriesWeight
         {
             get
             {
-                return 1;
+                return _seriesWeight;
             }
-            set { _SeriesWeight = value; }
+            set { _seriesWeight = value; }
         }
+        private int _scaleDecimals = 2;
         public int _ScaleDecimals
         {
             get
             {
-                return 2;
+                return _scaleDecimals;
             }
-            set { _ScaleDecimals = value; }
+            set { _scaleDecimals = value; }
         }
+        private int _rightDrawingSpace = 10;
         public int _RightDrawingSpace
         {
             get
             {
-                return 10;
+                return _rightDrawingSpace;
             }
-            set { _RightDrawingSpace = value; }
+            set { _rightDrawingSpace = value; }
         }
+        private int _seriesPanelHeightRatio = 80;
         public int _SeriesPanelHeightRatio
         {
             get
             {
-                return 80;
+                return _seriesPanelHeightRatio;
             }
-            set { _SeriesPanelHeightRatio = value; }
+            set { _seriesPanelHeightRatio = value; }
         }
+        private int _visibleRecordsMax = 30;
         public int _VisibleRecordsMax
         {
             get
             {
-                return 30;
+                return _visibleRecordsMax;
             }
-            set { _VisibleRecordsMax = value; }
+            set { _visibleRecordsMax = value; }
         }
+        private int _maxDisplayRecords = 75;
         public int _MaxDisplayRecords
         {
             get
             {
-                return 75;
+                return _maxDisplayRecords;
             }
-            set { _MaxDisplayRecords = value; }
+            set { _maxDisplayRecords = value; }
         }
+        private int _visibleRecordsMin = 10;
         public int _VisibleRecordsMin
         {
             get
             {
-                return 10;
+                return _visibleRecordsMin;
             }
-            set { _VisibleRecordsMin = value; }
+            set { _visibleRecordsMin = value; }
         }
+        private int _candleWickWidth = 1;
         public int _CandleWickWidth
         {
             get
             {
-                return 1;
+                return _candleWickWidth;
             }
-            set { _CandleWickWidth = value; }
+            set { _candleWickWidth = value; }
         }
+        private string _scaleType = "Linear";
         public string _ScaleType
         {
             get
             {
-                return "Linear";
+                return _scaleType;
             }
-            set { _ScaleType = value; }
+            set { _scaleType = value; }
         }
+        private string _scaleAlignment = "Left";
         public string _ScaleAlignment
         {
             get
             {
-                return "Left";
+                return _scaleAlignment;
             }
-            set { _ScaleAlignment = value; }
+            set { _scaleAlignment = value; }
         }
+        private bool _showThreeDCandle = true;
         public bool _ShowThreeDCandle
         {
             get
             {
-                return true;
+                return _showThreeDCandle;
             }
-            set { _ShowThreeDCandle = value; }
+            set { _showThreeDCandle = value; }
         }
+        private bool _showWideCandle = false;
         public bool _ShowWideCandle
         {
             get
             {
-                return false;
+                return _showWideCandle;
             }
-            set { _ShowWideCandle = value; }
+            set { _showWideCandle = value; }
         }
+        private bool _showDravasBoxes = false;
         public bool _ShowDravasBoxes
         {
             get
             {
-                return false;
+                return _showDravasBoxes;
             }
-            set { _ShowDravasBoxes = value; }
+            set { _showDravasBoxes = value; }
         }
+        private bool _showRecordsOnXlables = false;
         public bool _ShowRecordsOnXlables
         {
             get
             {
-                return false;
+                return _showRecordsOnXlables;
             }
-            set { _ShowRecordsOnXlables = value; }
+            set { _showRecordsOnXlables = value; }
         }
+        private bool _showRealTime = false;
         public bool _ShowRealTime
         {
             get
             {
-                return false;
+                return _showRealTime;
             }
-            set { _ShowRealTime = value; }
+            set { _showRealTime = value; }
         }
+        private bool _showTimePrecision = false;
         public bool _ShowTimePrecision
         {
             get
             {
-                return false;
+                return _showTimePrecision;
             }
-            set { _ShowTimePrecision = value; }
+            set { _showTimePrecision = value; }
         }
+        private bool _showRealTimeLabel = true;
         public bool _ShowRealTimeLabel
         {
             get
             {
-                return true;
+                return _showRealTimeLabel;
             }
-            set { _ShowRealTimeLabel = value; }
+            set { _showRealTimeLabel = value; }
         }
 
         #endregion
@@ -2183,7 +2218,13 @@ namespace FenbeNor.BaseUI.Query
             {
                 this.ThreadSafeEnableDisable(false);
                 if (this._isStockGraph)
-                    InitDataRequestForStock(this._insItem);
+                {
+                    if (!InitDataRequestForStock(this._insItem))
+                    {
+                        InitGraph(this._insItem);
+                        this.ThreadSafeEnableDisable(true);
+                    }
+                }
                 else
                     SubscribeIndexData(this.MyIndexSearch.EditValue.ToString(), this.MyIndexSearch.Text);
             }
@@ -2497,7 +2538,7 @@ namespace FenbeNor.BaseUI.Query
 
         private bool InitDataRequestForIndex(string strExchange, string strSymbol)
         {
-            bool bFlag = true;
+            bool bFlag = false;
             try
             {
                 ShowProcessSpashForm();
@@ -2535,14 +2576,14 @@ namespace FenbeNor.BaseUI.Query
                 Log4FenbeNor.LogError(Ex.ToString());
             }
             // Tab changes must happen on the UI thread. This method runs inside the worker task
-            // started by SubscribeIndexData, so it marshals with Invoke.
+            // started by SubscribeIndexData, so it marshals with BeginInvoke.
             if (InvokeRequired)
             {
                 MethodInvoker methodDelegate = new MethodInvoker(delegate
                  {
                      UpdateTabForIndex();
                  });
-                this.Invoke(methodDelegate);
+                this.BeginInvoke(methodDelegate);
             }
             else
             {
@@ -2676,11 +2717,15 @@ namespace FenbeNor.BaseUI.Query
                     this.ThreadSafeEnableDisable(false);
                     Task payloadSaveTracker = Task.Factory.StartNew(() =>
                     {
-                        // If the request cannot be sent, the flag makes the code below fall back
-                        // to InitIndex with the current data and re-enable the inputs.
+                        // If the request cannot be sent, the task falls back on the UI thread
+                        // to InitIndex with the current data and re-enables the inputs.
                         if (!InitDataRequestForIndex(ObjItem.ExDestination, ObjItem.IndexName))
                         {
-                            _subscribeDefaultIdx = true;
+                            this.BeginInvoke(new MethodInvoker(delegate
+                            {
+                                InitIndex(IndexName);
+                                this.ThreadSafeEnableDisable(true);
+                            }));
                         }
                         return;
                     });
