@@ -772,6 +772,50 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A batch file loaded again (its first order already sent) shows its unsent order only; that order, once placed,
+        /// is marked sent on its own line of the file.
+        /// </summary>
+        [Fact]
+        public void A_reloaded_batch_file_marks_its_placed_order_sent_on_that_orders_line()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "batch" + Guid.NewGuid().ToString("N") + ".csv");
+            string row = "\"CSE\",\"EQUITY\",\"{0}\",\"CSE-5-{0}\",\"EQ\",\"DELIVERY\",\"10\",\"51\",\"INV001\",\"BUY\",\"LMT\",\"GFD\",\"20261215\",\"0\",\"{1}\",\"N/A\"";
+            File.WriteAllLines(file, new[] { "\"Exch\",\"Product\",\"Symbol\"", string.Format(row, "INIT", "YES"), string.Format(row, "ACME", "NO") });
+            using (Terminal terminal = new Terminal())
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                Cache.ApplicationSettings.UseNonDialogUI = true;
+                Equity("ACME");
+                // The user picks the file in the open dialog.
+                user.Tick += delegate
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Select the Order File").ToList())
+                    {
+                        Func<Control, IEnumerable<Control>> all = null;
+                        all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+                        all(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                        all(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                    }
+                };
+                try
+                {
+                    terminal.Click("MNU_BULKORDERUPLOAD");
+                    var upload = OpenScreen<FenbeNor.BaseUI.DALVEVIK.Common.BulkOrder>();
+                    user.Start();
+                    ((DevExpress.XtraEditors.SimpleButton)upload.Controls.Find("btnBrows", true)[0]).PerformClick();
+                    user.Stop();
+                    Cache.FireBatchOrderStatusChanged(0, "PLACED");
+                    Assert.Equal(new[] { "YES", "YES" }, File.ReadAllLines(file).Skip(1).Select(line => line.Split(',')[14].Trim('"')));
+                }
+                finally
+                {
+                    Cache.GetInstrumentMaster.Remove("CSE-5-ACME");
+                    File.Delete(file);
+                }
+            }
+        }
+
         [Fact]
         public void The_basket_screens_open_and_the_basket_order_checks_its_margin_and_places_its_orders_through_the_controller()
         {

@@ -32,6 +32,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         private string _sFileName;
         private bool _isEditMode;
         private List<string> lstOrders = new List<string>();
+        private List<int> lstOrderLines = new List<int>();
         private System.Timers.Timer _ObjTimer = null;
         private int _IdealCount = 0;
         private int _RemoveCount = 0;
@@ -250,18 +251,20 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                             {
                                 Orders Obj = (Orders)ObjGridSelected.DataObject;
 
-                                if (Obj != null)
-                                {
-                                    this.m_Bind.Remove(Obj);
-                                    CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Deleted Successfully", "Delete Order", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                                }
-
                                 List<Row> lstRow = new List<Row>(txGrdOrders.Selection);
                                 // The position of the first selected row is kept so focus can move
                                 // to the row that takes its place.
                                 int iVisibleIndex = lstRow.Count > 0 ? lstRow[0].VisibleIndex : -1;
 
-                                lstRow[0].Remove();
+                                if (Obj != null)
+                                {
+                                    this.m_Bind.Remove(Obj);
+                                    CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Deleted Successfully", "Delete Order", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                }
+                                else if (lstRow.Count > 0)
+                                {
+                                    lstRow[0].Remove();
+                                }
 
                                 // Focus is clamped to the last row when the deleted row was at the
                                 // end. When the grid becomes empty, the index is -1 and nothing is
@@ -278,6 +281,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                 // The file lines are cleared because they no longer match the
                                 // grid; the next send forces a fresh save.
                                 lstOrders.Clear();
+                                lstOrderLines.Clear();
                                 _IsFileSaved = false;
                             }
                         }
@@ -340,9 +344,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     // be stepped over. For example, after 2 skips the next placed order is at
                     // position 2.
                     m_Bind.RemoveAt(_RemoveCount);
-                    // Index is offset by one because element 0 of lstOrders is the CSV header
-                    // line. Batch entry Index therefore corresponds to file line Index + 1.
-                    this.SaveBatchUploadFile(this.lstOrders, (Index + 1), this.FileName, "MODE");
+                    // lstOrderLines maps each batch entry to its line in lstOrders, where element 0
+                    // is the CSV header line and sent lines stay in place. Unmapped entries use
+                    // file line Index + 1.
+                    int iLine = Index < lstOrderLines.Count ? lstOrderLines[Index] : (Index + 1);
+                    this.SaveBatchUploadFile(this.lstOrders, iLine, this.FileName, "MODE");
                 }
 
                 if (Status.Equals("COMPLETED"))
@@ -352,6 +358,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     _ObjTimer.Stop();
                     _IdealCount = 0;
                     lstOrders.Clear();
+                    lstOrderLines.Clear();
                     _IsFileSaved = false;
                     this._sFileName = null;
                 }
@@ -486,8 +493,6 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             try
             {
-                lstOrders.Clear();
-
                 OpenFileDialog objOpenfileDlg = new OpenFileDialog();
                 objOpenfileDlg.Title = "Select the Order File";
                 objOpenfileDlg.Filter = "Text CSV (*.csv) | *.csv";
@@ -501,6 +506,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                     if (!string.IsNullOrEmpty(FileName))
                     {
+                        lstOrders.Clear();
+                        lstOrderLines.Clear();
                         txGrdOrders.Rows.Clear();
                         m_Bind.Clear();
 
@@ -532,7 +539,10 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                             // whole file and clears every order loaded so far.
                                             if (arrData.Length > 14)
                                             {
-                                                this.PopulateObjectData(arrData);
+                                                if (this.PopulateObjectData(arrData))
+                                                {
+                                                    lstOrderLines.Add(lstOrders.Count - 1);
+                                                }
                                             }
                                             else
                                             {
@@ -1064,6 +1074,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
             }
             catch (Exception ex)
             {
+                blnRet = false;
                 Log4FenbeNor.LogError(ex.ToString());
             }
 
@@ -1217,6 +1228,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     {
                         string sLine = null;
                         lstOrders.Clear();
+                        lstOrderLines.Clear();
 
                         foreach (Orders Ord in m_Bind)
                         {
@@ -1237,6 +1249,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                             if (sLine != null)
                             {
                                 lstOrders.Add(sLine);
+                                lstOrderLines.Add(lstOrders.Count);
                                 sLine = null;
                             }
                         }
