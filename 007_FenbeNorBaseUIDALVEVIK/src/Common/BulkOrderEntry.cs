@@ -519,6 +519,12 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 {
                     if (this.OrderPlaced != null)
                     {
+                        // The host's handler leaves modify mode, so the message is shown first.
+                        if (this._isModifyMode == true && this._objMOrders != null)
+                        {
+                            CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Modified Successfully", "Modify Order", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        }
+
                         this.OrderPlaced(this.m_Orders, "BULKORD");
                     }
                     
@@ -924,9 +930,6 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         }
                     }
 
-                    // The success message is shown here, during validation, before
-                    // PopulateObjectData runs and before the host receives the order.
-                    CacheManager.CacheManager.CustomMessageBox.Show(this, "Record Modified Successfully", "Modify Order", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     _isValidationSuccess = true;
                 }
 
@@ -960,6 +963,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
             catch (Exception _Exception)
             {
                 Log4FenbeNor.LogError(_Exception.ToString());
+                _isValidationSuccess = false;
             }
             return _isValidationSuccess;
         }
