@@ -94,8 +94,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 ResourceManager.Manager _objMenuSmallIcons;
                 _objMenuSmallIcons = CacheManager.CacheManager.LanguageResource;
 
-                // ParentItem and ParentType are declared outside the loop. An item with no
-                // ParentMenuID therefore reuses the parent type left by the previous item.
+                // ParentItem and ParentType are declared outside the loop. A button with no
+                // ParentMenuID clears the parent type first.
                 object ParentItem = "";
                 string ParentType = "";
 
@@ -172,6 +172,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                 objPgmMenu.Value.Item = c1;
 
                                 //for button item
+                                ParentType = "";
                                 if (objPgmMenu.Value.ParentMenuID != null)
                                 {
                                     // Indexing with ParentMenuID throws when the parent key is
@@ -241,8 +242,12 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                 _objSubItem.ItemClick += ContextMenuItemClick;
 
                                 // The sub item path looks up the parent by the upper-cased ID.
-                                // Here a null ParentMenuID throws, which the per-item catch logs.
-                                if (MenuItem.ContainsKey(objPgmMenu.Value.ParentMenuID.ToUpper()))
+                                // A sub item with no ParentMenuID is linked straight into the popup menu.
+                                if (objPgmMenu.Value.ParentMenuID == null)
+                                {
+                                    Menu.ItemLinks.Add(_objSubItem, objPgmMenu.Value.PageBeginGrp, _objSubItem.Description);
+                                }
+                                else if (MenuItem.ContainsKey(objPgmMenu.Value.ParentMenuID.ToUpper()))
                                 {
                                     ParentItem = MenuItem[objPgmMenu.Value.ParentMenuID.ToUpper()].Item;
                                     ParentType = ParentItem.GetType().Name;
@@ -250,11 +255,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                     if (ParentType.Equals(SUB_ITEM))
                                     {
                                         BarSubItem objMenuItem = (BarSubItem)ParentItem;
-                                        Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)objPgmMenu.Value.Item));
+                                        objMenuItem.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)objPgmMenu.Value.Item));
                                     }
                                     else
                                     {
-                                        Menu.ItemLinks.Add((BarButtonItem)objPgmMenu.Value.Item, objPgmMenu.Value.PageBeginGrp, _objSubItem.Description);
+                                        Menu.ItemLinks.Add((BarSubItem)objPgmMenu.Value.Item, objPgmMenu.Value.PageBeginGrp, _objSubItem.Description);
                                     }
                                 }
                                 break;
