@@ -91,8 +91,8 @@ namespace FenbeNor.BaseUI.Common
                     }
                     m_Orders.ApplicationType = CacheManager.CacheManager.ApplicationSettings.ApplicationType;
                     m_Orders.PriceViolateOverrideFlag = "N";
-                    // TransactionDate reuses ExpDt, so it carries the validity date whenever that
-                    // control is active, not necessarily today.
+                    // ExpDt is reset to today here, since it may hold the validity date.
+                    ExpDt = DateTime.Parse(DateTime.Now.ToString()).ToString("yyyyMMdd");
                     m_Orders.TransactionDate = long.Parse(ExpDt);
                     m_Orders.TransactionTime = 0;
                     m_Orders.Product = cmbProduct.SelectedItem.APIValue;

@@ -565,8 +565,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     {
                         m_Orders.StopPrice = 0.0;
                     }
-                    // Unlike PopulateObjectData, a null protection value is not replaced by 0
-                    // here. Calling ToString on it throws, and the method then returns false.
+                    // As in PopulateObjectData, a null protection value is replaced by 0 here.
+                    if (this.txtProtectPercent.EditValue == null)
+                    {
+                        this.txtProtectPercent.EditValue = 0;
+                    }
                     m_Orders.MktProtectionPercent = CacheManager.GetLongValue((this.txtProtectPercent.EditValue).ToString());
                     m_Orders.OrderQty = CacheManager.GetLongValue(this.txtQty.EditValue);
                     m_Orders.RemainingQty = CacheManager.OrderModifySelectedItem.RemainingQty;
@@ -598,8 +601,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     {
                         m_Orders.PriceViolateOverrideFlag = "N"; ;
                     }
-                    // sDate holds the expiry date at this point, not today. The transaction date
-                    // therefore equals the expiry whenever a validity date is set.
+                    // sDate is reset to today here, since it may hold the expiry date.
+                    sDate = System.DateTime.Parse(System.DateTime.Now.ToString()).ToString("yyyyMMdd");
                     m_Orders.TransactionDate = long.Parse(sDate);
                     m_Orders.TransactionTime = 0;
                     m_Orders.Product = this.cmbProduct.SelectedItem.APIValue;

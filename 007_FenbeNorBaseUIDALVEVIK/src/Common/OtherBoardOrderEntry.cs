@@ -515,8 +515,6 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     string strDate = null;
                     // The chosen validity date is used only when the picker is enabled and
                     // visible, which is the GTD case. Otherwise today's date is the expiry.
-                    // TransactionDate reuses the same string, so in the GTD case it holds the
-                    // validity date rather than today.
                     if (dtValidityDate.Enabled && dtValidityDate.Visible)
                     {
                         strDate = DateTime.Parse(dtValidityDate.EditValue.ToString()).ToString("yyyyMMdd");
@@ -529,6 +527,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     }
                     m_Orders.ApplicationType = CacheManager.CacheManager.ApplicationSettings.ApplicationType;
                     m_Orders.PriceViolateOverrideFlag = "N";
+                    // strDate is reset to today here, since it may hold the validity date.
+                    strDate = DateTime.Parse(DateTime.Now.ToString()).ToString("yyyyMMdd");
                     m_Orders.TransactionDate = long.Parse(strDate);
                     m_Orders.TransactionTime = 0;
                     m_Orders.Product = cmbProduct.SelectedItem.APIValue;
