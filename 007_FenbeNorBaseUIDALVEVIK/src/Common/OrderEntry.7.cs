@@ -81,11 +81,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 IntPriceProtect = 0;
 
             // The cache key is the exchange display text and the product API value joined by an
-            // underscore. This line reads SelectedItem before the empty-exchange and empty-product
-            // checks run. If nothing is selected it throws outside the try block, so the user
-            // never sees the friendly message.
-            string strSysInfoKey = cmbExchange.SelectedItem.DisplayString + "_" + cmbProduct.SelectedItem.APIValue;
-            ExchangeProductInfo sysInfo = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(strSysInfoKey);
+            // underscore. When no exchange or product is selected the lookup is skipped, and the
+            // empty-exchange and empty-product checks below show the message.
+            bool blnHasSelection = cmbExchange.SelectedItem != null && cmbProduct.SelectedItem != null;
+            string strSysInfoKey = blnHasSelection ? cmbExchange.SelectedItem.DisplayString + "_" + cmbProduct.SelectedItem.APIValue : string.Empty;
+            ExchangeProductInfo sysInfo = blnHasSelection ? CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(strSysInfoKey) : null;
             // lDisscQty keeps its previous value when the cache has no entry for this key. The
             // disclosed-quantity minimum then uses whatever the last lookup found.
             if (sysInfo != null)
