@@ -209,7 +209,8 @@ namespace FenbeNor.BaseUI.Common
                         // The validity date is packed as a yyyyMMdd number so it can be compared
                         // with the stored ExpiryDate. For example, 5 March 2024 gives "20240305"
                         // and then 20240305. If the parse fails, the value stays 0.
-                        string strExpiryDate = DateTime.Parse(dtValidityDate.EditValue.ToString()).ToString("yyyyMMdd");
+                        DateTime validityDate;
+                        string strExpiryDate = DateTime.TryParse(Convert.ToString(dtValidityDate.EditValue), out validityDate) ? validityDate.ToString("yyyyMMdd") : string.Empty;
 
                         long lExpiryDate = 0;
                         Int64.TryParse(strExpiryDate, out lExpiryDate);

@@ -533,7 +533,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         // The validity date becomes an eight-digit yyyyMMdd number so it can be
                         // compared with the stored order's expiry. If parsing fails, the value
                         // stays 0.
-                        string strExpiryDate = DateTime.Parse(dtValidityDate.EditValue.ToString()).ToString("yyyyMMdd");
+                        DateTime validityDate;
+                        string strExpiryDate = DateTime.TryParse(Convert.ToString(dtValidityDate.EditValue), out validityDate) ? validityDate.ToString("yyyyMMdd") : string.Empty;
 
                         long expryDate = 0;
                         long.TryParse(strExpiryDate, out expryDate);

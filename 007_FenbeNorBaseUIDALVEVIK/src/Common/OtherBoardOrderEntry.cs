@@ -355,7 +355,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                         // The validity date is reduced to a yyyyMMdd number so it can be compared
                         // with the stored ExpiryDate. For example, 5 March 2024 becomes 20240305.
-                        string stdate1 = DateTime.Parse(dtValidityDate.EditValue.ToString()).ToString("yyyyMMdd");
+                        DateTime validityDate;
+                        string stdate1 = DateTime.TryParse(Convert.ToString(dtValidityDate.EditValue), out validityDate) ? validityDate.ToString("yyyyMMdd") : string.Empty;
                         long longDate1 = 0;
                         long.TryParse(stdate1, out longDate1);
 
