@@ -975,6 +975,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             SendRemoveRequest();
             ScripSubscription(this.MarketWatchGrid.DataSource as BindingList<OtherMarketWatch>, "UnloadLoadWatch");
+            if (disposing && this.MarketWatchGrid.DataSource != null)
+                CacheManager.CacheManager.OtherMarketDataSource[this._market].ListChanged -= new ListChangedEventHandler(OtherBoardMarketWatch_ListChanged);
             if (disposing && (components != null))
             {
                 components.Dispose();
