@@ -293,6 +293,26 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void An_other_board_modification_kept_when_a_watch_row_or_the_menu_comes_in_goes_out_with_its_own_side()
+        {
+            OnCse("OD", delegate
+            {
+                OtherBoardOrderEntry entry = new OtherBoardOrderEntry();
+                Orders booked = new Orders { OrderID = "8", ExDestination = "CSE", Product = "EQUITY", BoardID = "ODDLOT", UniqueSymbol = "CSE-5-COMB", Side = "SELL", OrderType = "LMT", TimeInForce = "DAY", OrderQty = 37, RemainingQty = 37, Price = 10, ClientID = "INV001" };
+                entry.FillTransactionalSelectedRow(booked, "SELL");
+                // A buy from the watch asks to abort the modification; the box closes unanswered, so it is kept.
+                entry.FillSelectedRow(Cache.GetInstrumentMaster["CSE-5-COMB"], "BUY");
+                entry.FillSelectedRow(null, "BUY");   // as the menu's Other Board Buy does
+                var exchanges = Cache.ExchangeDictonary;
+                Cache.ExchangeDictonary = new SerializableDictionary<string, FenbenorEnum>();
+                bool built = (bool)typeof(OtherBoardOrderEntry).GetMethod("PopulateTransactionObjectData", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entry, null);
+                Cache.ExchangeDictonary = exchanges;
+                Assert.True(built);
+                Assert.Equal("SELL", Field<Orders>(entry, "m_Orders").Side);
+            });
+        }
+
+        [Fact]
         public void Cancel_all_from_a_row_of_the_dealers_order_book_opens_the_bulk_delete_on_the_products_name()
         {
             OnCse("NR", delegate

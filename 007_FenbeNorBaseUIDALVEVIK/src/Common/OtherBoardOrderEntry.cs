@@ -1047,6 +1047,12 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             try
             {
+                if (IsOrderModifyMode && btnText.Equals("Order Modification Requested "))
+                {
+                    if (ObjInsMaster != null)
+                        AbortModification();
+                    return;
+                }
                 this.Side = side;
                 SetButtonBackColor(Side);
 
@@ -1054,11 +1060,6 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 {
 
                     SetOEDefaultValues(ObjInsMaster.StockItemData.Board);
-                    if (IsOrderModifyMode && btnText.Equals("Order Modification Requested "))
-                    {
-                        AbortModification();
-                        return;
-                    }
                     btnText = "Order Requested ";
                     cmbExchange.EditValue = ObjInsMaster.StockItemData.ExDestination;
                     cmbProduct.BindControl(ObjInsMaster.StockItemData.ExDestination, false);
