@@ -14,10 +14,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             InitializeComponent();
             // Removing before adding keeps exactly one StyleChanged handler attached. The
-            // constructor never calls the handler itself, so the grid theme is set only after a
-            // style change.
+            // constructor also calls the handler once, so the grid starts with the current
+            // theme.
             this.LookAndFeel.StyleChanged -= LookAndFeel_StyleChanged;
             this.LookAndFeel.StyleChanged += LookAndFeel_StyleChanged;
+            LookAndFeel_StyleChanged(this, EventArgs.Empty);
             FenbenorEnum e = new FenbenorEnum();
             // Each row is one preformatted string in the single "DisplayString" column; the tabs
             // and padding spaces line up the fields, so editing any text means re-aligning every
