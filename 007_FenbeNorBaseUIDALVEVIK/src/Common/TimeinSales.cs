@@ -116,7 +116,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("White");
                 return color;
             }
-            set { _ForeColor = value; }
+            set { }
         }
         public System.Drawing.Color _BackColor
         {
@@ -125,7 +125,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("Black");
                 return color;
             }
-            set { _BackColor = value; }
+            set { }
         }
         public System.Drawing.Color _GridColor
         {
@@ -134,7 +134,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("Gainsboro");
                 return color;
             }
-            set { _GridColor = value; }
+            set { }
         }
         public System.Drawing.Color _BarColor
         {
@@ -143,7 +143,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("CornflowerBlue");
                 return color;
             }
-            set { _BarColor = value; }
+            set { }
         }
         public System.Drawing.Color _UpColor
         {
@@ -152,7 +152,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("#80FF80");
                 return color;
             }
-            set { _UpColor = value; }
+            set { }
         }
         public System.Drawing.Color _DownColor
         {
@@ -161,7 +161,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("#FF0000");
                 return color;
             }
-            set { _DownColor = value; }
+            set { }
         }
         public System.Drawing.Color _SeriesColor
         {
@@ -170,7 +170,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("White");
                 return color;
             }
-            set { _SeriesColor = value; }
+            set { }
         }
         public System.Drawing.Color _OpenColor
         {
@@ -179,7 +179,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("OrangeRed");
                 return color;
             }
-            set { _OpenColor = value; }
+            set { }
         }
         public System.Drawing.Color _CloseColor
         {
@@ -188,7 +188,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("Lime");
                 return color;
             }
-            set { _CloseColor = value; }
+            set { }
         }
         public System.Drawing.Color _HighColor
         {
@@ -197,7 +197,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("DarkKhaki");
                 return color;
             }
-            set { _HighColor = value; }
+            set { }
         }
         public System.Drawing.Color _LowColor
         {
@@ -206,42 +206,42 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("DodgerBlue");
                 return color;
             }
-            set { _LowColor = value; }
+            set { }
         }
 
         public bool _ShowXgrid
         {
             get { return true; }
-            set { _ShowXgrid = value; }
+            set { }
         }
         public bool _ShowYgrid
         {
             get { return true; }
-            set { _ShowYgrid = value; }
+            set { }
         }
 
         public bool _ShowPanelSeparators
         {
             get { return true; }
-            set { _ShowPanelSeparators = value; }
+            set { }
         }
 
         public bool _ShowPanelBorders
         {
             get { return false; }
-            set { _ShowPanelBorders = value; }
+            set { }
         }
 
         public bool _DisplayTiles
         {
             get { return true; }
-            set { _DisplayTiles = value; }
+            set { }
         }
 
         public bool _DisplayLeftClickBox
         {
             get { return true; }
-            set { _DisplayLeftClickBox = value; }
+            set { }
         }
 
         public bool ChartScrollOnDrag
@@ -253,7 +253,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         public int _BarWidth
         {
             get { return 5; }
-            set { _BarWidth = value; }
+            set { }
         }
 
         public int _SeriesWeight
@@ -265,98 +265,98 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         public int _ScaleDecimals
         {
             get { return 2; }
-            set { _ScaleDecimals = value; }
+            set { }
         }
 
         public int _RightDrawingSpace
         {
             get { return 10; }
-            set { _RightDrawingSpace = value; }
+            set { }
         }
 
         public int _SeriesPanelHeightRatio
         {
             get { return 55; }
-            set { _SeriesPanelHeightRatio = value; }
+            set { }
         }
 
         public int _VisibleRecordsMax
         {
             get { return 30; }
-            set { _VisibleRecordsMax = value; }
+            set { }
         }
 
         public int _MaxDisplayRecords
         {
             get { return 75; }
-            set { _MaxDisplayRecords = value; }
+            set { }
         }
 
         public int _VisibleRecordsMin
         {
             get { return 10; }
-            set { _VisibleRecordsMin = value; }
+            set { }
         }
 
         public int _CandleWickWidth
         {
             get { return 1; }
-            set { _CandleWickWidth = value; }
+            set { }
         }
 
 
         public string _ScaleType
         {
             get { return "Linear"; }
-            set { _ScaleType = value; }
+            set { }
         }
 
         public string _ScaleAlignment
         {
             get { return "Left"; }
-            set { _ScaleAlignment = value; }
+            set { }
         }
 
         public bool _ShowThreeDCandle
         {
             get { return true; }
-            set { _ShowThreeDCandle = value; }
+            set { }
         }
 
         public bool _ShowWideCandle
         {
             get { return false; }
-            set { _ShowWideCandle = value; }
+            set { }
         }
 
         public bool _ShowDravasBoxes
         {
             get { return false; }
-            set { _ShowDravasBoxes = value; }
+            set { }
         }
 
         public bool _ShowRecordsOnXlables
         {
             get { return false; }
-            set { _ShowRecordsOnXlables = value; }
+            set { }
         }
 
         public bool _ShowRealTime
         {
             get { return true; }
-            set { _ShowRealTime = value; }
+            set { }
         }
 
         public bool _ShowTimePrecision
         {
             get { return true; }
-            set { _ShowTimePrecision = value; }
+            set { }
         }
 
         public bool _ShowRealTimeLabel
         {
             get { return true; }
-            set { _ShowRealTimeLabel = value; }
+            set { }
         }
 
         #endregion
@@ -720,6 +720,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             try
             {
+                string sPrevUid = _uid;
                 // _closeBtnPressed stops LoadInstDetails from disabling the control while a
                 // request is started from within this close handler.
                 _closeBtnPressed = true;
@@ -747,9 +748,12 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     }
                 }
                 _closeBtnPressed = false;
-                // The control stays disabled until the server reports TIMEINSALESCOMPLETED and
-                // EnableScreen runs.
-                this.Enabled = false;
+                // When a request was sent, the control stays disabled until the server reports
+                // TIMEINSALESCOMPLETED and EnableScreen runs.
+                if (_uid != sPrevUid)
+                {
+                    this.Enabled = false;
+                }
             }
             catch (Exception ex)
             {
@@ -863,10 +867,10 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     //scriptsearchcombobox item then we will be clearing all the default entries
                     if (PageItem.Text.Equals("Default"))
                     {
-                        // The page collected is the selected one, not the page named Default, and
+                        // The page named Default is collected, and
                         // removal happens after the loop so the collection is not changed while it
                         // is enumerated.
-                        RemovePage.Add(tabStripTimeInSales.SelectedTabPage);
+                        RemovePage.Add(PageItem);
                     }
                     if (PageItem.Tag != null)
                     {
