@@ -804,6 +804,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                         strButton.Visibility = BarItemVisibility.Never;
                                     }
                                     kV.Value.Item = strButton;
+                                    y = "";
                                     if (kV.Value.ParentMenuID != null)
                                     {
                                         // Each parent must have been built earlier in the
@@ -871,8 +872,13 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                     kV.Value.Item = strSubButton;
                                     strSubButton.ItemClick -= new ItemClickEventHandler(ContextMenuItemClick);
                                     strSubButton.ItemClick += new ItemClickEventHandler(ContextMenuItemClick);
+                                    // A sub item with no parent goes to the root of the popup.
                                     // Parent keys are compared in upper case for sub items.
-                                    if (MenuItem.ContainsKey(kV.Value.ParentMenuID.ToUpper()))
+                                    if (kV.Value.ParentMenuID == null)
+                                    {
+                                        Menu.ItemLinks.Add(strSubButton, kV.Value.PageBeginGrp, strSubButton.Description);
+                                    }
+                                    else if (MenuItem.ContainsKey(kV.Value.ParentMenuID.ToUpper()))
                                     {
                                         x = MenuItem[kV.Value.ParentMenuID.ToUpper()].Item;
                                         y = x.GetType().Name;
@@ -880,7 +886,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                         if (y.Equals(SUB_ITEM))
                                         {
                                             BarSubItem item1 = x as BarSubItem;
-                                            Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)kV.Value.Item));
+                                            item1.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)kV.Value.Item));
                                         }
                                         else
                                         {
