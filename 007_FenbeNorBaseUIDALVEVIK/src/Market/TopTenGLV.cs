@@ -1240,9 +1240,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 }
             }
 
-            // This throws when no TopNpage was built, which happens in single-list mode or with no
-            // products enabled.
-            lTopNpage.ResetData();
+            // No TopNpage is built in single-list mode or with no products enabled.
+            if (lTopNpage != null)
+                lTopNpage.ResetData();
         }
         /// <summary>
         /// Initializes the control.
