@@ -919,6 +919,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                 else barItem.Visibility = BarItemVisibility.Never;
                                 Mnu.Value.Item = barItem;
 
+                                parentItemType = "";
                                 if (Mnu.Value.ParentMenuID != null)
                                 {
                                     // A parent must be created before its children, because its
@@ -928,8 +929,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                     parentItemType = parentItem.GetType().Name;
                                 }
                                 MenuManager.Items.Add((BarButtonItem)Mnu.Value.Item);
-                                // parentItemType keeps its value from earlier entries. An item
-                                // with no parent still follows the previous parent's branch.
+                                // parentItemType is cleared for each button, so an item with no
+                                // parent is added to the popup menu.
                                 if (parentItemType.Equals(SUB_ITEM))
                                 {
                                     BarSubItem BarSubItem = (BarSubItem)parentItem;
@@ -967,9 +968,12 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                 barItemSubInner.ItemClick -= new ItemClickEventHandler(ContextMenuItemClick);
                                 barItemSubInner.ItemClick += new ItemClickEventHandler(ContextMenuItemClick);
 
-                                // For submenus, ParentMenuID must be non-null. Otherwise ToUpper
-                                // throws, and the inner catch skips that entry.
-                                if (MenuItem.ContainsKey(Mnu.Value.ParentMenuID.ToUpper()))
+                                // A submenu with no ParentMenuID is added to the popup menu.
+                                if (Mnu.Value.ParentMenuID == null)
+                                {
+                                    Menu.ItemLinks.Add(barItemSubInner, Mnu.Value.PageBeginGrp, barItemSubInner.Description);
+                                }
+                                else if (MenuItem.ContainsKey(Mnu.Value.ParentMenuID.ToUpper()))
                                 {
 
                                     parentItem = MenuItem[Mnu.Value.ParentMenuID.ToUpper()].Item;
@@ -978,7 +982,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                                     if (parentItemType.Equals(SUB_ITEM))
                                     {
                                         BarSubItem BarSubItem = (BarSubItem)parentItem;                                        
-                                        Menu.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)Mnu.Value.Item));
+                                        BarSubItem.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)Mnu.Value.Item));
                                     }
                                     else
                                     {
