@@ -228,7 +228,8 @@ namespace FenbeNor.BaseUIManager
             bool gotLock = false;
             try
             {
-                // The lock is taken before the thread check and held across the blocking Invoke.
+                // The lock is taken before the thread check. Worker threads post the update with
+                // BeginInvoke so the lock is never held while waiting on the UI thread.
                 // Notifications are applied one at a time, in the order they take the lock.
                 Monitor.Enter(_turnOverLocker, ref gotLock);
                 if (InvokeRequired)
@@ -263,7 +264,7 @@ namespace FenbeNor.BaseUIManager
                                 }
                             });
 
-                            Invoke(UIMethodInvoker);
+                            BeginInvoke(UIMethodInvoker);
                         }
                         catch (Exception ex)
                         {
@@ -387,7 +388,8 @@ namespace FenbeNor.BaseUIManager
                             || (tmpIndex == CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexTwo)))
                         {
                             // Refresh touches controls, so calls from a worker thread are
-                            // marshalled with Invoke while this thread still holds the index lock.
+                            // posted with BeginInvoke and do not wait on the UI thread while
+                            // holding the index lock.
                             if (InvokeRequired)
                             {
                                 if (!Disposing)
@@ -406,7 +408,7 @@ namespace FenbeNor.BaseUIManager
                                         }
                                     });
 
-                                    Invoke(UIMethodInvoker);
+                                    BeginInvoke(UIMethodInvoker);
                                 }
                             }
                             else
