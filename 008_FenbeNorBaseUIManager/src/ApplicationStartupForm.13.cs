@@ -381,9 +381,9 @@ namespace FenbeNor.BaseUIManager
                                 }
 
                                 toDisconnect = new List<BarItemLink>();
-                                // Unlike the rename path, mnuMarkets is not null-checked here. A
-                                // missing markets menu throws, the exception is logged, and the
-                                // workspace documents and SaveWorkspace below are skipped.
+                                // As in the rename path, the markets menu may be absent, so it is
+                                // null-checked here.
+                                if (mnuMarkets != null)
                                 foreach (BarItemLink itemLink in mnuMarkets.ItemLinks)
                                 {
                                     if (itemLink.Caption.Equals(strName))
