@@ -112,13 +112,11 @@ namespace FenbeNor.BaseUIManager
                                     foreach (var board in CacheManager.CacheManager.BoardData)
                                     {
                                         // Only these four board API values are searched for a
-                                        // holdings match. For each one tried,
-                                        // stockInfo.InstrumentGroup is overwritten with that
-                                        // board's display string, so it keeps the last board
-                                        // tried.
+                                        // holdings match. stockInfo.InstrumentGroup is set to a
+                                        // board's display string only when that board matches.
                                         if (board.APIValue == "NR" || board.APIValue == "AT" || board.APIValue == "SM" || board.APIValue == "SP")
                                         {
-                                            stockInfo.InstrumentGroup = board.DisplayString;
+                                            string _boardName = board.DisplayString;
                                             // The length clause only matters when the symbol
                                             // matches one field and the other field has the same
                                             // length. It does not force the matching field to be
@@ -130,7 +128,7 @@ namespace FenbeNor.BaseUIManager
                                                                     &&
                                                                     (_i.StockItemData.ExchangeSymbol.Length == stockInfo.Symbol.Length ||
                                                                     _i.StockItemData.TradingCode.Length == stockInfo.Symbol.Length)
-                                                                    && _i.StockItemData.Board == stockInfo.InstrumentGroup.Trim()
+                                                                    && _i.StockItemData.Board == _boardName.Trim()
                                                                     && _i.StockItemData.Status=="A");
 
                                             // Only the first active instrument that matches on
@@ -144,6 +142,7 @@ namespace FenbeNor.BaseUIManager
 
                                                 if (_StockInfoMaster != null)
                                                 {
+                                                    stockInfo.InstrumentGroup = _boardName;
                                                     break;
                                                 }
                                             }                                    
@@ -160,7 +159,7 @@ namespace FenbeNor.BaseUIManager
                             {
                                 // Fallback when no board match was found: try each cached exchange
                                 // in order and keep the first active instrument. It ignores length
-                                // and uses the InstrumentGroup left over from the loop above. If
+                                // and uses the holding's own InstrumentGroup. If
                                 // nothing matches, ExDestination ends up as the last exchange's
                                 // display string.
                                 for (int j = 0; j < CacheManager.CacheManager.Exchange.Count; j++)
