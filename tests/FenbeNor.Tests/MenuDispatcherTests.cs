@@ -787,15 +787,19 @@ namespace FenbeNor.Tests
             {
                 Cache.ApplicationSettings.UseNonDialogUI = true;
                 Equity("ACME");
-                // The user picks the file in the open dialog.
+                // The user goes to the file's folder in the open dialog, wherever it starts, and picks the file.
                 user.Tick += delegate
                 {
                     foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Select the Order File").ToList())
                     {
                         Func<Control, IEnumerable<Control>> all = null;
                         all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
-                        all(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
-                        all(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        ComboBox name = all(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                        foreach (string typed in new[] { Path.GetDirectoryName(file), file })
+                        {
+                            name.Text = typed;
+                            all(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }
                     }
                 };
                 try
