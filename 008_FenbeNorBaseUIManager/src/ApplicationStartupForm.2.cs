@@ -64,10 +64,10 @@ namespace FenbeNor.BaseUIManager
             Control rControl = null;
             try
             {
-                // Panel is dereferenced here before any null check, so a null Panel throws at
-                // once, is caught by the outer handler, and the method returns null for every
-                // control type. The later Panel != null checks are therefore never reached with a
-                // null Panel.
+                // The parent's move and resize events are hooked only when a panel is given; a
+                // null Panel skips this block.
+                if (Panel != null)
+                {
                 Panel.Parent.LocationChanged -= _panel_LocationChanged;
                 // Unsubscribing first keeps exactly one handler attached even when the same panel
                 // is reused for another control; removing a handler that is not attached does
@@ -75,6 +75,7 @@ namespace FenbeNor.BaseUIManager
                 Panel.Parent.LocationChanged += _panel_LocationChanged;
                 Panel.Parent.SizeChanged -= _panel_SizeChanged;
                 Panel.Parent.SizeChanged += _panel_SizeChanged;
+                }
 
                 // A throwaway bar item and click args are built so the Create...BaseControl
                 // helpers, which take menu-click arguments, can be reused outside a real menu
@@ -96,10 +97,13 @@ namespace FenbeNor.BaseUIManager
                     // The close and context-menu handlers are attached per panel with
                     // remove-then-add so that reopening a market watch in the same panel does not
                     // fire them twice.
+                    if (Panel != null)
+                    {
                     Panel.ClosingPanel -= new DockPanelCancelEventHandler(pnlWatch_ClosingPanel);
                     Panel.ClosingPanel += new DockPanelCancelEventHandler(pnlWatch_ClosingPanel);
                     Panel.DockManager.PopupMenuShowing -= new PopupMenuShowingEventHandler(DockManager_PopupMenuShowing);
                     Panel.DockManager.PopupMenuShowing += new PopupMenuShowingEventHandler(DockManager_PopupMenuShowing);
+                    }
 
                     // Only the exact text "HeaderCollapsed" selects the collapsed layout; a null
                     // Widget, a null UIMode or any other value falls to the expanded branch.
@@ -120,15 +124,14 @@ namespace FenbeNor.BaseUIManager
                     }
                     else
                     {
-                        // In this expanded branch Widget may still be null, and Widget.SyncLink
-                        // below would then throw once the layout file exists; the exception is
-                        // caught by the outer handler and null is returned.
+                        // In this expanded branch Widget may still be null; SyncLink is then
+                        // left unset.
                         CreatePanelCustomCountrol(Panel, false);
                         if (File.Exists(Application.StartupPath + "\\CFG\\Layout\\Marketwatch_Layout.xml"))
                         {
                             ((SplitMarketWatch)rControl).Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + "\\CFG\\Layout\\Marketwatch_Layout.xml");
                             ((SplitMarketWatch)rControl).UIMode = "HeaderExpanded";
-                            ((SplitMarketWatch)rControl).SyncLink = Widget.SyncLink;
+                            if (Widget != null) ((SplitMarketWatch)rControl).SyncLink = Widget.SyncLink;
                         }
                     }
 
@@ -255,7 +258,7 @@ namespace FenbeNor.BaseUIManager
                                 {
                                     objMktWatch.RestoreLayout(Application.StartupPath + "\\CFG\\Layout\\Market_Depth_Layout.xml");
                                     objMktWatch.UIMode = "HeaderExpanded";
-                                    objMktWatch.SyncLink = Widget.SyncLink;
+                                    if (Widget != null) objMktWatch.SyncLink = Widget.SyncLink;
                                 }
                             }
 
@@ -270,8 +273,7 @@ namespace FenbeNor.BaseUIManager
                     }
                     
                     rControl = objMktWatch;
-                    // This is the only branch that checks Panel for null, but that check cannot
-                    // help because Panel was already dereferenced at the top.
+                    // The close handler is attached only when a panel is given.
                     if (Panel!=null)
                     {
                         Panel.ClosingPanel -= new DockPanelCancelEventHandler(Depth_ClosingPanel);  
@@ -395,7 +397,7 @@ namespace FenbeNor.BaseUIManager
                         {
                             ((Positions)rControl).Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + "\\CFG\\Layout\\LocalTradePositionLay.xml");
                             ((Positions)rControl).UIMode = "HeaderExpanded";
-                            ((Positions)rControl).SyncLink = Widget.SyncLink;
+                            if (Widget != null) ((Positions)rControl).SyncLink = Widget.SyncLink;
                         }
                     }
                    
@@ -427,7 +429,7 @@ namespace FenbeNor.BaseUIManager
                         {
                             ((Positions)rControl).Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + "\\CFG\\Layout\\LocalOrderPositionSummaryLay.xml");
                             ((Positions)rControl).UIMode = "HeaderExpanded";
-                            ((Positions)rControl).SyncLink = Widget.SyncLink;
+                            if (Widget != null) ((Positions)rControl).SyncLink = Widget.SyncLink;
                         }
                     }
                     ((Positions)rControl).lcgOrderView.Expanded=false;
@@ -456,7 +458,7 @@ namespace FenbeNor.BaseUIManager
                         {
                             ((Positions)rControl).Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + "\\CFG\\Layout\\LocalOrderPositionSummaryLay.xml");
                             ((Positions)rControl).UIMode = "HeaderExpanded";
-                            ((Positions)rControl).SyncLink = Widget.SyncLink;
+                            if (Widget != null) ((Positions)rControl).SyncLink = Widget.SyncLink;
                         }
                     }
                     ((Positions)rControl).lcgOrderView.Expanded = false;  
@@ -561,7 +563,7 @@ namespace FenbeNor.BaseUIManager
                         {
                             ((TransactionBooks)rControl).Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + "\\CFG\\Layout\\LocalTransactionsBook.xml");
                             ((TransactionBooks)rControl).UIMode = "HeaderExpanded";
-                            ((TransactionBooks)rControl).SyncLink = Widget.SyncLink;
+                            if (Widget != null) ((TransactionBooks)rControl).SyncLink = Widget.SyncLink;
                             if (CacheManager.CacheManager.IsLocalOrderBookFilterClosed)
                             {
                                 ((TransactionBooks)rControl).UpdateLocalOrderBookFilterInfo(false);
@@ -594,7 +596,7 @@ namespace FenbeNor.BaseUIManager
                         {
                             ((TransactionBooks)rControl).Layoutcontrol.RestoreLayoutFromXml(Application.StartupPath + "\\CFG\\Layout\\LocalTradeBook_Layout_DALVEVIK.xml");
                             ((TransactionBooks)rControl).UIMode = "HeaderExpanded";
-                            ((TransactionBooks)rControl).SyncLink = Widget.SyncLink;
+                            if (Widget != null) ((TransactionBooks)rControl).SyncLink = Widget.SyncLink;
                         }
                     }
                 }
@@ -831,7 +833,7 @@ namespace FenbeNor.BaseUIManager
                 {
                     rControl = CreateMarketNewsBaseControl(e);;
                     rControl.Dock = DockStyle.Fill;
-                    ((MarketNews)rControl).SyncLink=Widget.SyncLink;
+                    if (Widget != null) ((MarketNews)rControl).SyncLink=Widget.SyncLink;
                 }
                 #endregion
 

@@ -72,7 +72,7 @@ namespace FenbeNor.Tests
                 foreach (string key in new[] { "INSTRUMENTDETAILS", "OPTIONCALCULATOR", "MNU_SHORTCUTKEYS" })
                     Assert.Equal(key, ((IPersistentWidget)main.GetUIControl(key, null, panel)).WidgetClassName);
                 Assert.Null(main.GetUIControl("NOSUCHSCREEN", null, panel));
-                Assert.Null(main.GetUIControl("OPTIONCALCULATOR", null, null));
+                Assert.Equal("OPTIONCALCULATOR", ((IPersistentWidget)main.GetUIControl("OPTIONCALCULATOR", null, null)).WidgetClassName);
             }
         }
 
