@@ -342,9 +342,7 @@ namespace FenbeNor.BaseUIManager
                     }
                     else
                     {
-                        Dictionary<string, TxForm> workspaceItems = new Dictionary<string, TxForm>();
-                        workspaceItems.Add(Key, Item);
-                        _wsForms.Add(CacheManager.ActiveWSName, workspaceItems);
+                        _wsForms[CacheManager.ActiveWSName].Add(Key, Item);
                     }
                 }
             }
@@ -481,8 +479,11 @@ namespace FenbeNor.BaseUIManager
 
                 // The text of every entry combines the display name and session, e.g. "Equity :
                 // Open".
-                item.Text = context.DisplayName + " : " + context.Session;
-                st.Items.Add(item);
+                if (context != null)
+                {
+                    item.Text = context.DisplayName + " : " + context.Session;
+                    st.Items.Add(item);
+                }
             }
 
             btnMarketPhase.SuperTip = st;
