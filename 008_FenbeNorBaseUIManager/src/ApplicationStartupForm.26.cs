@@ -73,8 +73,8 @@ namespace FenbeNor.BaseUIManager
         {
             MtasMenuEnabled(_enable);
             // The "Analysis" page is looked up by name on every pass and for each group. The loop
-            // expects the page to still be in the ribbon when it runs.
-            for (int _i = 0; _i < this.ribbon.Pages["Analysis"].Groups.Count; _i++)
+            // is skipped when the page is no longer in the ribbon.
+            for (int _i = 0; this.ribbon.Pages["Analysis"] != null && _i < this.ribbon.Pages["Analysis"].Groups.Count; _i++)
             {
                 if (this.ribbon.Pages["Analysis"].Groups[_i] != null)
                 {
