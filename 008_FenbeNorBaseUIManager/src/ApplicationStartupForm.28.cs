@@ -293,6 +293,7 @@ namespace FenbeNor.BaseUIManager
 				proc.StartInfo.WorkingDirectory = _WorkingDirectory;
 				proc.Exited -= process_Exited;
 				proc.Exited += process_Exited;
+				proc.EnableRaisingEvents = true;
 				proc.Start();
 				// WaitForExit blocks the calling thread until the launched program ends.
 				proc.WaitForExit();
@@ -808,7 +809,7 @@ namespace FenbeNor.BaseUIManager
 			}
 			else if (ss3 != null)
 			{
-				if (investor != null && investor is BaseObject)
+				if (investor != null && investor is AccoutingQueryRequest)
 				{
 					ss3.PreSetInvestorID((investor as AccoutingQueryRequest).ClientID);
 					ss3.InvokeAutoRefresh();
