@@ -362,10 +362,10 @@ namespace FenbeNor.BaseUIManager
                         txPopupMenuIndex.ClearLinks();
                         CreateIndexMenu("IndexOne", CacheManager.ApplicationSettings.IndexSettings.IndexOne);
                         txPopupMenuIndex.EndUpdate();
-                        // The form's Left and Top are added before PointToScreen. That offsets the
-                        // point twice when the form is away from the screen origin.
-                        Point PtPopup = new Point(this.Left + e.Location.X, this.Top + e.Location.Y);
-                        PtPopup = this.PointToScreen(PtPopup);
+                        // The mouse point is relative to the ribbon, so the ribbon converts it to
+                        // screen coordinates.
+                        Point PtPopup = new Point(e.Location.X, e.Location.Y);
+                        PtPopup = ribbon.PointToScreen(PtPopup);
                         txPopupMenuIndex.ShowPopup(PtPopup);
                     }
                     if ((ribbon.CalcHitInfo(e.Location)).Item.Item.Name == "indexNIFTY")
@@ -375,8 +375,8 @@ namespace FenbeNor.BaseUIManager
                         txPopupMenuIndex.ClearLinks();
                         CreateIndexMenu("IndexTwo", CacheManager.ApplicationSettings.IndexSettings.IndexTwo);
                         txPopupMenuIndex.EndUpdate();
-                        Point PtPopup = new Point(this.Left + e.Location.X, this.Top + e.Location.Y);
-                        PtPopup = this.PointToScreen(PtPopup);
+                        Point PtPopup = new Point(e.Location.X, e.Location.Y);
+                        PtPopup = ribbon.PointToScreen(PtPopup);
                         txPopupMenuIndex.ShowPopup(PtPopup);
                     }
 
