@@ -487,6 +487,7 @@ namespace FenbeNor.BaseUIManager
             ((System.ComponentModel.ISupportInitialize)(this.ribbon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repositoryItemPictureEdit1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonImageCollection)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txDocWSManager)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.viewWorkspace)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControlItem5)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txPopupMenuIndex)).EndInit();
