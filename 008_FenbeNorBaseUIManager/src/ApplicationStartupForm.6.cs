@@ -47,9 +47,10 @@ namespace FenbeNor.BaseUIManager
                 if (ribbon.InvokeRequired)
                 {
                     // Invoke blocks until the marshalled call has finished on the UI thread. The
-                    // rights and product checks after this if/else then run once inside that call
-                    // and again here on the calling thread.
+                    // rights and product checks after this if/else run once inside that call, so
+                    // the calling thread returns here.
                     ribbon.Invoke(new ThreadSafeLoadRibbonMenu(LoadRibbonMenu), MenuItem);
+                    return;
                 }
                 else
                 {
@@ -207,7 +208,7 @@ namespace FenbeNor.BaseUIManager
                     }
                     // The monitor is always created, even when registration was skipped, so both
                     // toolbar slots exist.
-                    if (CacheManager.IndexCacheDict.ContainsKey(CacheManager.ApplicationSettings.IndexSettings.IndexOne))
+                    if (CacheManager.ApplicationSettings.IndexSettings.IndexOne != null && CacheManager.IndexCacheDict.ContainsKey(CacheManager.ApplicationSettings.IndexSettings.IndexOne))
                     {
                         CreateIndexMonitor(indexSENSEX, CacheManager.IndexCacheDict[CacheManager.ApplicationSettings.IndexSettings.IndexOne], "IndexOne");
                     }
@@ -218,7 +219,7 @@ namespace FenbeNor.BaseUIManager
                         CreateIndexMonitor(indexSENSEX, new FenbeNor.ObjectFactory.MarketDetails.IndexStatDetailInfo(), "IndexOne");
                     }
 
-                    if (CacheManager.IndexCacheDict.ContainsKey(CacheManager.ApplicationSettings.IndexSettings.IndexTwo))
+                    if (CacheManager.ApplicationSettings.IndexSettings.IndexTwo != null && CacheManager.IndexCacheDict.ContainsKey(CacheManager.ApplicationSettings.IndexSettings.IndexTwo))
                     {
                         CreateIndexMonitor(indexNIFTY, CacheManager.IndexCacheDict[CacheManager.ApplicationSettings.IndexSettings.IndexTwo], "IndexTwo");
                     }
@@ -393,8 +394,8 @@ namespace FenbeNor.BaseUIManager
                                     // "&&" becoming "&&&&".
                                     ObjItem.Value.Text = ObjItem.Value.Text.Replace("&", "&&");
                                     // An existing button is reused rather than recreated. It still
-                                    // gets a fresh Id, and one more ItemClick subscription is
-                                    // added on each pass.
+                                    // gets a fresh Id, and keeps a single ItemClick subscription
+                                    // across passes.
                                     if (ObjItem.Value.Item == null)
                                     {
                                         objBarBtn = new BarButtonItem(ribbon.Manager, ObjItem.Value.Text);
@@ -405,6 +406,7 @@ namespace FenbeNor.BaseUIManager
                                     }
                                     objBarBtn.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
                                     objBarBtn.Id = ribbon.Manager.GetNewItemId();
+                                    objBarBtn.ItemClick -= new ItemClickEventHandler(MenuItemClick);
                                     objBarBtn.ItemClick += new ItemClickEventHandler(MenuItemClick);
                                     objBarBtn.Name = ObjItem.Value.MenuID;
                                     objBarBtn.Caption = ObjItem.Value.Text;

@@ -63,6 +63,29 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_ribbon_is_built_when_the_settings_name_no_index()
+        {
+            string cfg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG");
+            BesideTheProgram.Put(Path.Combine("Resources", "MenuSmallIcons.resources"));
+            var settings = Cache.ApplicationSettings;
+            try
+            {
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Path.Combine(cfg, "DataSource", "ApplicationSetings.xml"));
+                Cache.ApplicationSettings.IndexSettings.IndexOne = null;
+                Cache.ApplicationSettings.IndexSettings.IndexTwo = null;
+                Cache.LoadMenuMasterDB(Path.Combine(cfg, "DataSource", "MenuMaster.xml"));
+                ApplicationStartupForm main = windows.New();
+                main.LoadRibbonMenu(Cache.MenuDB.Menu["INVESTOR"]);
+                RibbonControl ribbon = (RibbonControl)typeof(ApplicationStartupForm).GetField("ribbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.NotNull(ribbon.Items["MNU_CASHWITHDRAWAL"]);
+            }
+            finally
+            {
+                Cache.ApplicationSettings = settings;
+            }
+        }
+
+        [Fact]
         public void A_workspace_panel_gets_back_the_screen_saved_under_its_key()
         {
             ApplicationStartupForm main = windows.New();
