@@ -189,7 +189,7 @@ namespace FenbeNor.BaseUIManager
 
                 // An index that was not registered still gets a monitor, built on an empty
                 // IndexStatDetailInfo, so the header slot is always created.
-                if (CacheManager.CacheManager.IndexCacheDict.ContainsKey(CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexOne))
+                if (CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexOne != null && CacheManager.CacheManager.IndexCacheDict.ContainsKey(CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexOne))
                 {
                     CreateIndexMonitor(this.indexSENSEX, CacheManager.CacheManager.IndexCacheDict[CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexOne], "IndexOne");
                 }
@@ -198,7 +198,7 @@ namespace FenbeNor.BaseUIManager
                     FenbeNor.ObjectFactory.MarketDetails.IndexStatDetailInfo indexcache = new FenbeNor.ObjectFactory.MarketDetails.IndexStatDetailInfo();
                     CreateIndexMonitor(this.indexSENSEX, indexcache, "IndexOne");
                 }
-                if (CacheManager.CacheManager.IndexCacheDict.ContainsKey(CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexTwo))
+                if (CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexTwo != null && CacheManager.CacheManager.IndexCacheDict.ContainsKey(CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexTwo))
                 {
                     CreateIndexMonitor(this.indexNIFTY, CacheManager.CacheManager.IndexCacheDict[CacheManager.CacheManager.ApplicationSettings.IndexSettings.IndexTwo], "IndexTwo");
                 }
@@ -210,10 +210,11 @@ namespace FenbeNor.BaseUIManager
 
 
 
-                // Both link collections are cleared before the monitors are added, so a repeated
-                // call does not show each monitor twice.
-                if (ribbon.PageHeaderItemLinks.Count > 0)
-                    ribbon.PageHeaderItemLinks.Clear();
+                // The monitor links are removed from the header and the toolbar is cleared before
+                // the monitors are added, so a repeated call does not show each monitor twice.
+                for (int li = ribbon.PageHeaderItemLinks.Count - 1; li >= 0; li--)
+                    if (ribbon.PageHeaderItemLinks[li].Item == indexSENSEX || ribbon.PageHeaderItemLinks[li].Item == indexNIFTY)
+                        ribbon.PageHeaderItemLinks.RemoveAt(li);
                 if (ribbon.Toolbar.ItemLinks.Count > 0)
                     ribbon.Toolbar.ItemLinks.Clear();
 
@@ -439,8 +440,9 @@ namespace FenbeNor.BaseUIManager
                                     barButtonItem.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
                                     // A fresh id is taken even for a reused item.
                                     barButtonItem.Id = barManager.GetNewItemId();
-                                    // The click handler is attached on every pass, so a reused
-                                    // item gets one more subscription per call.
+                                    // Any earlier subscription is removed first, so a reused
+                                    // item keeps a single click handler.
+                                    barButtonItem.ItemClick -= new DevExpress.XtraBars.ItemClickEventHandler(this.MenuItemClick);
                                     barButtonItem.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.MenuItemClick);
                                     barButtonItem.Name = menuItem.Value.MenuID;
                                     barButtonItem.Caption = menuItem.Value.Text;
