@@ -450,9 +450,9 @@ namespace FenbeNor.BaseUIManager
             {
                 if (this.InvokeRequired)
                 {
-                    // When called off the UI thread, the check runs again on the UI thread, but
-                    // that call's result is discarded and this call returns true.
-                    this.Invoke(new InvokeProcessCallbackBoolean(this.IsPasswordAuthenticated));
+                    // When called off the UI thread, the check runs again on the UI thread and
+                    // that call's result is returned.
+                    _isValid = (bool)this.Invoke(new InvokeProcessCallbackBoolean(this.IsPasswordAuthenticated));
                 }
                 else if (!CacheManager.CacheManager.IsAuthenticated && CacheManager.CacheManager.IsInvestor) //Password Auth Requird ONlY For INVESTOR
                 {
