@@ -62,10 +62,20 @@ namespace FenbeNor.BaseUIManager
         /// The timer is passed by ref to match this declaration; pass the handle that creation
         /// returned.
         /// </summary>
-        [DllImport("Kernel32.dll", SetLastError = true)]
-        public static extern bool ChangeTimerQueueTimer(
+        public static bool ChangeTimerQueueTimer(
             IntPtr timerQueue,
             ref IntPtr timer,
+            uint dueTime,
+            uint period
+            )
+        {
+            return ChangeTimerQueueTimerNative(timerQueue, timer, dueTime, period);
+        }
+
+        [DllImport("Kernel32.dll", SetLastError = true, EntryPoint = "ChangeTimerQueueTimer")]
+        private static extern bool ChangeTimerQueueTimerNative(
+            IntPtr timerQueue,
+            IntPtr timer,
             uint dueTime,
             uint period
             );
