@@ -2597,10 +2597,9 @@ namespace FenbeNor.CacheManager
         public const string FireBirdDefaultUserID = "SYSDBA";
         public const string FireBirdDefaultPassword = "masterkey";
         /// <summary>
-        /// Already carries ".fdb"; passing it as {2} to FireBirdConnectionString gives
-        /// "default.fdb.fdb".
+        /// Has no extension; passing it as {2} to FireBirdConnectionString gives "default.fdb".
         /// </summary>
-        public const string FireBirdDefaultDatabase = "default.fdb";
+        public const string FireBirdDefaultDatabase = "default";
         /// <summary>
         /// Composite format string: {0} user, {1} password, {2} database name without extension
         /// (".fdb" is added here), {3} data source. Port, pool sizes and other settings are fixed

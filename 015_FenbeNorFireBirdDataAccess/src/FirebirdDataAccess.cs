@@ -42,7 +42,7 @@ namespace FenbeNor.FireBirdDataAccess
 
                 // The Database value gets ".fdb" appended by the format string, so the value
                 // passed in has no extension. An empty user name falls back to the "default" name.
-                strConnectionString = string.Format("User={0};Password={1};Database={2}.fdb;DataSource={3};Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=1", (string.IsNullOrEmpty(strUserID) ? "SYSDBA" : strUserID), (string.IsNullOrEmpty(strPassword) ? "masterkey" : strPassword), (!string.IsNullOrEmpty(CacheManager.CacheManager.UserContext.UserName) ? Path.Combine(strDBPath, CacheManager.CacheManager.UserContext.UserName) : strDBPath + "default.fdb"), "localhost");
+                strConnectionString = string.Format("User={0};Password={1};Database={2}.fdb;DataSource={3};Port=3050;Dialect=3;Charset=NONE;Role=;Connection lifetime=15;Pooling=true;MinPoolSize=0;MaxPoolSize=50;Packet Size=8192;ServerType=1", (string.IsNullOrEmpty(strUserID) ? "SYSDBA" : strUserID), (string.IsNullOrEmpty(strPassword) ? "masterkey" : strPassword), (!string.IsNullOrEmpty(CacheManager.CacheManager.UserContext.UserName) ? Path.Combine(strDBPath, CacheManager.CacheManager.UserContext.UserName) : Path.Combine(strDBPath, "default")), "localhost");
 
 
                 FbConnectionStringBuilder objStringBuilder = new FbConnectionStringBuilder(strConnectionString);
