@@ -54,7 +54,7 @@ namespace FenbeNor.CacheManager
 
                             string strMessageName = ObjCache.GetType().Name;
 
-                            ObjCache.LastTransDate = ObjIndexStatDetailCache.LastTransTime;
+                            ObjCache.LastTransDate = ObjIndexStatDetailCache.LastTransDate;
 
                             if (_indexCurrency.ContainsKey(strIndexName))
                             {
