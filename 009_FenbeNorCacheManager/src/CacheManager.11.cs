@@ -548,6 +548,7 @@ namespace FenbeNor.CacheManager
                         else  // Short Covering Case
                         {
                             criteriaQty = posRow.TradedQty;
+                            deliveryCfSegRemainingQty = 0;
                         }
                         // UpdateLocalPosition adds the quantity it is given, so a negative amount
                         // takes the moved part out of the INTRADAY position. The row's TradedQty
@@ -779,8 +780,8 @@ namespace FenbeNor.CacheManager
                         posUpdate.BuyTradedValue = posUpdate.BuyTradedValue + fill.TradedQty * fill.Price * -1;
                         // A zero total (for example, a buy of 10 followed by a reversal of −10) is
                         // replaced by 1 so the average can be divided. The flag later keeps this
-                        // row out of the displayed list, while the dictionary entry keeps the
-                        // quantity of 1.
+                        // row out of the displayed list, and the quantity is set back to 0
+                        // before the net and total quantities are worked out.
                         if (posUpdate.BuyTradedQty == 0)
                         {
                             isBuyTradedQtyZero = true;
@@ -830,8 +831,8 @@ namespace FenbeNor.CacheManager
                         //Should divide totalvalue / totalqty to find avgpirce ,so while calc should not let it as 0
                         posUpdate.SellTradedQty = posUpdate.SellTradedQty + fill.TradedQty * -1;
                         posUpdate.SellTradedValue = posUpdate.SellTradedValue + fill.TradedQty * fill.Price;
-                        // Same zero guard as the buy side: the quantity becomes 1 and the row is
-                        // dropped from the displayed list.
+                        // Same zero guard as the buy side: the quantity becomes 1 for the average,
+                        // is set back to 0 below, and the row is dropped from the displayed list.
                         if (posUpdate.SellTradedQty == 0)
                         {
                             isSellTradedQtyZero = true;
@@ -870,6 +871,14 @@ namespace FenbeNor.CacheManager
 
                 // Net quantity is the signed sum, for example a buy of 30 and a sell of 10 give
                 // 20. A flat position zeroes both net value and average.
+                if (isBuyTradedQtyZero)
+                {
+                    posUpdate.BuyTradedQty = 0;
+                }
+                if (isSellTradedQtyZero)
+                {
+                    posUpdate.SellTradedQty = 0;
+                }
                 posUpdate.NetTradedQty = posUpdate.BuyTradedQty + posUpdate.SellTradedQty;
                 if (posUpdate.NetTradedQty != 0)
                 {

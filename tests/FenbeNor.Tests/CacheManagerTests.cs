@@ -247,6 +247,44 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// A fill that is taken back in full leaves its side of the position at nothing, so the next fills count from zero
+        /// in the client's, the client-wise, the stock-wise and the segment-wise positions.
+        /// </summary>
+        [Fact]
+        public void A_side_taken_back_in_full_counts_the_next_fills_from_zero_in_every_position_view()
+        {
+            string symbol = "P" + Guid.NewGuid().ToString("N");
+            Func<string, long, double, Orders> fill = (side, qty, price) => new Orders { ClientID = "INV001", Product = "EQUITY", Symbol = symbol, UniqueSymbol = symbol, ExDestination = "CSE", CashMargin = "INTRADAY", Side = side, TradedQty = qty, Price = price };
+            var views = new[] { Cache.GetLocalPositionCache, Cache.GetInvWiseLocalPositionCache, Cache.GetSymbWiseLocalPositionCache, Cache.GetSymbSegLocalPositionCache };
+            Dictionary<string, InstrumentMaster> oldMaster = Cache.GetInstrumentMaster;
+            InstrumentMaster share = new InstrumentMaster();
+            share.StockItemData.Product = "EQUITY";
+            Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster> { { symbol, share } };
+            try
+            {
+                Cache.UpdateLocalPosition(fill("BUY", 10, 20));
+                Cache.UpdateLocalPosition(fill("BUY", -10, 20));
+                Cache.UpdateLocalPosition(fill("BUY", 5, 30));
+                Cache.UpdateLocalPosition(fill("SELL", 4, 31));
+                Cache.UpdateLocalPosition(fill("SELL", -4, 31));
+                Cache.UpdateLocalPosition(fill("SELL", 2, 32));
+
+                foreach (var view in views)
+                {
+                    LocalPosition position = view.Single(p => p.UniqueSymbol == symbol);
+                    Assert.Equal(new object[] { 5L, -2L, 3L }, new object[] { position.BuyTradedQty, position.SellTradedQty, position.NetTradedQty });
+                }
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster = oldMaster;
+                foreach (var view in views)
+                    foreach (LocalPosition position in view.Where(p => p.UniqueSymbol == symbol).ToList())
+                        view.Remove(position);
+            }
+        }
+
+        /// <summary>
         /// The trades that the Trade Cancellation screen asked for are summed in its own summary, not the trade history's.
         /// </summary>
         [Fact]
