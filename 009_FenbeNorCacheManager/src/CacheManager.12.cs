@@ -245,6 +245,16 @@ namespace FenbeNor.CacheManager
                     }
                 }
 
+                // The stand-in quantity of 1 used for the averages above is not kept.
+                if (deleteEntry)
+                {
+                    _objLocalPosition.BuyTradedQty = 0;
+                }
+                if (deleteSellEntry)
+                {
+                    _objLocalPosition.SellTradedQty = 0;
+                }
+
                 // Calculate Net Quantity
                 _objLocalPosition.NetTradedQty = _objLocalPosition.BuyTradedQty + _objLocalPosition.SellTradedQty;
 
@@ -536,6 +546,15 @@ namespace FenbeNor.CacheManager
 
                 }
 
+                if (deleteEntry)
+                {
+                    _objLocalPosition.BuyTradedQty = 0;
+                }
+                if (deleteSellEntry)
+                {
+                    _objLocalPosition.SellTradedQty = 0;
+                }
+
                 // Calculate Net Quantity
                 _objLocalPosition.NetTradedQty = _objLocalPosition.BuyTradedQty + _objLocalPosition.SellTradedQty;
 
@@ -811,6 +830,15 @@ namespace FenbeNor.CacheManager
                         }
                     }
 
+                }
+
+                if (deleteEntry)
+                {
+                    _objLocalPosition.BuyTradedQty = 0;
+                }
+                if (deleteSellEntry)
+                {
+                    _objLocalPosition.SellTradedQty = 0;
                 }
 
                 // Calculate Net Quantity
