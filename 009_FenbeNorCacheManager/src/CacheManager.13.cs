@@ -101,7 +101,10 @@ namespace FenbeNor.CacheManager
                     File.Delete(FileName);
                 }
 
-                File.Copy(FileNameBackup, FileName, true);
+                if (File.Exists(FileNameBackup))
+                {
+                    File.Copy(FileNameBackup, FileName, true);
+                }
                 Log4FenbeNor.LogError(err.ToString());
             }
             finally
@@ -153,7 +156,6 @@ namespace FenbeNor.CacheManager
         /// </summary>
         public static void gridPaintColumnCaption(object sender, PaintColumnCaptionEventArgs e, Grid grid)
         {
-            Font Font8BoldItalic = new Font("Arial", 8, FontStyle.Bold | FontStyle.Italic);
             if (e.Column.Header.Level <= 0) return;
 
             // The default painting runs first and the event is marked handled, so the total is
@@ -191,6 +193,7 @@ namespace FenbeNor.CacheManager
                 }
                 // Do the painting
                 StringFormat stringformat = new StringFormat();
+                Font Font8BoldItalic = new Font("Arial", 8, FontStyle.Bold | FontStyle.Italic);
                 try
                 {
                     stringformat.Alignment = StringAlignment.Center;
@@ -203,6 +206,7 @@ namespace FenbeNor.CacheManager
                     {
                         stringformat.Dispose();
                     }
+                    Font8BoldItalic.Dispose();
                 }
 
             }
@@ -673,7 +677,10 @@ namespace FenbeNor.CacheManager
                     File.Delete(FileName);
                 }
 
-                File.Copy(FileNameBackup, FileName, true);
+                if (File.Exists(FileNameBackup))
+                {
+                    File.Copy(FileNameBackup, FileName, true);
+                }
                 Log4FenbeNor.LogError(err.ToString());
             }
             finally
