@@ -23,12 +23,11 @@ namespace FenbeNor.CacheManager
         /// </summary>
         public static ThreadSafeBindingList<StockInfo> GetInstrumentMasterDataBinding(bool AllowSpotItems = false)
         {
-            // Builds the shared instrument list only while it is empty. Once it holds items, later
-            // calls return the same cached list whatever the AllowSpotItems value, so the first
-            // caller's filter decides its contents.
+            // Builds a new instrument list on each call, so its contents follow this caller's
+            // AllowSpotItems value and a list handed out earlier keeps its own contents.
             try
             {
-                if (m_StockScripts.Count <= 0)
+                m_StockScripts = new ThreadSafeBindingList<StockInfo>();
                 {
                     foreach (KeyValuePair<string, InstrumentMaster> keyPair in m_ObjInsrumentMaster)
                     {
@@ -75,8 +74,7 @@ namespace FenbeNor.CacheManager
             catch (Exception ex)
             {
                 // A failure part-way through the loop leaves whatever was added so far in the
-                // cached list. Because the list is then not empty, it is not rebuilt on the next
-                // call.
+                // returned list. A new one is built on the next call.
                 Log4FenbeNor.LogInformation(ex.ToString());
             }
             return m_StockScripts;
@@ -84,14 +82,13 @@ namespace FenbeNor.CacheManager
 
         /// <summary>
         /// Same status, destination and spot rules as the overload above, plus a board filter from
-        /// ParametersList. It fills the same cached m_StockScripts, so whichever overload runs
-        /// first fixes the list for both.
+        /// ParametersList. Like the overload above, it builds a new list on each call.
         /// </summary>
         public static ThreadSafeBindingList<StockInfo> GetInstrumentMasterDataBinding(bool AllowSpotItems = false, params object[] ParametersList)
         {
             try
             {
-                if (m_StockScripts.Count <= 0)
+                m_StockScripts = new ThreadSafeBindingList<StockInfo>();
                 {
                     foreach (KeyValuePair<string, InstrumentMaster> keyPair in m_ObjInsrumentMaster)
                     {
