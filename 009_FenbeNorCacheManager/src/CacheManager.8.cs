@@ -184,7 +184,10 @@ public static partial class CacheManager
                 {
                     File.Delete(FileName);
                 }
-                File.Copy(destinationPath, FileName, true);
+                if (File.Exists(destinationPath))
+                {
+                    File.Copy(destinationPath, FileName, true);
+                }
                 Log4FenbeNor.LogError(ex.ToString());
             }
             finally
@@ -271,7 +274,10 @@ public static partial class CacheManager
                 {
                     File.Delete(FileName);
                 }
-                File.Copy(destinationPath, FileName, true);
+                if (File.Exists(destinationPath))
+                {
+                    File.Copy(destinationPath, FileName, true);
+                }
                 Log4FenbeNor.LogError(ex.ToString());
             }
             finally
