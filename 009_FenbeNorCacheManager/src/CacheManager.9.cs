@@ -548,8 +548,8 @@ namespace FenbeNor.CacheManager
 
                             // The index instrument is stored under the bare symbol, with no
                             // exchange suffix, and flagged IsIndex. The key check uses the
-                            // combined key instead.
-                            if (!GetInstrumentMaster.ContainsKey(Key))
+                            // same bare symbol.
+                            if (!GetInstrumentMaster.ContainsKey(piExchangeSymbol))
                             {
                                 InstrumentMaster tmpInstrument = new InstrumentMaster();
                                 StockInfo tmpStockInfo = new StockInfo();
