@@ -234,9 +234,9 @@ namespace FenbeNor.CacheManager
                             objTempOrder.OrderValue = objTempOrder.Price * objTempOrder.OrderQty;
                             objTempOrder.TradeValue = objTempOrder.Price * objTempOrder.TradedQty;
                             objTempOrder.BoardID = objInstrumentMaster.StockItemData.BoardType;
-                            // In this path the currency scaling has no BILL, CORPBOND or ZBOND
-                            // exclusion, so every currency instrument is scaled by 1000.
-                            if (objTempOrder.IsCurrency)
+                            // As in the Orders path, currency scaling excludes the BILL, CORPBOND
+                            // and ZBOND products.
+                            if (objTempOrder.IsCurrency && objTempOrder.Product != "BILL" && objTempOrder.Product != "CORPBOND" && objTempOrder.Product != "ZBOND")
                             {
                                 objTempOrder.OrderValue = objTempOrder.OrderValue * 1000;
                                 objTempOrder.TradeValue = objTempOrder.TradeValue * 1000;

@@ -292,9 +292,9 @@ namespace FenbeNor.CacheManager{
                             tradeorder.TradeValue = tradeorder.TradeValue * (((double)m_Instrument.StockItemData.QuantityNumerator / (double)m_Instrument.StockItemData.QuantityDenominator) * (m_Instrument.StockItemData.PriceNumerator / m_Instrument.StockItemData.PriceDenominator)) * m_Instrument.StockItemData.TradeLot;
                         }
 
-                        // Unlike the Orders branch, the currency multiplier here applies to every
-                        // product.
-                        if (tradeorder.IsCurrency == true)
+                        // As in the Orders branch, the currency multiplier leaves out BILL,
+                        // CORPBOND and ZBOND.
+                        if ((tradeorder.IsCurrency == true) && (tradeorder.Product != "BILL") && (tradeorder.Product != "CORPBOND") && tradeorder.Product != "ZBOND")
                         {
                             tradeorder.OrderValue = tradeorder.OrderValue * 1000;
                         }

@@ -247,6 +247,36 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// A debt order that comes as a notification is worth its quantity at its price in the order book, as one that
+        /// comes as an order is: debt is left out of the currency instruments' scaling.
+        /// </summary>
+        [Fact]
+        public void A_notified_debt_order_is_worth_its_quantity_at_its_price_in_the_order_book()
+        {
+            Cache.LoadEnumMasterDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "FenbeNorEnums.xml"));
+            Dictionary<string, InstrumentMaster> oldMaster = Cache.GetInstrumentMaster;
+            InstrumentMaster debt = new InstrumentMaster();
+            debt.StockItemData.Product = "CORPBOND";
+            debt.StockItemData.IsCurrency = true;
+            Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster> { { "CSE-9-ACMED29", debt } };
+            string id = Guid.NewGuid().ToString("N");
+            NotificationHeader notification = new NotificationHeader();
+            notification.AddNotificationHeaderEntries(new NotificationHeaderEntries { Orders = new Orders { OrderID = id, ExDestination = "CSE", Product = "9", Symbol = "ACMED29", Side = "BUY", Price = 101.36, OrderQty = 10, TradedQty = 10 } });
+            try
+            {
+                Cache.AddLocalOrderBookCache(notification);
+
+                Orders order = Cache.GetLocalOrderBookCache.Single(o => o.OrderID == id);
+                Assert.Equal(new[] { 1013.6, 1013.6 }, new[] { Math.Round(order.OrderValue, 6), Math.Round(order.TradeValue, 6) });
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster = oldMaster;
+                Cache.GetLocalOrderBookCache.Remove(Cache.GetLocalOrderBookCache.Single(o => o.OrderID == id));
+            }
+        }
+
+        /// <summary>
         /// A fill that is taken back in full leaves its side of the position at nothing, so the next fills count from zero
         /// in the client's, the client-wise, the stock-wise and the segment-wise positions.
         /// </summary>
