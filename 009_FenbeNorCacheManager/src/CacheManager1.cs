@@ -259,9 +259,9 @@ namespace FenbeNor.CacheManager
                         if (blnItemFound)
                         {
 
-                            // Here the time is compared even when the dates differ. The check only
+                            // The time is compared only when the dates are the same. The check only
                             // logs and never skips, so older notifications are still merged.
-                            if (objTempOrder.TransactionDate < objOrder.TransactionDate || objTempOrder.TransactionTime < objOrder.TransactionTime)
+                            if (objTempOrder.TransactionDate < objOrder.TransactionDate || (objTempOrder.TransactionDate == objOrder.TransactionDate && objTempOrder.TransactionTime < objOrder.TransactionTime))
                             {
                                 FenbeNor.Utilities.Log4FenbeNor.LogError(string.Format("AddLocalOrderBookCache NotificationHeader: Received OrderID {0} has EARLIER TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", objTempOrder.OrderID, objTempOrder.TransactionDate, objTempOrder.TransactionTime, objTempOrder.OrderStatus, objTempOrder.OrderSubStatus));
                                 FenbeNor.Utilities.Log4FenbeNor.LogError(string.Format("AddLocalOrderBookCache NotificationHeader: Existing OrderID {0} has ....... TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", objOrder.OrderID, objOrder.TransactionDate, objOrder.TransactionTime, objOrder.OrderStatus, objOrder.OrderSubStatus));

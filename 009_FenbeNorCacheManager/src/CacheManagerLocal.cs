@@ -154,10 +154,11 @@ namespace FenbeNor.CacheManager{
                         {
 
                             bool m_transactionCheck = true;
-                            // The update is skipped if either the date or the time is earlier than
-                            // the stored one. The two fields are checked independently.
+                            // The update is skipped if the date is earlier than the stored one, or
+                            // the date is the same and the time is earlier.
                             if (tradeorder.TransactionDate < t_Order.TransactionDate
-                                        || tradeorder.TransactionTime < t_Order.TransactionTime)
+                                        || (tradeorder.TransactionDate == t_Order.TransactionDate
+                                            && tradeorder.TransactionTime < t_Order.TransactionTime))
                             {
                                 Log4FenbeNor.LogError(string.Format("AddLocalTradeBookCache Skipped : Received TradeID {0} has EARLIER TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", tradeorder.TradeID, tradeorder.TransactionDate, tradeorder.TransactionTime, tradeorder.OrderStatus, tradeorder.OrderSubStatus));
                                 Log4FenbeNor.LogError(string.Format("AddLocalTradeBookCache Skipped : Existing TradeID {0} has ....... TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", t_Order.TradeID, t_Order.TransactionDate, t_Order.TransactionTime, t_Order.OrderStatus, t_Order.OrderSubStatus));
@@ -321,7 +322,8 @@ namespace FenbeNor.CacheManager{
                             // In the notification path the earlier-timestamp case is only logged,
                             // and the property copy below still runs.
                             if (tradeorder.TransactionDate < t_Order.TransactionDate
-                                        || tradeorder.TransactionTime < t_Order.TransactionTime)
+                                        || (tradeorder.TransactionDate == t_Order.TransactionDate
+                                            && tradeorder.TransactionTime < t_Order.TransactionTime))
                             {
                                 Log4FenbeNor.LogError(string.Format("AddLocalTradeBookCache Skipped : Received TradeID {0} has EARLIER TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", tradeorder.TradeID, tradeorder.TransactionDate, tradeorder.TransactionTime, tradeorder.OrderStatus, tradeorder.OrderSubStatus));
                                 Log4FenbeNor.LogError(string.Format("AddLocalTradeBookCache Skipped : Existing TradeID {0} has ....... TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", t_Order.TradeID, t_Order.TransactionDate, t_Order.TransactionTime, t_Order.OrderStatus, t_Order.OrderSubStatus));

@@ -277,6 +277,31 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// A known trade takes an update stamped on a later day, even when its time of day is earlier than the stored one.
+        /// </summary>
+        [Fact]
+        public void A_known_trade_takes_an_update_from_a_later_day_with_an_earlier_time()
+        {
+            Cache.LoadEnumMasterDB(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource", "FenbeNorEnums.xml"));
+            string id = Guid.NewGuid().ToString("N");
+            List<string> summaries = Cache.TotalTradeSummaryCache.Keys.ToList();
+            try
+            {
+                Cache.AddLocalTradeBookCache(new Orders { TradeID = id, ExDestination = "CSE", Product = "EQUITY", Symbol = "ACME", Side = "BUY", Price = 12, OrderQty = 10, TradedQty = 10, OrderStatus = "FULLY EXECUTED", TransactionDate = 20261215, TransactionTime = 153000 });
+                Cache.AddLocalTradeBookCache(new Orders { TradeID = id, ExDestination = "CSE", Product = "EQUITY", Symbol = "ACME", Side = "BUY", Price = 12, OrderQty = 10, TradedQty = 10, OrderStatus = "CANCELLED", TransactionDate = 20261216, TransactionTime = 93000 });
+
+                Orders trade = Cache.GetLocalTradeBookCache.Single(t => t.TradeID == id);
+                Assert.Equal(new object[] { "CANCELLED", 20261216L, 93000L }, new object[] { trade.OrderStatus, trade.TransactionDate, trade.TransactionTime });
+            }
+            finally
+            {
+                Cache.GetLocalTradeBookCache.Remove(Cache.GetLocalTradeBookCache.Single(t => t.TradeID == id));
+                foreach (string key in Cache.TotalTradeSummaryCache.Keys.Except(summaries).ToList())
+                    Cache.TotalTradeSummaryCache.Remove(key);
+            }
+        }
+
+        /// <summary>
         /// A fill that is taken back in full leaves its side of the position at nothing, so the next fills count from zero
         /// in the client's, the client-wise, the stock-wise and the segment-wise positions.
         /// </summary>
