@@ -499,7 +499,7 @@ namespace FenbeNor.Controller
 					// The existing alert is found through RequestObject and updated in place, so
 					// its list position and subscriptions stay as they are.
 					int oldIndex = CacheManager.CacheManager.AlertSettings.IndexOf(ObjData.RequestObject as AlertEngine);
-					AlertEngine ObjAlert = CacheManager.CacheManager.AlertSettings[oldIndex];
+					AlertEngine ObjAlert = oldIndex >= 0 ? CacheManager.CacheManager.AlertSettings[oldIndex] : null;
 					if (ObjAlert != null)
 					{
 						ObjAlert.AlertFactors = ObjAlertInfo.AlertFactors;

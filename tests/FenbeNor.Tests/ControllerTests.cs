@@ -309,6 +309,29 @@ namespace FenbeNor.Tests
             return acme;
         }
 
+        /// <summary>
+        /// An alert that fired, and so left the alert list, while it was open for modification: its modification
+        /// changes nothing and the alerts listed stay as they are.
+        /// </summary>
+        [Fact]
+        public void The_modification_of_an_alert_that_fired_meanwhile_leaves_the_alerts_as_they_are()
+        {
+            var old = Cache.AlertSettings;
+            try
+            {
+                Cache.AlertSettings = new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.CacheManager.AlertEngine> { new FenbeNor.CacheManager.AlertEngine { AlertValue = 100 } };
+                var fired = new FenbeNor.CacheManager.AlertEngine { AlertValue = 200 };
+                var modified = new FenbeNor.CacheManager.AlertEngine { APITopic = "MODIFY", AlertValue = 250 };
+                typeof(AppController).GetMethod("BaseUIManager_ProcessCompleted", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { new UIManagerTransactions { ParamObject = modified, RequestObject = fired }, "ALERTREQ" });
+                Assert.Equal(100, Cache.AlertSettings.Single().AlertValue);
+            }
+            finally
+            {
+                Cache.AlertSettings = old;
+            }
+        }
+
         [Fact]
         public void A_query_book_reply_lets_the_books_refresh_again()
         {
