@@ -640,7 +640,7 @@ namespace FenbeNor.Controller
                     List<InstrumentMaster> Symbols = null;
                     InstrumentMaster Spot = null;
 
-                    if (MWScripts.ContainsKey(objData.StockItemData.Exchange_Product.ToUpper().ToString()))
+                    if (MWScripts.ContainsKey(objData.StockItemData.Exchange_Product))
                     {
                         //'In the Market Watch there exist more than one instruments for the same market
                         //'append instruments into the Existing collection
@@ -1341,12 +1341,12 @@ namespace FenbeNor.Controller
 
                         if (Instruments.Count > 0)
                         {
-                            break;
+                            continue;
                         }
                         else
                         {
                             EmptyKeys.Add(item.Key);
-                            break;
+                            continue;
                         }
                     }
 
@@ -1552,7 +1552,7 @@ namespace FenbeNor.Controller
         #region IDisposable Members
 
         /// <summary>
-        /// Only the price timer is stopped here; the other-market timer is not touched. The
+        /// Both timers are stopped here, and the other-market timer is also disposed. The
         /// subscription list is set to null, so later calls that read it throw, and those
         /// exceptions are logged by their own handlers.
         /// </summary>
@@ -1562,6 +1562,12 @@ namespace FenbeNor.Controller
             {
                 m_PollingTimer.Stop();
                 m_PollingTimer = null;
+            }
+
+            if (m_OtherMarketTimer != null)
+            {
+                m_OtherMarketTimer.Stop();
+                m_OtherMarketTimer.Dispose();
             }
 
             SubcriptionList = null;
