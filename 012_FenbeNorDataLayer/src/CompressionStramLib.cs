@@ -70,10 +70,9 @@ namespace FenbeNor.DataLayer
                         {
                             CopyStream(inMemoryStream, outZStream);
                             outZStream.finish();
-                            // ASCII decoding maps every byte above 127 to '?', so compressed
-                            // output usually cannot be turned back into the original bytes from
-                            // this string.
-                            outTemp = Encoding.ASCII.GetString(outMemoryStream.ToArray());
+                            // Latin-1 maps every byte to exactly one character, so the original
+                            // compressed bytes can be recovered from this string.
+                            outTemp = Encoding.GetEncoding(28591).GetString(outMemoryStream.ToArray());
                         }
                     }
                 }
