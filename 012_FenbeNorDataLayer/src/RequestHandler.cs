@@ -744,7 +744,7 @@ namespace FenbeNor.DataLayer
 
                 byte[] emptydata = null;
                 finalData = null;
-                mClientURL = piParam;
+                string clientURL = piParam;
                 finalData = buildurl(piParam);
                 piParam = finalData;
 
@@ -754,7 +754,7 @@ namespace FenbeNor.DataLayer
                 // catch then returns false.
                 URL = ReqURLMap[piReqType];
 
-                Log4FenbeNor.LogInformation("Request URL [" + MTASHConfiguration.mhostip.ToString() + ":" + MTASHConfiguration.mhostport.ToString() + URL.TrimNonAscii().Trim() + "?" + mClientURL + "]");
+                Log4FenbeNor.LogInformation("Request URL [" + MTASHConfiguration.mhostip.ToString() + ":" + MTASHConfiguration.mhostport.ToString() + URL.TrimNonAscii().Trim() + "?" + clientURL + "]");
                 
                 // Only one request may be in flight at a time, tracked by ReqCount. When it is
                 // non-zero, the new request is not sent, and the caller gets code 200 back if the
@@ -763,6 +763,7 @@ namespace FenbeNor.DataLayer
                 {
 
                     mReqType = piReqType;
+                    mClientURL = clientURL;
                     if (Delegateinfo.ContainsKey(piReqType))
                     {
                         Delegateinfo.Remove(piReqType);
@@ -784,8 +785,8 @@ namespace FenbeNor.DataLayer
                     {
                         if (InteractiveContext.Sender.SenderSocket.sock.Connected == false || InteractiveContext.Sender.SenderSocket.SocketState != State.CONNECTED)
                         {
-                            // ReqCount is reset on both paths, so the slot is free again as soon
-                            // as the send is tried, not when the reply comes.
+                            // ReqCount is reset here because nothing was sent; after a send the
+                            // slot stays taken until the reply comes.
                             ReqCount = 0;
                             Log4FenbeNor.LogError("Reconnect Failed !!");
                             emptydata = null;
@@ -794,7 +795,6 @@ namespace FenbeNor.DataLayer
                         }
                         else
                         {
-                            ReqCount = 0;
                             InteractiveContext.Sender.WebSend(df, URL, false);
                         }
                     }
@@ -809,7 +809,6 @@ namespace FenbeNor.DataLayer
                 }
                 else
                 {
-                    mReqType = piReqType;
                     
                     if (InteractiveContext != null)
                     {
@@ -822,7 +821,9 @@ namespace FenbeNor.DataLayer
                         }
                         else
                         {
-                            RespToUI(null, 200, mReqType);
+                            int pendingCount = ReqCount;
+                            RespToUI(null, 200, piReqType);
+                            ReqCount = pendingCount;
                             Log4FenbeNor.LogError("Request is pending !!");
                             Log4FenbeNor.LogError("Request is not sent");
                         }
@@ -830,7 +831,7 @@ namespace FenbeNor.DataLayer
                     }
                     else
                     {
-                        RespToUI(null, 202, mReqType);
+                        RespToUI(null, 202, piReqType);
                         Log4FenbeNor.LogError("Request is not sent. Connecting to Host failed!");
                         Log4FenbeNor.LogError("InteractiveContext is null");
                         return false;

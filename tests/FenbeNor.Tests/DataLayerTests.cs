@@ -245,6 +245,24 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_request_made_while_another_waits_for_its_reply_is_not_sent_and_the_reply_keeps_its_type()
+        {
+            byte[] bar = Join(20240102, 1015000, 1030000, 1002500, 1020000, 12, BigEndian(34000, 8), BigEndian(3468000, 8));
+            Assert.True(RequestHandler.MTASRequest("reqType=OHLCHIST&exchange=NSE&product=EQUITY&symbol=ABC&periodType=D", "OHLCHIST", Callback));
+            Assert.Contains("reqType=OHLCHIST&", Query());
+
+            // Only one request is in flight: the second one is held back until the first one's reply.
+            Assert.False(RequestHandler.MTASRequest("reqType=CAVIEW&symbol=ABC&deviceType=AW&sendResponseFormat=JSON", "QUOTECA", Callback));
+            string query;
+            Assert.False(queries.TryTake(out query, 300));
+
+            replies.Add(Reply("OHLCHIST", 0, Join("Y", 1, bar), true));
+            object[] answer = Answer();
+            Assert.Equal(new object[] { "OHLCHIST", true, 1 }, new[] { answer[1], answer[2], answer[3] });
+            Assert.Equal(new ArrayList { "20240102,101.5,103,100.25,102,12,34000,3468000", "NSE,EQUITY,ABC" }, (ArrayList)answer[0]);
+        }
+
+        [Fact]
         public void Streamed_trade_reaches_the_stream_chart_callback_as_a_row()
         {
             TcpListener streamListener = Listen();
