@@ -649,6 +649,7 @@ namespace FenbeNor.DataLayer
         {
             Boolean istwo = false;
             mCPsender = null;
+            WebInteractiveContext = null;
             istwo = ConnectStreaming();
             if (istwo)
             {

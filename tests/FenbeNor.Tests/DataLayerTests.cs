@@ -311,5 +311,51 @@ namespace FenbeNor.Tests
                 streamListener.Stop();
             }
         }
+
+        /// <summary>
+        /// The streaming server drops the connection; the handler connects again and asks again for what it had
+        /// subscribed.
+        /// </summary>
+        [Fact]
+        public void A_dropped_stream_connects_again_and_asks_again_for_its_subscriptions()
+        {
+            TcpListener streamListener = Listen();
+            int port = ((IPEndPoint)streamListener.LocalEndpoint).Port;
+            BlockingCollection<string> requests = new BlockingCollection<string>();
+            new Thread(() =>
+            {
+                for (int connection = 0; connection < 2; connection++)
+                    using (TcpClient client = streamListener.AcceptTcpClient())
+                    {
+                        Stream stream = client.GetStream();
+                        ReadHeader(stream);
+                        byte[] chunk = new byte[Convert.ToInt32(ReadLine(stream), 16)];
+                        for (int read = 0; read < chunk.Length; )
+                            read += stream.Read(chunk, read, chunk.Length - read);
+                        ReadLine(stream);
+                        requests.Add(Encoding.ASCII.GetString(chunk, 0, 8));
+                        if (connection == 1)
+                            stream.ReadByte();
+                    }
+            }) { IsBackground = true }.Start();
+
+            try
+            {
+                Assert.True(StreamHandler.initstreamHandler("U1", "S1", new[] { "127.0.0.1", "1", "127.0.0.1", port.ToString(), "127.0.0.1", "0", "false", "false" }));
+                StreamHandler.SendStreamRequest("ADD,NSE,1,5,1,ABC", (data, code, key, valid, type) => { }, "PRICQRYP");
+
+                string request;
+                Assert.True(requests.TryTake(out request, 10000));
+                Assert.True(requests.TryTake(out request, 10000), "the subscription was not asked again after the drop");
+                Assert.Equal("PRICQRYQ", request);
+            }
+            finally
+            {
+                if (StreamHandler.WebInteractiveContext != null)
+                    new FenbeNor.ClientPlug.ClientPlug().DisConnect(StreamHandler.WebInteractiveContext.Sender, false);
+                StreamHandler.WebInteractiveContext = null;
+                streamListener.Stop();
+            }
+        }
     }
 }
