@@ -158,6 +158,8 @@ namespace FenbeNor.FireBirdDataAccess
             {
                 if (File.Exists(strDBPath))
                 {
+                    // Pooled attachments keep the database file open, so they are released first.
+                    FbConnection.ClearPool(objConnection);
                     File.Delete(strDBPath);
 
                     if (!File.Exists(strDBPath))
@@ -238,8 +240,8 @@ namespace FenbeNor.FireBirdDataAccess
                     {
                         // The transaction is rolled back only when the command itself fails. The
                         // connection is always closed in the finally block.
-                        objTransaction.Rollback();
                         Log4FenbeNor.LogError("INNER >> " + exc.ToString());
+                        objTransaction.Rollback();
                     }
                     finally
                     {
@@ -321,8 +323,16 @@ namespace FenbeNor.FireBirdDataAccess
             }
             catch (Exception exc)
             {
-                objTransaction.Rollback();
                 Log4FenbeNor.LogError(exc.ToString());
+                try
+                {
+                    if (objTransaction != null)
+                        objTransaction.Rollback();
+                }
+                catch (Exception excRollback)
+                {
+                    Log4FenbeNor.LogError(excRollback.ToString());
+                }
             }
             finally
             {
@@ -486,8 +496,16 @@ namespace FenbeNor.FireBirdDataAccess
             }
             catch (Exception exc)
             {
-                objTransaction.Rollback();
                 Log4FenbeNor.LogError(exc.ToString());
+                try
+                {
+                    if (objTransaction != null)
+                        objTransaction.Rollback();
+                }
+                catch (Exception excRollback)
+                {
+                    Log4FenbeNor.LogError(excRollback.ToString());
+                }
             }
             finally
             {
