@@ -1884,20 +1884,18 @@ namespace FenbeNor.Graph.UI
                         this._srp.AxChart = AxChart;
                         this._srp.VolDispType = VolDispType;
                         // These fields are rewritten on every row, but only the first and last
-                        // rows set the dates. With a single row, i == 0 takes the first branch, so
-                        // EndDate and the host range are never set on that path.
+                        // rows set the dates. With a single row, that row sets both StartDate and
+                        // EndDate and the host range.
                         this._srp.FetchedDataCount = result.Count;
                         if (i == 0)
                         {
                             this._srp.StartDate = DateTime.Parse(barData[0]);
                         }
-                        else if( i == result.Count-1)
+                        if( i == result.Count-1)
                         {
-                            // lDays starts at 0 and RequestedDays from GetChartData is never
-                            // copied into it, so the result here is minus the fetched count. For
-                            // example, 250 rows gives RequestedDays = -250, and RequestedDate is
-                            // EndDate minus 250 days.
-                            lDays -= this._srp.FetchedDataCount;
+                            // lDays is the day count from GetChartData less the fetched count, so
+                            // RequestedDate lies that many days after EndDate.
+                            lDays = RequestedDays - this._srp.FetchedDataCount;
                             this._srp.EndDate = DateTime.Parse(barData[0]);
                             this._srp.RequestedDays = lDays;
                             this._srp.RequestedDate = this._srp.EndDate.AddDays(this._srp.RequestedDays);
@@ -2088,8 +2086,8 @@ namespace FenbeNor.Graph.UI
 
         /// <summary>
         /// Marks the shared request as busy before sending. DllResponse clears that mark in its
-        /// finally block. A send that fails does not reach DllResponse, so Complete stays false on
-        /// that path.
+        /// finally block. A send that fails does not reach DllResponse, so the mark is cleared
+        /// here on that path.
         /// </summary>
         private bool RequestDataBaseFile(AxStockChartX AxChart, string FromDate, string ToDate)
         {
@@ -2176,6 +2174,9 @@ namespace FenbeNor.Graph.UI
                                                                         MessageBoxIcon.Asterisk);
                 }
                 Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strDLLParams);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
                 Commons.DoProgressPanel(AxChart, MyProgressPanel, false, "", "");
             }
             return blnSent;
