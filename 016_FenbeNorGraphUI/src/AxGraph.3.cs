@@ -636,20 +636,17 @@ namespace FenbeNor.Graph.UI
             {
                 try
                 {
-                    int value = 0;
+                    double value = 0;
                     string strValue = Microsoft.VisualBasic.Interaction.InputBox("Horizontal Line", "Set at value:", "", -1, -1);
-                    // As with adding, an empty or non-integer value becomes 0, and the line at
-                    // value 0 is the one acted on. Fractional prices cannot be typed here.
-                    strValue = (strValue == "") ? "0" : strValue;
+                    // An empty or non-numeric value adds no line.
+                    if (strValue == "") return;
                     try
                     {
-                        // An empty or non-integer value becomes 0, so the line is placed at 0.
-                        // Fractional prices cannot be entered.
-                        value = int.Parse(strValue);
+                        value = double.Parse(strValue);
                     }
                     catch
                     {
-                        value = 0;
+                        return;
                     }
 
                     // Horizontal lines go on the panel that holds the symbol's close series; if
@@ -675,16 +672,16 @@ namespace FenbeNor.Graph.UI
             {
                 try
                 {
-                    int value = 0;
+                    double value = 0;
                     string strValue = Microsoft.VisualBasic.Interaction.InputBox("Horizontal Line", "Unset at value:", "", -1, -1);
-                    strValue = (strValue == "") ? "0" : strValue;
+                    if (strValue == "") return;
                     try
                     {
-                        value = int.Parse(strValue);
+                        value = double.Parse(strValue);
                     }
                     catch
                     {
-                        value = 0;
+                        return;
                     }
                     Int32 panelIndex = AxChart.GetPanelBySeriesName(AxChart.Symbol + ".close");
                     if (panelIndex != -1)
