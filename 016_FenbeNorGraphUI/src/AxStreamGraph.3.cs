@@ -329,21 +329,20 @@ namespace FenbeNor.Graph.UI
 					return;
 				}
 
-				int line = 0;
+				double line = 0;
 				string lineStr = Interaction.InputBox("Horizontal Line", "Set at value:", "", -1, -1);
-				// An empty entry, a cancelled box or a non-integer value becomes 0, so a line at 0
-				// is added or removed instead of raising an error.
+				// An empty entry, a cancelled box or a non-numeric value adds no line.
 				if (lineStr == "")
 				{
-					lineStr = "0";
+					return;
 				}
 				try
 				{
-					line = int.Parse(lineStr);
+					line = double.Parse(lineStr);
 				}
 				catch
 				{
-					line = 0;
+					return;
 				}
 
 				// The line goes on the panel holding the symbol's close series. If that series is
@@ -370,19 +369,19 @@ namespace FenbeNor.Graph.UI
 					return;
 				}
 
-				int line = 0;
+				double line = 0;
 				string lineStr = Interaction.InputBox("Horizontal Line", "Unset at value:", "", -1, -1);
 				if (lineStr == "")
 				{
-					lineStr = "0";
+					return;
 				}
 				try
 				{
-					line = int.Parse(lineStr);
+					line = double.Parse(lineStr);
 				}
 				catch
 				{
-					line = 0;
+					return;
 				}
 
 				int value = AxStockChartX.GetPanelBySeriesName(AxStockChartX.Symbol + ".close");
@@ -614,6 +613,13 @@ namespace FenbeNor.Graph.UI
 			catch (Exception e)
 			{
 				Log4FenbeNor.LogError("RequestDataBaseFile: " + e.Message);
+			}
+			if (!retVal)
+			{
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Complete = true;
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Info = null;
+				FenbeNor.Graph.Utilities.Commons.ServerRequest.Type = null;
+				Commons.DoProgressPanel(this, MyProgressPanel, false);
 			}
 			return retVal;
 		}
