@@ -279,6 +279,9 @@ namespace FenbeNor.Graph.UI
                 // On send failure the progress panel and controls are restored here, because no
                 // callback will come.
                 Commons.DoProgressPanel(this.MyXtraTabControl, this.MyProgressPanel, false); EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
             return Status;
         }
@@ -561,7 +564,7 @@ namespace FenbeNor.Graph.UI
                             // RequestSeller, so a refresh clicked in between is refused.
                             IsSecondRequestComplete = false;
                             Log4FenbeNor.LogInformation("btnRefreshUpdate_Click: calling the RequestSeller()");
-                            RequestSeller();
+                            IsSecondRequestComplete = !RequestSeller();
                         }
                         else
                         {

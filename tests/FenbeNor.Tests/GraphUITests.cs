@@ -196,5 +196,38 @@ namespace FenbeNor.Tests
                 Assert.Equal(new object[] { "ABC", -12.5 }, new object[] { shocker.Symbol, shocker.ChangePct });
             }
         }
+
+        [Fact]
+        public void Buyers_and_sellers_fill_on_a_refresh_after_a_request_that_could_not_be_sent()
+        {
+            Commons.ExchangeProduct = new List<ProductMap> { new ProductMap { Exchange = "NSE", DisplayName = "NSE EQ", Active = true } };
+            string port = ((IPEndPoint)listener.LocalEndpoint).Port.ToString();
+            // No MTAS host is set yet, so the first request isn't sent.
+            Assert.True(RequestHandler.initHandler("U1", "S1", new[] { "", port, "127.0.0.1", port, "127.0.0.1", "0", "false", "false" }));
+
+            using (Form form = new Form { ShowInTaskbar = false })
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // The user closes each message box.
+                user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box =>
+                    ((DevExpress.XtraEditors.SimpleButton)typeof(FenbeNor.BaseControls.Controls.TxXtraMessageBox).GetField("btn1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box)).PerformClick()); };
+                user.Start();
+                BuyersSellers pair = new BuyersSellers { Dock = DockStyle.Fill };
+                form.Controls.Add(pair);
+                form.Show();
+                Assert.True(Commons.ServerRequest.Complete);
+
+                Assert.True(RequestHandler.initHandler("U1", "S1", new[] { "127.0.0.1", port, "127.0.0.1", port, "127.0.0.1", "0", "false", "false" }));
+                replies.Add(Encoding.UTF8.GetBytes("{\"responseCode\":0,\"responseObject\":{\"buyersSellersRsp\":[{\"symbol\":\"ABC\",\"companyName\":\"Abc Ltd\",\"exchange\":\"NSE\"}]}}"));
+                replies.Add(Encoding.UTF8.GetBytes("{\"responseCode\":0,\"responseObject\":{\"buyersSellersRsp\":[{\"symbol\":\"XYZ\",\"companyName\":\"Xyz Ltd\",\"exchange\":\"NSE\"}]}}"));
+                ((DevExpress.XtraEditors.SimpleButton)pair.Controls.Find("btnRefreshUpdate", true).Single()).PerformClick();
+
+                gridBook book = (gridBook)pair.Controls.OfType<XtraTabControl>().Single().SelectedTabPage.Controls[0];
+                Assert.True(Pump(() => book.RightPage.DataSource != null && Commons.ServerRequest.Complete));
+                Assert.StartsWith("reqType=BUYSELL&exchange=ALL&product=EQUITY&actionType=onlyBuyers&", queries.Take());
+                Assert.StartsWith("reqType=BUYSELL&exchange=ALL&product=EQUITY&actionType=onlySellers&", queries.Take());
+                Assert.Equal(new[] { "ABC", "XYZ" }, new[] { book.LeftPage, book.RightPage }.Select(page => ((BindingList<BuyersSellers.Record>)page.DataSource).Single().Symbol));
+            }
+        }
     }
 }
