@@ -195,13 +195,12 @@ namespace FenbeNor.Graph.UI
                             _srp.VolDispType = strVolDispType;
                             _srp.FetchedDataCount = databaseRecords.Count;
                             // Rows are assumed to be in ascending date order, so row 0 is the
-                            // earliest bar and the last row is the latest. With a single row, only
-                            // StartDate is set and EndDate keeps its earlier value.
+                            // earliest bar and the last row is the latest. With a single row, that
+                            // row sets both StartDate and EndDate.
                             if (i == 0)
                             {
                                 _srp.StartDate = DateTime.Parse(temp[0]);
                             }
-                            else
                             {
                                 if (i == (databaseRecords.Count - 1))
                                 {
@@ -750,12 +749,6 @@ namespace FenbeNor.Graph.UI
                 Log4FenbeNor.LogInformation("Start RequestDataBaseFile...");
 
                 bool bRetVal = false;
-                // The request is marked incomplete before it is sent. DllResponse marks it
-                // complete again in its finally block, and the failure branch below hides the
-                // progress panel.
-                Commons.ServerRequest.Complete = false;
-                Commons.ServerRequest.Info = "Historical Chart";
-                Commons.ServerRequest.Type = "OHLCHIST";
                 RequestHandler.ClientCallback func = new RequestHandler.ClientCallback(DllResponse);
 
                 string[] strTmp = AxChart.Tag.ToString().Split('|');
@@ -780,6 +773,12 @@ namespace FenbeNor.Graph.UI
                                         "&lastDate=" + ToDate +
                                         "&deviceType=AW";
 
+                // The request is marked incomplete before it is sent. DllResponse marks it
+                // complete again in its finally block, and the failure branch below marks it
+                // complete and hides the progress panel.
+                Commons.ServerRequest.Complete = false;
+                Commons.ServerRequest.Info = "Historical Chart";
+                Commons.ServerRequest.Type = "OHLCHIST";
                 bRetVal = RequestHandler.MTASRequest(strReq, "OHLCHIST", func, "");
                 if (bRetVal)
                 {
@@ -796,6 +795,9 @@ namespace FenbeNor.Graph.UI
                         CacheManager.CustomMessageBox.Show(CacheManager.UIManagerForm, "Error in sending request to server! Please retry with valid connection.", "RequestDataBaseFile: " + strTmp[7] + " (" + strTmp[5] + ")", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strReq);
+                    Commons.ServerRequest.Complete = true;
+                    Commons.ServerRequest.Info = null;
+                    Commons.ServerRequest.Type = null;
 
                     Commons.DoProgressPanel(AxChart, MyProgressPanel, false, "", "");
                 }
