@@ -541,13 +541,13 @@ namespace FenbeNor.Graph.UI
 
         private void grcLegend_MouseMove(object sender, MouseEventArgs e)
         {
-            // While the legend is being dragged it is hidden and moved to the pointer position;
-            // releasing the button shows it again.
+            // While the legend is being dragged it is hidden and moved to the pointer position
+            // (e.X and e.Y are relative to the legend); releasing the button shows it again.
             if (blnGrcMouseDown)
             {
                 grcLegend.Visible = false;
-                grcLegend.Left = e.X;
-                grcLegend.Top = e.Y;
+                grcLegend.Left += e.X;
+                grcLegend.Top += e.Y;
             }
             System.Windows.Forms.Cursor.Current = Cursors.SizeAll;
         }

@@ -239,10 +239,9 @@ namespace FenbeNor.Graph.UI
 
         private void lstSeries_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Delete)
+            if (e.KeyCode == Keys.Delete && lstSeries.SelectedItem != null)
             {
-                // SelectedItem is read before any check, so this path expects an item to be
-                // selected when Delete is pressed.
+                // This path runs only when an item is selected when Delete is pressed.
                 if (FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Are you sure to remove the series " + lstSeries.SelectedItem.ToString() + "?", "Legend: Remove Series", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     AxSTOCKCHARTXLib.AxStockChartX AxChart = this.AxStockChartX;
@@ -337,10 +336,10 @@ namespace FenbeNor.Graph.UI
             if (blnGrcMouseDown)
             {
                 grcLegend.Visible = false;
-                // e.X and e.Y are relative to the legend itself, so the new position is taken in
-                // the legend's own coordinates rather than the parent's.
-                grcLegend.Left = e.X;
-                grcLegend.Top = e.Y;
+                // e.X and e.Y are relative to the legend itself, so they are added to its current
+                // position to give the new position in the parent's coordinates.
+                grcLegend.Left += e.X;
+                grcLegend.Top += e.Y;
             }
             // The move cursor is shown whenever the pointer passes over the legend, not only while
             // dragging.
