@@ -388,20 +388,27 @@ namespace FenbeNor.Graph.UI
             finally
             {
                 // This runs on every path, including parse failures, so the progress panel is
-                // hidden and the buttons come back.
-                Commons.ServerRequest.Complete = true;
-                Commons.ServerRequest.Info = null;
-                Commons.ServerRequest.Type = null;
+                // hidden and the buttons come back, unless a chained request now holds the slot.
+                bool blnSlotFree = (Commons.ServerRequest.Type == null || Commons.ServerRequest.Type == ReqType);
+                if (blnSlotFree)
+                {
+                    Commons.ServerRequest.Complete = true;
+                    Commons.ServerRequest.Info = null;
+                    Commons.ServerRequest.Type = null;
+                }
                 Log4FenbeNor.LogInformation(String.Format("DllResponse received web-params: {0}, Len={1}, ReqType={2}, Valid={3}, DataType={4}", StrData, Len, ReqType, Valid, DataType));
-                Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
-                this.EnableControls(true);
+                if (blnSlotFree)
+                {
+                    Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
+                    this.EnableControls(true);
+                }
             }
         }
 
         /// <summary>
         /// Returns true only when the request was handed to RequestHandler. It claims the shared
-        /// slot before sending. If the send fails, it undoes the progress panel and button state so
-        /// the user can retry.
+        /// slot before sending. If the send fails, it frees the slot and undoes the progress panel
+        /// and button state so the user can retry.
         /// </summary>
         private bool RequestMarketSummary()
         {
@@ -435,6 +442,9 @@ namespace FenbeNor.Graph.UI
             {
                 CacheManager.CacheManager.CustomMessageBox.Show(this, "Error in sending request to server! Please retry with valid connection.", "Request Data", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + StrReqParam);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
 
                 Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
                 this.EnableControls(true);
@@ -569,6 +579,9 @@ namespace FenbeNor.Graph.UI
             {
                 CacheManager.CacheManager.CustomMessageBox.Show(this, "Error in sending request to server! Please retry with valid connection.", "Request Data", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + StrReqParam);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
 
                 Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
                 this.EnableControls(true);
@@ -718,6 +731,9 @@ namespace FenbeNor.Graph.UI
             {
                 CacheManager.CacheManager.CustomMessageBox.Show(this, "Error in sending request to server! Please retry with valid connection.", "Request Data", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + StrReqParam);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
 
                 Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
                 this.EnableControls(true);

@@ -198,6 +198,38 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void Gainers_losers_keep_the_request_busy_until_the_losers_asked_after_the_gainers_have_come()
+        {
+            Commons.ExchangeProduct = new List<ProductMap> { new ProductMap { Exchange = "NSE", DisplayName = "NSE EQ", Active = true } };
+            replies.Add(Encoding.UTF8.GetBytes("{\"MarketSummaryRsp\":[{\"exchange\":\"NSE\",\"noOfGainers\":1,\"noOfLossers\":1,\"unChanged\":0}]}"));
+            replies.Add(Encoding.UTF8.GetBytes("{\"topNMovers\":[{\"exchange\":\"NSE\",\"topNMoversRecList\":[{\"symbol\":\"ABC\",\"lastTradePrice\":102,\"changePct\":2,"
+                + "\"prevClosPric\":100,\"totalTradeValue\":1020,\"totalTradeQty\":10,\"lastTradeTime\":93015000}]}]}"));
+
+            using (Form form = new Form { ShowInTaskbar = false })
+            {
+                GainersLosers movers = new GainersLosers { Dock = DockStyle.Fill };
+                form.Controls.Add(movers);
+                form.Show();
+
+                gridBook book = (gridBook)movers.Controls.Find("MyXtraTabControl", true).OfType<XtraTabControl>().Single().SelectedTabPage.Controls[0];
+                // The gainers' reply has been handled once its callback is released.
+                Assert.True(Pump(() => book.LeftPage.DataSource != null && !RequestHandler.Delegateinfo.ContainsKey("GAINNER")));
+                Assert.StartsWith("reqType=MKTSUMM&exchange=ALL&product=EQUITY&", queries.Take());
+                Assert.StartsWith("reqType=TOPN&exchange=ALL&product=EQUITY&actionType=Gainers&", queries.Take());
+                Assert.StartsWith("reqType=TOPN&exchange=ALL&product=EQUITY&actionType=Losers&", queries.Take());
+                Assert.False(Commons.ServerRequest.Complete);
+                Assert.Null(book.RightPage.DataSource);
+
+                replies.Add(Encoding.UTF8.GetBytes("{\"topNMovers\":[{\"exchange\":\"NSE\",\"topNMoversRecList\":[{\"symbol\":\"XYZ\",\"lastTradePrice\":95,\"changePct\":-5,"
+                    + "\"prevClosPric\":100,\"totalTradeValue\":950,\"totalTradeQty\":10,\"lastTradeTime\":93015000}]}]}"));
+                Assert.True(Pump(() => book.RightPage.DataSource != null && Commons.ServerRequest.Complete));
+                Assert.Equal(new object[] { "ABC", 2.0, "XYZ", -5.0 }, new object[] { ((BindingList<GainersLosers.Record>)book.LeftPage.DataSource).Single().Symbol,
+                    ((BindingList<GainersLosers.Record>)book.LeftPage.DataSource).Single().ChangePct, ((BindingList<GainersLosers.Record>)book.RightPage.DataSource).Single().Symbol,
+                    ((BindingList<GainersLosers.Record>)book.RightPage.DataSource).Single().ChangePct });
+            }
+        }
+
+        [Fact]
         public void Buyers_and_sellers_fill_on_a_refresh_after_a_request_that_could_not_be_sent()
         {
             Commons.ExchangeProduct = new List<ProductMap> { new ProductMap { Exchange = "NSE", DisplayName = "NSE EQ", Active = true } };
