@@ -457,6 +457,9 @@ namespace FenbeNor.Graph.UI
 
                 Commons.DoProgressPanel(this.MyXtraTabControl, MyProgressPanel, false, "", "");
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
             return blnReturn;
         }
@@ -614,6 +617,9 @@ namespace FenbeNor.Graph.UI
 
                 Commons.DoProgressPanel(this.MyXtraTabControl, MyProgressPanel, false, "", "");
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
             return blnReturn;
         }

@@ -540,8 +540,8 @@ namespace FenbeNor.Graph.UI
 
             bool Ret = false;
 
-            // The slot is claimed before sending. If the send fails it stays claimed, since only a
-            // reply or disposal sets Complete back to true.
+            // The slot is claimed before sending. If the send fails it is released again below;
+            // otherwise the reply or disposal sets Complete back to true.
             Commons.ServerRequest.Complete = false;
             Commons.ServerRequest.Info = "Index - Data";
             Commons.ServerRequest.Type = "INDEXVALUE";
@@ -562,6 +562,9 @@ namespace FenbeNor.Graph.UI
                 Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strParams);
                 Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
 
             return Ret;
@@ -745,6 +748,9 @@ namespace FenbeNor.Graph.UI
                 // at the start of this method.
                 Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, string.Empty, string.Empty);
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
 
             Log4FenbeNor.LogInformation(string.Format("RequestChart: strExchange={0}, strSymbol={1}, strParams={2}", strExchange, strSymbol, strParams));

@@ -258,6 +258,9 @@ namespace FenbeNor.Graph.UI
                 FenbeNor.Utilities.Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strRequest);
                 Utilities.Commons.DoProgressPanel(MyXtraTabControl, MyProgressPanel, false, "", "");
                 this.DoEnableControls(true);
+                Utilities.Commons.ServerRequest.Complete = true;
+                Utilities.Commons.ServerRequest.Info = null;
+                Utilities.Commons.ServerRequest.Type = null;
             }
 
             return blnRetValue;

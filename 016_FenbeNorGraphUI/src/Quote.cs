@@ -466,6 +466,9 @@ namespace FenbeNor.Graph.UI
                 FenbeNor.Utilities.Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + webParams);
                 Commons.DoProgressPanel(gridQuote, MyProgressPanel, false);
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
 
             return success;
@@ -684,6 +687,9 @@ namespace FenbeNor.Graph.UI
                 FenbeNor.Utilities.Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + webParams);
                 Commons.DoProgressPanel(gridHistorical, MyProgressPanel, false);
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
 
             return success;
@@ -841,6 +847,9 @@ namespace FenbeNor.Graph.UI
                 FenbeNor.Utilities.Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + webParams);
                 Commons.DoProgressPanel(gridCA, MyProgressPanel, false);
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
 
             return success;
