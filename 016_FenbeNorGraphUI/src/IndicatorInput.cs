@@ -139,6 +139,7 @@ namespace FenbeNor.Graph.UI
         {
             if (AxChart != null)
             {
+                bool seriesAdded = false;
                 try
                 {
                     int PanelIndex = 0;
@@ -147,6 +148,7 @@ namespace FenbeNor.Graph.UI
                     if (Preferences.Metrics.OverlayIndicator) PanelIndex = 0;
                     else PanelIndex = AxChart.AddChartPanel();
                     AxChart.AddIndicatorSeries(IndicatorType, IndicatorName, PanelIndex, false);
+                    seriesAdded = true;
                     AxChart.set_IndPropStr(IndicatorName, 1, cmbSource.Text);
                     if (IndicatorType == STOCKCHARTXLib.Indicator.indVIDYA)
                     {
@@ -180,10 +182,10 @@ namespace FenbeNor.Graph.UI
                 }
                 catch (Exception ex)
                 {
-                    // The series may already have been added before the failure, so it is removed
-                    // to leave no partly set indicator. A failed removal is only logged, so the
+                    // If this call added the series before the failure, it is removed to leave
+                    // no partly set indicator. A failed removal is only logged, so the
                     // original error is still reported.
-                    try { AxChart.RemoveSeries(IndicatorName); } catch ( Exception ex1) { Log4FenbeNor.LogError(string.Format("btnApply >> RemoveSeries failed! {0}", ex1.Message + ex1.StackTrace)); };
+                    if (seriesAdded) { try { AxChart.RemoveSeries(IndicatorName); } catch ( Exception ex1) { Log4FenbeNor.LogError(string.Format("btnApply >> RemoveSeries failed! {0}", ex1.Message + ex1.StackTrace)); }; }
                     Log4FenbeNor.LogError(string.Format("btnApply! {0}", ex.Message + ex.StackTrace));
                     FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Can't add indicator - may have been added already, or\n"+ex.Message, "Indicator: " + IndicatorName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
