@@ -160,6 +160,7 @@ namespace FenbeNor.Graph.UI
         /// </summary>
         public void DllResponse(object Data, short Len, string ReqType, bool Valid, int DataType)
         {
+            bool blnIndexSent = false;
             try
             {
                 // Only DataType 1 with Valid set carries rows. Any other response is reported as
@@ -175,7 +176,7 @@ namespace FenbeNor.Graph.UI
                             if (FetchStock(a_Data))
                             {
                                 Log4FenbeNor.LogInformation("End FetchStock... 2nd Request for Index...");
-                                RequestIndex(strExchange, strIndexSymbol);
+                                blnIndexSent = RequestIndex(strExchange, strIndexSymbol);
                             }
                             else
                             { Log4FenbeNor.LogInformation("ERROR in FetchStock!"); }
@@ -208,12 +209,18 @@ namespace FenbeNor.Graph.UI
             { Log4FenbeNor.LogError(ex.ToString()); }
             finally
             {
-                Commons.ServerRequest.Complete = true;
-                Commons.ServerRequest.Info = null;
-                Commons.ServerRequest.Type = null;
+                // An index request sent above keeps the shared request and the controls busy
+                // until its own reply comes.
+                if (!blnIndexSent)
+                {
+                    Commons.ServerRequest.Complete = true;
+                    Commons.ServerRequest.Info = null;
+                    Commons.ServerRequest.Type = null;
+                }
 
                 Log4FenbeNor.LogInformation(String.Format("DllResponse received web-params: {0}, Len={1}, ReqType={2}, Valid={3}, DataType={4}", Data, Len, ReqType, Valid, DataType));
-                EnableControls(true);
+                if (!blnIndexSent)
+                    EnableControls(true);
             }
         }
 
@@ -274,7 +281,7 @@ namespace FenbeNor.Graph.UI
                 try
                 {
                     // These shared flags mark a request as in progress. The refresh button checks
-                    // them, and Dispose and DllResponse reset them.
+                    // them, and Dispose, DllResponse or a failed send reset them.
                     Commons.ServerRequest.Complete = false;
                     Commons.ServerRequest.Info = "Stock vs Index - Stock";
                     Commons.ServerRequest.Type = "RATE";
@@ -312,6 +319,9 @@ namespace FenbeNor.Graph.UI
                         Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strParams);
                         Commons.DoProgressPanel(this, MyProgressPanel, false, "", "");
                         EnableControls(true);
+                        Commons.ServerRequest.Complete = true;
+                        Commons.ServerRequest.Info = null;
+                        Commons.ServerRequest.Type = null;
                     }
                 }
                 catch (Exception Ex) { Log4FenbeNor.LogError("RequestStock: " + Ex.Message); }
@@ -424,6 +434,9 @@ namespace FenbeNor.Graph.UI
                 Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + strParams);
                 Commons.DoProgressPanel(this, MyProgressPanel, false, "", "");
                 EnableControls(true);
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
+                Commons.ServerRequest.Type = null;
             }
 
             Log4FenbeNor.LogInformation(String.Format("RequestIndex: strExchange={0}, strSymbol={1}, strParams={2}", strExchange, strSymbol, strParams));
@@ -598,7 +611,7 @@ namespace FenbeNor.Graph.UI
                    
                     // The X axis is qualitative, so its range is set by argument strings (short
                     // times) rather than by numbers.
-                    diagram.AxisX.Range.SetMinMaxValues(Stock.Points[i2].Argument, Stock.Points[i3].Argument);
+                    diagram.AxisX.Range.SetMinMaxValues(Stock.Points[i2].Argument, Stock.Points[Math.Min(i3, Stock.Points.Count - 1)].Argument);
                    
                     // Each Y range is widened by 5 units on both sides. A stock moving between
                     // 120.00 and 130.00 is shown from 115 to 135. A zero min or max leaves that
