@@ -22,8 +22,7 @@ namespace FenbeNor.Graph.Utilities
         string m_CultureInfo;
         System.Resources.ResourceManager m_resourceManager;
         /// <summary>
-        /// The starting value must match the FilePath default exactly, or the first call takes the
-        /// custom-path branch.
+        /// The starting value matches the FilePath default.
         /// </summary>
         string m_ResFilePath = "\\Languages\\";
 
@@ -41,9 +40,8 @@ namespace FenbeNor.Graph.Utilities
         {
             try
             {
-                // The comparison ignores case and is made against the path kept from the last
-                // call, not against a fixed default.
-                if (string.Compare(FilePath, m_ResFilePath, true) == 0)
+                // The comparison ignores case and is made against the fixed default path.
+                if (string.Compare(FilePath, "\\Languages\\", true) == 0)
                 {
                     if (ResType == ResourceTypes.Languages)
                     {
@@ -51,9 +49,8 @@ namespace FenbeNor.Graph.Utilities
                     }
                     else
                     {
-                        // This branch runs only while the passed path still equals the stored one,
-                        // so after a custom path the type-based choice is skipped until the same
-                        // path is passed again.
+                        // This branch runs whenever the default path is passed, so the folder
+                        // follows the resource type.
                         m_ResFilePath = "\\Others\\";
                     }
                 }
