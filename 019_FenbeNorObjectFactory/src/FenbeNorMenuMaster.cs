@@ -90,7 +90,7 @@ namespace FenbeNor.ObjectFactory
             set
             {
                 m_ImageIndexDisabled = value;
-                Notify("ImageIndexSisabled");
+                Notify("ImageIndexDisabled");
             }
         }
         public int LargeImageIndexDisabled
@@ -109,7 +109,7 @@ namespace FenbeNor.ObjectFactory
             set
             {
                 m_Decription = value;
-                Notify("Description");
+                Notify("Decription");
             }
         }
         public string Shortcut
@@ -118,7 +118,7 @@ namespace FenbeNor.ObjectFactory
             set
             {
                 m_Shortcut = value;
-                Notify("ShotrCutKey");
+                Notify("Shortcut");
             }
         }
         public bool Visible
@@ -164,7 +164,7 @@ namespace FenbeNor.ObjectFactory
             set
             {
                 m_Parent = value;
-                Notify("ParentMenu");
+                Notify("ParentMenuID");
             }
         }
         /// <summary>
