@@ -495,6 +495,7 @@ namespace FenbeNor.Graph.Utilities
                     if (File.Exists(Preferences.FirebirdDB.Path + "GOTXCOMDERV.FDB"))
                     {
                         comqueryflag = false;
+                        findComm = true;
                         oldprod = iexprod;
                         arrFNO = fdba.FetchMasterDataForCommodity(piExchange, iexprod);
                         LoadCommodityStock(piExchange, treevtag, exchprod, piprodtype, arrFNO);
