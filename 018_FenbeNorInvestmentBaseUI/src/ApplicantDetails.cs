@@ -126,6 +126,7 @@ namespace FenbeNor.InvestmentBaseUI
                  }
                  // The parent is closed only after the joint values have been read, because
                  // closing may dispose these controls.
+                 m_Result = DialogResult.OK;
                  if (this.Parent != null)
                  {
                      if (this.Parent.GetType().Equals(typeof(FenbeNor.BaseControls.Controls.TxForm)))
@@ -144,30 +145,30 @@ namespace FenbeNor.InvestmentBaseUI
          }
 
          /// <summary>
-         /// Fills the personal fields in a fixed order and then the joint applicants. If any source
-         /// value is null, ToString throws. Fields after that point stay blank and the joint
-         /// section is never filled or disabled. The error is only logged.
+         /// Fills the personal fields in a fixed order and then the joint applicants. A null source
+         /// value leaves its field blank. If anything else throws, fields after that point stay
+         /// blank and the joint section is never filled or disabled. The error is only logged.
          /// </summary>
          public void PopulateApplicantDetails(FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo ObjApplicantInfo)
          {
              try
              {
-                 txtMiddleName.Text = ObjApplicantInfo.MiddleName.ToString();
-                 txtLastName.Text = ObjApplicantInfo.LastName.ToString();
-                 txtFatherName.Text = ObjApplicantInfo.FatherHusbandName.ToString();
-                 txtAddress1.Text = ObjApplicantInfo.InvOfficeAddrLine1.ToString();
-                 txtAddress2.Text = ObjApplicantInfo.InvOfficeAddrLine2.ToString();
-                 txtAddress3.Text = ObjApplicantInfo.InvOfficeAddrLine3.ToString();
-                 txtCity.Text = ObjApplicantInfo.City.ToString();
-                 txtCountry.Text = ObjApplicantInfo.Country.ToString();
-                 txtState.Text = ObjApplicantInfo.State.ToString();
-                 txtPinCode.Text = ObjApplicantInfo.PinCode.ToString();
+                 txtMiddleName.Text = Convert.ToString(ObjApplicantInfo.MiddleName);
+                 txtLastName.Text = Convert.ToString(ObjApplicantInfo.LastName);
+                 txtFatherName.Text = Convert.ToString(ObjApplicantInfo.FatherHusbandName);
+                 txtAddress1.Text = Convert.ToString(ObjApplicantInfo.InvOfficeAddrLine1);
+                 txtAddress2.Text = Convert.ToString(ObjApplicantInfo.InvOfficeAddrLine2);
+                 txtAddress3.Text = Convert.ToString(ObjApplicantInfo.InvOfficeAddrLine3);
+                 txtCity.Text = Convert.ToString(ObjApplicantInfo.City);
+                 txtCountry.Text = Convert.ToString(ObjApplicantInfo.Country);
+                 txtState.Text = Convert.ToString(ObjApplicantInfo.State);
+                 txtPinCode.Text = Convert.ToString(ObjApplicantInfo.PinCode);
                  // The server date is moved to local time before formatting, and the "dd/MM/yyyy"
                  // pattern matches the picker's mask and display format. For example, 5 March 1980
                  // shows as 05/03/1980.
                  dtDateOfBirth.Text = CacheManager.CacheManager.ConvertServerDateToLocal(ObjApplicantInfo.DOB, null).ToString("dd/MM/yyyy");
-                 txtOccupation.Text = ObjApplicantInfo.Occupation.ToString();
-                 txtEmailId.Text = ObjApplicantInfo.EmailID.ToString();
+                 txtOccupation.Text = Convert.ToString(ObjApplicantInfo.Occupation);
+                 txtEmailId.Text = Convert.ToString(ObjApplicantInfo.EmailID);
                  // This runs last, so a failure in any personal field above skips the joint
                  // section.
                  PopulateJointDPDetails(ObjApplicantInfo);
@@ -278,13 +279,13 @@ namespace FenbeNor.InvestmentBaseUI
         }
 
         /// <summary>
-        /// Allows the same set as IsAlpha_KeyPress: letters, space and backspace only.
+        /// Allows letters, digits, punctuation, space and backspace.
         /// </summary>
         private void IsAddress_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
-                if (!char.IsLetter(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)32)
+                if (!char.IsLetterOrDigit(e.KeyChar) && !char.IsPunctuation(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)32)
                 {
                     e.Handled = true; ;
                 }
