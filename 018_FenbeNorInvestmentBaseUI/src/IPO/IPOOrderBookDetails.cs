@@ -193,14 +193,25 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     // Otherwise an exception is thrown part way through, some grids are left on
                     // the previous order, and the error is only logged.
                     OrdersDetail ItemDetails = _bindingSource[0] as OrdersDetail;
-                    this.ipoOrderPaymentDetail1.DataBind = ItemDetails.OrdersDetailInfoList;
-                    // The payment grids are only reassigned when a transfer list exists and has
-                    // rows; otherwise each grid keeps its current DataSource.
-                    if (ItemDetails.BankTransfer !=null && ItemDetails.BankTransfer.BankTransferList.Count > 0)
-                        this.ipoOrderPaymentDetail1.ChequeDDDetails.DataSource = ItemDetails.BankTransfer.BankTransferList;
-                    if (ItemDetails.OnlineTransfer != null && ItemDetails.OnlineTransfer.OnlineTransferList.Count > 0)
-                        this.ipoOrderPaymentDetail1.OnlineDetails.DataSource = ItemDetails.OnlineTransfer.OnlineTransferList;
-                    this.ipoBidDetail1.IPOBidDetails.DataSource = ItemDetails.OrdersLegRecordInfoList;
+                    MethodInvoker lBindPaymentAndBid = () =>
+                    {
+                        this.ipoOrderPaymentDetail1.DataBind = ItemDetails.OrdersDetailInfoList;
+                        // The payment grids are only reassigned when a transfer list exists and has
+                        // rows; otherwise each grid keeps its current DataSource.
+                        if (ItemDetails.BankTransfer !=null && ItemDetails.BankTransfer.BankTransferList.Count > 0)
+                            this.ipoOrderPaymentDetail1.ChequeDDDetails.DataSource = ItemDetails.BankTransfer.BankTransferList;
+                        if (ItemDetails.OnlineTransfer != null && ItemDetails.OnlineTransfer.OnlineTransferList.Count > 0)
+                            this.ipoOrderPaymentDetail1.OnlineDetails.DataSource = ItemDetails.OnlineTransfer.OnlineTransferList;
+                        this.ipoBidDetail1.IPOBidDetails.DataSource = ItemDetails.OrdersLegRecordInfoList;
+                    };
+                    if (InvokeRequired)
+                    {
+                        Invoke(lBindPaymentAndBid);
+                    }
+                    else
+                    {
+                        lBindPaymentAndBid();
+                    }
                     _DB.Add(ItemDetails);
                     // The first joint DP entry supplies the address. The client name is copied
                     // onto that same object, not onto a copy.
