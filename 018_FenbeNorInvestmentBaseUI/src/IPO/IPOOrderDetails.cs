@@ -1091,9 +1091,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         long.TryParse(txtValue2.EditValue.ToString(), out amt22);
                     if (txtValue3.EditValue != null)
                         long.TryParse(txtValue3.EditValue.ToString(), out amt33);
-                    long ordrValue1 = 0;
+                    double ordrValue1 = 0;
                     if (txtOrderValue.EditValue != null)
-                        long.TryParse(txtOrderValue.EditValue.ToString(), out ordrValue1);
+                        double.TryParse(txtOrderValue.EditValue.ToString(), out ordrValue1);
 
 
 
@@ -1305,11 +1305,10 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     }
                     else
                         ApplyPrice = price1;
-                    // Runs first so rejected or cancelled bids are left out of the order value,
-                    // then SetHighOrderValue overwrites it with the highest of all three bid
-                    // values.
-                    ValidateHighValueOrderByStatus();
+                    // SetHighOrderValue runs first to set the highest quantity, then the order
+                    // value is reset so rejected or cancelled bids are left out of it.
                     SetHighOrderValue();
+                    ValidateHighValueOrderByStatus();
                     // Part-paid orders with a fixed part-payment ("V") owe the per-share part
                     // amount for the extra shares in the highest bid. Example: part amount 2 and
                     // high quantity 100 gives 2*100-2 = 198.
@@ -1486,22 +1485,21 @@ namespace FenbeNor.InvestmentBaseUI.IPO
 
         /// <summary>
         /// Like SetHighOrderValue, but bids whose status is "Exchange Rejected" or "Cancelled"
-        /// count as zero. Values are parsed as whole numbers, so one with a decimal part also
-        /// counts as zero.
+        /// count as zero.
         /// </summary>
         private void ValidateHighValueOrderByStatus()
         {
             try
             {
-                long TempAmt1 = 0;
-                long TempAmt2 = 0;
-                long TempAmt3 = 0;
+                double TempAmt1 = 0;
+                double TempAmt2 = 0;
+                double TempAmt3 = 0;
                 if (txtValue1.EditValue != null)
-                    long.TryParse(txtValue1.EditValue.ToString(), out TempAmt1);
+                    double.TryParse(txtValue1.EditValue.ToString(), out TempAmt1);
                 if (txtValue2.EditValue != null)
-                    long.TryParse(txtValue2.EditValue.ToString(), out TempAmt2);
+                    double.TryParse(txtValue2.EditValue.ToString(), out TempAmt2);
                 if (txtValue3.EditValue != null)
-                    long.TryParse(txtValue3.EditValue.ToString(), out TempAmt3);
+                    double.TryParse(txtValue3.EditValue.ToString(), out TempAmt3);
 
                 if (txtOrderStatus1.Text == "Exchange Rejected" || txtOrderStatus1.Text == "Cancelled")
                     TempAmt1 = 0;
@@ -1828,7 +1826,13 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         chkOrder3.Enabled = false;
                 }
 
-                TotalValue = txtValue1.Text + txtValue2.Text + txtValue3.Text;
+                double lTotVal1 = 0;
+                double lTotVal2 = 0;
+                double lTotVal3 = 0;
+                double.TryParse(txtValue1.Text, out lTotVal1);
+                double.TryParse(txtValue2.Text, out lTotVal2);
+                double.TryParse(txtValue3.Text, out lTotVal3);
+                TotalValue = (lTotVal1 + lTotVal2 + lTotVal3).ToString();
                 // Nothing extra is due straight after binding; the value handlers set this as the
                 // user edits.
                 txtAdditionalAmount.Text = "0";
