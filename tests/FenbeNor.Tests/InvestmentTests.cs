@@ -329,12 +329,16 @@ namespace FenbeNor.Tests
                 Field<Control>(details, "txtPAN2").Text = "ABCPJ1234K";
                 details.GetType().GetMethod("cmdOk_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(details, new object[] { null, EventArgs.Empty });
                 IPOOrderDetails order = Field<IPOOrderDetails>(entry, "OrderDetails");
+                // The entry's fields are cleared as after an earlier application.
+                typeof(IPOOrderEntry).GetMethod("ClearFields", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(entry, null);
                 order.BidQty1.EditValue = 200m;
                 order.BidPrice1.EditValue = 46m;
                 Field<IPOOrderEntryHeader>(entry, "OrderEntryHeader").ClientType.EditValue = "Registered";
                 Assert.True((bool)typeof(IPOOrderEntry).GetMethod("PopulateIPOOrderDeatils", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(entry, null));
                 var read = SendInvestment(queue, Field<FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster>(entry, "ObjInvestmentMas"), "Send IPO Order", "IPOORDQ");
                 Assert.Equal(new[] { "Jane Doe", "ABCPJ1234K", "" }, new[] { read.JointDPDetailInfo.ApplicantName2, read.JointDPDetailInfo.ApplicantPAN2, read.JointDPDetailInfo.ApplicantName3 }.Select(t => t.Trim()));
+                // Bids 2 and 3, left empty, add no legs.
+                Assert.Equal("200@46", string.Join(",", Enumerable.Range(0, read.OrdersInfo.NoOfOrderLegs).Select(i => (LegRecord)read.OrdersInfo.GetObjectFromList(i)).Select(b => b.BidQty + "@" + b.BidPrice)));
             }
             finally
             {

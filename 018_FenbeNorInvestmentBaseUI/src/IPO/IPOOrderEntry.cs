@@ -293,6 +293,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
 
         private void OrderEntryHeader_OnClientTypeChanged(object sender, EventArgs e)
         {
+            ObjInvInfo = null;
             ResetFields();
         }
         /// <summary>
@@ -362,6 +363,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 emptySpaceItem1.Visibility = LayoutVisibility.Never;
                 emptySpaceItem2.Visibility = LayoutVisibility.Never;
                 layDisclaimer.Visibility = LayoutVisibility.Never;
+                ObjInvInfo = null;
                 // For registered investors the client ID is required. If the header is disabled,
                 // focus and return are skipped, and the request still goes out with an empty ID.
                 if (OrderEntryHeader.ClientType.EditValue.Equals("Registered") && string.IsNullOrEmpty(OrderEntryHeader.ClientID.Text))
@@ -1571,9 +1573,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             double dTemp = 0;
             long lBidQty1 = 0, lBidQty2 = 0, lBidQty3 = 0;
             string str1 = "0", str2 = "0", str3 = "0";
-            // Parsing happens before the try block; TryParse does not throw here. dTemp is reused,
-            // so an empty BidQty2 or BidQty3 (null EditValue) inherits the previous bid's quantity
-            // instead of zero.
+            // Parsing happens before the try block; TryParse does not throw here. dTemp is reused
+            // and reset to zero before each bid, so an empty BidQty2 or BidQty3 (null EditValue)
+            // counts as zero.
             if (OrderDetails.BidQty1.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidQty1.EditValue.ToString(), out dTemp);
@@ -1582,12 +1584,14 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             // The string form of the parsed double goes into Bids. For example, 100 becomes "100",
             // and leg building later reads it back with long.Parse.
             str1 = dTemp.ToString();
+            dTemp = 0;
             if (OrderDetails.BidQty2.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidQty2.EditValue.ToString(), out dTemp);
             }
             lBidQty2 = (long)dTemp;
             str2 = dTemp.ToString();
+            dTemp = 0;
             if (OrderDetails.BidQty3.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidQty3.EditValue.ToString(), out dTemp);
@@ -1956,6 +1960,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     ObjInvestmentMas.JointDPDetailInfo.ApplicantName3 = string.Empty;
                     ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN3 = string.Empty;
                     ObjInvestmentMas.JointDPDetailInfo.ApplicantSalutation3 = string.Empty;
+                    ObjInvestmentMas.JointDPDetailInfo.ApplicantName2 = string.Empty;
+                    ObjInvestmentMas.JointDPDetailInfo.ApplicantPAN2 = string.Empty;
+                    ObjInvestmentMas.JointDPDetailInfo.ApplicantSalutation2 = string.Empty;
                 }
                 ObjInvestmentMas.JointDPDetailInfo.ApplicantCircle2 = string.Empty;
                 ObjInvestmentMas.JointDPDetailInfo.ApplicantCircle3 = string.Empty;
@@ -2154,6 +2161,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     ObjInvestmentMas.InvestorDetailInfo.ResPhoneNumber = string.Empty;
                     ObjInvestmentMas.InvestorDetailInfo.FaxPhoneNumber = string.Empty;
                     ObjInvestmentMas.InvestorDetailInfo.MinorFlag = string.Empty;
+                    ObjInvestmentMas.InvestorDetailInfo.PanNumber = string.Empty;
                 }
                 // For Cheque/DD the bank transfer amount is the cheque amount and the online
                 // amount is the order value. Otherwise both are the order value.
