@@ -553,14 +553,13 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         {
             try
             {
-                // The investor is stored before the fields are filled. If a field is null,
-                // ToString throws, the error is logged, and the fields after it keep their old
-                // text while ObjInvInfo is still replaced.
+                // The investor is stored before the fields are filled. A null field is shown
+                // as blank text.
                 ObjInvInfo = ObjInvestorInfo;
 
-                this.txtApplicantName.Text = ObjInvestorInfo.FirstApplicantName.ToString();
-                this.txtContactNumber.Text = ObjInvestorInfo.ContactNumber.ToString();
-                this.txtPanNumber.Text = ObjInvestorInfo.PanNumber.ToString();
+                this.txtApplicantName.Text = Convert.ToString(ObjInvestorInfo.FirstApplicantName);
+                this.txtContactNumber.Text = Convert.ToString(ObjInvestorInfo.ContactNumber);
+                this.txtPanNumber.Text = Convert.ToString(ObjInvestorInfo.PanNumber);
             }
             catch (Exception ex)
             {
@@ -608,13 +607,12 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 DevExpress.XtraEditors.Controls.LookUpColumnInfo m_Columns = new DevExpress.XtraEditors.Controls.LookUpColumnInfo("DisplayMFDpId", "Acc No");
                 this.cmbParticipantDPIDAccount.Properties.Columns.Add(m_Columns);
                 // When the name is CDSL or NSDL, the list comes from ObjInvInfo and m_ObjBind is
-                // ignored. m_ObjBind is used only for any other name. If no name is selected,
-                // EditValue is null and ToString throws; that is caught and logged below.
-                if (this.cmbParticipantDPName.EditValue.ToString() == "CDSL")
+                // ignored. m_ObjBind is used for any other name, and when no name is selected.
+                if (Convert.ToString(this.cmbParticipantDPName.EditValue) == "CDSL")
                 {
                     this.cmbParticipantDPIDAccount.Properties.DataSource = ObjInvInfo.InvCDSLDPDetailsList;
                 }
-                else if (this.cmbParticipantDPName.EditValue.ToString() == "NSDL")
+                else if (Convert.ToString(this.cmbParticipantDPName.EditValue) == "NSDL")
                 {
                     this.cmbParticipantDPIDAccount.Properties.DataSource = ObjInvInfo.InvNSDLDPDetailsList;
                 }
@@ -730,7 +728,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             {
                 this.layParticipantDPIDAccount.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 // DP ID can be edited only for NSDL; CDSL turns it off.
-                if (this.cmbParticipantDPName.EditValue.ToString() == "CDSL")
+                if (Convert.ToString(this.cmbParticipantDPName.EditValue) == "CDSL")
                 {
                     this.DPID.Enabled = false;
                 }
@@ -743,7 +741,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             else
             {
                 this.layParticipantDPIDAccount.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                if (this.cmbParticipantDPName.EditValue.ToString() == "CDSL")
+                if (Convert.ToString(this.cmbParticipantDPName.EditValue) == "CDSL")
                 {
                     this.DPID.Text = "";
                     this.DPID.Enabled = false;
