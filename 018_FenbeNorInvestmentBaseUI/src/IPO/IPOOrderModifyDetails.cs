@@ -416,10 +416,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                             this.OperationCompleted(lItemTrans, "Send IPO Order");
                         }
                         lItemTrans = null;
+                        // The fields are cleared only once population succeeded.
+                        ClearFields();
                     }
-                    // The fields are cleared after a passing validation even when population
-                    // failed and nothing was sent.
-                    ClearFields();
                 }
             }
             else
@@ -979,7 +978,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                                 sData = "Bid Value should fall in a specified range~IPO Order Modify";
                             }
                             sArrData = sData.Split('~');
-                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Cancel)
+                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                             {
                                 return bRet;
                             }
@@ -992,7 +991,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                                 sData = "Bid Value should fall in a specified range~IPO Order Modify";
                             }
                             sArrData = sData.Split('~');
-                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Cancel)
+                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                             {
                                 return bRet;
                             }
@@ -1008,7 +1007,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                                 sData = "Bid Value should fall in a specified range~IPO Order Modify";
                             }
                             sArrData = sData.Split('~');
-                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Cancel)
+                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                             {
                                 return bRet;
                             }
@@ -1021,7 +1020,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                                 sData = "Bid Value should fall in a specified range~IPO Order Modify";
                             }
                             sArrData = sData.Split('~');
-                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Cancel)
+                            if (XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                             {
                                 return bRet;
                             }
