@@ -165,7 +165,7 @@ namespace FenbeNor.InvestmentBaseUI
       {
         this.m_DataBind = DataSource;
         this.m_RequestObj = RequestObject;
-        this.orderBookHeader1.RequestObject = this.m_RequestObj;
+        this.objMFOrderBookHeader.RequestObject = this.m_RequestObj;
         this.grdTransactions.DataSource = this.m_DataBind;
         objMFOrderBookHeader.RequestObjectType = BookType.MutualFundHolding;
         m_OrderDetailDataBind = new BindingList<BaseObject>();
@@ -2163,6 +2163,11 @@ namespace FenbeNor.InvestmentBaseUI
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing)
+      {
+        CacheManager.CacheManager.ServerDataRecived -=
+          new ServerDataRecivedCompleted(CacheManager_ServerDataRecived);
+      }
       if (disposing && (components != null))
       {
         components.Dispose();

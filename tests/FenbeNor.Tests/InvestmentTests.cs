@@ -200,6 +200,30 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The fund holdings' refresh sends the book's request, with the zero holdings flag, to the controller.
+        /// </summary>
+        [Fact]
+        public void The_fund_holdings_refresh_sends_the_books_request()
+        {
+            Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", CurrencyFormat = "n4" };
+            var request = new InvOrders();
+            var book = new FenbeNor.InvestmentBaseUI.InvTransactionBooks(new System.ComponentModel.BindingList<BaseObject>(), request,
+                new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Name = "MNU_MFHOLDING" }, null));
+            try
+            {
+                var sent = new List<BaseObject>();
+                book.ProcessCompleted += (item, e) => sent.Add(((UIManagerTransactions)item).RequestObject);
+                typeof(FenbeNor.InvestmentBaseUI.InvTransactionBooks).GetMethod("MFOrderBookHeader_OnRefreshClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                Assert.Same(request, sent.Single());
+                Assert.Equal("N", request.ZeroHoldFlag);
+            }
+            finally
+            {
+                book.Dispose();
+            }
+        }
+
+        /// <summary>
         /// The IPO depth's Total Buy Qty follows the total buy quantity as it comes after the depth is open, as
         /// its bids do.
         /// </summary>
