@@ -251,8 +251,8 @@ namespace FenbeNor.InvestmentBaseUI.MF
         }
 
         /// <summary>
-        /// Rebinds the DP list, then fills MOH read-only. Both branches write "Single", so the
-        /// joint applicant count never changes the text. A null ObjInvInfo or list throws, and that
+        /// Rebinds the DP list, then fills MOH read-only. More than one joint applicant writes
+        /// "Joint", otherwise "Single". A null ObjInvInfo or list throws, and that
         /// exception is caught and logged.
         /// </summary>
         public void PopulateJointDetails(BindingList<DPDetailInfo> ObjInfo,InvestorDetailInfo ObjInvInfo)
@@ -262,7 +262,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                 this.BindParticipantDPIDAccount(ObjInfo);
                 if (ObjInvInfo.InvJointApplicantDetailsList.Count > 1)
                 {
-                    this.txtMOH.Text = "Single";
+                    this.txtMOH.Text = "Joint";
                 }
                 else
                 {
