@@ -187,9 +187,10 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     {
                         CacheManager.CacheManager.IPOOrderBookSelectedItem.PaymentMode = "NA";
                     }
-                    // Each ListChanged event appends another row to these lists, and none of them
-                    // is ever cleared. Several change notifications will therefore show repeated
-                    // rows in the scheme, bank and leg grids.
+                    // Each ListChanged event fills new lists, bound below, so several change
+                    // notifications do not show repeated rows in the scheme, bank and leg grids,
+                    // and a list already bound is not changed off the UI thread.
+                    m_SchemeDetails = new BindingList<OrdersDetail>();
                     m_SchemeDetails.Add(CacheManager.CacheManager.IPOOrderBookSelectedItem);
                     // The list can change on a non-UI thread, so the grid binding is marshalled
                     // through Invoke. Invoke blocks until the UI thread has applied the binding.
@@ -212,6 +213,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     if (lOrdersDetail.AdditionalBankInfoList.Count > 0)
                     {
                         AdditionalBankInfo lAdditionalBankInfo = (AdditionalBankInfo)(object)lOrdersDetail.AdditionalBankInfoList[0];
+                        m_InvNBankDetails = new BindingList<AdditionalBankInfo>();
                         m_InvNBankDetails.Add(lAdditionalBankInfo);
                         if (InvokeRequired == true)
                         {
@@ -307,6 +309,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     // The leg grid then gets no data, and the payment history lines below are
                     // skipped.
                     lClone.ExchangeRefNo = CacheManager.CacheManager.IPOOrderBookSelectedItem.ExchangeRefNo;
+                    m_LegRecord = new BindingList<LegRecord>();
                     m_LegRecord.Add(lClone);
                     if (InvokeRequired == true)
                     {
@@ -319,15 +322,33 @@ namespace FenbeNor.InvestmentBaseUI.MF
                         txXtraVGrid3.DataSource = m_LegRecord;
                     }
                     // When both transfer lists have rows, the bank transfer list below is assigned
-                    // last and replaces the online list in the history grid. Unlike the vertical
-                    // grids, this assignment is not marshalled to the UI thread.
+                    // last and replaces the online list in the history grid. Like the vertical
+                    // grids, this assignment is marshalled to the UI thread.
                     if (lOrdersDetail.OnlineTransfer != null && lOrdersDetail.OnlineTransfer.OnlineTransferList.Count > 0)
                     {
-                        txGrid1.DataSource = lOrdersDetail.OnlineTransfer.OnlineTransferList;
+                        if (InvokeRequired == true)
+                        {
+                            MethodInvoker lMethodInvoker1 = new MethodInvoker(() =>
+                            txGrid1.DataSource = lOrdersDetail.OnlineTransfer.OnlineTransferList);
+                            this.Invoke(lMethodInvoker1);
+                        }
+                        else
+                        {
+                            txGrid1.DataSource = lOrdersDetail.OnlineTransfer.OnlineTransferList;
+                        }
                     }
                     if (lOrdersDetail.BankTransfer != null && lOrdersDetail.BankTransfer.BankTransferList.Count > 0)
                     {
-                        txGrid1.DataSource = lOrdersDetail.BankTransfer.BankTransferList;
+                        if (InvokeRequired == true)
+                        {
+                            MethodInvoker lMethodInvoker1 = new MethodInvoker(() =>
+                            txGrid1.DataSource = lOrdersDetail.BankTransfer.BankTransferList);
+                            this.Invoke(lMethodInvoker1);
+                        }
+                        else
+                        {
+                            txGrid1.DataSource = lOrdersDetail.BankTransfer.BankTransferList;
+                        }
                     }
                 }
             }
