@@ -162,6 +162,62 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// A fund plan's modify from the order book with its amount kept and its cheques changed is a modification,
+        /// and the request carries the cheques typed.
+        /// </summary>
+        [Fact]
+        public void A_fund_plans_modify_with_only_its_cheques_changed_sends_the_cheques_typed()
+        {
+            OrdersDetail oldItem = Cache.IPOOrderBookSelectedItem;
+            try
+            {
+                Cache.IPOOrderBookSelectedItem = new OrdersDetail { OrderCode = "F000001", UserCode = "INV001", ExDestination = "NSE", fenbeNorUniqueSymbol = "120001", SchemeValue = "Harbour Equity Fund", Side = "SIP", MFAmount = 1000, NoOfPaymentRecs = 6 };
+                Cache.SystematicBookSelectedItem = null;
+                OrderModifyFooter footer = new OrderModifyFooter();
+                FenbeNor.BaseControls.Controls.RedeemType redeem = Part<FenbeNor.BaseControls.Controls.RedeemType>(footer, "redeemType1");
+                redeem.BindControl();
+                redeem.Text = "Enter The Amount";
+                Part<DevExpress.XtraEditors.BaseEdit>(footer, "remarksTextBox1").EditValue = "1000";
+                Part<DevExpress.XtraEditors.BaseEdit>(footer, "txtNoOfCheques").EditValue = 8m;
+                var sent = new List<FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster>();
+                footer.OnOperationCompleted += (item, type) => sent.Add((FenbeNor.ObjectFactory.InvestmentMaster.InvestMaster)((UIManagerTransactions)item).RequestObject);
+                Assert.Equal("True:", Validate(footer.CheckValidation));
+                typeof(OrderModifyFooter).GetMethod("ValidateMFOrderAdd", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(footer, null);
+                Assert.Equal(8, sent.Single().SystamaticInfo.NoOfCheques);
+            }
+            finally
+            {
+                Cache.IPOOrderBookSelectedItem = oldItem;
+            }
+        }
+
+        /// <summary>
+        /// A plan's modify from the systematic book (no order book item; its side as the plans book carries it, N)
+        /// with a new amount passes the checks.
+        /// </summary>
+        [Fact]
+        public void A_plans_modify_from_the_systematic_book_with_a_new_amount_passes_the_checks()
+        {
+            OrdersDetail oldItem = Cache.IPOOrderBookSelectedItem;
+            try
+            {
+                Cache.IPOOrderBookSelectedItem = null;
+                Cache.SystematicBookSelectedItem = new SystematicOrders { OrderCode = "F000001", MktInstrNo = "120001", Side = "N", InvestmentFreq = "Monthly", SystmaticFreq = "10", Amount = 1000, BalanceTxns = 5 };
+                OrderModifyFooter footer = new OrderModifyFooter();
+                Part<DevExpress.XtraEditors.BaseEdit>(footer, "remarksTextBox1").EditValue = "1500";
+                Part<DevExpress.XtraEditors.BaseEdit>(footer, "txtNoOfCheques").EditValue = 5m;
+                Part<DevExpress.XtraEditors.BaseEdit>(footer, "cmbFrequency").EditValue = "Monthly";
+                Part<DevExpress.XtraEditors.BaseEdit>(footer, "cmbDate").EditValue = "10";
+                Assert.Equal("True:", Validate(footer.CheckValidation));
+            }
+            finally
+            {
+                Cache.SystematicBookSelectedItem = null;
+                Cache.IPOOrderBookSelectedItem = oldItem;
+            }
+        }
+
+        /// <summary>
         /// Every open investment book hears the reply to a book's check before a modification: only the book that
         /// sent the check asks the application's details and opens one modification window.
         /// </summary>

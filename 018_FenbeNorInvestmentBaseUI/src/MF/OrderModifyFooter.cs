@@ -586,8 +586,8 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     Validate = false;
                     return Validate;
                 }
-                long amount = 0;
-                long.TryParse(remarksTextBox1.EditValue.ToString(), out amount);
+                double amount = 0;
+                double.TryParse(remarksTextBox1.EditValue.ToString(), out amount);
                 if (amount == 0)
                 {
                     sData = CacheManager.CacheManager.LanguageResource.GetString("MF_VALIDATE_AMOUNT_MODIFY");
@@ -665,7 +665,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                 }
                 else
                 {
-                    if (CacheManager.CacheManager.IPOOrderBookSelectedItem.MFAmount.ToString() == remarksTextBox1.EditValue.ToString())
+                    if (CacheManager.CacheManager.IPOOrderBookSelectedItem != null && CacheManager.CacheManager.IPOOrderBookSelectedItem.MFAmount.ToString() == remarksTextBox1.EditValue.ToString())
                     {
                         sData = CacheManager.CacheManager.LanguageResource.GetString("MF_ORDERDETAILSMODIFY");
                         if (sData == null)
@@ -681,7 +681,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                 }
                 if (redeemType1.Text.ToString() == "Enter The Amount")
                 {
-                    if ((CacheManager.CacheManager.IPOOrderBookSelectedItem != null && CacheManager.CacheManager.IPOOrderBookSelectedItem.MFAmount.ToString() == remarksTextBox1.EditValue.ToString()) || (CacheManager.CacheManager.SystematicBookSelectedItem != null && CacheManager.CacheManager.SystematicBookSelectedItem.Amount.ToString() == remarksTextBox1.EditValue.ToString()))
+                    if ((CacheManager.CacheManager.IPOOrderBookSelectedItem != null && CacheManager.CacheManager.IPOOrderBookSelectedItem.Side != "SIP" && CacheManager.CacheManager.IPOOrderBookSelectedItem.MFAmount.ToString() == remarksTextBox1.EditValue.ToString()) || (CacheManager.CacheManager.SystematicBookSelectedItem != null && CacheManager.CacheManager.SystematicBookSelectedItem.Side != "SIP" && CacheManager.CacheManager.SystematicBookSelectedItem.Amount.ToString() == remarksTextBox1.EditValue.ToString()))
                     {
                         sData = CacheManager.CacheManager.LanguageResource.GetString("MF_ORDERDETAILSMODIFY");
                         if (sData == null)
@@ -713,6 +713,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
             catch (Exception errormsg)
             {
                 Log4FenbeNor.LogError(errormsg.ToString());
+                Validate = false;
             }
             return Validate;
         }
@@ -785,7 +786,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     if (CacheManager.CacheManager.IPOOrderBookSelectedItem.Side == "SIP")
                     {
                         MFOrdersInfo.OrdersInfo.SettlementType = "D";
-                        MFOrdersInfo.SystamaticInfo.NoOfCheques = CacheManager.CacheManager.IPOOrderBookSelectedItem.NoOfPaymentRecs;
+                        MFOrdersInfo.SystamaticInfo.NoOfCheques = CacheManager.CacheManager.GetShortValue(txtNoOfCheques.EditValue);
                         MFOrdersInfo.DPDetailInfo.DpNo = CacheManager.CacheManager.IPOOrderBookSelectedItem.DPID;
                         MFOrdersInfo.DPDetailInfo.InvDpAccNo = CacheManager.CacheManager.IPOOrderBookSelectedItem.DPAccountNo;
                     }
