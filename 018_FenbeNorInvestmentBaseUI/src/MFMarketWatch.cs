@@ -45,18 +45,19 @@ namespace FenbeNor.InvestmentBaseUI
         public ThreadSafeBindingList<MFInstrumentMaster> DataSource
         {
             get { return ObjSymbol; }
-            // Replacing the list here does not rebind the grid.
-            set { ObjSymbol = value; }
+            // Replacing the list here rebinds the grid.
+            set { ObjSymbol = value; MarketWatchGrid.DataSource = ObjSymbol; }
         }
         /// <summary>
-        /// This overload builds the controls without InitControls, so header buttons and grid
-        /// clicks are not wired and WatchName is not stored.
+        /// This overload builds the controls through InitControls, so header buttons and grid
+        /// clicks are wired, and it stores WatchName.
         /// </summary>
         public MFMarketWatch(string WatchName)
         {
             try
             {
-                InitializeComponent();
+                _watchName = WatchName;
+                InitControls();
 
                 MarketWatchGrid.DataSource = ObjSymbol;
             }
