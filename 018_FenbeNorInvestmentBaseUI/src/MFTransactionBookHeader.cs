@@ -226,7 +226,7 @@ namespace FenbeNor.InvestmentBaseUI
                 if (CacheManager.CacheManager.SuccessDownload)
                 {
                     if (cmbInvestor.Text != null && cmbInvestor.Text.Trim() != "")
-                        ClientID = cmbInvestor.SelectedItem.UserCode;
+                        ClientID = cmbInvestor.SelectedItem != null ? cmbInvestor.SelectedItem.UserCode : cmbInvestor.Text.Trim();
                     else
                     {
                         XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, "Please Enter the Investor ID", "Investor ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -242,7 +242,7 @@ namespace FenbeNor.InvestmentBaseUI
                         // logged and no refresh event is raised.
                         InvOrders request = m_RequestObject as InvOrders;
                         if (cmbInvestor.Text != null && cmbInvestor.Text.ToString().Trim() != "")
-                            request.ClientID = cmbInvestor.SelectedItem.UserCode;
+                            request.ClientID = ClientID;
                         else
                         {
                             XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, "Please Enter the Investor ID", "Investor ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -276,7 +276,7 @@ namespace FenbeNor.InvestmentBaseUI
                         request.LastTransactionTime = 0;
                         request.ExchangeRefNo = "";
                         if (cmbDeliveryMode.SelectedItem != null)
-                            request.IpoMfModel = cmbPaymentMode.SelectedItem.APIValue;
+                            request.IpoMfModel = cmbDeliveryMode.SelectedItem.APIValue;
                         else
                             request.IpoMfModel = "N";
                         request.ClientType = "N";
@@ -286,7 +286,7 @@ namespace FenbeNor.InvestmentBaseUI
                         else
                             request.ExDestination = "ALL";
                         if (cmbPaymentMode.SelectedItem != null)
-                            request.SettlementType = cmbDeliveryMode.SelectedItem.APIValue;
+                            request.SettlementType = cmbPaymentMode.SelectedItem.APIValue;
                         else
                             request.SettlementType = " ";
                         request.APITopic = FenbeNor.ObjectFactory.APITopic.IPOQRYRQ;
@@ -307,7 +307,7 @@ namespace FenbeNor.InvestmentBaseUI
                     {
                         InvOrders request = m_RequestObject as InvOrders;
                         if (cmbInvestor.Text != null && cmbInvestor.Text.ToString().Trim() != "")
-                            request.ClientID = cmbInvestor.SelectedItem.UserCode;
+                            request.ClientID = ClientID;
                         else
                         {
                             XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, "Please Enter the Investor ID", "Investor ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -405,7 +405,7 @@ namespace FenbeNor.InvestmentBaseUI
                     {
                         InvOrders request = new InvOrders();
                         if (cmbInvestor.Text != null && cmbInvestor.Text.ToString().Trim() != "")
-                            request.ClientID = cmbInvestor.SelectedItem.UserCode;
+                            request.ClientID = ClientID;
                         else
                         {
                             XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, "Please Enter the Investor ID", "Investor ID", MessageBoxButtons.OK, MessageBoxIcon.Error);
