@@ -273,9 +273,9 @@ namespace FenbeNor.InvestmentBaseUI
         {
             try
             {
-                // Address lines follow the same rule as names: letters, space and backspace only.
+                // Address lines accept letters, digits, punctuation, space and backspace.
                 // Setting Handled to true drops the key before it reaches the box.
-                if (!char.IsLetter(e.KeyChar) && (e.KeyChar != 8) && (e.KeyChar != 32))
+                if (!char.IsLetterOrDigit(e.KeyChar) && !char.IsPunctuation(e.KeyChar) && (e.KeyChar != 8) && (e.KeyChar != 32))
                     e.Handled = true;
             }
             catch (Exception ex)
