@@ -9,8 +9,8 @@ namespace FenbeNor.ObjectFactory
     public class TxDateComparer : System.Collections.Generic.IComparer<string>
     {
         /// <summary>
-        /// Only the format given to the constructor is used; a null format makes every parse throw,
-        /// so every comparison returns -1.
+        /// Only the format given to the constructor is used; a null format makes every parse fail,
+        /// so every comparison falls back to ordinal text order.
         /// </summary>
         private string _format = string.Empty;
 
@@ -33,18 +33,24 @@ namespace FenbeNor.ObjectFactory
         /// <returns>System.Int32.</returns>
         public int Compare(string x, string y)
         {
-            // Any parse failure returns -1, so an unreadable value sorts before the other whatever
-            // the argument order; Compare("bad","bad") gives -1 rather than 0.
+            // An unreadable value sorts before a readable one whatever the argument order; two
+            // unreadable values are compared as ordinal text, so Compare("bad","bad") gives 0.
             int output = -1;
             try
             {
                 // Parsing uses the invariant culture, so month and day names in the format must be
                 // in English regardless of the machine's culture settings.
-                DateTime dt = DateTime.ParseExact(x, this._format, System.Globalization.CultureInfo.InvariantCulture);
-                DateTime dt1 = DateTime.ParseExact(y, this._format, System.Globalization.CultureInfo.InvariantCulture);
+                DateTime dt, dt1;
+                bool okX = DateTime.TryParseExact(x, this._format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt);
+                bool okY = DateTime.TryParseExact(y, this._format, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dt1);
                 // Ordering is by parsed date and time, not by the text, so "9/1/2020" sorts before
                 // "10/1/2020" under "M/d/yyyy".
-                output = dt.CompareTo(dt1);
+                if (okX && okY)
+                    output = dt.CompareTo(dt1);
+                else if (okX == okY)
+                    output = string.CompareOrdinal(x, y);
+                else
+                    output = okX ? 1 : -1;
             }
             catch
             {
