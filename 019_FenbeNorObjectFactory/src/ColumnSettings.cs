@@ -143,9 +143,12 @@ namespace FenbeNor.ObjectFactory
                 {
                     using (MemoryStream ms = new MemoryStream(value))
                     {
-                        // The Bitmap is built over a stream that is disposed straight after, so
-                        // GDI+ may need that stream later when the image is drawn or saved.
-                        UpTrednImage = new Bitmap(ms);
+                        // The Bitmap is copied out of the stream-backed image, so it does not
+                        // depend on the stream once that is disposed.
+                        using (Bitmap src = new Bitmap(ms))
+                        {
+                            UpTrednImage = new Bitmap(src);
+                        }
                     }
                 }
             }
@@ -177,7 +180,10 @@ namespace FenbeNor.ObjectFactory
                 {
                     using (MemoryStream ms = new MemoryStream(value))
                     {
-                        DownTrendImage = new Bitmap(ms);
+                        using (Bitmap src = new Bitmap(ms))
+                        {
+                            DownTrendImage = new Bitmap(src);
+                        }
                     }
                 }
             }
