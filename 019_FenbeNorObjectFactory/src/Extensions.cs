@@ -74,7 +74,14 @@ namespace FenbeNor.ObjectFactory
             // bytes actually read.
             var sz = Marshal.SizeOf(typeof(T));
             var buffer = new byte[sz];
-            stream.Read(buffer, 0, sz);
+            int read = 0;
+            while (read < sz)
+            {
+                int n = stream.Read(buffer, read, sz - read);
+                if (n <= 0)
+                    break;
+                read += n;
+            }
             // Pinning stops the buffer from moving while PtrToStructure copies from its address.
             GCHandle pinnedPacket = GCHandle.Alloc(buffer, GCHandleType.Pinned);
             var structure = (T)Marshal.PtrToStructure(pinnedPacket.AddrOfPinnedObject(), typeof(T));
@@ -135,9 +142,9 @@ namespace FenbeNor.ObjectFactory
             string _ret = null;
             try
             {
-                // These are static fields, shared by every call to this method.
-                type = value.GetType();
-                fi = type.GetField(value.ToString());
+                // These are locals, private to each call to this method.
+                System.Type type = value.GetType();
+                FieldInfo fi = type.GetField(value.ToString());
                 if (fi != null)
                 {
                     StringValueAttribute[] attrs = fi.GetCustomAttributes(typeof(StringValueAttribute), false) as StringValueAttribute[];
@@ -167,9 +174,6 @@ namespace FenbeNor.ObjectFactory
                     Math.Abs(Parent.Width / 2 - Child.Width / 2),
                     Math.Abs(Parent.Height / 2 - (int)((float)Child.Height / 1.25f)));
         }
-
-        private static System.Type type;
-        private static FieldInfo fi;
 
         #endregion
 
