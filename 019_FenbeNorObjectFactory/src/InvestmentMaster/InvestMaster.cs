@@ -90,7 +90,7 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
             // Add throws ArgumentException on a duplicate key, so any part added here needs a key
             // that no other entry uses.
             this.m_CompositeObjects.Add("Investments.Transactional.BankTransfer", this.ObjBankTransferInfo);
-            this.m_CompositeObjects.Add("Investments.TransactionalDymanic", this.ObjDymanicInfo);
+            this.m_CompositeObjects.Add("Investments.Dymanic", this.ObjDymanicInfo);
             this.m_CompositeObjects.Add("Investments.Transactional.LegRecord", this.ObjLegRecordInfo);
             this.m_CompositeObjects.Add("Investments.Transactional.OnlineTransfer", this.ObjOnlineTransferInfo);
             this.m_CompositeObjects.Add("Investments.Transactional.InvOrders", this.ObjOrdersInfo);
