@@ -136,7 +136,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
     /// <summary>
     /// Board totals. Every setter notifies, even when the value is unchanged.
     /// </summary>
-    public class MktBrdStatsInfo : BaseObject
+    public class MktBrdStatsInfo : BaseObject,INotifyPropertyChanged
     {
         long m_lTotalTrades;
         [Field("TotalTrades")]
