@@ -235,6 +235,47 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The market depth details follow the instrument's count of the day's trades while a market watch shows
+        /// the same scrip, and after the scrip leaves the watch.
+        /// </summary>
+        [Fact]
+        public void The_depth_details_count_the_days_trades_while_a_watch_shows_the_scrip_and_after_it_leaves()
+        {
+            var old = new object[] { Cache.GetInstrumentMaster, Cache.ActiveLanguage };
+            Form form = new Form();
+            try
+            {
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Cache.ActiveLanguage = new FenbeNor.ObjectFactory.DB_Layers.LanguageMaster { NumberFormat = "n2", CurrencyFormat = "n4" };
+                InstrumentMaster acme = Scrip("CSE-5-ACME");
+                MarketDepthDetails depth = new MarketDepthDetails { Dock = DockStyle.Top };
+                MarketWatch watch = new MarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), "W1") { Dock = DockStyle.Fill };
+                watch.SetDataSource = new ThreadSafeBindingList<InstrumentMaster>();
+                form.Controls.Add(watch);
+                form.Controls.Add(depth);
+                form.Show();
+                depth.SetDataSource(acme);
+                Control trades = Field<Control>(depth, "lblNoOfTrades");
+
+                watch.DataSource.Add(acme);
+                Application.DoEvents();
+                acme.MarketItemData.DayTradeInfo.TotalDayTrades = 7;
+                Assert.Equal("7", trades.Text);
+
+                watch.DataSource.Remove(acme);
+                Application.DoEvents();
+                acme.MarketItemData.DayTradeInfo.TotalDayTrades = 8;
+                Assert.Equal("8", trades.Text);
+            }
+            finally
+            {
+                form.Dispose();
+                Cache.GetInstrumentMaster = (Dictionary<string, InstrumentMaster>)old[0];
+                Cache.ActiveLanguage = (FenbeNor.ObjectFactory.DB_Layers.LanguageMaster)old[1];
+            }
+        }
+
+        /// <summary>
         /// General Settings offers both tickers (the shipped layout of its other settings) and stores the choice as
         /// the main window reads it: Normal Ticker the simple (table) ticker, Rolling Ticker the rolling one.
         /// </summary>

@@ -104,8 +104,8 @@ namespace FenbeNor.ObjectFactory.MarketDetails
 
         event PropertyChangedEventHandler    INotifyPropertyChanged.PropertyChanged
         {
-            add { PropertyChanged = value; }
-            remove { PropertyChanged = null; }
+            add { PropertyChanged += value; }
+            remove { PropertyChanged -= value; }
         }
 
         #endregion
