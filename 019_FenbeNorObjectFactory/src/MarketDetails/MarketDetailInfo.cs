@@ -365,7 +365,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                     {
                     int itemp=0;
                     int.TryParse(objMessageCenter.Source, out itemp);
-                    if (CacheManager.CacheManager.Exchange.Count >= itemp)
+                    if (itemp >= 0 && CacheManager.CacheManager.Exchange.Count > itemp)
                         objMessageCenter.Source = CacheManager.CacheManager.Exchange[itemp].DisplayString;
                     }
                 }
