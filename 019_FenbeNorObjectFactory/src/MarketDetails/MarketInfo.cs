@@ -534,7 +534,6 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         public short NoTickMiss
         {
             set { m_NoTickMiss = value;
-                  CurrentDate = value;
             }
             get { return m_NoTickMiss; }
         }
