@@ -121,7 +121,6 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                 // The rename is done before this call, so the cache receives the display name, not
                 // the exchange name.
                 CacheManager.CacheManager.UpdateMarketPhase(lPhaseDetailInfo, "CA");
-                m_StatusWisePhaseDetailInfoList.Add(lPhaseDetailInfo);
             }
 
         }
@@ -416,7 +415,6 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                 // "DALVEVIK" keeps these entries apart in the cache from the "CA" entries sent by
                 // AddPhaseDetailInfoList.
                 CacheManager.CacheManager.UpdateMarketPhase(lPhaseDetailInfo, "DALVEVIK");
-                m_StatusWisePhaseDetailInfoList.Add(lPhaseDetailInfo);
             }
 
         }
