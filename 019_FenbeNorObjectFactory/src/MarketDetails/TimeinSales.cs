@@ -16,11 +16,10 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         private string m_sEndOfBlock;
         private short m_shNoOfRecords;
         /// <summary>
-        /// Static, so this one list is shared by every TimeinSales instance. Add and Clear through
-        /// any instance affect all of them, and the instance setter replaces the list for all of
-        /// them.
+        /// Per-instance list, so each TimeinSales holds its own trade records. Add and Clear affect
+        /// only this instance, and the setter replaces the list for this instance only.
         /// </summary>
-        public static BindingList<BaseObject> m_TimeInSalesInfoList = new BindingList<BaseObject>();
+        public BindingList<BaseObject> m_TimeInSalesInfoList = new BindingList<BaseObject>();
 
         public BindingList<BaseObject> TimeInSalesInfoList
         {
@@ -127,7 +126,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         /// </summary>
         public void ClearTimeInSalesList()
         {
-            // Clears the shared list, which empties it for every instance and raises a ListChanged
+            // Clears this instance's list and raises a ListChanged
             // Reset.
             m_TimeInSalesInfoList.Clear();
         }
