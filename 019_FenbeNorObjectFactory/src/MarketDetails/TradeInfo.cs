@@ -249,7 +249,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                 }
 
                 Notify("MarketTradePrice");
-                Notify("LTPHistory");
+                Notify("History");
                 Notify("LTQHistory");
             }
         }
