@@ -8,7 +8,7 @@ namespace FenbeNor.ObjectFactory
     /// Holds sector, custodian and role master values on one object. Every string starts as null
     /// until its setter runs.
     /// </summary>
-    class OtherMasters
+    class OtherMasters : INotifyPropertyChanged
     {
         #region Fields
         string m_sSectorID;
