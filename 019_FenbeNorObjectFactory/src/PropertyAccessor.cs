@@ -132,6 +132,8 @@ namespace FenbeNor.ObjectFactory
         protected virtual SetValueHandler CreateSetValueHandler(PropertyInfo propertyInfo)
         {
             MethodInfo setMethod = propertyInfo.GetSetMethod(false);
+            if (setMethod == null)
+                return null;
             DynamicMethod handler = new DynamicMethod("SetValue",
              typeof(void), new Type[] { typeof(object), typeof(object) },
              typeof(PropertyAccessor), true);
