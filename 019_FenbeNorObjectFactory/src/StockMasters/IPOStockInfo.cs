@@ -806,7 +806,7 @@ namespace FenbeNor.ObjectFactory.StockMasters
             get { return m_IPOBuyPrice; }
             set
             {
-                m_IPOBuyPrice = "0";
+                m_IPOBuyPrice = value;
              
                 Notify("IPOBuyPrice");
             }
