@@ -909,39 +909,39 @@ namespace FenbeNor.ObjectFactory.StockMasters
         }
 
         // Year to day
-        [Field("YearMonthHighPrice"), XmlIgnore]
+        [Field("YearToDayHighPrice"), XmlIgnore]
         public double YearToDayHighPrice
         {
             get { return m_lYearToDayHighPrice; }
-            set { m_lYearToDayHighPrice = value; Notify("YearMonthHighPrice"); }
+            set { m_lYearToDayHighPrice = value; Notify("YearToDayHighPrice"); }
         }
 
-        [Field("YearMonthLowPrice"), XmlIgnore]
+        [Field("YearToDayLowPrice"), XmlIgnore]
         public double YearToDayLowPrice
         {
             get { return m_lYearToDayLowPrice; }
-            set { m_lYearToDayLowPrice = value; Notify("YearMonthLowPrice"); }
+            set { m_lYearToDayLowPrice = value; Notify("YearToDayLowPrice"); }
         }
 
-        [Field("YearMonthNoTrades"), XmlIgnore]
+        [Field("YearToDayNoTrades"), XmlIgnore]
         public long YearToDayNoTrades
         {
             get { return m_lYearToDayNoTrades; }
-            set { m_lYearToDayNoTrades = value; Notify("YearMonthNoTrades"); }
+            set { m_lYearToDayNoTrades = value; Notify("YearToDayNoTrades"); }
         }
 
-        [Field("YearMonthTurnover"), XmlIgnore]
+        [Field("YearToDayTurnover"), XmlIgnore]
         public double YearToDayTurnover
         {
             get { return m_lYearToDayTurnover; }
-            set { m_lYearToDayTurnover = value; Notify("YearMonthTurnover"); }
+            set { m_lYearToDayTurnover = value; Notify("YearToDayTurnover"); }
         }
 
-        [Field("YearMonthVolume"), XmlIgnore]
+        [Field("YearToDayVolume"), XmlIgnore]
         public long YearToDayVolume
         {
             get { return m_lYearToDayVolume; }
-            set { m_lYearToDayVolume = value; Notify("YearMonthVolume"); }
+            set { m_lYearToDayVolume = value; Notify("YearToDayVolume"); }
         }
 
         // Year Month
