@@ -33,15 +33,14 @@ namespace FenbeNor.ObjectFactory.Transactional
 
 		public FnoPositions()
 		{
-			// This list is created but never read or filled by any member here.
+			// This list is filled by AddIntradayPositionsList.
 			m_IntradayPositionsList = new System.ComponentModel.BindingList<BaseObject>();
 		}
 
 		public void AddIntradayPositionsList(BaseObject lIntradayPositions)
 		{
-			// Adds to Positions.m_PositionQueryInfoList, a member of another type, and not to this
-			// instance's list.
-			Positions.m_PositionQueryInfoList.Add(lIntradayPositions);
+			// Adds to this instance's intraday positions list.
+			m_IntradayPositionsList.Add(lIntradayPositions);
 		}
 
 		public void ClearIntradayPositionsList()
