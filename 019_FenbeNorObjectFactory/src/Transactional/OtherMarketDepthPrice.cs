@@ -84,8 +84,9 @@ namespace FenbeNor.ObjectFactory.Transactional
         #region . 		Methods	.
         private void Notify(string Name)
         {
-            if (PropertyChangedEvent != null)
-                PropertyChangedEvent(this, new PropertyChangedEventArgs(Name));
+            PropertyChangedEventHandler handler = PropertyChangedEvent;
+            if (handler != null)
+                handler(this, new PropertyChangedEventArgs(Name));
         }
         public OtherMarketDepthPrice()
         {
