@@ -683,7 +683,7 @@ namespace FenbeNor.ObjectFactory.Transactional
 
         public void AddIntradayPositionsList(PositionDetailInfo lIntradayPositions)
         {
-            m_PositionQueryInfoList.Add(lIntradayPositions);
+            m_IntradayPositionsList.Add(lIntradayPositions);
         }
 
         public void ClearIntradayPositionsList()
