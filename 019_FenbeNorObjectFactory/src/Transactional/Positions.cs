@@ -22,15 +22,13 @@ namespace FenbeNor.ObjectFactory.Transactional
         private PositionDetailInfo m_PositionDetailInfo;
         private FnoPositions m_FnoPositions;
         /// <summary>
-        /// This list is static, so every Positions instance shares it. Each constructor call
-        /// replaces it with a new empty list, and rows collected on an earlier instance then become
-        /// unreachable through any instance.
+        /// This list belongs to each Positions instance. Each constructor call creates a new empty
+        /// list for the new instance only.
         /// </summary>
-        public static List<BaseObject> m_PositionQueryInfoList;
+        public List<BaseObject> m_PositionQueryInfoList;
         #endregion
         /// <summary>
-        /// Reads and writes the static list, so assigning it through one instance changes it for
-        /// all of them.
+        /// Reads and writes this instance's list.
         /// </summary>
         public List<BaseObject> PositionQueryInfoList
         {
@@ -40,7 +38,7 @@ namespace FenbeNor.ObjectFactory.Transactional
         }
 
         /// <summary>
-        /// Calling this constructor resets the shared list for all existing instances as well.
+        /// Creates an empty list for this instance.
         /// </summary>
         public Positions()
         {
@@ -95,7 +93,7 @@ namespace FenbeNor.ObjectFactory.Transactional
         }
 
         /// <summary>
-        /// Adds to the shared list. Any BaseObject is accepted, including null and duplicates.
+        /// Adds to this instance's list. Any BaseObject is accepted, including null and duplicates.
         /// </summary>
         public void AddPositionQueryInfo(BaseObject lPositionQueryInfoList)
         {
@@ -103,8 +101,7 @@ namespace FenbeNor.ObjectFactory.Transactional
         }
 
         /// <summary>
-        /// Clears the shared list, not a per-instance one, so rows added through other instances
-        /// are removed too.
+        /// Clears this instance's list; rows added through other instances are not affected.
         /// </summary>
         public void ClearPositionQueryInfo()
         {
