@@ -150,6 +150,12 @@ namespace FenbeNor.RestoreApplication
             _bwFileSearch.DoWork -= new DoWorkEventHandler(_bwFileSearch_DoWork);
             _bwFileSearch.ProgressChanged -= new ProgressChangedEventHandler(_bwFileSearch_ProgressChanged);
             _bwFileSearch.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(_bwFileSearch_RunWorkerCompleted);
+
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnRestore.Enabled = true;
+            }
         }
 
         void _bwFileSearch_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -273,13 +279,10 @@ namespace FenbeNor.RestoreApplication
                 {
                     _bwFileCopy.ReportProgress(0, new object[] { fileInfo.FileName, FileProcessStatus.Started, string.Empty, 0, null });
 
-                    if (File.Exists(fileInfo.DesignationPath + fileInfo.FileName))
-                    {
-                        File.Delete(fileInfo.DesignationPath + fileInfo.FileName);
-                    }
-
                     // SourcePath comes from GetDirectoryName and has no trailing separator, hence
-                    // the added "\\". DesignationPath always ends with one.
+                    // the added "\\". DesignationPath always ends with one. The copy overwrites the
+                    // target only once the backup has been opened, so a backup that can't be read
+                    // leaves the current file in place.
                     File.Copy(fileInfo.SourcePath + "\\" + fileInfo.FileName, fileInfo.DesignationPath + fileInfo.FileName, true);
 
                     _bwFileCopy.ReportProgress(0, new object[] { fileInfo.FileName, FileProcessStatus.Completed, string.Empty, 0, null });
@@ -290,7 +293,7 @@ namespace FenbeNor.RestoreApplication
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Invoke(new Action(() => MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error)));
             }
         }
 
@@ -298,7 +301,7 @@ namespace FenbeNor.RestoreApplication
         {
             // Declining skips the scan entirely. No Finished is reported, so the copy never
             // starts.
-            if (MessageBox.Show(this, "Are you sure, want to restore previouse version", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if ((DialogResult)Invoke(new Func<DialogResult>(() => MessageBox.Show(this, "Are you sure, want to restore previouse version", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question))) == DialogResult.Yes)
             {
                 // The backup folder and the restore targets are both resolved against the
                 // process's current directory.

@@ -116,5 +116,48 @@ namespace FenbeNor.Tests
             Assert.Equal("b", File.ReadAllText(Path.Combine(root, "cfg", "b.xml")));
             Assert.Equal("c", File.ReadAllText(Path.Combine(root, "cfg", "deep", "c.dat")));
         }
+
+        [Fact]
+        public void A_backup_file_that_cannot_be_read_leaves_the_current_file_in_place()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "restore" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "Backups"));
+            File.WriteAllText(Path.Combine(root, "Backups", "app.cfg"), "backup");
+            File.WriteAllText(Path.Combine(root, "app.cfg"), "current");
+            string oldDirectory = Environment.CurrentDirectory;
+            List<string> shown = new List<string>();
+            try
+            {
+                Environment.CurrentDirectory = root;
+                using (frmMain form = new frmMain())
+                using (System.Windows.Forms.Timer boxes = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    boxes.Tick += (sender, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.OfType<Form>().Where(open => open != form).ToList())
+                        {
+                            shown.Add(open.Text);
+                            open.Close();
+                        }
+                    };
+                    boxes.Start();
+                    form.Show();
+                    ((BackgroundWorker)Field(form, "_bwFileSearch")).WorkerReportsProgress = true;
+                    ((BackgroundWorker)Field(form, "_bwFileCopy")).WorkerReportsProgress = true;
+                    typeof(frmMain).GetField("_pathName", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, Path.Combine(root, "Backups"));
+                    Call(form, "WalkDirectory", typeof(string), Path.Combine(root, "Backups"));
+                    // The backup found by the scan can no longer be read when the copy comes to it.
+                    File.Delete(Path.Combine(root, "Backups", "app.cfg"));
+                    Call(form, "_bwFileCopy_DoWork", null, null, null);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+            }
+
+            Assert.Equal(new[] { "Error" }, shown.ToArray());
+            Assert.Equal("current", File.ReadAllText(Path.Combine(root, "app.cfg")));
+        }
     }
 }
