@@ -170,27 +170,33 @@ namespace FenbeNor.Server.Manager
             string languageString = null;
             string[] languageResult = null;
 
-            if ((tabInfo.SelectedTab.Text.Substring(0, 10) == "Proxy Info") && (cmbProxy.SelectedItem != null) && ValidateData(true))
+            try
             {
-                ServerConfig m_item = cmbProxy.SelectedItem as ServerConfig;
+                if ((tabInfo.SelectedTab.Text.Substring(0, 10) == "Proxy Info") && (cmbProxy.SelectedItem != null) && ValidateData(true))
+                {
+                    ServerConfig m_item = cmbProxy.SelectedItem as ServerConfig;
 
-                // The selected object is edited in place, so the dictionary entry changes along
-                // with it before the save.
-                SetDataToObject(m_item, true);
+                    // The selected object is edited in place, so the dictionary entry changes along
+                    // with it before the save.
+                    SetDataToObject(m_item, true);
 
-                //Reset the Active Status
-                m_ServerConfig.UpdateActiveProxyStatus(m_item.ServerName, null);
+                    //Reset the Active Status
+                    m_ServerConfig.UpdateActiveProxyStatus(m_item.ServerName, null);
 
-                SaveServerConfigMasterDB(Application.StartupPath + ServerConfigDBPath);
+                    SaveServerConfigMasterDB(Application.StartupPath + ServerConfigDBPath);
 
-                languageString = CacheManager.CacheManager.LanguageResource.GetString("MSGDEFAULTPROXYCHANGED");
+                    languageString = CacheManager.CacheManager.LanguageResource.GetString("MSGDEFAULTPROXYCHANGED");
 
-                if (languageString == null)
-                    languageString = "Default proxy config changed sucessfully~Information";
+                    if (languageString == null)
+                        languageString = "Default proxy config changed sucessfully~Information";
 
-                languageResult = languageString.Split('~');
+                    languageResult = languageString.Split('~');
 
-                MessageBox.Show(this, languageResult[0], languageResult[1], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, languageResult[0], languageResult[1], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+            catch
+            {
             }
         }
 
@@ -671,8 +677,15 @@ namespace FenbeNor.Server.Manager
                     m_ServerConfig.GenerateProxyDataBinding();  
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                string languageString = CacheManager.CacheManager.LanguageResource.GetString("STRERRORONSAVE");
+
+                if (languageString == null)
+                    languageString = "Error on Save";
+
+                MessageBox.Show(this, ex.Message, languageString, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
@@ -805,9 +818,9 @@ namespace FenbeNor.Server.Manager
                 }
                 else
                 {
-                    // Server fields are copied only while a server is selected in the list.
-                    // Otherwise _item is left unchanged.
-                    if (cmbServerList.SelectedItem != null && _item != null)
+                    // Server fields are copied whenever an item is given, even with an empty list.
+                    // A null _item is left alone.
+                    if (_item != null)
                     {
                         _item.DisplayName = txtServerName.Text;
                         _item.IPAddress = txtIPAddress.Text;

@@ -91,5 +91,35 @@ static class Harness
                 try { Directory.Delete(install, true); } catch (IOException) { }
             }
         }
+
+        [Fact]
+        public void The_first_server_added_to_an_empty_server_list_is_written_with_its_fields()
+        {
+            string install = Path.Combine(Path.GetTempPath(), "servermanager" + Guid.NewGuid().ToString("N"));
+            string serverList = Path.Combine(install, "CFG", "DataSource", "TxServerDetails.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(serverList));
+
+            // No server is configured yet.
+            ProgramHarness.Install(install, "ServerManager.exe", Harness);
+            File.WriteAllText(serverList, "<ServerConfigMaster><ServerDetails /><ProxyServerDetails /></ServerConfigMaster>");
+
+            var oldConfig = Cache.ServerConfigMaster;
+            try
+            {
+                ProgramHarness.Run(install, 60000, "server manager");
+
+                Cache.LoadServerConfigMasterDB(serverList);
+
+                ServerConfig added = Assert.Single(Cache.ServerConfigMaster.ServerDetails.Values);
+                Assert.Equal("Second", added.ServerName);
+                Assert.Equal("127.0.0.1", added.IPAddress);
+                Assert.Equal(9000, added.Port);
+            }
+            finally
+            {
+                Cache.ServerConfigMaster = oldConfig;
+                try { Directory.Delete(install, true); } catch (IOException) { }
+            }
+        }
     }
 }
