@@ -39,14 +39,18 @@ namespace FenbeNor.SmartUpdator
                 tempDirectory = FenbeNor.SmartUpdator.Util.UtilBase.CreateAutoUpdateTempFolder();
                 do
                 {
+                    ManualResetEvent statusReady = new ManualResetEvent(false);
                     ThreadStart ts = new ThreadStart(() =>
                         {
                             _statusFrm.ShowInTaskbar = false;
+                            IntPtr statusHandle = _statusFrm.Handle;
+                            statusReady.Set();
                             _statusFrm.ShowDialog();
                         });
 
                     Thread statusThread = new Thread(ts);
                     statusThread.Start();
+                    statusReady.WaitOne();
 
                     FenbeNor.SmartUpdator.Util.UtilBase.StatusLogger.Write("INFO : Trying to download : " + FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerPath + FenbeNor.SmartUpdator.Util.UtilBase.ConfigStartup.ServerFileName);
                     bool downloadStatus = FenbeNor.Utilities.UtilitiesBase.HTTPFileDownload
