@@ -489,18 +489,12 @@ namespace FenbeNor.SmartUpdator
                     
                     if (_site.Count == 1)
                     {
-                        _currentFile = Path.GetFileName(_site[0]);
-                        UtilBase.StatusLogger.Write("INFO : Download started : " + _site[0]);
-                        UpdateSize(_site[0]);
-
-                        BeginDownload(_site, 0, null, false, false);
-                        
-                        Thread.Sleep(500);
+                        UtilBase.StatusLogger.Write("INFO : Download completed : " + _site[0]);
+                        UpdateIcon(_site[0]);
 
                         _site.RemoveAt(0);
                         pbOverall.Value = pbOverall.Maximum;
                         Application.DoEvents();
-                        return;
                     }
 
                     pbOverall.Value = 0;
