@@ -124,14 +124,13 @@ namespace FenbeNor.Strategies.CacheManager
             {
                 XmlSerializer Serializer = new XmlSerializer(typeof(TxStrategyWraper));
                 // FileMode.Create overwrites an existing file. FileShare.Read lets other readers
-                // open it while it is written. Errors are swallowed, so callers get no sign of a
-                // failed save.
+                // open it while it is written. Errors pass on to the caller.
                 FileStream profilefs = new FileStream(FileName, FileMode.Create, FileAccess.Write, FileShare.Read);
                 StreamWriter ProfileStream = new StreamWriter(profilefs);
                 Serializer.Serialize(ProfileStream, _strategyWraperDB);
                 ProfileStream.Close();
             }
-            catch { }
+            catch { throw; }
         }
 
         /// <summary>
