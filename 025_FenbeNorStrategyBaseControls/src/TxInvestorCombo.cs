@@ -367,7 +367,7 @@ namespace FenbeNor.Strategy.BaseControls
                 // non-blank, and not while the last key recorded by OnKeyDown has value 38 or 40,
                 // so stepping through the list with those keys does not send a lookup for every
                 // row passed.
-                if (this.EditValue.ToString().Trim() != string.Empty &&
+                if (this.EditValue != null && this.EditValue.ToString().Trim() != string.Empty &&
                     this.Text.Trim() != string.Empty && intKeyValue !=38 && intKeyValue!=40)
                 {
                     OnLeaveNewValue();
@@ -375,7 +375,7 @@ namespace FenbeNor.Strategy.BaseControls
 
                 if (this.Text.Trim() != null)
                 {
-                    if (CacheManager.ApplicationSettings.RetainInformation.RetainAccountCode && !CacheManager.IsInvestor)
+                    if (CacheManager.ApplicationSettings.RetainInformation.RetainAccountCode && !CacheManager.IsInvestor && this.EditValue != null)
                     {
                         // Every value change overwrites the retained account code, so the last
                         // code shown is the one restored by BindControl next time.
@@ -895,7 +895,7 @@ namespace FenbeNor.Strategy.BaseControls
                         buttonInfo.Button.ToolTip = "Click here to show the investor list";
                         this.Properties.DataSource = CacheManager.InvestorDetailsCachedBinding;
 
-                        if (this.EditValue != null)
+                        if (this.EditValue != null && SelectedItem != null)
                         {
                             EQInvesterDetails objInvestor = new EQInvesterDetails();
                             objInvestor.UserCode = SelectedItem.UserCode;
@@ -950,6 +950,10 @@ namespace FenbeNor.Strategy.BaseControls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && !this.IsDesignMode)
+            {
+                CacheManager.InvestorDetailsBinding.ListChanged -= new ListChangedEventHandler(InvestorDetailsBinding_ListChanged);
             }
             base.Dispose(disposing);
         }

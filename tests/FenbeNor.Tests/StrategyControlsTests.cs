@@ -79,6 +79,12 @@ namespace FenbeNor.Tests
                 Assert.True(Cache.InvestorDetails.ContainsKey("AB12"));
                 Assert.False(Cache.InvestorDetails.ContainsKey("ABCDEF"));
                 Assert.False(Cache.InvestorDetails.ContainsKey("ABCDEFGHIJK12"));
+
+                // Clearing the investor still tells the form.
+                bool cleared = false;
+                combo.EditValueChanged += delegate { cleared = combo.EditValue == null; };
+                combo.EditValue = null;
+                Assert.True(cleared);
             }
             finally
             {
