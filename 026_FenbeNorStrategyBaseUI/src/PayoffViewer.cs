@@ -1769,11 +1769,11 @@ namespace FenbeNor.Strategy.BaseUI
                 if (SelectedOrder != null)
                 {
                     string _optiontype = null;
-                    // "call" maps to CE and "put" to PE, ignoring case. Any other type leaves the
-                    // suffix empty, so the cache key ends in "-" and matches no strikes.
-                    if (SelectedOrder.OptionType.ToLower() == "call")
+                    // "call" or "ce" maps to CE and "put" or "pe" to PE, ignoring case. Any other
+                    // type leaves the suffix empty, so the cache key ends in "-" and matches no strikes.
+                    if (SelectedOrder.OptionType.ToLower() == "call" || SelectedOrder.OptionType.ToLower() == "ce")
                         _optiontype = "CE";
-                    else if (SelectedOrder.OptionType.ToLower() == "put")
+                    else if (SelectedOrder.OptionType.ToLower() == "put" || SelectedOrder.OptionType.ToLower() == "pe")
                         _optiontype = "PE";
                     string _scriptDate = FenbeNor.Strategies.CacheManager.CacheManager.GetScriptDate(_universaldate);
 
