@@ -188,13 +188,17 @@ namespace FenbeNor.Strategy.BaseUI
         /// <param name="e">Finder data type</param>
         void StrategyFinder_Disposed(object sender, EventArgs e)
         {
-            // The shared request state is cleared and the callback for the current request type is
-            // released, so no late reply is delivered to a disposed control.
-            Commons.ServerRequest.Complete = true;
-            Commons.ServerRequest.Info = null;
+            // When this control owns the shared request, its state is cleared and the callback for
+            // the current request type is released, so no late reply is delivered to a disposed control.
+            if (_ownsRequest)
+            {
+                Commons.ServerRequest.Complete = true;
+                Commons.ServerRequest.Info = null;
 
-            RequestHandler.DisposeDelegate(new string[] { Commons.ServerRequest.Type });
-            Commons.ServerRequest.Type = null;
+                RequestHandler.DisposeDelegate(new string[] { Commons.ServerRequest.Type });
+                Commons.ServerRequest.Type = null;
+                _ownsRequest = false;
+            }
 
         }
 
@@ -365,6 +369,7 @@ namespace FenbeNor.Strategy.BaseUI
 
                 // The busy flag and the request type are set before sending. The type is what the
                 // dispose handler later uses to drop the callback.
+                _ownsRequest = true;
                 Commons.ServerRequest.Complete = false;
                 Commons.ServerRequest.Info = "Strategy Finder";
                 Commons.ServerRequest.Type = _requestObject.RequestType;
@@ -403,6 +408,7 @@ namespace FenbeNor.Strategy.BaseUI
 
                     Log4FenbeNor.LogInformation("Error in sending web-params to MTASHandler.RequestHandler." + _sbURLParms.ToString());
 
+                    _ownsRequest = false;
                     Commons.ServerRequest.Complete = true;
                     Commons.ServerRequest.Info = null;
                     Commons.ServerRequest.Type = null;
@@ -432,6 +438,7 @@ namespace FenbeNor.Strategy.BaseUI
             // Receives every reply for a finder request, including each chained page. Only a
             // SYMB_SET32_STRUCT reply with Valid true is read as data. Any other reply goes to the
             // error description and re-enables the input and result panels.
+            bool bNextPage = false;
             try
             {
                 
@@ -446,7 +453,8 @@ namespace FenbeNor.Strategy.BaseUI
                         // PackData asks for the page after the last strategy received. The same
                         // DllResponse callback handles that page, so pages chain until a reply
                         // arrives with any other EndOfBlock value, and only then is the grid
-                        // bound.
+                        // bound, or until the next page cannot be sent, which binds the pages
+                        // received so far.
                         if (_details.EndOfBlock == "N")
                         {
                             AddDataToList(_details);
@@ -461,7 +469,9 @@ namespace FenbeNor.Strategy.BaseUI
                             Commons.ServerRequest.Type = _requestObject.RequestType;
 
                             RequestHandler.ClientCallback _clientCallback = new RequestHandler.ClientCallback(DllResponse);
-                            RequestHandler.MTASRequest(_sbURLParms.ToString(), _requestObject.RequestType, _clientCallback, "");
+                            bNextPage = RequestHandler.MTASRequest(_sbURLParms.ToString(), _requestObject.RequestType, _clientCallback, "");
+                            if (!bNextPage)
+                                PopulateGrid(_details);
                         }
                         else
                         {
@@ -500,14 +510,19 @@ namespace FenbeNor.Strategy.BaseUI
             }
             finally
             {
-                // This runs for every reply, including invalid ones and ones that threw. Because
-                // of that, a failed or throwing reply never leaves the shared busy flag set or the
-                // progress panel showing.
-                Commons.ServerRequest.Complete = true;
-                Commons.ServerRequest.Info = null;
-                Commons.ServerRequest.Type = null;
+                // This runs for every reply, including invalid ones and ones that threw, except
+                // one whose next page was sent: that page's reply clears them. Because of that, a
+                // failed or throwing reply never leaves the shared busy flag set or the progress
+                // panel showing.
+                if (!bNextPage)
+                {
+                    _ownsRequest = false;
+                    Commons.ServerRequest.Complete = true;
+                    Commons.ServerRequest.Info = null;
+                    Commons.ServerRequest.Type = null;
 
-                FenbeNor.Graph.Utilities.Commons.DoProgressPanel(this, MyProgressPanel, false, string.Empty, string.Empty);
+                    FenbeNor.Graph.Utilities.Commons.DoProgressPanel(this, MyProgressPanel, false, string.Empty, string.Empty);
+                }
 
             }
         }
@@ -869,6 +884,7 @@ namespace FenbeNor.Strategy.BaseUI
 
         object _Mode;
         string _uiMode, _syncLink;
+        bool _ownsRequest;
         #endregion
 
         #region Component Designer generated code
