@@ -10,6 +10,10 @@ namespace FenbeNor.Strategy.BaseUI
             {
                 components.Dispose();
             }
+            if (disposing && _selected != null)
+            {
+                _selected.MarketItemData.TradeInfo.PropertyChanged -= TradeInfo_PropertyChanged;
+            }
             base.Dispose(disposing);
         }
 

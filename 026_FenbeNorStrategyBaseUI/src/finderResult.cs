@@ -92,6 +92,7 @@ namespace FenbeNor.Strategy.BaseUI
                         _selected.MarketItemData.TradeInfo.PropertyChanged -= TradeInfo_PropertyChanged;
                     }
                     _selected = Item;
+                    _selected.MarketItemData.TradeInfo.PropertyChanged += TradeInfo_PropertyChanged;
                     // The option-chain link is offered only when DerivativeAllowed is "+"; SetLink
                     // must be called afterwards to show or hide it.
                     if (_selected.StockItemData.DerivativeAllowed == "+")

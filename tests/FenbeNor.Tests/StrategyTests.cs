@@ -84,6 +84,18 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_finders_result_shows_each_new_trade_price_of_the_instrument_it_is_given()
+        {
+            InstrumentMaster underlying = new InstrumentMaster { StockItemData = { UniqueSymbol = "CSE-5-UND", DerivativeAllowed = "+" } };
+            using (FenbeNor.Strategy.BaseUI.finderResult result = new FenbeNor.Strategy.BaseUI.finderResult())
+            {
+                result.SetInstrumentObject(underlying);
+                underlying.MarketItemData.TradeInfo.MarketTradePrice = 1234.5;
+                Assert.Equal("LTP: 1,234.50", result.Controls.Find("lblLtp", true)[0].Text);
+            }
+        }
+
+        [Fact]
         public void Strategy_legs_read_Buy_or_Sell_and_Call_or_Put_from_the_master_and_from_a_payoff_reply()
         {
             // The shipped master names the sides B and S: the bull call spread sells its second call.
