@@ -4117,14 +4117,11 @@ namespace FenbeNor.Utilities
                 {
                     using (Stream reader = wResp.GetResponseStream())
                     {
-                        using (StreamReader fileReader = new StreamReader(reader))
+                        using (FileStream fileWriter = new FileStream(destinationFile, FileMode.Create))
                         {
-                            using (StreamWriter streamWriter = new StreamWriter(destinationFile))
-                            {
-                                streamWriter.Write(fileReader.ReadToEnd());
-                                streamWriter.Flush();
-                                blnFlag = true;
-                            }
+                            reader.CopyTo(fileWriter);
+                            fileWriter.Flush();
+                            blnFlag = true;
                         }
                     }
                 }
@@ -4140,7 +4137,7 @@ namespace FenbeNor.Utilities
         {
             try
             {
-                string[] fileEntries = GetFileList(serverIP, username, userpassword);
+                string[] fileEntries = GetFileList(serverIP + "/" + remoteDir, username, userpassword);
 
                 foreach (String fil in fileEntries)
                 {
@@ -4273,6 +4270,7 @@ namespace FenbeNor.Utilities
 
                 fs.Flush();
                 fs.Close();
+                blnFlag = true;
             }
             catch (Exception)
             {
@@ -4386,7 +4384,7 @@ namespace FenbeNor.Utilities
                 {
                     ServerTimevalue = ServerTimevalue.Substring(0, 9);
                 }
-                ServerTime = DateTime.ParseExact(ServerTimevalue, "hh:mm:ss", CultureInfo.InvariantCulture);
+                ServerTime = DateTime.ParseExact(ServerTimevalue, "HHmmssfff", CultureInfo.InvariantCulture);
             }
             catch (Exception ex)
             {
