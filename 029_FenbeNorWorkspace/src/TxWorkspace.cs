@@ -1000,8 +1000,8 @@ namespace FenbeNor.Workspace
 
                     if (marketWatch != null)
                     {
-                        filePath = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\" + marketWatch.WatchName + "_Marketwatch_Grid.xml";
-                        filePath2 = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\" + marketWatch.WatchName + "_DATA.xml";
+                        filePath = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\Marketwatches\\" + CacheManager.CacheManager.ActiveWSName + "\\" + marketWatch.WatchName + "_Marketwatch_Grid.xml";
+                        filePath2 = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\Marketwatches\\" + CacheManager.CacheManager.ActiveWSName + "\\" + marketWatch.WatchName + "_DATA.xml";
 
                         if (System.IO.File.Exists(filePath))
                         {
@@ -1011,6 +1011,13 @@ namespace FenbeNor.Workspace
                         if (System.IO.File.Exists(filePath2))
                         {
                             System.IO.File.Delete(filePath2);
+                        }
+
+                        filePath = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\Marketwatches\\" + CacheManager.CacheManager.ActiveWSName + "\\" + marketWatch.WatchName + "_Marketwatch_Layout.xml";
+
+                        if (System.IO.File.Exists(filePath))
+                        {
+                            System.IO.File.Delete(filePath);
                         }
                     }
                 }
@@ -1021,8 +1028,8 @@ namespace FenbeNor.Workspace
 
                     if (marketWatch != null)
                     {
-                        filePath = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\" + marketWatch.WatchName + "_Marketwatch_Grid.xml";
-                        filePath2 = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\" + marketWatch.WatchName + "_DATA.xml";
+                        filePath = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\Marketwatches\\" + CacheManager.CacheManager.ActiveWSName + "\\" + marketWatch.WatchName + "_Marketwatch_Grid.xml";
+                        filePath2 = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\Marketwatches\\" + CacheManager.CacheManager.ActiveWSName + "\\" + marketWatch.WatchName + "_DATA.xml";
 
                         if (System.IO.File.Exists(filePath))
                         {
@@ -1032,6 +1039,13 @@ namespace FenbeNor.Workspace
                         if (System.IO.File.Exists(filePath2))
                         {
                             System.IO.File.Delete(filePath2);
+                        }
+
+                        filePath = System.Windows.Forms.Application.StartupPath + "\\CFG\\Workspace\\" + CacheManager.CacheManager.LoggedInUser + "\\Marketwatches\\" + CacheManager.CacheManager.ActiveWSName + "\\" + marketWatch.WatchName + "_Marketwatch_Layout.xml";
+
+                        if (System.IO.File.Exists(filePath))
+                        {
+                            System.IO.File.Delete(filePath);
                         }
                     }
                 }
@@ -1322,7 +1336,7 @@ namespace FenbeNor.Workspace
                 Log4FenbeNor.LogError(ex.ToString());
             }
             this._isNewMarketwatch = true;
-            return false;
+            return result;
         }
 
         public bool OpenCurrencyMarketwatch(string WatchName, string Path)
@@ -1358,7 +1372,7 @@ namespace FenbeNor.Workspace
                 Log4FenbeNor.LogError(ex.ToString());
             }
             this._isNewMarketwatch = true;
-            return false;
+            return result;
         }
 
         public void CloseMarketwatch()

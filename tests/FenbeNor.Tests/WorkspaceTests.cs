@@ -133,6 +133,9 @@ namespace FenbeNor.Tests
                     Assert.Null(again.CreateBook("Trade Book", new Book()));
                 }
                 Assert.Equal(2, again.BooksCount);
+                // A listed watch opens from its data file and says so.
+                Assert.True(again.OpenMarketwatch("BANKS", "BANKS_DATA.xml"));
+                Assert.Equal("BANKS:WS1:BANKS_DATA.xml", user.Watches.Last());
             }
         }
 
