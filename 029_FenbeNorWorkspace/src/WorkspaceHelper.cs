@@ -307,8 +307,9 @@ namespace FenbeNor.Workspace
                 Workspace.WidgetsDockManagerLayout = new System.IO.StreamReader(s).ReadToEnd();
                 FenbeNor.CacheManager.CacheManager.SaveWorkspace(FileName, Workspace);
             }
-            catch 
-            { 
+            catch (Exception e)
+            {
+                Log4FenbeNor.LogError(e.ToString());
             }
             FenbeNor.CacheManager.CacheManager.IsWorkspaceSavingProgress = false;
         }
