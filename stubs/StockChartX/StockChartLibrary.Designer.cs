@@ -1,5 +1,5 @@
 // Part of the StockChartX stand-in (stubs/StockChartX): the enums of the STOCKCHARTXLib interop that the code uses.
-// Moved here from 006_FenbeNorBaseUI/src/STOCKCHARTXLib; its [TypeIdentifier] attributes are gone, since with them
+// Moved here from the BaseUI part (006); its [TypeIdentifier] attributes are gone, since with them
 // the compiler takes the enums for embedded interop types and hides them from the assemblies that reference this one.
 namespace STOCKCHARTXLib {
     using System.Runtime.InteropServices;
