@@ -88,39 +88,39 @@ namespace FenbeNor.ObjectFactory.DB_Layers
         private bool _autoSaveOrdersToSend;
         //Non-Dialogs based UI.Main Menu is created from Property because Task pane has so much memory issue
         private bool _useNonDialogUI;
-        //Task : 25... balances not available in any money fields
+        //Balances not available in any money fields
         private bool _allowZeroQuantityEntry;
-        //Task : 131646: Ribbon Double clicking issue
+        //Ribbon Double clicking issue
         private bool _disAllowRibbonDblClick;
-        //Task : 134669- The same main menu on OE, Infobar & Views
+        //The same main menu on OE, Infobar & Views
         private bool _useStandardMenuUI;
-        //Task : 134669- Bar main menu UI
+        //Bar main menu UI
         private bool _useBarMenuUI;
         //Pending Enhancement- Using application type 
         private string _applicationType;
-        //Pending Enhancement- Task : 132548- Add settlor pull down for ao master screen
+        //Pending Enhancement- Add settlor pull down for ao master screen
         private string _SMEGroupFilter;
         //Competitor- Show/hide floating controls as parent 
         private bool _showHideFloatingControlsAsParent;
-        //Task:  130602 Floating Symbol-lookup (Add the 'docking funtionality' to the controls)
+        //Floating Symbol-lookup (Add the 'docking funtionality' to the controls)
         private bool _disAllowDockOptions;
         //Competitor- Ignore Dock Options
         private bool _ignoreDockOptions;
         //Competitor: Short Messages
         private bool _shortMessagingEnabled;
-        //Task:131926 Create MarketWatch Panel for THAI Clients During Login
+        //Create MarketWatch Panel for THAI Clients During Login
         private bool _createPanelMarketwatch;
         //User Configuration - Updates User Configuration settings and Caches
         private bool _doUpdateInvCache;
         //OE Sync System object Path
         private string _oeSyncLink;
-        //Task : 132001 - Competitor : Adjust Column width based on text length
+        //Competitor : Adjust Column width based on text length
         private bool _disAllowAdjustColumns;
         //Competitor : Line up BId & Ask in Depth 
         private bool _showBSPressureText = false;
-        //Task : 132002 - ShowComputeOption to show CCA options in contextmenu
+        //ShowComputeOption to show CCA options in contextmenu
         private bool _showComputeOption = false;
-        //Task: 134587 - ESC key closes current Order Entry Panel
+        //ESC key closes current Order Entry Panel
         private bool _closePanelOnEscapeKey = true;
         //Competitor-4459: Shortcut - Modify a record in ScreenPad .
         //Path of shortcut file saved by user.
@@ -155,7 +155,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             set { _shortcutFiles = value; }
         }
         /// <summary>
-        /// Task : 132002 - ShowComputeOption to show CCA options in contextmenu
+        /// ShowComputeOption to show CCA options in contextmenu
         /// </summary>
         public bool ShowComputeOption
         {
@@ -185,7 +185,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             }
         }
         /// <summary>
-        /// Task : 132001 - Competitor : Adjust Column width based on text length
+        /// Competitor : Adjust Column width based on text length
         /// </summary>
         public bool DisAllowAdjustColumns
         {
@@ -193,7 +193,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             set { _disAllowAdjustColumns = value; }
         }
         /// <summary>
-        /// Task: 134587 - ESC key closes current Order Entry Panel
+        /// ESC key closes current Order Entry Panel
         /// </summary>
         public bool ClosePanelOnEscapeKey
         {
@@ -247,7 +247,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
         }
 
         /// <summary>
-        /// Task:  130602 Floating Symbol-lookup (Add the 'docking funtionality' to the controls)
+        /// Floating Symbol-lookup (Add the 'docking funtionality' to the controls)
         /// </summary>
         public bool DisAllowDockOptions
         {
@@ -256,7 +256,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
         }
 
         /// <summary>
-        /// Task : 132548- Add settlor pull down for ao master screen
+        /// Add settlor pull down for ao master screen
         /// </summary>
         public string SMEGroupFilter
         {
@@ -281,7 +281,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             set { _applicationType = value; }
         }
         /// <summary>
-        /// Task : 134669- The same main menu on OE, Infobar & Views
+        /// The same main menu on OE, Infobar & Views
         /// </summary>
         public bool UseStandardMenuUI
         {
@@ -289,7 +289,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             set { _useStandardMenuUI = value; }
         }
         /// <summary>
-        /// Task : 134669- The same main menu on OE, Infobar & Views
+        /// The same main menu on OE, Infobar & Views
         /// </summary>
         public bool UseBarMenuUI
         {
@@ -298,7 +298,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
         }
 
         /// <summary>
-        /// Task: 131646: Ribbon Double clicking issue
+        /// Ribbon Double clicking issue
         /// </summary>
         public bool DisAllowRibbonDblClick
         {
@@ -306,7 +306,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             set { _disAllowRibbonDblClick = value; }
         }
         /// <summary>
-        /// Task : 25...balances not available in any money fields, Not allowing to update zero value
+        /// Balances not available in any money fields, Not allowing to update zero value
         /// </summary>
         public bool AllowZeroQuantityEntry
         {
@@ -355,7 +355,7 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             set { _autoSaveOrdersToSend = value; }
         }
         /// <summary>
-        /// Task : 130599 Save order entry slip in the UI system will be closed and Order placed show in HKEOmediate
+        /// Save order entry slip in the UI system will be closed and Order placed show in HKEOmediate
         /// </summary>
         public bool UseAppState
         {
