@@ -92,29 +92,29 @@ namespace FenbeNor.ObjectFactory
         {
             add
             {
-                System.ComponentModel.PropertyChangedEventHandler d1 = m_PropertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler d0;
+                System.ComponentModel.PropertyChangedEventHandler current = m_PropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 // Lock-free subscribe: retry if another thread swapped the handler list between
                 // reading and exchanging it.
                 do
                 {
-                    d0 = d1;
-                    System.ComponentModel.PropertyChangedEventHandler d2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(d0, value);
-                    d1 = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, d2, d0);
-                } while ((object)d1 != (object)d0);
+                    original = current;
+                    System.ComponentModel.PropertyChangedEventHandler updated = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, updated, original);
+                } while ((object)current != (object)original);
             }
             remove
             {
-                System.ComponentModel.PropertyChangedEventHandler d1 = m_PropertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler d0;
+                System.ComponentModel.PropertyChangedEventHandler current = m_PropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 // Same retry loop as add; removing a handler that is not in the list leaves the
                 // list unchanged.
                 do
                 {
-                    d0 = d1;
-                    System.ComponentModel.PropertyChangedEventHandler d2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(d0, value);
-                    d1 = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, d2, d0);
-                } while ((object)d1 != (object)d0);
+                    original = current;
+                    System.ComponentModel.PropertyChangedEventHandler updated = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, updated, original);
+                } while ((object)current != (object)original);
             }
         }
         void Notify(string property)

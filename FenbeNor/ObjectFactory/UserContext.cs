@@ -367,30 +367,30 @@ namespace FenbeNor.ObjectFactory
         {
             add
             {
-                System.ComponentModel.PropertyChangedEventHandler d1 = m_PropertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler d0;
+                System.ComponentModel.PropertyChangedEventHandler current = m_PropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 // Lock-free subscribe: Delegate.Combine builds a new list, and CompareExchange
                 // installs it only if no other thread changed the field in the meantime. Otherwise
                 // the loop retries with the fresh value.
                 do
                 {
-                    d0 = d1;
-                    System.ComponentModel.PropertyChangedEventHandler d2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(d0, value);
-                    d1 = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, d2, d0);
-                } while ((object)d1 != (object)d0);
+                    original = current;
+                    System.ComponentModel.PropertyChangedEventHandler updated = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, updated, original);
+                } while ((object)current != (object)original);
             }
             remove
             {
-                System.ComponentModel.PropertyChangedEventHandler d1 = m_PropertyChanged;
-                System.ComponentModel.PropertyChangedEventHandler d0;
+                System.ComponentModel.PropertyChangedEventHandler current = m_PropertyChanged;
+                System.ComponentModel.PropertyChangedEventHandler original;
                 // Same retry loop for unsubscribe. Removing a handler that was never added leaves
                 // the list as it is.
                 do
                 {
-                    d0 = d1;
-                    System.ComponentModel.PropertyChangedEventHandler d2 = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(d0, value);
-                    d1 = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, d2, d0);
-                } while ((object)d1 != (object)d0);
+                    original = current;
+                    System.ComponentModel.PropertyChangedEventHandler updated = (System.ComponentModel.PropertyChangedEventHandler)System.Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref m_PropertyChanged, updated, original);
+                } while ((object)current != (object)original);
             }
         }
         /// <summary>
