@@ -124,26 +124,26 @@ namespace FenbeNor.ObjectFactory.MarketDetails
             add
             {
                 PropertyChangedEventHandler original;
-                PropertyChangedEventHandler value2 = _propertyChanged;
+                PropertyChangedEventHandler current = _propertyChanged;
                 do
                 {
-                    original = value2;
-                    var value3 = (PropertyChangedEventHandler)Delegate.Combine(original, value);
-                    value2 = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, value3, original);
+                    original = current;
+                    var updated = (PropertyChangedEventHandler)Delegate.Combine(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, updated, original);
                 }
-                while ((object)value2 != (object)original);
+                while ((object)current != (object)original);
             }
             remove
             {
                 PropertyChangedEventHandler original;
-                PropertyChangedEventHandler value2 = _propertyChanged;
+                PropertyChangedEventHandler current = _propertyChanged;
                 do
                 {
-                    original = value2;
-                    var value3 = (PropertyChangedEventHandler)Delegate.Remove(original, value);
-                    value2 = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, value3, original);
+                    original = current;
+                    var updated = (PropertyChangedEventHandler)Delegate.Remove(original, value);
+                    current = System.Threading.Interlocked.CompareExchange(ref _propertyChanged, updated, original);
                 }
-                while ((object)value2 != (object)original);
+                while ((object)current != (object)original);
             }
         }
 
