@@ -210,15 +210,15 @@ namespace FenbeNor.ObjectFactory.Strategies
         /// </summary>
         internal int UnPackInt()
         {
-            int num = 0;
+            int value = 0;
             if ((this._dataStream.Length - this._StartPos) >= 4)
             {
                 // HostToNetworkOrder swaps bytes on a little-endian host, so the stream is read as
                 // big-endian. Returns 0 and does not advance when fewer than four bytes remain.
-                num = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(this._dataStream, this._StartPos));
+                value = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(this._dataStream, this._StartPos));
                 _StartPos += 4;
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -227,13 +227,13 @@ namespace FenbeNor.ObjectFactory.Strategies
         /// </summary>
         internal long UnPackLong()
         {
-            long num = 0L;
+            long value = 0L;
             if ((this._dataStream.Length - this._StartPos) >= 4)
             {
-                num = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(this._dataStream, this._StartPos));
+                value = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(this._dataStream, this._StartPos));
                 _StartPos += 4;
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -241,15 +241,15 @@ namespace FenbeNor.ObjectFactory.Strategies
         /// </summary>
         internal float UnPackFloat()
         {
-            float num = 0f;
+            float value = 0f;
             if ((this._dataStream.Length - this._StartPos) >= 4)
             {
                 // The four bytes are taken as a big-endian integer and converted to float by
                 // value, not reinterpreted.
-                num = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(this._dataStream, this._StartPos));
+                value = IPAddress.HostToNetworkOrder(BitConverter.ToInt32(this._dataStream, this._StartPos));
                 _StartPos += 4;
             }
-            return num;
+            return value;
         }
 
         /// <summary>
@@ -257,15 +257,15 @@ namespace FenbeNor.ObjectFactory.Strategies
         /// </summary>
         internal double UnPackDouble()
         {
-            double num = 0.0;
+            double value = 0.0;
             if ((this._dataStream.Length - this._StartPos) >= 8)
             {
                 // Eight big-endian bytes read as Int64 and converted by value. Returns 0 when
                 // fewer than eight bytes remain.
-                num = IPAddress.HostToNetworkOrder(BitConverter.ToInt64(this._dataStream, this._StartPos));
+                value = IPAddress.HostToNetworkOrder(BitConverter.ToInt64(this._dataStream, this._StartPos));
                 _StartPos += 8;
             }
-            return num;
+            return value;
         }
     }
 }
