@@ -155,9 +155,9 @@ namespace FenbeNor.ObjectFactory.Strategies
         {
             get
             {
-                var obj = new DataContractJsonSerializer(_orderDetails.GetType());
+                var contractSerializer = new DataContractJsonSerializer(_orderDetails.GetType());
                 var stream = new MemoryStream();
-                obj.WriteObject(stream, _orderDetails);
+                contractSerializer.WriteObject(stream, _orderDetails);
 
                 string JSData = ASCIIEncoding.ASCII.GetString(stream.ToArray());
                 // GetString never returns null here, so the JavaScriptSerializer path below is not
