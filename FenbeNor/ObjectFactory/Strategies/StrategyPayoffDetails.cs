@@ -128,8 +128,7 @@ namespace FenbeNor.ObjectFactory.Strategies
                 _expiryType = value;
                 if (value != null)
                 {
-                    StrategyExpiryDate expdat = value.ParseEnum<StrategyExpiryDate>();
-                    _expiryType = expdat.GetEnumStringValue();
+                    _expiryType = value.ParseEnum<StrategyExpiryDate>().GetEnumStringValue();
                 }
             }
         }
