@@ -62,10 +62,9 @@ namespace FenbeNor.ObjectFactory.Strategies
                     _OptionType = value;
                     // ParseEnum gives the enum's default member for unrecognised text, so unknown
                     // input still stores that member's label rather than the raw text.
-                    OptionType _ot = value.ParseEnum<OptionType>();
                     // The stored value is the StringValue label of the parsed member, or null if
                     // that member carries no such attribute.
-                    _OptionType = FenbeNor.ObjectFactory.Extensions.GetEnumStringValue(_ot);
+                    _OptionType = FenbeNor.ObjectFactory.Extensions.GetEnumStringValue(value.ParseEnum<OptionType>());
                 }
             }
         }
@@ -94,8 +93,7 @@ namespace FenbeNor.ObjectFactory.Strategies
                     _AllowedMonths = value;
                     // Same rule as OptionType: unknown text falls back to the enum's default
                     // member, and the stored value is that member's StringValue label or null.
-                    StrategyExpiryDate _sed = value.ParseEnum<StrategyExpiryDate>();
-                    _AllowedMonths = FenbeNor.ObjectFactory.Extensions.GetEnumStringValue(_sed);
+                    _AllowedMonths = FenbeNor.ObjectFactory.Extensions.GetEnumStringValue(value.ParseEnum<StrategyExpiryDate>());
                 }
             }
         }
