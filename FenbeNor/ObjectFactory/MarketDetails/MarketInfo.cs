@@ -638,13 +638,11 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         /// </summary>
         public BaseObject GetObjectForMdEnry()
         {
-            BaseObject obj=null;
             if (m_MDEntryType == "0")
             {
-                BidInfo ob = new BidInfo();
-                return ob;
+                return new BidInfo();
             }
-            return obj;
+            return null;
         }
 
         #region Property Changed
