@@ -1428,10 +1428,9 @@ namespace FenbeNor.ObjectFactory.Transactional
             {
                 if (value != null)
                 {
-                    string tmp = value.ToString();
                     // Trim removes NULs only at the ends. Replace then removes any left in the
                     // middle, so "A\0B" becomes "AB".
-                    value = tmp.Trim(new char[] { '\0' }).Replace("\0", "");
+                    value = value.Trim(new char[] { '\0' }).Replace("\0", "");
                     int pos = 0;
                     pos = value.IndexOf(" ");
                     if (pos > 0)
