@@ -1110,11 +1110,10 @@ namespace FenbeNor.ObjectFactory.Transactional
                 // Null is stored as is and still raises the event.
                 if (value != null)
                 {
-                    string strvalue = value.ToString();
                     int index;
                     // Trim removes NUL padding at both ends, and Replace removes any NULs left
                     // inside. For example, "AB12 X\0\0" becomes "AB12 X".
-                    value = strvalue.Trim('\0').Replace("\0",""); ;
+                    value = value.Trim('\0').Replace("\0",""); ;
                     index = 0;
                     index = value.IndexOf(" ");
                     // Only the text before the first space is kept, so "AB12 X" gives "AB12". With
