@@ -82,11 +82,11 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             ServerConfig lActiveServer = null;
             try
             {
-                foreach (ServerConfig lDbSettings in m_ServerDetailsBind)
+                foreach (ServerConfig lServerConfig in m_ServerDetailsBind)
                 {
-                    if (lDbSettings.IsEnabled)
+                    if (lServerConfig.IsEnabled)
                     {
-                        lActiveServer = lDbSettings;
+                        lActiveServer = lServerConfig;
                         break;
                     }
                 }
@@ -107,9 +107,9 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             bool lbReturn = false;
             try
             {
-                foreach (ServerConfig lDbSettings in m_ServerDetails.Values)
+                foreach (ServerConfig lServerConfig in m_ServerDetails.Values)
                 {
-                    lDbSettings.IsEnabled = false;
+                    lServerConfig.IsEnabled = false;
                 }
 
                 if (NewValue != null)
@@ -182,11 +182,11 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             ServerConfig lActiveServer = null;
             try
             {
-                foreach (ServerConfig lDbSettings in m_ProxyServerDetailsBind)
+                foreach (ServerConfig lServerConfig in m_ProxyServerDetailsBind)
                 {
-                    if (lDbSettings.IsEnabled)
+                    if (lServerConfig.IsEnabled)
                     {
-                        lActiveServer = lDbSettings;
+                        lActiveServer = lServerConfig;
                         break;
                     }
                 }
@@ -206,9 +206,9 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             bool lbReturn = false;
             try
             {
-                foreach (ServerConfig lDbSettings in m_ProxyServerDetails.Values)
+                foreach (ServerConfig lServerConfig in m_ProxyServerDetails.Values)
                 {
-                    lDbSettings.IsEnabled = false;
+                    lServerConfig.IsEnabled = false;
                 }
 
                 if (NewValue != null)
@@ -278,11 +278,11 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             ServerConfig lActiveServer = null;
             try
             {
-                foreach (ServerConfig lDbSettings in m_MTASServerDetailsBind)
+                foreach (ServerConfig lServerConfig in m_MTASServerDetailsBind)
                 {
-                    if (lDbSettings.IsEnabled)
+                    if (lServerConfig.IsEnabled)
                     {
-                        lActiveServer = lDbSettings;
+                        lActiveServer = lServerConfig;
                         break;
                     }
                 }
@@ -301,9 +301,9 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             bool lbReturn = false;
             try
             {
-                foreach (ServerConfig lDbSettings in m_MTASServerDetails.Values)
+                foreach (ServerConfig lServerConfig in m_MTASServerDetails.Values)
                 {
-                    lDbSettings.IsEnabled = false;
+                    lServerConfig.IsEnabled = false;
                 }
                 if (NewValue != null)
                 {
@@ -370,11 +370,11 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             ServerConfig lActiveServer = null;
             try
             {
-                foreach (ServerConfig lDbSettings in m_MTASStreamServerDetailsBind)
+                foreach (ServerConfig lServerConfig in m_MTASStreamServerDetailsBind)
                 {
-                    if (lDbSettings.IsEnabled)
+                    if (lServerConfig.IsEnabled)
                     {
-                        lActiveServer = lDbSettings;
+                        lActiveServer = lServerConfig;
                         break;
                     }
                 }
@@ -392,9 +392,9 @@ namespace FenbeNor.ObjectFactory.DB_Layers
             bool lbReturn = false;
             try
             {
-                foreach (ServerConfig lDbSettings in m_MTASStreamServerDetails.Values)
+                foreach (ServerConfig lServerConfig in m_MTASStreamServerDetails.Values)
                 {
-                    lDbSettings.IsEnabled = false;
+                    lServerConfig.IsEnabled = false;
                 }
                 if (NewValue != null)
                 {
