@@ -41,21 +41,21 @@ namespace FenbeNor.ObjectFactory
         /// <param name="lUICFG"></param>
         public void AddtoUICFGList(String lFormName, TUICFG lUICFG)
         {
-            List<TUICFG> lUICFGenum = null;
+            List<TUICFG> lUICFGList = null;
 
             // Entries for one form name share a single list, and a repeated entry for that form is
             // added again, never replaced.
             if (m_UICFGDictonary.ContainsKey(lFormName))
             {
-                lUICFGenum = m_UICFGDictonary[lFormName];
-                lUICFGenum.Add(lUICFG);
+                lUICFGList = m_UICFGDictonary[lFormName];
+                lUICFGList.Add(lUICFG);
                 return;
             }
             else
             {
-                lUICFGenum = new List<TUICFG>();
-                lUICFGenum.Add(lUICFG);
-                m_UICFGDictonary.Add(lFormName, lUICFGenum);
+                lUICFGList = new List<TUICFG>();
+                lUICFGList.Add(lUICFG);
+                m_UICFGDictonary.Add(lFormName, lUICFGList);
             }
         }
 
