@@ -140,20 +140,20 @@ namespace FenbeNor.ObjectFactory
         public BindingList<FenbenorEnum> RepositoryItemBindingList(string RepositoryType, ActiveEnums Status = ActiveEnums.Active)
         {
             BindingList<FenbenorEnum> ObjOutputList = null;
-            List<FenbenorEnum> ObjExchange = null;
+            List<FenbenorEnum> ObjRepository = null;
             if (m_UIDataRepository.ContainsKey(RepositoryType) == true)
             {
-                ObjExchange = m_UIDataRepository[RepositoryType];
+                ObjRepository = m_UIDataRepository[RepositoryType];
                 switch (Status)
                 {
                     case ActiveEnums.All:
-                     ObjOutputList = new BindingList<FenbenorEnum>(ObjExchange.Select(Op => Op).ToList());
+                     ObjOutputList = new BindingList<FenbenorEnum>(ObjRepository.Select(Op => Op).ToList());
                         break;
                     case ActiveEnums.Active:
-                        ObjOutputList = new BindingList<FenbenorEnum>(ObjExchange.Where(ObjSelect => ObjSelect.Active).ToList());
+                        ObjOutputList = new BindingList<FenbenorEnum>(ObjRepository.Where(ObjSelect => ObjSelect.Active).ToList());
                         break;
                     case ActiveEnums.InActive:
-                        ObjOutputList = new BindingList<FenbenorEnum>(ObjExchange.Where(ObjSelect => !ObjSelect.Active).ToList());
+                        ObjOutputList = new BindingList<FenbenorEnum>(ObjRepository.Where(ObjSelect => !ObjSelect.Active).ToList());
                         break;
                 }
                
