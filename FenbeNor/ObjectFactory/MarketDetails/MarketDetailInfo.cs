@@ -363,10 +363,10 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                     }
                     else
                     {
-                    int itemp=0;
-                    int.TryParse(objMessageCenter.Source, out itemp);
-                    if (itemp >= 0 && CacheManager.CacheManager.Exchange.Count > itemp)
-                        objMessageCenter.Source = CacheManager.CacheManager.Exchange[itemp].DisplayString;
+                    int exchangeIndex=0;
+                    int.TryParse(objMessageCenter.Source, out exchangeIndex);
+                    if (exchangeIndex >= 0 && CacheManager.CacheManager.Exchange.Count > exchangeIndex)
+                        objMessageCenter.Source = CacheManager.CacheManager.Exchange[exchangeIndex].DisplayString;
                     }
                 }
                 else
