@@ -680,7 +680,7 @@ namespace FenbeNor.ObjectFactory.StockMasters
                 // FormatException even when the stored result would be "NA"; the field then keeps
                 // its old value and no event is raised. A null value parses as 0. Parsing and
                 // formatting both use the current culture's decimal separator.
-                double temp = System.Convert.ToDouble(value);
+                double parsedValue = System.Convert.ToDouble(value);
                 // Only the exact string "N" hides the value. Null, empty or "n" still go to the
                 // numeric branch.
                 if (IPORetailDisAvil == "N")
@@ -691,7 +691,7 @@ namespace FenbeNor.ObjectFactory.StockMasters
                 {
                     // For example, "12.5" becomes "12.50" and "7" becomes "7.00" where the culture
                     // uses a dot.
-                    m_IPORetailDisVal = string.Format("{0:0.00}", temp);
+                    m_IPORetailDisVal = string.Format("{0:0.00}", parsedValue);
                 }
                 Notify("IPORetailDisVal");
             }
