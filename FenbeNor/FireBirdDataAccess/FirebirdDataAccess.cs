@@ -306,8 +306,8 @@ namespace FenbeNor.FireBirdDataAccess
             {
                 // The drop script is read from the application base folder. Every "tblname" in it
                 // is replaced textually by the table name.
-                string strCreateCommand = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "DropTable.sql");
-                strCreateCommand = strCreateCommand.Replace("tblname", strTableName);
+                string strDropCommand = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "DropTable.sql");
+                strDropCommand = strDropCommand.Replace("tblname", strTableName);
 
                 objConnection.Open();
                 objTransaction = objConnection.BeginTransaction();
@@ -315,7 +315,7 @@ namespace FenbeNor.FireBirdDataAccess
                 objCommand.CommandType = System.Data.CommandType.Text;
                 objCommand.Connection = objConnection;
                 objCommand.Transaction = objTransaction;
-                objCommand.CommandText = strCreateCommand;
+                objCommand.CommandText = strDropCommand;
                 objCommand.ExecuteNonQuery();
                 objTransaction.Commit();
                 blnTableDropped = true;
@@ -397,13 +397,13 @@ namespace FenbeNor.FireBirdDataAccess
             {
                 // Uses GetRowCount.sql with the same flattening and "tblName" replacement. On
                 // error the count returned is 0.
-                string strGetLatestValueCommand = string.Join(" ", File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "SqlScripts", "GetRowCount.sql")));
-                strGetLatestValueCommand = strGetLatestValueCommand.Replace("\t", " ");
-                strGetLatestValueCommand = strGetLatestValueCommand.Replace("tblName", strTableName);
+                string strGetRowCountCommand = string.Join(" ", File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "SqlScripts", "GetRowCount.sql")));
+                strGetRowCountCommand = strGetRowCountCommand.Replace("\t", " ");
+                strGetRowCountCommand = strGetRowCountCommand.Replace("tblName", strTableName);
                 objConnection.Open();
 
                 objCommand.CommandType = System.Data.CommandType.Text;
-                objCommand.CommandText = strGetLatestValueCommand;
+                objCommand.CommandText = strGetRowCountCommand;
                 objCommand.Connection = objConnection;
                 intCount = Convert.ToInt32(objCommand.ExecuteScalar());
             }
