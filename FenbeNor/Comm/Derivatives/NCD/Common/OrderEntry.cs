@@ -478,14 +478,14 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
                 {
                     // MinDiscloseQtyPercent appears to be held as percent times 100, and the
                     // integer division drops any fraction. For example, a stored 1000 gives 10, so
-                    // a quantity of 50 gives 500 and dd = 5.0, and a disclosed quantity of 4 is
+                    // a quantity of 50 gives 500 and minDiscQty = 5.0, and a disclosed quantity of 4 is
                     // rejected. A stored 1050 also gives 10.
-                    long lDisscPercent = (IntQty) * (lDisscQty / 100);
-                    double dd = lDisscPercent / 100d;
+                    long minDiscQtyScaled = (IntQty) * (lDisscQty / 100);
+                    double minDiscQty = minDiscQtyScaled / 100d;
 
                     if (TextBoxDiscQty.Enabled && TextBoxDiscQty.Visible)
                     {
-                        if (Intdisscqty < dd)
+                        if (Intdisscqty < minDiscQty)
                         {
                             // The localized text gets the whole percentage (stored value / 100) as
                             // its {0} argument. This message has no English fallback.
