@@ -408,9 +408,9 @@ namespace FenbeNor.Equity.NSE.Common
                         // shows lDisscQty / 100 as the percentage. With lDisscQty 1000 and
                         // quantity 500: 1000 / 100 = 10, 500 * 10 = 5000, and 5000 / 100d = 50, so
                         // at least 50 must be disclosed. The first division is integer division.
-                        long disclosedqty = IntQty * (lDisscQty / 100);
-                        double disclosedqtypercentage = disclosedqty / 100d;
-                        if (TextBoxDiscQty.Enabled && TextBoxDiscQty.Visible && Intdisscqty < disclosedqtypercentage)
+                        long minDiscQtyScaled = IntQty * (lDisscQty / 100);
+                        double minDiscQty = minDiscQtyScaled / 100d;
+                        if (TextBoxDiscQty.Enabled && TextBoxDiscQty.Visible && Intdisscqty < minDiscQty)
                         {
                             string strDiscValidation = string.Format(m_ValidDisclosedQty, lDisscQty / 100);
                             XtraMessageBox.Show(this, strDiscValidation, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
