@@ -380,7 +380,7 @@ namespace FenbeNor.Equity.Derivatives.NSE.Common
                         // The price times 10000 must fit in a signed 32-bit integer. For example,
                         // 214748.36 gives 2147483600 and passes, while 214748.37 gives 2147483700
                         // and is rejected.
-                        if ((IntPrice * 10000) > 2147483647L)
+                        if ((IntPrice * 10000) > int.MaxValue)
                         {
                             if (m_InValidPrice == null)
                             {
