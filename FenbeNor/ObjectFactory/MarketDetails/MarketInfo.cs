@@ -61,7 +61,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         /// Subscribers are not written out when this object is serialized.
         /// </summary>
         [NonSerialized]
-        private PropertyChangedEventHandler ds;
+        private PropertyChangedEventHandler _propertyChanged;
 
         public MarketInfo():base()
         {
@@ -654,7 +654,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
             add
             {
                 PropertyChangedEventHandler oldHandler;
-                PropertyChangedEventHandler currentHandler = ds;
+                PropertyChangedEventHandler currentHandler = _propertyChanged;
 
                 do
                 {
@@ -662,7 +662,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                     PropertyChangedEventHandler newHandler =
                     (PropertyChangedEventHandler)Delegate.Combine(oldHandler, value);
                     currentHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(
-                    ref ds, newHandler, oldHandler);
+                    ref _propertyChanged, newHandler, oldHandler);
                 } while (currentHandler != oldHandler);
             }
             // Same retry loop for removal. Removing a handler that is not subscribed leaves the
@@ -670,7 +670,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
             remove
             {
                 PropertyChangedEventHandler oldHandler;
-                PropertyChangedEventHandler currentHandler = ds;
+                PropertyChangedEventHandler currentHandler = _propertyChanged;
 
                 do
                 {
@@ -678,7 +678,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
                     PropertyChangedEventHandler newHandler =
                     (PropertyChangedEventHandler)Delegate.Remove(oldHandler, value);
                     currentHandler = Interlocked.CompareExchange<PropertyChangedEventHandler>(
-                    ref ds, newHandler, oldHandler);
+                    ref _propertyChanged, newHandler, oldHandler);
                 } while (currentHandler != oldHandler);
             }
         }
@@ -688,8 +688,8 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         /// </summary>
         private void Notify(string property)
         {
-            if (ds != null)
-                ds(this, new PropertyChangedEventArgs(property));
+            if (_propertyChanged != null)
+                _propertyChanged(this, new PropertyChangedEventArgs(property));
         }
         #endregion
     }
