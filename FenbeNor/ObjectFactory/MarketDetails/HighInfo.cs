@@ -23,7 +23,7 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         /// Kept out of binary serialization so subscribers are not carried along with the object.
         /// </summary>
         [NonSerialized]
-        PropertyChangedEventHandler sync = null;
+        PropertyChangedEventHandler _propertyChanged = null;
 
         private double m_lHighPrice;
         private long m_lHighPriceTime;
@@ -62,34 +62,34 @@ namespace FenbeNor.ObjectFactory.MarketDetails
         {
             add
             {
-                // If another thread replaced sync after it was read, the exchange returns the
+                // If another thread replaced _propertyChanged after it was read, the exchange returns the
                 // newer list and the combine retries on it.
-                PropertyChangedEventHandler handler = sync, comparand;
+                PropertyChangedEventHandler handler = _propertyChanged, comparand;
                 do
                 {
                     comparand = handler;
                     PropertyChangedEventHandler changed = (PropertyChangedEventHandler)System.Delegate.Combine(comparand, value);
-                    handler = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref sync, changed, comparand);
+                    handler = System.Threading.Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _propertyChanged, changed, comparand);
                 } while (handler != comparand);
             }
             remove
             {
-                // Same retry as add; removing a handler not in the list leaves sync unchanged.
-                PropertyChangedEventHandler handler = sync, comparand;
+                // Same retry as add; removing a handler not in the list leaves _propertyChanged unchanged.
+                PropertyChangedEventHandler handler = _propertyChanged, comparand;
                 do
                 {
                     comparand = handler;
                     PropertyChangedEventHandler changed = (PropertyChangedEventHandler)Delegate.Remove(comparand, value);
-                    handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref sync, changed, comparand);
+                    handler = Interlocked.CompareExchange<PropertyChangedEventHandler>(ref _propertyChanged, changed, comparand);
                 } while (handler != comparand);
             }
         }
 
         void Notify(string property)
         {
-            if (sync != null)
+            if (_propertyChanged != null)
             {
-                sync(this, new PropertyChangedEventArgs(property));
+                _propertyChanged(this, new PropertyChangedEventArgs(property));
             }
         }
 
