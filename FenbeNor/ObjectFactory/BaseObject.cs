@@ -55,9 +55,9 @@ namespace FenbeNor.ObjectFactory
         /// <summary>
         /// This function sets the properties' accessor delegates to the given object's properties
         /// </summary>
-        /// <param name="objAtt"> The type of the receptor object</param>
-        /// <param name="mobject">The object</param>
-        public void ConstructSetter(System.Type objAtt, object mobject)
+        /// <param name="objType"> The type of the receptor object</param>
+        /// <param name="objInstance">The object</param>
+        public void ConstructSetter(System.Type objType, object objInstance)
         {
             try
             {
@@ -76,21 +76,21 @@ namespace FenbeNor.ObjectFactory
 
                     // The cache is keyed by the short type name only, so two types with the same
                     // name in different namespaces share the first one's accessor map.
-                    if (!CacheManager.CacheManager.SetterDictonary.ContainsKey(objAtt.Name))
+                    if (!CacheManager.CacheManager.SetterDictonary.ContainsKey(objType.Name))
                     {
                         // GetProperties returns inherited public properties too, so every subclass
                         // entry also holds ParamObject, APITopic and APIVersion.
-                        PropertyInfo[] props = objAtt.GetProperties();
+                        PropertyInfo[] props = objType.GetProperties();
                         Dictionary<string, PropertyAccessor> dicProp = new Dictionary<string, PropertyAccessor>();
 
                         foreach (PropertyInfo p in props)
                         {
-                            PropertyAccessor propAcc = new PropertyAccessor(objAtt, p.Name);
+                            PropertyAccessor propAcc = new PropertyAccessor(objType, p.Name);
                             // Add throws on a duplicate name, which happens when a subclass hides
                             // a base property with new.
                             dicProp.Add(p.Name, propAcc);
                         }
-                        CacheManager.CacheManager.SetterDictonary.Add(objAtt.Name, dicProp);
+                        CacheManager.CacheManager.SetterDictonary.Add(objType.Name, dicProp);
                         dicProp = null;
                     }
                 }
