@@ -42,8 +42,7 @@ namespace FenbeNor.ObjectFactory
             {
                 if (setValueHandler == null)
                     throw new InvalidOperationException();
-                object y = System.Convert.ChangeType(value, mpropertyInfo.PropertyType);
-                setValueHandler(component, y);
+                setValueHandler(component, System.Convert.ChangeType(value, mpropertyInfo.PropertyType));
             }
 
             catch(Exception eError)
