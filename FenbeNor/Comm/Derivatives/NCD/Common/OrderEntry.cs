@@ -213,21 +213,21 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
             }
 
             //for min disclose percentage
-            string strSubstring = "";
+            string strkey = "";
             // This runs before the try block and before the checks for an empty exchange or
             // product, so it is skipped while either combo has no selection.
             if (ExchangeCombo.SelectedItem != null && ProductCombo.SelectedItem != null)
             {
-                strSubstring = ExchangeCombo.SelectedItem.DisplayString + "_" + ProductCombo.SelectedItem.APIValue;
+                strkey = ExchangeCombo.SelectedItem.DisplayString + "_" + ProductCombo.SelectedItem.APIValue;
 
-                ExchangeProductInfo Exchange = CacheManager.ApplicationCache.GetSysInfoCache(strSubstring);
-                if (Exchange != null)
+                ExchangeProductInfo EProductInfo = CacheManager.ApplicationCache.GetSysInfoCache(strkey);
+                if (EProductInfo != null)
                 {
                     // When the cache has no entry for this exchange and product key, lDisscQty keeps
                     // its value from the previous check.
-                    lDisscQty = Exchange.MinDiscloseQtyPercent;
+                    lDisscQty = EProductInfo.MinDiscloseQtyPercent;
                 }
-                Exchange = null;
+                EProductInfo = null;
             }
 
 
