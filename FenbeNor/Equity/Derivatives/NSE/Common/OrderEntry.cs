@@ -461,12 +461,12 @@ namespace FenbeNor.Equity.Derivatives.NSE.Common
                 {
 
 
-                    InstrumentMaster objItem1 = this.ScriptComboBox.GetSelectedDataRow() as InstrumentMaster;
-                    if (objItem1 != null)
+                    InstrumentMaster instrumentMaster = this.ScriptComboBox.GetSelectedDataRow() as InstrumentMaster;
+                    if (instrumentMaster != null)
                     {
-                        if (objItem1.StockItemData.LotSize != 0)
+                        if (instrumentMaster.StockItemData.LotSize != 0)
                         {
-                            if (DiscQty % objItem1.StockItemData.LotSize != 0)
+                            if (DiscQty % instrumentMaster.StockItemData.LotSize != 0)
                           {
                             if (m_DiscloseValid == null)
                             {
