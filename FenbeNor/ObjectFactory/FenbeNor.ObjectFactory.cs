@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.ComponentModel.Design;
 using System.ComponentModel.Design.Serialization;
 using System.Web.Script.Serialization;
-using Config1 = DevExpress.XtraEditors.Repository;
 
     /// <summary>
     /// The numbers are not a dense range: 1 to 17 are real sides and None is 402, a value outside
