@@ -211,19 +211,19 @@ namespace FenbeNor.Equity.NSE.Common
 
             // With no exchange or product selected, the lookup is skipped and the checks below
             // report the missing selection.
-            ExchangeProductInfo m_ExchangeProduct = null;
+            ExchangeProductInfo EProductInfo = null;
             if (this.ExchangeCombo.SelectedItem != null && this.ProductCombo.SelectedItem != null)
             {
-                string m_key = this.ExchangeCombo.SelectedItem.DisplayString + "_" + this.ProductCombo.SelectedItem.APIValue;
-                m_ExchangeProduct = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(m_key);
+                string strkey = this.ExchangeCombo.SelectedItem.DisplayString + "_" + this.ProductCombo.SelectedItem.APIValue;
+                EProductInfo = CacheManager.CacheManager.ApplicationCache.GetSysInfoCache(strkey);
             }
-            if (m_ExchangeProduct != null)
+            if (EProductInfo != null)
             {
                 // If no cache entry matches the key, lDisscQty keeps the value from the previous
                 // call, or 0 on the first call.
-                lDisscQty = m_ExchangeProduct.MinDiscloseQtyPercent;
+                lDisscQty = EProductInfo.MinDiscloseQtyPercent;
             }
-            m_ExchangeProduct = null;
+            EProductInfo = null;
             string[] splits = null;
 
             try
