@@ -40,7 +40,7 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
         private string m_ValidExchange;
         private string m_ValidDisclosedQty;
         private string m_strOrderDetails;
-        private string m_dtValidDate;
+        private string m_InValidDate;
         private double dblprice;
         double dbltrigprice = 0;
         private int Intdisscqty;
@@ -121,7 +121,7 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
                 m_ValidDisclosedQty = CacheManager.LanguageResource.GetString("ValidDisclosedQty");
                 m_strTriggerSellValid = CacheManager.LanguageResource.GetString("TRIGGER_SELLVALID");
                 m_strOrderDetails = CacheManager.LanguageResource.GetString("ORD_DETAILS");
-                m_dtValidDate = CacheManager.LanguageResource.GetString("ExpiryDate_OB");
+                m_InValidDate = CacheManager.LanguageResource.GetString("ExpiryDate_OB");
                 m_InValidPrice = CacheManager.LanguageResource.GetString("PRICE_INVALID");
 
             }
@@ -539,12 +539,12 @@ namespace FenbeNor.Comm.Derivatives.NCD.Common
                 // This expects SystemDate to hold the same yyyyMMdd digits.
                 if (ldt < Convert.ToInt64(CacheManager.ApplicationCache.SystemDate))
                 {
-                    if (m_dtValidDate == null)
+                    if (m_InValidDate == null)
                     {
                         //Setting default label;
-                        m_dtValidDate = "Invalid Validity Date";
+                        m_InValidDate = "Invalid Validity Date";
                     }
-                    DevExpress.XtraEditors.XtraMessageBox.Show(CacheManager.UIManagerForm, m_dtValidDate, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    DevExpress.XtraEditors.XtraMessageBox.Show(CacheManager.UIManagerForm, m_InValidDate, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     DateValidityCtl.Focus();
                     blnValidForm = false;
                     return blnValidForm;
