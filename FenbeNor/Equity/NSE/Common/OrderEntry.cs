@@ -38,7 +38,7 @@ namespace FenbeNor.Equity.NSE.Common
         private double IntPrice;
         private long lDisscQty;
         private int DiscQty;
-        string m_dtValidDate;
+        string m_InValidDate;
         private System.ComponentModel.IContainer components = null;
         
         public OrderEntry()
@@ -115,7 +115,7 @@ namespace FenbeNor.Equity.NSE.Common
                 m_strTriggerSellValid = CacheManager.CacheManager.LanguageResource.GetString("TRIGGER_SELLVALID");
                 m_strOrderDetails = CacheManager.CacheManager.LanguageResource.GetString("ORD_DETAILS");
                 m_InValidPrice = CacheManager.CacheManager.LanguageResource.GetString("PRICE_INVALID");
-                m_dtValidDate = CacheManager.CacheManager.LanguageResource.GetString("ExpiryDate_OB");
+                m_InValidDate = CacheManager.CacheManager.LanguageResource.GetString("ExpiryDate_OB");
             }
             catch (Exception er)
             {
@@ -451,9 +451,9 @@ namespace FenbeNor.Equity.NSE.Common
                         long.TryParse(strExpirydatefromdatetime, out iexpirydate);
                         if (iexpirydate < CacheManager.CacheManager.ApplicationCache.SystemDate)
                         {
-                            if (m_dtValidDate == null)
-                                m_dtValidDate = "Invalid Validity Date";
-                            XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, m_dtValidDate, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            if (m_InValidDate == null)
+                                m_InValidDate = "Invalid Validity Date";
+                            XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, m_InValidDate, "DWS", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             DateValidityCtl.Focus();
                             return valid; 
                         }
