@@ -564,8 +564,8 @@ namespace FenbeNor.BaseUIManager
                         try
                         {
                             blCXLButtonPressed = true;
-                            if (ba != null)
-                                ba.Invoke(new BaseObject(), "Dispose");
+                            if (_processCompleted != null)
+                                _processCompleted.Invoke(new BaseObject(), "Dispose");
                         }
                         catch (Exception ex)
                         {

@@ -640,12 +640,12 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         private void _orderPreviw_OrderConfirmed(object Item, params object[] Values)
         {
-            // Nothing is forwarded unless ba is set.
-            if (ba != null)
+            // Nothing is forwarded unless _processCompleted is set.
+            if (_processCompleted != null)
             {
                 // Item is passed on as a list of orders. If it is of another type, the cast gives
                 // null. Values[0] is passed on as a string.
-                ba(Item as TxList<ObjectFactory.Transactional.Orders>, Values[0].ToString());
+                _processCompleted(Item as TxList<ObjectFactory.Transactional.Orders>, Values[0].ToString());
             }
         }
 
@@ -662,11 +662,11 @@ namespace FenbeNor.BaseUIManager
                 // "MarketwatchScriptAdd" request, keyed by APITopic.
                 if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(script))
                 {
-                    if (ba != null)
+                    if (_processCompleted != null)
                     {
                         BaseObject bo = new BaseObject();
                         bo.APITopic = script;
-                        ba(bo, "MarketwatchScriptAdd");
+                        _processCompleted(bo, "MarketwatchScriptAdd");
                         bo = null;
                     }
                 }

@@ -124,11 +124,11 @@ namespace FenbeNor.BaseUIManager
                         }
                         base.Dispose(disposing);
 
-                        // Subscribers to ba receive a fresh BaseObject tagged "Dispose" after the
+                        // Subscribers to _processCompleted receive a fresh BaseObject tagged "Dispose" after the
                         // form itself has been released, and before the application exits.
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            ba(new BaseObject(), "Dispose");
+                            _processCompleted(new BaseObject(), "Dispose");
                         }
 
                         Application.Exit();

@@ -375,8 +375,8 @@ namespace FenbeNor.BaseUIManager
             SLPOperations ObjSLP = new SLPOperations();
             ObjSLP.SLPOperation += delegate(object sender, EventArgs e)
             {
-                if (ba != null)
-                    ba(sender as BaseObject, AppConstants.SLPGENPWDQ);
+                if (_processCompleted != null)
+                    _processCompleted(sender as BaseObject, AppConstants.SLPGENPWDQ);
             };
             ShowSLPWindow(ObjSLP, "Second Level Password", AppConstants.SLPGENPMSG);
         }
@@ -390,8 +390,8 @@ namespace FenbeNor.BaseUIManager
             ChangePassword ObjChgPswrd = new ChangePassword(AppConstants.MNUSLPCHGPWD);
             ObjChgPswrd.PasswordChanged += delegate(object sender, EventArgs e)
             {
-                if (ba != null)
-                    ba(sender as BaseObject, AppConstants.SLPCHGPWDQ);
+                if (_processCompleted != null)
+                    _processCompleted(sender as BaseObject, AppConstants.SLPCHGPWDQ);
             };
             ShowSLPWindow(ObjChgPswrd, "Change Second Level Password", AppConstants.SLPCHGPMSG);
         }

@@ -497,11 +497,11 @@ namespace FenbeNor.BaseUIManager
         /// <param name="Type"></param>
         private void AlertSettings_UIProcessCompleted(BaseObject Item, string Type)
         {
-            // Alert results are forwarded only when a ba handler is attached; otherwise they are
+            // Alert results are forwarded only when a _processCompleted handler is attached; otherwise they are
             // dropped.
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba(Item, Type);
+                _processCompleted(Item, Type);
             }
         }
 
@@ -679,13 +679,13 @@ namespace FenbeNor.BaseUIManager
         /// <param name="UID"></param>
         private void RaiseDepthRefreshClick(string UID)
         {
-            if ((this.ba != null))
+            if ((this._processCompleted != null))
             {
                 BaseObject newt = new BaseObject();
                 newt.APITopic = UID;
                 // The script UID travels in APITopic, and the "MarketwatchScriptAdd" type tells
                 // the handler to add the script and refresh its data.
-                ba(newt, "MarketwatchScriptAdd");
+                _processCompleted(newt, "MarketwatchScriptAdd");
                 newt = null;
             }
         }

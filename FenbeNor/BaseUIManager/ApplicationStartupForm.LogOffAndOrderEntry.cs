@@ -236,12 +236,12 @@ namespace FenbeNor.BaseUIManager
                         // timer tick or cancel path works against a half-torn-down session.
                         blCXLButtonPressed = true;
                         _clockTimer.Enabled = false;
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            // Dispose is called by name through ba.Invoke on a new BaseObject; any
+                            // Dispose is called by name through _processCompleted.Invoke on a new BaseObject; any
                             // failure is only logged, so the exit in the finally block always
                             // runs.
-                            ba.Invoke(new BaseObject(), "Dispose");
+                            _processCompleted.Invoke(new BaseObject(), "Dispose");
                         }
                     }
                     catch (Exception ex)

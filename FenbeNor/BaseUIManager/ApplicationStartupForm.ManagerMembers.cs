@@ -497,11 +497,11 @@ namespace FenbeNor.BaseUIManager
             {
                 // Each accessor keeps only the latest handler: adding replaces any earlier
                 // subscriber and removing clears it whatever handler is passed.
-                ba = value;
+                _processCompleted = value;
             }
             remove
             {
-                ba = null;
+                _processCompleted = null;
             }
         }
 
@@ -509,11 +509,11 @@ namespace FenbeNor.BaseUIManager
         {
             add
             {
-                bb = value;
+                _batchOrderUploadCompleted = value;
             }
             remove
             {
-                bb = null;
+                _batchOrderUploadCompleted = null;
             }
         }
 
@@ -521,11 +521,11 @@ namespace FenbeNor.BaseUIManager
         {
             add
             {
-                bc = value;
+                _marketWatchLoad = value;
             }
             remove
             {
-                bc = null;
+                _marketWatchLoad = null;
             }
         }
 

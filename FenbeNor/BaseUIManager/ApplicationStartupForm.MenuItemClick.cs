@@ -79,9 +79,9 @@ namespace FenbeNor.BaseUIManager
                         // set, so they are saved first, as Exit's save does.
                         CacheManager.SaveAlertInformation();
                         CacheManager.LogoffRequested = true;
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            ba(new BaseObject(), "LOGOFFQ");
+                            _processCompleted(new BaseObject(), "LOGOFFQ");
                         }
                         break;
                     case "MNU_Quit":
@@ -91,27 +91,27 @@ namespace FenbeNor.BaseUIManager
                         CreateChangePassword(true);
                         break;
                     case "MNU_RECONNECT":
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            ba(new BaseObject(), "CONNECTAGAIN");
+                            _processCompleted(new BaseObject(), "CONNECTAGAIN");
                         }
                         break;
                     case "MNU_PRICEFEEDRECONNECT":
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            ba(new BaseObject(), "PRICEFEEDRECONNECT");
+                            _processCompleted(new BaseObject(), "PRICEFEEDRECONNECT");
                         }
                         break;
                     case "MNU_MASTERDWD":
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            ba(new BaseObject(), "MENUMASTERDWD");
+                            _processCompleted(new BaseObject(), "MENUMASTERDWD");
                         }
                         break;
                     case "MNU_BACKUPTRADE":
-                        if (ba != null)
+                        if (_processCompleted != null)
                         {
-                            ba(new BaseObject(), "MNU_BACKUPTRADE");
+                            _processCompleted(new BaseObject(), "MNU_BACKUPTRADE");
                         }
                         break;
                     case "MNU_WHATSNEW":

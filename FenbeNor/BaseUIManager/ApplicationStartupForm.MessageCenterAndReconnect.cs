@@ -682,8 +682,8 @@ namespace FenbeNor.BaseUIManager
         }
 
         /// <summary>
-        /// The old connection is closed through ba first, so the reconnect handlers below start
-        /// from closed sockets. If ba is null this step is skipped and reconnect is still
+        /// The old connection is closed through _processCompleted first, so the reconnect handlers below start
+        /// from closed sockets. If _processCompleted is null this step is skipped and reconnect is still
         /// attempted.
         /// </summary>
         void ctlConnector_ConnectClick(object sender, System.EventArgs e)
@@ -692,10 +692,10 @@ namespace FenbeNor.BaseUIManager
             {
                 // Closing the Data handlers and close the sockets..........
 
-                if (ba != null)
+                if (_processCompleted != null)
                 {
                     Log4FenbeNor.LogInformation("Manual CLOSE Connection Requested...");
-                    ba.Invoke(new BaseObject(), "CLOSE_CONNECTION");
+                    _processCompleted.Invoke(new BaseObject(), "CLOSE_CONNECTION");
                 }
 
 

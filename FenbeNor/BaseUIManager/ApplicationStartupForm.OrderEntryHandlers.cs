@@ -13,7 +13,7 @@ namespace FenbeNor.BaseUIManager
         /// Backing field of IUIManager.BatchOrderUploadCompleted; bulk orders placed are handed on
         /// through it.
         /// </summary>
-        private FenbeNor.ObjectFactory.BatchUploadOperationCompeled bb;
+        private FenbeNor.ObjectFactory.BatchUploadOperationCompeled _batchOrderUploadCompleted;
 
         /// <summary>
         /// Opens the page of a WebPageURL.xml key (the order entry's help links) in a browser

@@ -33,7 +33,7 @@ namespace FenbeNor.BaseUIManager
         /// Callback for refresh and cash query requests. It stays null until something assigns it,
         /// and both callers check for null before invoking it.
         /// </summary>
-        private OperationCompeled ba;
+        private OperationCompeled _processCompleted;
 
         /// <summary>
         /// To show the previous layout for trans entry orderbook
@@ -577,9 +577,9 @@ namespace FenbeNor.BaseUIManager
         {
             // The refresh is forwarded unchanged, with the item and type string passed through,
             // only when a callback is assigned.
-            if (this.ba != null)
+            if (this._processCompleted != null)
             {
-                this.ba(Item, Type);
+                this._processCompleted(Item, Type);
             }
         }
 
@@ -589,11 +589,11 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         private void ObjCashQuery_OnButtonClick(object sender, EventArgs e)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
                 // The cast throws if the sender is not a BaseObject, and this handler has no
                 // catch.
-                ba.Invoke((BaseObject)sender, BookType.Cash.ToString());
+                _processCompleted.Invoke((BaseObject)sender, BookType.Cash.ToString());
             }
         }
 

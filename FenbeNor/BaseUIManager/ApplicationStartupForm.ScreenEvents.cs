@@ -25,61 +25,61 @@ namespace FenbeNor.BaseUIManager
         private void ObjStatement_ProcessCompleted(object sender, ProgressChangedEventArgs e)
         {
             // ProgressPercentage carries a BookType value rather than a percentage; the matching
-            // name is passed to ba as the type string, and any value not listed is dropped.
+            // name is passed to _processCompleted as the type string, and any value not listed is dropped.
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.STATEMENT)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.STATEMENT.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.STATEMENT.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADEBOOK)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TRADEBOOK.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TRADEBOOK.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TradeBlotter)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBlotter.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBlotter.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.ORDERBOOK)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.ORDERBOOK.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.ORDERBOOK.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.CASHBALANCE)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CASHBALANCE.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CASHBALANCE.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.StockBalance)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.StockBalance.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.StockBalance.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.PositionReport)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.PositionReport.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.PositionReport.ToString());
                 }
             }
             else if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MarginReport)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MarginReport.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MarginReport.ToString());
                 }
             }
             // The statements' refresh (their headers' book types), read likewise under the names
@@ -98,52 +98,52 @@ namespace FenbeNor.BaseUIManager
                 case _ObjectFactory.BookType.GetInvestorMappingDetails: Request = _ObjectFactory.BookType.InvestorMappingDetails; break;
                 default: return;
             }
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, Request.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, Request.ToString());
             }
         }
 
         //Market Depth
         private void Depth_OperationCompleted(_ObjectFactory.BaseObject Item, string Type)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba(Item, Type);
+                _processCompleted(Item, Type);
             }
         }
 
         //Market News
         private void MKTNews_ProcessCompleted(object sender, ProgressChangedEventArgs e)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MarketNews.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MarketNews.ToString());
             }
         }
 
         private void MKTNews_OperationCompleted(_ObjectFactory.BaseObject Item, string Type)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba(Item, Type);
+                _processCompleted(Item, Type);
             }
         }
 
         //Grid Event
         private void UI_OperationCompleted(_ObjectFactory.BaseObject Item, string Type)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                // A web link request is opened here and not forwarded to ba, and it is handled
-                // only while ba is set.
+                // A web link request is opened here and not forwarded to _processCompleted, and it is handled
+                // only while _processCompleted is set.
                 if (Type.Equals("WEBURLREQ"))
                 {
                     ProcessWebLink(Item.APITopic);
                 }
                 else
                 {
-                    ba(Item, Type);
+                    _processCompleted(Item, Type);
                 }
             }
         }
@@ -156,166 +156,166 @@ namespace FenbeNor.BaseUIManager
             // distinct.
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.GreetingQuery)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.GreetingQuery.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.GreetingQuery.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.Announcement)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Announcement.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Announcement.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.AccountQuickInformation)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.AccountQuickInformation.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.AccountQuickInformation.ToString());
                 }
             }
 
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.Favorite)
             {
-                    if (ba != null)
+                    if (_processCompleted != null)
                     {
-                        ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Favorite.ToString());
+                        _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Favorite.ToString());
                     }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.CashTransaction)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CashTransaction.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CashTransaction.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.CashFlow)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CashFlow.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CashFlow.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.CreditCode)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CreditCode.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.CreditCode.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.Payment)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Payment.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Payment.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.Withdrawal)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Withdrawal.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.Withdrawal.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.PasswordChange)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.PasswordChange.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.PasswordChange.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.InstrumentMaster)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.InstrumentMaster.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.InstrumentMaster.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.BrokerMaster)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.BrokerMaster.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.BrokerMaster.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.SubAccountMaster)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SubAccountMaster.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SubAccountMaster.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.DALVEVIKCommand)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DALVEVIKCommand.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DALVEVIKCommand.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.DALVEVIKCommandQuery)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DALVEVIKCommandQuery.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DALVEVIKCommandQuery.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.FundTransfer)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.FundTransfer.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.FundTransfer.ToString());
                 }
             }
             if (e.ProgressPercentage == (int)_ObjectFactory.BookType.FundTransferQuery)
             {
-                if (ba != null)
+                if (_processCompleted != null)
                 {
-                    ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.FundTransferQuery.ToString());
+                    _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.FundTransferQuery.ToString());
                 }
             }
             // The query books' refresh: the controller reads these under its own book names.
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.ORDERBOOK && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.ORDERBOOK && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.OrderBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.OrderBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADEBOOK && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADEBOOK && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.DEALERORDERBOOK && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.DEALERORDERBOOK && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DealerQueryOrderBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.DealerQueryOrderBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.SPREADORDERBOOK && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.SPREADORDERBOOK && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.QuerySpreadOrderBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.QuerySpreadOrderBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYORDERBOOK && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYORDERBOOK && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMOrderBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMOrderBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYTRADEBOOK && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.MMQUERYTRADEBOOK && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMTradeBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.MMTradeBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.StrategyOrderBook && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.StrategyOrderBook && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, "STRATEGYORDERBOOK");
+                _processCompleted((_ObjectFactory.BaseObject)sender, "STRATEGYORDERBOOK");
             }
             // The routed order and trade books (SORTransactionBooks) ask as their own books.
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.OB && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.OB && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SORQueryOrderBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SORQueryOrderBook.ToString());
             }
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TB && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TB && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SORQueryTradeBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.SORQueryTradeBook.ToString());
             }
             // The trades cancellation screen lists the trades of the trade book's query.
-            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADECANCELLATION && ba != null)
+            if (e.ProgressPercentage == (int)_ObjectFactory.BookType.TRADECANCELLATION && _processCompleted != null)
             {
-                ba((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
+                _processCompleted((_ObjectFactory.BaseObject)sender, _ObjectFactory.BookType.TradeBook.ToString());
             }
         }
 
@@ -331,9 +331,9 @@ namespace FenbeNor.BaseUIManager
             CenterToForm(this, ObjLogon);
             FenbeNor.CacheManager.CacheManager.LogoffRequested = false;
             FenbeNor.CacheManager.CacheManager.UserContext.UserLoggedOnStatus = null;
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba(new _ObjectFactory.BaseObject(), "Logon");
+                _processCompleted(new _ObjectFactory.BaseObject(), "Logon");
             }
         }
 
@@ -343,17 +343,17 @@ namespace FenbeNor.BaseUIManager
         /// </summary>
         private void m_ObjLogon_OnOTPLogonClicked(object sender, EventArgs e)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba(sender as _ObjectFactory.BaseObject, FenbeNor.CacheManager.CacheManager.UserContext.OTPResponseStatus == FenbeNor.CacheManager.AppConstants.LOGON_OTPSLP ? FenbeNor.CacheManager.AppConstants.SLVLOTPQ : FenbeNor.CacheManager.AppConstants.OTPASSRQ);
+                _processCompleted(sender as _ObjectFactory.BaseObject, FenbeNor.CacheManager.CacheManager.UserContext.OTPResponseStatus == FenbeNor.CacheManager.AppConstants.LOGON_OTPSLP ? FenbeNor.CacheManager.AppConstants.SLVLOTPQ : FenbeNor.CacheManager.AppConstants.OTPASSRQ);
             }
         }
 
         private void m_ObjLogon_OnGenerateOTPClicked(object sender, EventArgs e)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
-                ba(sender as _ObjectFactory.BaseObject, FenbeNor.CacheManager.AppConstants.OTPGENQ);
+                _processCompleted(sender as _ObjectFactory.BaseObject, FenbeNor.CacheManager.AppConstants.OTPGENQ);
             }
         }
 
@@ -502,7 +502,7 @@ namespace FenbeNor.BaseUIManager
         #region MarketWatch Link Load Script 
 
         /// <summary>
-        /// Unloading goes through the same path as loading; the Mode string tells bc which action
+        /// Unloading goes through the same path as loading; the Mode string tells _marketWatchLoad which action
         /// to take.
         /// </summary>
         private void UnLoadScripts(object sender, ThreadSafeBindingList<_ObjectFactory.InstrumentMaster> source, string Mode)
@@ -514,11 +514,11 @@ namespace FenbeNor.BaseUIManager
         {
             try
             {
-                // Exceptions from the bc handler are logged rather than raised, so a failing
+                // Exceptions from the _marketWatchLoad handler are logged rather than raised, so a failing
                 // subscriber cannot break the market-watch control.
-                if (bc != null)
+                if (_marketWatchLoad != null)
                 {
-                    bc(sender, source, Mode);
+                    _marketWatchLoad(sender, source, Mode);
                 }
             }
             catch (Exception ex)
@@ -617,13 +617,13 @@ namespace FenbeNor.BaseUIManager
 
         private void ObjMktWatch_ScriptEvent(string Script, string Mode)
         {
-            if (ba != null)
+            if (_processCompleted != null)
             {
                 // A fresh BaseObject carries only the script in APITopic; Mode becomes the type
-                // string passed to ba.
+                // string passed to _processCompleted.
                 _ObjectFactory.BaseObject Item = new _ObjectFactory.BaseObject();
                 Item.APITopic = Script;
-                ba(Item, Mode);
+                _processCompleted(Item, Mode);
                 Item = null;
             }
         }

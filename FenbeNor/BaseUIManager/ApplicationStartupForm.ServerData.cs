@@ -239,9 +239,9 @@ namespace FenbeNor.BaseUIManager
                 }
                 else if (Topic != null)
                 {
-                    if ((Topic.Equals("USERNAMEREQUESTED")) && (ba != null))
+                    if ((Topic.Equals("USERNAMEREQUESTED")) && (_processCompleted != null))
                     {
-                        ba((BaseObject)Data, Topic);
+                        _processCompleted((BaseObject)Data, Topic);
                     }
                     if ((Topic.Equals("ENABLETIMER")))
                     {

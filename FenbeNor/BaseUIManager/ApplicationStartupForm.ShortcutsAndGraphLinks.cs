@@ -13,7 +13,7 @@ namespace FenbeNor.BaseUIManager
         /// Backing field of IUIManager.MarketWatchLoad; the instruments a watch is to load are
         /// handed on through it.
         /// </summary>
-        private MarketWatchScriptLoad bc;
+        private MarketWatchScriptLoad _marketWatchLoad;
 
         /// <summary>
         /// Runs the menu item whose shortcut is the key pressed on another window of the terminal,

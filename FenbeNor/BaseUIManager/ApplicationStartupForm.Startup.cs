@@ -128,13 +128,13 @@ namespace FenbeNor.BaseUIManager
                 Utilities.Log4FenbeNor.LogError(ex.ToString());
                 XtraMessageBox.Show("Error Starting Appplication !!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 // On any load failure, the cancel flag is set so closing documents do not prompt,
-                // ba is asked to dispose, and the application exits whether or not that call
+                // _processCompleted is asked to dispose, and the application exits whether or not that call
                 // throws.
                 try
                 {
                     blCXLButtonPressed = true;
-                    if (ba != null)
-                        ba(new BaseObject(), "Dispose");
+                    if (_processCompleted != null)
+                        _processCompleted(new BaseObject(), "Dispose");
                 }
                 catch (Exception ex1)
                 {

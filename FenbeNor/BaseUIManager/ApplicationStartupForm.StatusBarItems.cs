@@ -502,7 +502,7 @@ namespace FenbeNor.BaseUIManager
             try
             {
                 //Process Ticker Query as Mode is Request Response - Dummy Ticker Needed to Initialize Market Watch
-                if (bc != null && CacheManager.CacheManager.ConnectionAttributes.PriceQueryFlag == PriceFeedMode.REQUESTRESPONSE)
+                if (_marketWatchLoad != null && CacheManager.CacheManager.ConnectionAttributes.PriceQueryFlag == PriceFeedMode.REQUESTRESPONSE)
                 {
                     // Only the first tradable instrument whose display name contains ".n",
                     // ignoring case, is taken. One instrument is enough to initialise the market
@@ -522,7 +522,7 @@ namespace FenbeNor.BaseUIManager
                     // If no instrument matches, no watch load is sent and the watch stays
                     // uninitialised.
                     if (_Nasdaq.Count > 0)
-                        bc(new object(), _Nasdaq, "LoadWatch");
+                        _marketWatchLoad(new object(), _Nasdaq, "LoadWatch");
                 }
             }
             catch (Exception ex)
@@ -677,9 +677,9 @@ namespace FenbeNor.BaseUIManager
                 StartIdleTimer();
 
                 //Process Bulk Alert Requests
-                if (this.ba != null)
+                if (this._processCompleted != null)
                 {
-                    this.ba(new BaseObject(), "BULKALERTREQ");
+                    this._processCompleted(new BaseObject(), "BULKALERTREQ");
                 }
 
                 // If an exception is thrown before this point, the outer catch logs it and the

@@ -212,11 +212,11 @@ namespace FenbeNor.BaseUIManager
 					// and passed to the finder; others are ignored.
 					if (Stock != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(Stock.UniqueSymbol))
 					{
-						if (ba != null)
+						if (_processCompleted != null)
 						{
 							BaseObject Obj = new BaseObject();
 							Obj.APITopic = Stock.UniqueSymbol;
-							ba(Obj, RequestType.MarketwatchScriptAdd.ToString());
+							_processCompleted(Obj, RequestType.MarketwatchScriptAdd.ToString());
 							Obj = null;
 						}
 

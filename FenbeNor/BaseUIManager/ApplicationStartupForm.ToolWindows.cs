@@ -209,22 +209,22 @@ namespace FenbeNor.BaseUIManager
         }
 
         /// <summary>
-        /// Nothing happens when ba is not assigned.
+        /// Nothing happens when _processCompleted is not assigned.
         /// </summary>
         private void ObjChangePWD_PasswordChanged(object sender, EventArgs e)
         {
-            if (ba != null)
-                ba.Invoke(sender as UserContext, "CHANGEPASSWORD");
+            if (_processCompleted != null)
+                _processCompleted.Invoke(sender as UserContext, "CHANGEPASSWORD");
         }
 
         /// <summary>
-        /// Nothing happens when bb is not assigned.
+        /// Nothing happens when _batchOrderUploadCompleted is not assigned.
         /// </summary>
         void ObjBulkOrder_OrderPlaced(ThreadSafeBindingList<Orders> Item, string Type)
         {
-            if (bb != null)
+            if (_batchOrderUploadCompleted != null)
             {
-                bb.Invoke(Item, Type);
+                _batchOrderUploadCompleted.Invoke(Item, Type);
             }
         }
 
