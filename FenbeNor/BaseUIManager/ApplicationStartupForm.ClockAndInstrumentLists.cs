@@ -235,7 +235,7 @@ namespace FenbeNor.BaseUIManager
                 }
 
                 //Getting markerwatch control from active window
-                FenbeNor.BaseUI.Common.SplitMarketWatch _Wactive;
+                FenbeNor.BaseUI.Common.SplitMarketWatch activeWatch;
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null)
                 {
                     // The workspace checked for the book limit above is replaced by the active
@@ -247,53 +247,53 @@ namespace FenbeNor.BaseUIManager
                     // The newly opened watch is expected to be the active one right after
                     // OpenMarketwatch; if it is not a MarketWatch the watch stays open but gets no
                     // data source or handlers, while the result is still true.
-                    _Wactive = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as FenbeNor.BaseUI.Common.SplitMarketWatch;
+                    activeWatch = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as FenbeNor.BaseUI.Common.SplitMarketWatch;
 
-                    if (_Wactive != null)
+                    if (activeWatch != null)
                     {
 
                         // The previous selection is cleared so later order entry does not use an
                         // instrument from another watch.
                         CacheManager.CacheManager.MarketWatchSelectedItem = null;
-                        CacheManager.CacheManager.ActiveMarketwatch = _Wactive;
-                        _Wactive.IsVolatile = true;
+                        CacheManager.CacheManager.ActiveMarketwatch = activeWatch;
+                        activeWatch.IsVolatile = true;
                         
                         // The watch type is chosen from the name, in this order; a sector key wins
                         // over CSE and DEBTWATCH only if it equals one of them. A name matching
                         // none of these leaves WatchType as the control already had it.
                         if (WatchName == "SMEWATCH")
-                            _Wactive.WatchType = CustomisedWatchType.SMEWatch;
+                            activeWatch.WatchType = CustomisedWatchType.SMEWatch;
                         else if (WatchName == "SPOTWATCH")
-                            _Wactive.WatchType = CustomisedWatchType.SPOTWatch;
+                            activeWatch.WatchType = CustomisedWatchType.SPOTWatch;
                         else if (WatchName == "ATBWATCH")
-                            _Wactive.WatchType = CustomisedWatchType.AtbWatch;
+                            activeWatch.WatchType = CustomisedWatchType.AtbWatch;
                         else if (CacheManager.CacheManager.SectorInstrumentList.ContainsKey(WatchName))
-                            _Wactive.WatchType = CustomisedWatchType.SectorWatch;
+                            activeWatch.WatchType = CustomisedWatchType.SectorWatch;
                         else if (WatchName == "CSE")
-                            _Wactive.WatchType = CustomisedWatchType.CSE;
+                            activeWatch.WatchType = CustomisedWatchType.CSE;
                         else if (WatchName == "DEBTWATCH")
-                            _Wactive.WatchType = CustomisedWatchType.DEBTWatch;
-                        _Wactive.SetDataSource = MwData;
+                            activeWatch.WatchType = CustomisedWatchType.DEBTWatch;
+                        activeWatch.SetDataSource = MwData;
                         // Each handler is removed before it is added so reopening the same watch
                         // never attaches a handler twice.
-                        _Wactive.ScriptEvent -= new FenbeNor.ObjectFactory.ScriptOperations(ObjMktWatch_ScriptEvent);
-                        _Wactive.ScriptEvent += new FenbeNor.ObjectFactory.ScriptOperations(ObjMktWatch_ScriptEvent);
-                        _Wactive.LoadScript -= new FenbeNor.ObjectFactory.MarketWatchScriptLoad(MarketktWatch_LoadScript);
-                        _Wactive.LoadScript += new FenbeNor.ObjectFactory.MarketWatchScriptLoad(MarketktWatch_LoadScript);
-                        _Wactive.LinkWindow -= new FenbeNor.ObjectFactory.OperationCompeled(ObjMktWatch_LinkWindow);
-                        _Wactive.LinkWindow += new FenbeNor.ObjectFactory.OperationCompeled(ObjMktWatch_LinkWindow);
-                        _Wactive.MarketWatchMenuClicked -= new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
-                        _Wactive.MarketWatchMenuClicked += new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
-                        _Wactive.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
-                        _Wactive.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
-                        _Wactive.ProcessCompleted -= new FenbeNor.ObjectFactory.OperationCompeled(UI_OperationCompleted);
-                        _Wactive.ProcessCompleted += new FenbeNor.ObjectFactory.OperationCompeled(UI_OperationCompleted);
+                        activeWatch.ScriptEvent -= new FenbeNor.ObjectFactory.ScriptOperations(ObjMktWatch_ScriptEvent);
+                        activeWatch.ScriptEvent += new FenbeNor.ObjectFactory.ScriptOperations(ObjMktWatch_ScriptEvent);
+                        activeWatch.LoadScript -= new FenbeNor.ObjectFactory.MarketWatchScriptLoad(MarketktWatch_LoadScript);
+                        activeWatch.LoadScript += new FenbeNor.ObjectFactory.MarketWatchScriptLoad(MarketktWatch_LoadScript);
+                        activeWatch.LinkWindow -= new FenbeNor.ObjectFactory.OperationCompeled(ObjMktWatch_LinkWindow);
+                        activeWatch.LinkWindow += new FenbeNor.ObjectFactory.OperationCompeled(ObjMktWatch_LinkWindow);
+                        activeWatch.MarketWatchMenuClicked -= new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
+                        activeWatch.MarketWatchMenuClicked += new DevExpress.XtraBars.ItemClickEventHandler(MenuItemClick);
+                        activeWatch.OnQuickOrderEntry -= Widget_OnQuickOrderEntry;
+                        activeWatch.OnQuickOrderEntry += Widget_OnQuickOrderEntry;
+                        activeWatch.ProcessCompleted -= new FenbeNor.ObjectFactory.OperationCompeled(UI_OperationCompleted);
+                        activeWatch.ProcessCompleted += new FenbeNor.ObjectFactory.OperationCompeled(UI_OperationCompleted);
                         if (viewWorkspace.ActiveDocument != null)
                         {
 
-                            _Wactive.WorkspaceName = viewWorkspace.ActiveDocument.Caption;
+                            activeWatch.WorkspaceName = viewWorkspace.ActiveDocument.Caption;
                         }
-                        _Wactive.ActivateControls();
+                        activeWatch.ActivateControls();
                     }
                 }
             }
@@ -672,36 +672,36 @@ namespace FenbeNor.BaseUIManager
                 CacheManager.CacheManager.CustomMessageBox.Show(this, "Max Book(s) already opened, close existing books and then try", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            string _Wname = string.Empty;
+            string newWatchName = string.Empty;
             DialogResult result = DialogResult.Cancel;
             // With no name passed, the user is asked for one; a cancelled box returns with Data
             // null and nothing happens.
             if (string.IsNullOrWhiteSpace(WatchName))
             {
-                InputBox _MWName = new InputBox("Enter the Watch Name", "Enter the New Market watch Name");
-                _MWName.ShowDialog();
+                InputBox watchNameBox = new InputBox("Enter the Watch Name", "Enter the New Market watch Name");
+                watchNameBox.ShowDialog();
                 // MaxLength is set after the dialog has already closed, so the length is checked
                 // again below.
-                _MWName.MaxLength = 15;
-                if (_MWName.Data == null) return;
+                watchNameBox.MaxLength = 15;
+                if (watchNameBox.Data == null) return;
                 // Typed names are upper-cased; a name passed in is used as given.
-                _Wname = _MWName.Data.ToUpper();
-                result = _MWName.m_MWResult;
+                newWatchName = watchNameBox.Data.ToUpper();
+                result = watchNameBox.m_MWResult;
             }
             else
             {
-                _Wname = WatchName;
+                newWatchName = WatchName;
                 result = DialogResult.OK;
             }
 
             bool _alertMarketWatch = false;
             if (result == DialogResult.OK)
             {
-                if ((UtilitiesBase.IsValidFilename(_Wname) &&
-                    _Wname != "SMEWATCH"
-                    && _Wname != "SPOTWATCH"
-                    && _Wname != "ATBWATCH"
-                    && _Wname != "CSE")
+                if ((UtilitiesBase.IsValidFilename(newWatchName) &&
+                    newWatchName != "SMEWATCH"
+                    && newWatchName != "SPOTWATCH"
+                    && newWatchName != "ATBWATCH"
+                    && newWatchName != "CSE")
                     || (!string.IsNullOrWhiteSpace(WatchName)
                     && (WatchName == "SMEWATCH"
                     || WatchName == "SPOTWATCH"
@@ -709,7 +709,7 @@ namespace FenbeNor.BaseUIManager
                     || WatchName == "CSE")))
                 {
                     // Names are limited to 15 characters.
-                    if (_Wname.Length > 15)
+                    if (newWatchName.Length > 15)
                     {
                         CacheManager.CacheManager.CustomMessageBox.Show(this, "Maximum length should be 15 characters only", "New Watch", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     }
@@ -720,8 +720,8 @@ namespace FenbeNor.BaseUIManager
                         // workspace.
                         if (CacheManager.CacheManager.WorkspacesManager.ContainsKey(CacheManager.CacheManager.LoggedInUser))
                         {
-                            if (CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][viewWorkspace.ActiveDocument.Caption].WorkspaceControls.ContainsKey(_Wname) == false
-                                && ((viewWorkspace.ActiveDocument.Control as TxWorkspace).GetBaseDocumentByName(_Wname) == null))
+                            if (CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][viewWorkspace.ActiveDocument.Caption].WorkspaceControls.ContainsKey(newWatchName) == false
+                                && ((viewWorkspace.ActiveDocument.Control as TxWorkspace).GetBaseDocumentByName(newWatchName) == null))
                             {
                                 _alertMarketWatch = true;
                             }
@@ -733,7 +733,7 @@ namespace FenbeNor.BaseUIManager
 
                             // A name that matches a sector is rejected so it cannot be mistaken
                             // for a sector watch when opened.
-                            if (CacheManager.CacheManager.SectorDetails.ContainsKey(_Wname) == false && CacheManager.CacheManager.SectorInstrumentList.ContainsKey(_Wname) == false)
+                            if (CacheManager.CacheManager.SectorDetails.ContainsKey(newWatchName) == false && CacheManager.CacheManager.SectorInstrumentList.ContainsKey(newWatchName) == false)
                             {
                                 _alertMarketWatch = true;
                             }
@@ -752,7 +752,7 @@ namespace FenbeNor.BaseUIManager
 
                         if (_alertMarketWatch)
                         {
-                            CreatePanelMarketwatch(_Wname);
+                            CreatePanelMarketwatch(newWatchName);
                         }
                     }
                 }

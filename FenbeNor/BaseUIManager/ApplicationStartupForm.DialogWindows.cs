@@ -309,7 +309,7 @@ namespace FenbeNor.BaseUIManager
                     // thread until the dialog closes, and the follow-up below runs only after
                     // that. Marking the thread as background means it cannot keep the process
                     // alive on its own.
-                    ThreadStart objj = new ThreadStart(() =>
+                    ThreadStart showChangePassword = new ThreadStart(() =>
                         {
                             try
                             {
@@ -358,7 +358,7 @@ namespace FenbeNor.BaseUIManager
                                 Log4FenbeNor.LogError(ex.ToString());
                             }
                         });
-                    new Thread(objj) { IsBackground = true }.Start();
+                    new Thread(showChangePassword) { IsBackground = true }.Start();
                 }
             }
             catch (Exception ex)

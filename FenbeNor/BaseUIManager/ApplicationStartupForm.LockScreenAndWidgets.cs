@@ -608,7 +608,7 @@ namespace FenbeNor.BaseUIManager
         /// <returns></returns>
         public bool OpenMarketwatchControl(string WatchName, string FileName)
         {
-            bool returrn = false;
+            bool opened = false;
             try
             {
                 TxWorkspace tempWS = GetActiveWorkspaces();
@@ -625,12 +625,12 @@ namespace FenbeNor.BaseUIManager
                 if (tempWS.BooksCount >= CacheManager.CacheManager.WorkspaceBooksCount)
                 {
                     CacheManager.CacheManager.CustomMessageBox.Show(this, "Max Book(s) already opened, close existing books and then try", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    return returrn;
+                    return opened;
                 }
 
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null && (viewWorkspace.ActiveDocument.Control as TxWorkspace).OpenMarketwatch(WatchName, FileName))
                 {
-                    returrn = true;
+                    opened = true;
                     SplitMarketWatch m = (viewWorkspace.ActiveDocument.Control as TxWorkspace).GetActiveMarketWatch() as SplitMarketWatch;
                     if (m != null)
                     {
@@ -670,7 +670,7 @@ namespace FenbeNor.BaseUIManager
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return returrn;
+            return opened;
         }
 
         /// <summary>
@@ -681,12 +681,12 @@ namespace FenbeNor.BaseUIManager
         {
             if ((this._processCompleted != null))
             {
-                BaseObject newt = new BaseObject();
-                newt.APITopic = UID;
+                BaseObject scriptItem = new BaseObject();
+                scriptItem.APITopic = UID;
                 // The script UID travels in APITopic, and the "MarketwatchScriptAdd" type tells
                 // the handler to add the script and refresh its data.
-                _processCompleted(newt, "MarketwatchScriptAdd");
-                newt = null;
+                _processCompleted(scriptItem, "MarketwatchScriptAdd");
+                scriptItem = null;
             }
         }
         /// <summary>

@@ -254,15 +254,15 @@ namespace FenbeNor.BaseUIManager
                         // doubled at creation and so will not match.
                         if (link.Caption.Equals(CacheManager.ActiveWSName))
                         {
-                            BarSubItem variesItem = link.Item as BarSubItem;
+                            BarSubItem workspaceMenu = link.Item as BarSubItem;
                             // 78 is the image index given to market watches added at runtime, in
                             // place of the index passed when the menu is first built.
                             BarButtonItem marketWatchMenuItem = CreateBarButtonItemMenuItem(
                             WatchName, "MNU_USER_DEFINED_MARKETS", 78);
 
-                            if (variesItem != null)
+                            if (workspaceMenu != null)
                             {
-                                variesItem.AddItem(marketWatchMenuItem);
+                                workspaceMenu.AddItem(marketWatchMenuItem);
                             }
 
                         }

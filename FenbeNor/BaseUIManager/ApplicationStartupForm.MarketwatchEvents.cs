@@ -50,16 +50,16 @@ namespace FenbeNor.BaseUIManager
                 {
                     if (link.Caption.Equals(CacheManager.CacheManager.ActiveWSName))
                     {
-                        DevExpress.XtraBars.BarSubItem mcc = link.Item as DevExpress.XtraBars.BarSubItem;
+                        DevExpress.XtraBars.BarSubItem workspaceMenu = link.Item as DevExpress.XtraBars.BarSubItem;
 
-                        foreach (DevExpress.XtraBars.BarItemLink wsl in mcc.ItemLinks)
+                        foreach (DevExpress.XtraBars.BarItemLink watchLink in workspaceMenu.ItemLinks)
                         {
-                            if (wsl.Caption.Equals(OldName))
+                            if (watchLink.Caption.Equals(OldName))
                             {
                                 // Name is changed as well as Caption because CreateWorkspaceMenu
                                 // checks whether a menu already exists by matching Name.
-                                wsl.Item.Caption = NewName;
-                                wsl.Item.Name = NewName;
+                                watchLink.Item.Caption = NewName;
+                                watchLink.Item.Name = NewName;
                                 break;
                             }
                         }
@@ -91,22 +91,22 @@ namespace FenbeNor.BaseUIManager
                 {
                     if (link.Caption.Equals(CacheManager.CacheManager.ActiveWSName))
                     {
-                        DevExpress.XtraBars.BarSubItem mcc = link.Item as DevExpress.XtraBars.BarSubItem;
-                        List<DevExpress.XtraBars.BarItemLink> LSM = new List<DevExpress.XtraBars.BarItemLink>();
-                        foreach (DevExpress.XtraBars.BarItemLink wsl in mcc.ItemLinks)
+                        DevExpress.XtraBars.BarSubItem workspaceMenu = link.Item as DevExpress.XtraBars.BarSubItem;
+                        List<DevExpress.XtraBars.BarItemLink> removedLinks = new List<DevExpress.XtraBars.BarItemLink>();
+                        foreach (DevExpress.XtraBars.BarItemLink watchLink in workspaceMenu.ItemLinks)
                         {
-                            if (wsl.Caption.Equals(WatchName))
+                            if (watchLink.Caption.Equals(WatchName))
                             {
-                                LSM.Add(wsl);                              
+                                removedLinks.Add(watchLink);                              
                                 break;
                             }
                         }
                         // Removes at most one link. The search above stops at the first caption
                         // match, so duplicate watch names under one workspace leave the later ones
                         // in place.
-                        foreach (DevExpress.XtraBars.BarItemLink link11 in LSM)
+                        foreach (DevExpress.XtraBars.BarItemLink removedLink in removedLinks)
                         {
-                            mcc.RemoveLink(link11);
+                            workspaceMenu.RemoveLink(removedLink);
                             break;
                         }
                         break;

@@ -89,11 +89,11 @@ namespace FenbeNor.BaseUIManager
                         {
                             if (it.Item as BarSubItem != null)
                             {
-                                BarSubItem BS = it.Item as BarSubItem;
+                                BarSubItem workspaceMenu = it.Item as BarSubItem;
 
                                 bool blItemFound = false;
 
-                                foreach (BarItemLink itSub in BS.ItemLinks)
+                                foreach (BarItemLink itSub in workspaceMenu.ItemLinks)
                                 {
                                     if (itSub.Item.Name == WatchName)
                                     {
@@ -107,7 +107,7 @@ namespace FenbeNor.BaseUIManager
                                 {
                                     BarButtonItem itMenu = CreateBarButtonItemMenuItem(WatchName, "MNU_USER_DEFINED_MARKETS", 78);
 
-                                    BS.AddItem(itMenu);
+                                    workspaceMenu.AddItem(itMenu);
                                 }
                             }
                         }
@@ -159,11 +159,11 @@ namespace FenbeNor.BaseUIManager
                         {
                             if (it.Item as BarSubItem != null)
                             {
-                                BarSubItem BS = it.Item as BarSubItem;
+                                BarSubItem workspaceMenu = it.Item as BarSubItem;
 
                                 bool blItemFound = false;
 
-                                foreach (BarItemLink itSub in BS.ItemLinks)
+                                foreach (BarItemLink itSub in workspaceMenu.ItemLinks)
                                 {
                                     if (itSub.Item.Name == WatchName)
                                     {
@@ -177,7 +177,7 @@ namespace FenbeNor.BaseUIManager
                                 {
                                     BarButtonItem itMenu = CreateBarButtonItemMenuItem(WatchName, "MNU_USER_DEFINED_MARKETS", 78);
 
-                                    BS.AddItem(itMenu);
+                                    workspaceMenu.AddItem(itMenu);
                                 }
                             }
                         }
@@ -206,14 +206,14 @@ namespace FenbeNor.BaseUIManager
 
                     control.Dock = DockStyle.Fill;
 
-                    DevExpress.XtraBars.Docking.DockPanel TestPanel1 = (((TxWorkspace)viewWorkspace.ActiveDocument.Control).CreateBook(control.Text, control, ControlLocation.Default));
+                    DevExpress.XtraBars.Docking.DockPanel messageCenterPanel = (((TxWorkspace)viewWorkspace.ActiveDocument.Control).CreateBook(control.Text, control, ControlLocation.Default));
 
-                    if ((TestPanel1) != null)
+                    if ((messageCenterPanel) != null)
                     {
                         // The panel key "MessageCenter_" + type must match the name FindPanel
                         // searches for in CreateMessageCenter. Otherwise duplicates would be
                         // created.
-                        SetPanelParams(TestPanel1, "MessageCenter_" + MessageCenterType.ToString());
+                        SetPanelParams(messageCenterPanel, "MessageCenter_" + MessageCenterType.ToString());
 
                         // The control is recorded in the workspace cache once per message-centre
                         // type. The type name is used as key, caption and control name.
@@ -232,9 +232,9 @@ namespace FenbeNor.BaseUIManager
 
 
 
-                        ResetPanelLocation(TestPanel1);
+                        ResetPanelLocation(messageCenterPanel);
 
-                        SetMessageCenterAttributes(TestPanel1, MessageCenterType);
+                        SetMessageCenterAttributes(messageCenterPanel, MessageCenterType);
                     }
                 }
             }

@@ -358,12 +358,12 @@ namespace FenbeNor.BaseUIManager
                         try
                         {
                             order = new Orders();
-                            InstrumentMaster _IM1 = stockData as InstrumentMaster;
-                            string ExDestination = _IM1.StockItemData.ExDestination;
+                            InstrumentMaster instrument = stockData as InstrumentMaster;
+                            string ExDestination = instrument.StockItemData.ExDestination;
                             string exch_Product = null;   
 
                             order.ExDestination = ExDestination;
-                            order.Product = _IM1.StockItemData.Product;
+                            order.Product = instrument.StockItemData.Product;
 
                             if (order.Product.Equals("BILL") || order.Product.Equals("ZBOND") || order.Product.Equals("CORPBOND"))
                             {
@@ -371,25 +371,25 @@ namespace FenbeNor.BaseUIManager
                             }
                             else
                             {
-                                exch_Product = _IM1.StockItemData.Exchange_Product;
+                                exch_Product = instrument.StockItemData.Exchange_Product;
                             }
 
-                            order.ExchangeSymbol = _IM1.StockItemData.ExchangeSymbol;
+                            order.ExchangeSymbol = instrument.StockItemData.ExchangeSymbol;
 
                             order.OrderType = "LMT";
                             order.CashMargin = "DELIVERY";
                             // The quantity and price come from cached values keyed by the market
                             // item's APITopic and ParamObject.
-                            order.RemainingQty = CacheManager.CacheManager.GetLongValue(_IM1.MarketItemData.APITopic);
+                            order.RemainingQty = CacheManager.CacheManager.GetLongValue(instrument.MarketItemData.APITopic);
                             order.Side = Mode;
-                            order.Price = CacheManager.CacheManager.GetDoubleValue(_IM1.MarketItemData.ParamObject);
+                            order.Price = CacheManager.CacheManager.GetDoubleValue(instrument.MarketItemData.ParamObject);
                             order.TimeInForce = "GFD";
                             order.MaxFloor = 0;
                             order.StopPrice = 0;
                             order.ClientID = "";
                             order.ExpiryDate = 0;
-                            order.BoardID = _IM1.StockItemData.Board;
-                            order.UniqueSymbol = _IM1.StockItemData.UniqueSymbol;
+                            order.BoardID = instrument.StockItemData.Board;
+                            order.UniqueSymbol = instrument.StockItemData.UniqueSymbol;
 
                             (CacheManager.CacheManager.OrderEntry[exch_Product] as OrderEntry).FillTransactionalSelectedRow(order, Mode, true);
 

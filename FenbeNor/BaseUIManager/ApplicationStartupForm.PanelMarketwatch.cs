@@ -523,14 +523,14 @@ namespace FenbeNor.BaseUIManager
                 if (viewWorkspace.ActiveDocument != null && viewWorkspace.ActiveDocument.Control != null)
                 {
                     // The panel's Text is the watch name and the workspace key used below.
-                    string tabliName = ((sender as DXMenuItem).Tag as DockPanel).Text;
-                    if (CacheManager.CacheManager.CustomMessageBox.Show(CacheManager.CacheManager.UIManagerForm, "Do you want to delete the current Market watch : " + tabliName, "Warning", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == DialogResult.Yes)
+                    string watchName = ((sender as DXMenuItem).Tag as DockPanel).Text;
+                    if (CacheManager.CacheManager.CustomMessageBox.Show(CacheManager.CacheManager.UIManagerForm, "Do you want to delete the current Market watch : " + watchName, "Warning", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == DialogResult.Yes)
                     {
                         // Nothing is deleted unless the watch is registered in the active
                         // workspace of the logged-in user.
                         if (CacheManager.CacheManager.WorkspacesManager.ContainsKey(CacheManager.CacheManager.LoggedInUser) &&
                             CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser].ContainsKey(viewWorkspace.ActiveDocument.Caption) &&
-                            CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][viewWorkspace.ActiveDocument.Caption].WorkspaceControls.ContainsKey(tabliName)
+                            CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][viewWorkspace.ActiveDocument.Caption].WorkspaceControls.ContainsKey(watchName)
                             )
                         {
                             /// Delete Layout file of Marketwatch
@@ -538,16 +538,16 @@ namespace FenbeNor.BaseUIManager
                             /// Delete marketwatch grid and header files
 
                             string fileName = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\Marketwatches\" +
-                                                      CacheManager.CacheManager.ActiveWSName + "\\" + tabliName + "_Marketwatch_Layout.xml";
+                                                      CacheManager.CacheManager.ActiveWSName + "\\" + watchName + "_Marketwatch_Layout.xml";
                             string filenamegrid = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\Marketwatches\" +
-                                CacheManager.CacheManager.ActiveWSName + "\\" + tabliName + "_Marketwatch_Grid.xml";
+                                CacheManager.CacheManager.ActiveWSName + "\\" + watchName + "_Marketwatch_Grid.xml";
                             
                              string filenameData = Application.StartupPath + @"\CFG\Workspace\" + CacheManager.CacheManager.LoggedInUser + @"\Marketwatches\" +
-                                 CacheManager.CacheManager.ActiveWSName + "\\" + tabliName + "_DATA.xml";
+                                 CacheManager.CacheManager.ActiveWSName + "\\" + watchName + "_DATA.xml";
                              // The entry is removed before the files are deleted. If a delete
                              // throws, the entry stays removed in memory, but SaveWorkspace is not
                              // reached and the error is only logged.
-                             CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][viewWorkspace.ActiveDocument.Caption].WorkspaceControls.Remove(tabliName);
+                             CacheManager.CacheManager.WorkspacesManager[CacheManager.CacheManager.LoggedInUser][viewWorkspace.ActiveDocument.Caption].WorkspaceControls.Remove(watchName);
                             if (File.Exists(fileName))
                             {
                                 File.Delete(fileName);
@@ -565,7 +565,7 @@ namespace FenbeNor.BaseUIManager
                             // state no longer holds this watch.
                             SaveWorkspace();
                             // Listeners are notified last, with the deleted name.
-                            OnMarketwatchDeleted(tabliName);
+                            OnMarketwatchDeleted(watchName);
                         }
                     }
                 }

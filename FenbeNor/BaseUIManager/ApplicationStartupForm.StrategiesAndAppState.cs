@@ -758,66 +758,66 @@ namespace FenbeNor.BaseUIManager
 		public void SetInvestorID(DevExpress.XtraBars.Docking.DockPanel dockPanel, Control control, object investor)
 		{
 			// Enter ClientID into search box.
-			StockStatement ForSorB = null;
-			Margins ss2 = null;
-			CashWithdrawal ss3 = null;
+			StockStatement stockStatement = null;
+			Margins margins = null;
+			CashWithdrawal cashWithdrawal = null;
 
 			// The panel's first hosted control takes priority over the control argument; only one
 			// of the three view types is updated, checked in this order.
 			if (dockPanel != null && dockPanel.ControlContainer != null && dockPanel.ControlContainer.Controls.Count > 0)
 			{
-				ForSorB = dockPanel.ControlContainer.Controls[0] as StockStatement;
-				ss2 = dockPanel.ControlContainer.Controls[0] as Margins;
-				ss3 = dockPanel.ControlContainer.Controls[0] as CashWithdrawal;
+				stockStatement = dockPanel.ControlContainer.Controls[0] as StockStatement;
+				margins = dockPanel.ControlContainer.Controls[0] as Margins;
+				cashWithdrawal = dockPanel.ControlContainer.Controls[0] as CashWithdrawal;
 			}
 			else if (control != null)
 			{
-				ForSorB = control as StockStatement;
-				ss2 = control as Margins;
-				ss3 = control as CashWithdrawal;
+				stockStatement = control as StockStatement;
+				margins = control as Margins;
+				cashWithdrawal = control as CashWithdrawal;
 			}
 
-			if (ForSorB != null)
+			if (stockStatement != null)
 			{
 				// A BaseObject carries the investor in ParamObject and a filter text in APITopic;
 				// any other value is passed through as the investor.
 				if (investor != null && investor is BaseObject)
 				{
-					ForSorB.PreSetInvestorID((investor as BaseObject).ParamObject);
-					ForSorB.InvokeAutoRefresh();
-					ForSorB.CreateFilter((investor as BaseObject).APITopic);
+					stockStatement.PreSetInvestorID((investor as BaseObject).ParamObject);
+					stockStatement.InvokeAutoRefresh();
+					stockStatement.CreateFilter((investor as BaseObject).APITopic);
 				}
 				else
 				{
-					ForSorB.PreSetInvestorID(investor);
-					ForSorB.InvokeAutoRefresh();
+					stockStatement.PreSetInvestorID(investor);
+					stockStatement.InvokeAutoRefresh();
 				}
 			}
-			else if (ss2 != null)
+			else if (margins != null)
 			{
 				if (investor != null && investor is AccoutingQueryRequest)
 				{
 					// An accounting request presets both client and product for the margins view.
-					ss2.PreSetInvAndProduct((investor as AccoutingQueryRequest).ClientID, (investor as AccoutingQueryRequest).Product);
-					ss2.InvokeAutoRefresh();
+					margins.PreSetInvAndProduct((investor as AccoutingQueryRequest).ClientID, (investor as AccoutingQueryRequest).Product);
+					margins.InvokeAutoRefresh();
 				}
 				else
 				{
-					ss2.PreSetInvestorID(investor);
-					ss2.InvokeAutoRefresh();
+					margins.PreSetInvestorID(investor);
+					margins.InvokeAutoRefresh();
 				}
 			}
-			else if (ss3 != null)
+			else if (cashWithdrawal != null)
 			{
 				if (investor != null && investor is AccoutingQueryRequest)
 				{
-					ss3.PreSetInvestorID((investor as AccoutingQueryRequest).ClientID);
-					ss3.InvokeAutoRefresh();
+					cashWithdrawal.PreSetInvestorID((investor as AccoutingQueryRequest).ClientID);
+					cashWithdrawal.InvokeAutoRefresh();
 				}
 				else
 				{
-					ss3.PreSetInvestorID(investor);
-					ss3.InvokeAutoRefresh();
+					cashWithdrawal.PreSetInvestorID(investor);
+					cashWithdrawal.InvokeAutoRefresh();
 				}
 			}
 		}
