@@ -442,7 +442,7 @@ namespace FenbeNor.BaseUIManager
                 }
                 else if (_itemIM != null)
                 {
-                    _itemform.FillSelectedRow((BaseObject)_itemIM);
+                    _itemform.FillSelectedRow(_itemIM);
                 }
                 else if (_obj != null && _obj.ParamObject != null)
                 {

@@ -706,7 +706,7 @@ namespace FenbeNor.BaseUIManager
                     TxWorkspace tempWS = viewWorkspace.ActiveDocument.Control as TxWorkspace;
                     // The enum name of the board is the panel key, so each board gets at most one
                     // watch per workspace.
-                    panel = FindPanel(tempWS, ((OtherMarket)Watchname).ToString());
+                    panel = FindPanel(tempWS, Watchname.ToString());
                     //check whether group already exist or not
                     if (panel != null)
                     {
@@ -717,7 +717,7 @@ namespace FenbeNor.BaseUIManager
                     control = CreateOtherBoardMarketwatchControl(e, Watchname);
                     // SetActiveBoard receives the same enum name used as the panel key, which lets
                     // a later request find and reuse this panel.
-                    control.SetActiveBoard(((OtherMarket)Watchname).ToString());
+                    control.SetActiveBoard(Watchname.ToString());
                     // The new board watch becomes the cache's active market watch.
                     CacheManager.CacheManager.ActiveMarketwatch = control;
                 }

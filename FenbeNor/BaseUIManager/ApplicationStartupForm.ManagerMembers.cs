@@ -365,7 +365,7 @@ namespace FenbeNor.BaseUIManager
                 {
                     // Null entries are skipped, so a workspace may keep placeholders for forms not
                     // yet created.
-                    Dictionary<string, TxForm> workspaceItems = (Dictionary<string, TxForm>)_wsForms[WSName];
+                    Dictionary<string, TxForm> workspaceItems = _wsForms[WSName];
                     foreach (XtraForm workspaceitem in workspaceItems.Values)
                     {
                         if (workspaceitem != null)

@@ -282,12 +282,12 @@ namespace FenbeNor.BaseUIManager
                         // "EQUITY" and "oddlot" give "CSE_EQUITY_ODDLOT", which matches the cache
                         // keys used for the tabs. The board is upper-cased so that lower-case
                         // board ids still match.
-                        string key = ((Orders)selectedOrder).ExDestination + "_" + ((Orders)selectedOrder).Product + "_" + ((Orders)selectedOrder).BoardID.ToUpper();
+                        string key = selectedOrder.ExDestination + "_" + selectedOrder.Product + "_" + selectedOrder.BoardID.ToUpper();
 
                         // An order for a board with no cached entry is silently skipped.
                         if (CacheManager.CacheManager.OrderEntry.ContainsKey(key))
                         {
-                            ((OtherBoardOrderEntry)CacheManager.CacheManager.OrderEntry[key]).FillTransactionalSelectedRow(((Orders)selectedOrder), ((Orders)selectedOrder).Side, IsNewOrder, IsCopyOrder);
+                            ((OtherBoardOrderEntry)CacheManager.CacheManager.OrderEntry[key]).FillTransactionalSelectedRow(selectedOrder, selectedOrder.Side, IsNewOrder, IsCopyOrder);
 
                             // The tab is switched only while the window is hidden, so an open
                             // window does not jump to another tab under the user.

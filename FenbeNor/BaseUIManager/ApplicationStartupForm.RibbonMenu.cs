@@ -285,10 +285,10 @@ namespace FenbeNor.BaseUIManager
                             // duplicate would shift every icon by one.
                             if (i == 0)
                             {
-                                m_ImgSmall.Images.Add((Image)(Image)imageRes);
+                                m_ImgSmall.Images.Add((Image)imageRes);
 
                             }
-                            m_ImgSmall.Images.Add((Image)(Image)imageRes);
+                            m_ImgSmall.Images.Add((Image)imageRes);
                         }
                     }
 

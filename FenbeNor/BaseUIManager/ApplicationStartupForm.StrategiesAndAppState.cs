@@ -220,7 +220,7 @@ namespace FenbeNor.BaseUIManager
 							Obj = null;
 						}
 
-						finder.SetInstrumentObject((InstrumentMaster)CacheManager.CacheManager.GetInstrumentMaster[Stock.UniqueSymbol]);
+						finder.SetInstrumentObject(CacheManager.CacheManager.GetInstrumentMaster[Stock.UniqueSymbol]);
 					}
 				}
 			}
