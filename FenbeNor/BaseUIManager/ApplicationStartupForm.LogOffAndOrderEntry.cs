@@ -2,9 +2,9 @@
 
 using System;
 using System.Collections.Generic;
-using System.Globalization; //// CR-120428001 
-using System.IO; //// CR-120428001 
-using System.Text; //// CR-120428001 
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Security.Permissions;
@@ -49,7 +49,7 @@ namespace FenbeNor.BaseUIManager
 
         ////Primary Function: Log out the Active User and Close all the open windows and Restart the UI.
         ////Return Value: Not Applicable.
-        ////Dated: 28/04/12, ////CR-120428001 For Handling Logoff and Exit Application
+        ////Dated: 28/04/12, For Handling Logoff and Exit Application
         public void ProcessLogOff(bool Exit = false)
         {
             // Starts as null so that, if an exception is thrown before the user is read from the
@@ -311,7 +311,7 @@ namespace FenbeNor.BaseUIManager
             }
         }
 
-        //// CR-120428001 For Handling Logoff and Exit Application - End 
+        //// For Handling Logoff and Exit Application - End 
 
         //Return Object of Logon Form
         public System.Windows.Forms.Form LogonForm()
