@@ -664,10 +664,10 @@ namespace FenbeNor.BaseUIManager
                 {
                     if (_processCompleted != null)
                     {
-                        BaseObject bo = new BaseObject();
-                        bo.APITopic = script;
-                        _processCompleted(bo, "MarketwatchScriptAdd");
-                        bo = null;
+                        BaseObject scriptItem = new BaseObject();
+                        scriptItem.APITopic = script;
+                        _processCompleted(scriptItem, "MarketwatchScriptAdd");
+                        scriptItem = null;
                     }
                 }
             }

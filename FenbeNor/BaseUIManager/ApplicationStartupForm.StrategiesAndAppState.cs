@@ -214,10 +214,10 @@ namespace FenbeNor.BaseUIManager
 					{
 						if (_processCompleted != null)
 						{
-							BaseObject Obj = new BaseObject();
-							Obj.APITopic = Stock.UniqueSymbol;
-							_processCompleted(Obj, RequestType.MarketwatchScriptAdd.ToString());
-							Obj = null;
+							BaseObject scriptItem = new BaseObject();
+							scriptItem.APITopic = Stock.UniqueSymbol;
+							_processCompleted(scriptItem, RequestType.MarketwatchScriptAdd.ToString());
+							scriptItem = null;
 						}
 
 						finder.SetInstrumentObject(CacheManager.CacheManager.GetInstrumentMaster[Stock.UniqueSymbol]);
