@@ -239,10 +239,10 @@ namespace FenbeNor.Strategy.BaseUI
                 }
                 if (cmbUnderlying.EditValue != null)
                 {
-                    object UspostuData = cmbUnderlying.GetSelectedDataRow();
-                    if (UspostuData != null)
+                    object underlyingRow = cmbUnderlying.GetSelectedDataRow();
+                    if (underlyingRow != null)
                     {
-                        StockInfo securityData = UspostuData as StockInfo;
+                        StockInfo securityData = underlyingRow as StockInfo;
                         if (securityData != null)
                         {
                             strategyrequest.USymbol = securityData.UniqueSymbol;
@@ -319,18 +319,18 @@ namespace FenbeNor.Strategy.BaseUI
                 obj = cmbStrategy.GetSelectedDataRow();
                 if (obj != null)
                 {
-                    StrategiesDetails strogey = obj as StrategiesDetails;
-                    if (strogey != null)
+                    StrategiesDetails selectedStrategy = obj as StrategiesDetails;
+                    if (selectedStrategy != null)
                     {
                         // IDs of zero or below, including the synthetic "All" row, are sent as the
                         // literal "ALL".
-                        if (strogey.StrategyID <= 0)
+                        if (selectedStrategy.StrategyID <= 0)
                         {
                             strategyrequest.StrategyID = "ALL";
                         }
                         else
                         {
-                            strategyrequest.StrategyID = strogey.StrategyID.ToString();
+                            strategyrequest.StrategyID = selectedStrategy.StrategyID.ToString();
                         }
                     }
                 }
