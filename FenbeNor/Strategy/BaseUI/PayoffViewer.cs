@@ -1847,10 +1847,10 @@ namespace FenbeNor.Strategy.BaseUI
             if (((sender as ComboBoxEdit).EditValue != null)
             && (SelectedOrder != null))
             {
-                string str = (sender as ComboBoxEdit).EditValue.ToString();
+                string strikeText = (sender as ComboBoxEdit).EditValue.ToString();
 
                 double sp = 0;
-                Double.TryParse(str, out sp);
+                Double.TryParse(strikeText, out sp);
 
                 // The first strike change on a leg stores that leg's original strike and premium,
                 // keyed by legNo, and sets the premium to 0. Later changes restore the stored
@@ -1887,10 +1887,10 @@ namespace FenbeNor.Strategy.BaseUI
                 bool isSP = false;
                 for (int count = 0; count < riComboBoxPrice.Items.Count; count++)
                 {
-                    double fRikePrice = 0;
-                    Double.TryParse(riComboBoxPrice.Items[count].ToString(), out fRikePrice);
+                    double listedStrikePrice = 0;
+                    Double.TryParse(riComboBoxPrice.Items[count].ToString(), out listedStrikePrice);
 
-                    if (fRikePrice.Equals(sp))
+                    if (listedStrikePrice.Equals(sp))
                     {
                         isSP = true;
                         break;
