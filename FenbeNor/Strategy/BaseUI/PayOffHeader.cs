@@ -784,12 +784,12 @@ namespace FenbeNor.Strategy.BaseUI
         {
             string formatedContent = string.Empty;            
             StringBuilder sb = new StringBuilder();
-            string[] blindingtext = Content.Split(Spliter);
-            for (int i = 0; i < blindingtext.Length; i++)
+            string[] lines = Content.Split(Spliter);
+            for (int i = 0; i < lines.Length; i++)
             {
-                if (!string.IsNullOrEmpty(blindingtext[i].Trim()))
+                if (!string.IsNullOrEmpty(lines[i].Trim()))
                 {
-                    sb.AppendLine(blindingtext[i].Trim());
+                    sb.AppendLine(lines[i].Trim());
                 }
             }
             formatedContent = sb.ToString().TrimEnd('\n', '\r');
