@@ -597,21 +597,21 @@ namespace FenbeNor.Graph.UI
                     diagram.AxisX.Range.Auto = false;
                     diagram.AxisY.Range.Auto = false;
 
-                    // i2 and i3 are the indexes of the first and last stock points in the initial
+                    // These two are the indexes of the first and last stock points in the initial
                     // X window. With more than 10 points in either series the window is points 0
                     // to 2, and the rest is reached through the scroll bars.
-                    int i2 = 0;
-                    int i3 = 0;
+                    int firstPointIndex = 0;
+                    int lastPointIndex = 0;
                     if (Stock.Points.Count > 10 || Index.Points.Count > 10)
-                    { i3 = 2; }
+                    { lastPointIndex = 2; }
                     else if (Stock.Points.Count > Index.Points.Count)
-                    { i3 = Stock.Points.Count - 1; }
+                    { lastPointIndex = Stock.Points.Count - 1; }
                     else
-                    { i3 = Index.Points.Count - 1; }
+                    { lastPointIndex = Index.Points.Count - 1; }
                    
                     // The X axis is qualitative, so its range is set by argument strings (short
                     // times) rather than by numbers.
-                    diagram.AxisX.Range.SetMinMaxValues(Stock.Points[i2].Argument, Stock.Points[Math.Min(i3, Stock.Points.Count - 1)].Argument);
+                    diagram.AxisX.Range.SetMinMaxValues(Stock.Points[firstPointIndex].Argument, Stock.Points[Math.Min(lastPointIndex, Stock.Points.Count - 1)].Argument);
                    
                     // Each Y range is widened by 5 units on both sides. A stock moving between
                     // 120.00 and 130.00 is shown from 115 to 135. A zero min or max leaves that
