@@ -374,9 +374,9 @@ namespace FenbeNor.Graph.Utilities
             {
                 if (node.Tag != null)
                 {
-                    string str1 = node.Tag.ToString();
+                    string tagText = node.Tag.ToString();
 
-                    if (str1.ToUpper() == searchtxt.ToUpper())
+                    if (tagText.ToUpper() == searchtxt.ToUpper())
                     {
                         return node;
                     }
