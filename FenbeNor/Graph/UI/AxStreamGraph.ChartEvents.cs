@@ -154,11 +154,11 @@ namespace FenbeNor.Graph.UI
 
                     // The price panel scale is padded by 0.2 above the highest and below the
                     // lowest close, e.g. a range of 100 to 110 becomes 99.8 to 110.2.
-                    double max = 0.2;
-                    double min = 0.2;
+                    double paddingAbove = 0.2;
+                    double paddingBelow = 0.2;
                     // This runs on every paint event while the real-time label preference is on,
                     // so any manual Y scale on that panel is replaced on the next paint.
-                    _axChart.SetYScale(priceScatterPanelId, _axChart.GetMaxValue(strPriceSeriesId) + max, _axChart.GetMinValue(strPriceSeriesId) - min);
+                    _axChart.SetYScale(priceScatterPanelId, _axChart.GetMaxValue(strPriceSeriesId) + paddingAbove, _axChart.GetMinValue(strPriceSeriesId) - paddingBelow);
                 }
             }
         }
