@@ -263,12 +263,12 @@ namespace FenbeNor.Graph.UI
         /// </summary>
         private void ResizeItems()
         {
-            btnRefreshSummary.Top = (int)lcgSummary.Bounds.Top + 2;
+            btnRefreshSummary.Top = lcgSummary.Bounds.Top + 2;
             btnRefreshSummary.Left = Math.Abs(lcgSummary.Bounds.Width - btnRefreshSummary.Width);
             lblSummaryTime.Top = btnRefreshSummary.Top + 3;
             lblSummaryTime.Left = Math.Abs(btnRefreshSummary.Left - 200);
 
-            btnRefreshUpdate.Top = (int)MyXtraTabControl.Top;
+            btnRefreshUpdate.Top = MyXtraTabControl.Top;
             btnRefreshUpdate.Left = Math.Abs((MyXtraTabControl.Width - btnRefreshUpdate.Width) + MyXtraTabControl.Left);
             lblUpdateTime.Left = Math.Abs(btnRefreshUpdate.Left - 200);
             lblUpdateTime.Top = btnRefreshUpdate.Top + 3;
