@@ -1575,7 +1575,7 @@ namespace FenbeNor.Graph.UI
                 {
                     try
                     {
-                        double jDate = axChart.GetJDate(e.name, (int)intRecordIndex);
+                        double jDate = axChart.GetJDate(e.name, intRecordIndex);
                         rslt = "Series: " + e.name + " = " + String.Format("{0:#,#.00}", axChart.GetValue(e.name, intRecordIndex)) + ", dt = " + axChart.FromJulianDate(jDate) + ", rd = " + intRecordIndex;
                         // The global status bar is updated only when this chart's parent is the
                         // charter's bearer. The embedded status bar is always updated.
