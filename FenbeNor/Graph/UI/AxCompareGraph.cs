@@ -2458,11 +2458,9 @@ namespace FenbeNor.Graph.UI
         {
             get
             {
-                string WidgetClassUSymbol = string.Empty;
                 // The underlying symbol is the chart's name, which was set from the charter in
                 // Load. Reading it before Load throws, because _AxChart is still null.
-                WidgetClassUSymbol = _AxChart.Name;
-                return WidgetClassUSymbol;
+                return _AxChart.Name;
              }
         }
         public string UIMode
