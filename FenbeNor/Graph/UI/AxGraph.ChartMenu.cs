@@ -968,11 +968,9 @@ namespace FenbeNor.Graph.UI
         {
             get
             {
-                string AxSeriesSymbol = string.Empty;
                 // The chart's Name is used as the widget's symbol, and it is also the base of the
                 // saved file name.
-                AxSeriesSymbol = _AxChart.Name;
-                return AxSeriesSymbol;
+                return _AxChart.Name;
             }
         }
         #endregion
