@@ -86,9 +86,7 @@ namespace FenbeNor.Graph.UI
         {
             get
             {
-                string key = string.Empty;
-                key = this.Name;
-                return key;
+                return this.Name;
             }
         }
         private string _uiMode;
