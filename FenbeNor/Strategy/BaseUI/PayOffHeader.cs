@@ -631,8 +631,7 @@ namespace FenbeNor.Strategy.BaseUI
                 object dr = this.cmbExchange.GetSelectedDataRow();
                 if (dr != null)
                 {
-                    FenbenorEnum obj = dr as FenbenorEnum;
-                    return obj;
+                    return dr as FenbenorEnum;
                 }
                 return null;
             }
@@ -782,7 +781,6 @@ namespace FenbeNor.Strategy.BaseUI
         /// </summary>
         private string FormatMultiLineContent(string Content, char Spliter = '\n')
         {
-            string formatedContent = string.Empty;            
             StringBuilder sb = new StringBuilder();
             string[] lines = Content.Split(Spliter);
             for (int i = 0; i < lines.Length; i++)
@@ -792,8 +790,7 @@ namespace FenbeNor.Strategy.BaseUI
                     sb.AppendLine(lines[i].Trim());
                 }
             }
-            formatedContent = sb.ToString().TrimEnd('\n', '\r');
-            return formatedContent;
+            return sb.ToString().TrimEnd('\n', '\r');
         }
 
         #endregion Opened functions - Back - AD 
