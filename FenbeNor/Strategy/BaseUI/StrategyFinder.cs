@@ -228,7 +228,7 @@ namespace FenbeNor.Strategy.BaseUI
                     }
                     else
                     {
-                        string sTemp= _StrategyFinderResponseSpreadout.Exchange + "-" + 13 + "-" + _StrategyFinderResponseSpreadout.USymbol;
+                        string sTemp= _StrategyFinderResponseSpreadout.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + _StrategyFinderResponseSpreadout.USymbol;
                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(sTemp))
                         {
                             string ExchangeSymbol = CacheManager.CacheManager.GetInstrumentMaster[sTemp].StockItemData.ExDestination + "-"
@@ -289,7 +289,7 @@ namespace FenbeNor.Strategy.BaseUI
                         // by "-". Its exchange destination and exchange symbol then give the key
                         // into UnderlyingSymbols. If either lookup misses, Underlying is left
                         // unset and the order is still raised.
-                        string sTemp = _StrategyFinderResponseSpreadout.Exchange + "-" + 13 + "-" + _StrategyFinderResponseSpreadout.USymbol;
+                        string sTemp = _StrategyFinderResponseSpreadout.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + _StrategyFinderResponseSpreadout.USymbol;
                         // Setting the underlying symbol of the strategy
                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(sTemp))
                         {
