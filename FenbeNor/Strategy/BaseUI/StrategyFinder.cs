@@ -228,11 +228,11 @@ namespace FenbeNor.Strategy.BaseUI
                     }
                     else
                     {
-                        string sTemp= _StrategyFinderResponseSpreadout.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + _StrategyFinderResponseSpreadout.USymbol;
-                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(sTemp))
+                        string instrumentKey= _StrategyFinderResponseSpreadout.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + _StrategyFinderResponseSpreadout.USymbol;
+                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(instrumentKey))
                         {
-                            string ExchangeSymbol = CacheManager.CacheManager.GetInstrumentMaster[sTemp].StockItemData.ExDestination + "-"
-                                    + CacheManager.CacheManager.GetInstrumentMaster[sTemp].StockItemData.ExchangeSymbol;
+                            string ExchangeSymbol = CacheManager.CacheManager.GetInstrumentMaster[instrumentKey].StockItemData.ExDestination + "-"
+                                    + CacheManager.CacheManager.GetInstrumentMaster[instrumentKey].StockItemData.ExchangeSymbol;
 
                             if (CacheManager.CacheManager.UnderlyingSymbols.ContainsKey(ExchangeSymbol))
                             {
@@ -289,12 +289,12 @@ namespace FenbeNor.Strategy.BaseUI
                         // by "-". Its exchange destination and exchange symbol then give the key
                         // into UnderlyingSymbols. If either lookup misses, Underlying is left
                         // unset and the order is still raised.
-                        string sTemp = _StrategyFinderResponseSpreadout.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + _StrategyFinderResponseSpreadout.USymbol;
+                        string instrumentKey = _StrategyFinderResponseSpreadout.Exchange + "-" + ((int)Product.DERIVATIVE) + "-" + _StrategyFinderResponseSpreadout.USymbol;
                         // Setting the underlying symbol of the strategy
-                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(sTemp))
+                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(instrumentKey))
                         {
-                            string ExchangeSymbol = CacheManager.CacheManager.GetInstrumentMaster[sTemp].StockItemData.ExDestination + "-"
-                                      + CacheManager.CacheManager.GetInstrumentMaster[sTemp].StockItemData.ExchangeSymbol;
+                            string ExchangeSymbol = CacheManager.CacheManager.GetInstrumentMaster[instrumentKey].StockItemData.ExDestination + "-"
+                                      + CacheManager.CacheManager.GetInstrumentMaster[instrumentKey].StockItemData.ExchangeSymbol;
                             if (CacheManager.CacheManager.UnderlyingSymbols.ContainsKey(ExchangeSymbol))
                             {
                                 _requestOrder.Underlying = CacheManager.CacheManager.UnderlyingSymbols[ExchangeSymbol];
