@@ -26,7 +26,7 @@ namespace FenbeNor.Graph.UI
         #region Parameters & Constructors
 
         private string m_name = "";
-        private int _ZoomUnits = 2;
+        private int _ZoomUnits = Commons.ChartConstants.ZoomUnits.Days;
         public int ZoomUnits
         {
             get { return _ZoomUnits; }
