@@ -88,7 +88,7 @@ namespace FenbeNor.Graph.UI
         private AxStockChartX _AxChart;
         private DevExpress.XtraBars.Bar _statusBar;
         private Dictionary<string, DevExpress.XtraBars.BarStaticItem> _dicStatusbar;
-        private int _ZoomUnits = 2; // Chart Zoom default
+        private int _ZoomUnits = Commons.ChartConstants.ZoomUnits.Days; // Chart Zoom default
         private bool _RequestDBSuccess = false;
         private string _IsWidgetClassUSymbol;
         private WsStreamCharting.Charter _StreamCharter;
