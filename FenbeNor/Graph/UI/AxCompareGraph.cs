@@ -43,7 +43,7 @@ namespace FenbeNor.Graph.UI
             get { return _ZoomUnits; }
             set { _ZoomUnits = value; }
         }
-        private int _ZoomUnits = 2;
+        private int _ZoomUnits = Commons.ChartConstants.ZoomUnits.Days;
 
 
         public Dictionary<string, BarButtonItem> DicMenuItem
