@@ -2193,7 +2193,7 @@ namespace FenbeNor.Graph.UI
             try
             {
                 Data.Clear();
-                if (DataType == 1 && Valid)
+                if (DataType == (int)ResponseTypes.CommonResponse && Valid)
                 {
                     System.Collections.ArrayList resultRE = (System.Collections.ArrayList)Datas;
                     if (ReqType.ToLower() == "OHLCHIST".ToLower())
