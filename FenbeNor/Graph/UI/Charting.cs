@@ -814,7 +814,7 @@ namespace FenbeNor.Graph.UI
                 try
                 {
                     Data.Clear();
-                    if (DataType == 1 && Valid != false)
+                    if (DataType == (int)ResponseTypes.CommonResponse && Valid != false)
                     {
                         ArrayList myTempData = (ArrayList)Datas;
                         if (ReqType.ToLower() == "OHLCHIST".ToLower())
