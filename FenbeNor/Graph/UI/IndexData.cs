@@ -495,7 +495,7 @@ namespace FenbeNor.Graph.UI
                         }
                     }
                 }
-                else if (DataType == 1 && Valid != false)
+                else if (DataType == (int)ResponseTypes.CommonResponse && Valid != false)
                 {
                     aryReceivedData = (ArrayList)Data;
 
