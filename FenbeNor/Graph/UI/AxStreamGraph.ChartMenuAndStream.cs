@@ -634,7 +634,7 @@ namespace FenbeNor.Graph.UI
 				{
 					// Only DataType 1 with Valid set counts as data. Anything else goes to the
 					// error branch, which also turns off unsubscribe, since no stream was started.
-					if (DataType == 1 && Valid != false)
+					if (DataType == (int)ResponseTypes.CommonResponse && Valid != false)
 					{
 						if (ReqType.ToLower() == "RATE".ToLower())
 						{
