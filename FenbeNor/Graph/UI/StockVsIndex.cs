@@ -165,7 +165,7 @@ namespace FenbeNor.Graph.UI
             {
                 // Only DataType 1 with Valid set carries rows. Any other response is reported as
                 // an error and the progress panel is hidden.
-                if (DataType == 1 && Valid)
+                if (DataType == (int)ResponseTypes.CommonResponse && Valid)
                 {
                     ArrayList a_Data = (ArrayList)Data;
                     // The request type is compared without regard to case.
