@@ -44,34 +44,34 @@ namespace FenbeNor.Strategy.BaseControls
         {
             add
             {
-                InvestorEditValueChanged oLeave;
-                InvestorEditValueChanged oCurrentLeave = m_InvestorSelected;
+                InvestorEditValueChanged expectedHandlers;
+                InvestorEditValueChanged currentHandlers = m_InvestorSelected;
 
                 // Lock-free subscribe: the combined delegate is stored only if the field still
                 // holds the delegate it was built from, otherwise the loop retries against the
                 // newer one, so a handler added at the same moment on another thread is kept.
                 do
                 {
-                    oLeave = oCurrentLeave;
-                    InvestorEditValueChanged oNewLeave = (InvestorEditValueChanged)Delegate.Combine(oLeave, value);
-                    oCurrentLeave = Interlocked.CompareExchange(ref m_InvestorSelected, oNewLeave, oLeave);
+                    expectedHandlers = currentHandlers;
+                    InvestorEditValueChanged newHandlers = (InvestorEditValueChanged)Delegate.Combine(expectedHandlers, value);
+                    currentHandlers = Interlocked.CompareExchange(ref m_InvestorSelected, newHandlers, expectedHandlers);
 
-                } while ((object)oCurrentLeave != (object)oLeave);
+                } while ((object)currentHandlers != (object)expectedHandlers);
             }
             remove
             {
-                InvestorEditValueChanged oLeave;
-                InvestorEditValueChanged oCurrentLeave = m_InvestorSelected;
+                InvestorEditValueChanged expectedHandlers;
+                InvestorEditValueChanged currentHandlers = m_InvestorSelected;
                 // Same retry loop as add, using Delegate.Remove; removing a handler that was never
                 // added leaves the list as it is.
                 do
                 {
-                    oLeave = oCurrentLeave;
-                    InvestorEditValueChanged oNewLeave =
-                        (InvestorEditValueChanged)Delegate.Remove(oLeave, value);
-                    oCurrentLeave = Interlocked.CompareExchange(ref m_InvestorSelected, oNewLeave, oLeave);
+                    expectedHandlers = currentHandlers;
+                    InvestorEditValueChanged newHandlers =
+                        (InvestorEditValueChanged)Delegate.Remove(expectedHandlers, value);
+                    currentHandlers = Interlocked.CompareExchange(ref m_InvestorSelected, newHandlers, expectedHandlers);
 
-                } while ((object)oCurrentLeave != (object)oLeave);
+                } while ((object)currentHandlers != (object)expectedHandlers);
             }
         }
 
