@@ -496,8 +496,8 @@ namespace FenbeNor.Strategy.BaseUI
                 // ID) change the name label. Other topics are ignored.
                 if (Topic != null && ((Topic == "USERNAMP") && (Data != null)))
                 {
-                    FenbeNor.ObjectFactory.EQInvesterDetails ted = (Data as FenbeNor.ObjectFactory.EQInvesterDetails);
-                    if (this.cmbInvestor.Text == ted.UserCode || this.cmbInvestor.Text == ted.UserID)
+                    FenbeNor.ObjectFactory.EQInvesterDetails investorDetails = (Data as FenbeNor.ObjectFactory.EQInvesterDetails);
+                    if (this.cmbInvestor.Text == investorDetails.UserCode || this.cmbInvestor.Text == investorDetails.UserID)
                     {
                         // This uses the same 74-character cut and tooltip rule as the combo change
                         // handler.
