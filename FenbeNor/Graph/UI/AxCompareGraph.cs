@@ -1804,8 +1804,8 @@ namespace FenbeNor.Graph.UI
             long lDays = 0;
             try
             {
-                string strTmp = AxChart.Tag.ToString();
-                string[] aTmp = strTmp.Split('|');
+                string strChartTag = AxChart.Tag.ToString();
+                string[] tagFields = strChartTag.Split('|');
 
                 int lProduct = 0;
                 string Market = string.Empty, Exchange = string.Empty, VolDispType = string.Empty, Symbol = string.Empty;
@@ -1819,29 +1819,29 @@ namespace FenbeNor.Graph.UI
                 // compared series always uses the base chart's period settings.
                 if (!_ChartCompared)
                 {
-                    lProduct = int.Parse(aTmp[0]);
-                    strPeriod = aTmp[1];
-                    eCount = int.Parse(aTmp[2]);
-                    lSize = int.Parse(aTmp[3]);
-                    ePeriod = char.Parse(aTmp[4]);
-                    Market = aTmp[6];
-                    Exchange = aTmp[5];
-                    VolDispType = aTmp[10];
-                    ProductCode = aTmp[11];
-                    Symbol = aTmp[7];
+                    lProduct = int.Parse(tagFields[0]);
+                    strPeriod = tagFields[1];
+                    eCount = int.Parse(tagFields[2]);
+                    lSize = int.Parse(tagFields[3]);
+                    ePeriod = char.Parse(tagFields[4]);
+                    Market = tagFields[6];
+                    Exchange = tagFields[5];
+                    VolDispType = tagFields[10];
+                    ProductCode = tagFields[11];
+                    Symbol = tagFields[7];
                 }
                 else
                 {
-                    lProduct = int.Parse(aTmp[13]);
-                    strPeriod = aTmp[14];
-                    eCount = int.Parse(aTmp[2]);
-                    lSize = int.Parse(aTmp[3]);
-                    ePeriod = char.Parse(aTmp[4]);
-                    Market = aTmp[16];
-                    Exchange = aTmp[15];
-                    VolDispType = aTmp[10];
-                    ProductCode = aTmp[18];
-                    Symbol = aTmp[17];
+                    lProduct = int.Parse(tagFields[13]);
+                    strPeriod = tagFields[14];
+                    eCount = int.Parse(tagFields[2]);
+                    lSize = int.Parse(tagFields[3]);
+                    ePeriod = char.Parse(tagFields[4]);
+                    Market = tagFields[16];
+                    Exchange = tagFields[15];
+                    VolDispType = tagFields[10];
+                    ProductCode = tagFields[18];
+                    Symbol = tagFields[17];
                 }
 
                 // Data is shared with DllResponse and UpdateChartData, so it is cleared here to
@@ -2100,23 +2100,23 @@ namespace FenbeNor.Graph.UI
             Commons.ServerRequest.Type = "OHLCHIST";
             RequestHandler.ClientCallback ClientCallback = new RequestHandler.ClientCallback(DllResponse);
             string strDLLParams = null;
-            string[] strTmp = AxChart.Tag.ToString().Split('|');
+            string[] tagFields = AxChart.Tag.ToString().Split('|');
             // Tag index 3, the interval count, is URL-encoded here because it goes into a
             // query-style parameter string. The Period mapping below reads index 2 from the same
             // tag.
-            strTmp[3] = HttpUtility.UrlEncode(strTmp[3]);
+            tagFields[3] = HttpUtility.UrlEncode(tagFields[3]);
             string Period = null;
             // Codes 1, 2 and 3 map to D, W and M. Any other code leaves Period null, so periodType
             // is sent empty.
-            if (strTmp[2].Equals("1"))
+            if (tagFields[2].Equals("1"))
             {
                 Period = "D";
             }
-            else if (strTmp[2].Equals("2"))
+            else if (tagFields[2].Equals("2"))
             {
                 Period = "W";
             }
-            else if (strTmp[2].Equals("3"))
+            else if (tagFields[2].Equals("3"))
             {
                 Period = "M";
             }
@@ -2124,12 +2124,12 @@ namespace FenbeNor.Graph.UI
             if (!_ChartCompared)
             {
                 strDLLParams = "reqType=OHLCHIST" +
-                                "&exchange=" + strTmp[5] +
-                                "&product=" + strTmp[11] +
-                                "&symbol=" + strTmp[7] +
+                                "&exchange=" + tagFields[5] +
+                                "&product=" + tagFields[11] +
+                                "&symbol=" + tagFields[7] +
                                 "&periodType=" + Period +
-                                "&intervalCount=" + strTmp[3] +
-                                "&intervalType=" + strTmp[4] +
+                                "&intervalCount=" + tagFields[3] +
+                                "&intervalType=" + tagFields[4] +
                                 "&startDate=" + FromDate +
                                 "&lastDate=" + ToDate +
                                 "&deviceType=AW";
@@ -2137,12 +2137,12 @@ namespace FenbeNor.Graph.UI
             else
             {
                 strDLLParams = "reqType=OHLCHIST" +
-                                "&exchange=" + strTmp[15] +
-                                "&product=" + strTmp[18] +
-                                "&symbol=" + strTmp[17] +
+                                "&exchange=" + tagFields[15] +
+                                "&product=" + tagFields[18] +
+                                "&symbol=" + tagFields[17] +
                                 "&periodType=" + Period +
-                                "&intervalCount=" + strTmp[3] +
-                                "&intervalType=" + strTmp[4] +
+                                "&intervalCount=" + tagFields[3] +
+                                "&intervalType=" + tagFields[4] +
                                 "&startDate=" + FromDate +
                                 "&lastDate=" + ToDate +
                                 "&deviceType=AW";
@@ -2158,7 +2158,7 @@ namespace FenbeNor.Graph.UI
                 MethodInvoker messsageBoxShow = new MethodInvoker(delegate()
                 {
                     FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Error in sending request to server! Please retry with valid connection.",
-                                                                        "RequestDataBaseFile: " + strTmp[7] + " (" + strTmp[5] + ")",
+                                                                        "RequestDataBaseFile: " + tagFields[7] + " (" + tagFields[5] + ")",
                                                                         MessageBoxButtons.OK,
                                                                         MessageBoxIcon.Asterisk);
                 });
@@ -2169,7 +2169,7 @@ namespace FenbeNor.Graph.UI
                 else
                 {
                     FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Error in sending request to server! Please retry with valid connection.",
-                                                                        "RequestDataBaseFile: " + strTmp[7] + " (" + strTmp[5] + ")",
+                                                                        "RequestDataBaseFile: " + tagFields[7] + " (" + tagFields[5] + ")",
                                                                         MessageBoxButtons.OK,
                                                                         MessageBoxIcon.Asterisk);
                 }
