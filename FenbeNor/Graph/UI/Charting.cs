@@ -492,14 +492,14 @@ namespace FenbeNor.Graph.UI
                     {
                         getFS = new FileStream(strFileName, FileMode.Open);
                         getSR = new StreamReader(getFS);
-                        string strTemp = getSR.ReadToEnd();
-                        if (strTemp.Contains("#MTAS#"))
+                        string strFileText = getSR.ReadToEnd();
+                        if (strFileText.Contains("#MTAS#"))
                         {
-                            int iTemp = strTemp.IndexOf("#MTAS#");
+                            int markerIndex = strFileText.IndexOf("#MTAS#");
                             // Splitting from the first marker gives "", "MTAS", the tag, "MTAS"
                             // and a trailing part, so a complete tag yields at least 5 parts with
                             // the tag at index 2.
-                            string[] strArr = strTemp.Substring(iTemp).Split('#');
+                            string[] strArr = strFileText.Substring(markerIndex).Split('#');
                             // ##MTAS#FenbeNor#MTAS#
                             //      0    1    2
                             if (strArr.Length >= 5) // A valid Tag Found
