@@ -100,10 +100,10 @@ namespace FenbeNor.BaseUI.Common
                 }
                 else
                 {
-                    // Without preview, the order goes straight to the iq callback. If no handler
+                    // Without preview, the order goes straight to the operationCompleted callback. If no handler
                     // is attached, nothing is sent, and the cached selection keeps its "R" status
                     // without being cleared.
-                    if (iq != null)
+                    if (operationCompleted != null)
                     {
                         Orders objview = null;
 
@@ -139,9 +139,9 @@ namespace FenbeNor.BaseUI.Common
                         objview.ExchRemarksLen = (short)objview.ExchRemarks.Length;
                         objview.AssignedTo = "";
                         objview.AROrderStatus = "R";
-                        if (iq != null)
+                        if (operationCompleted != null)
                         {
-                            iq(objview, "AR Order Rejected");
+                            operationCompleted(objview, "AR Order Rejected");
                         }
                     }
                 }
@@ -215,7 +215,7 @@ namespace FenbeNor.BaseUI.Common
                 }
                 else
                 {
-                    if (iq != null)
+                    if (operationCompleted != null)
                     {
                         Orders objview = null;
                         if (RequestType == "MNU_LOCALORDERBOOK" || RequestType == "MNU_LOCALORDERBOOK_EQUITY" ||
@@ -242,9 +242,9 @@ namespace FenbeNor.BaseUI.Common
                         // "Order Accepted" gives a length of 14.
                         objview.ExchRemarksLen = (short)objview.ExchRemarks.Length;
                         objview.AssignedTo = "";
-                        if (iq != null)
+                        if (operationCompleted != null)
                         {
-                            iq(objview, "AR Order Accepted");
+                            operationCompleted(objview, "AR Order Accepted");
                         }
                     }
                 }
@@ -257,14 +257,14 @@ namespace FenbeNor.BaseUI.Common
             }
         }
         /// <summary>
-        /// Forwards the preview's result to the same iq callback used by the direct path. Nothing
+        /// Forwards the preview's result to the same operationCompleted callback used by the direct path. Nothing
         /// is sent when no handler is attached.
         /// </summary>
         void objview_OperationCompleted(BaseObject Item, string Type)
         {
-            if (iq != null)
+            if (operationCompleted != null)
             {
-                iq(Item, Type);
+                operationCompleted(Item, Type);
             }
         }
 

@@ -179,13 +179,13 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// Passes the dialog's result straight to iq subscribers. It does nothing when there are
+        /// Passes the dialog's result straight to operationCompleted subscribers. It does nothing when there are
         /// none.
         /// </summary>
         private void BulkDelete_OnOperationCompleted(BaseObject Item, string Type)
         {
-            if (iq != null)
-                iq(Item, Type);
+            if (operationCompleted != null)
+                operationCompleted(Item, Type);
         }
 
         private void BulkDeleteForm_KeyUp(object sender, KeyEventArgs e)

@@ -67,11 +67,11 @@ namespace FenbeNor.BaseUI.Common
                                     Orders ObjectOrder=null;
                                      SetOrderForCancel(out ObjectOrder, _selectedOrder);
                                     
-                                    // The request is raised through iq only when a handler is
+                                    // The request is raised through operationCompleted only when a handler is
                                     // attached. The grid selection is cleared in either case.
-                                    if (ObjectOrder != null && iq != null)
+                                    if (ObjectOrder != null && operationCompleted != null)
                                     {
-                                        this.iq((BaseObject)ObjectOrder, "Order Cancellation Requested ");
+                                        this.operationCompleted((BaseObject)ObjectOrder, "Order Cancellation Requested ");
                                     }
                                     ((FenbeNor.BaseControls.Controls.TxGrid)this.QueryOB_Buy).Selection.Clear();
                                     ((FenbeNor.BaseControls.Controls.TxGrid)this.QueryOB_Sell).Selection.Clear();
@@ -158,7 +158,7 @@ namespace FenbeNor.BaseUI.Common
                                     }
 
 
-                                    if (this.ip != null && orderList.Count > 0)
+                                    if (this.ordersCancel != null && orderList.Count > 0)
                                     {
                                         // The batch flag is set even when the request type is not
                                         // a local order book and no batch is sent.
@@ -167,7 +167,7 @@ namespace FenbeNor.BaseUI.Common
                                         // books (general, equity and debt).
                                         if (RequestType == "MNU_LOCALORDERBOOK" || RequestType == "MNU_LOCALORDERBOOK_EQUITY" || RequestType == "MNU_LOCALORDERBOOK_DEBT")
                                         {
-                                            this.ip(orderList, "LOBBatchOrdersCancel");
+                                            this.ordersCancel(orderList, "LOBBatchOrdersCancel");
                                         }
                                     }
 
@@ -302,7 +302,7 @@ namespace FenbeNor.BaseUI.Common
             }
         }
         /// <summary>
-        /// Passes the order to the external order entry through the menu handler im, using a
+        /// Passes the order to the external order entry through the menu handler transactionOrderClicked, using a
         /// synthetic item click named as the copy-transaction menu.
         /// </summary>
         private void InvokeCopyExternalOE(object sender, Orders ObjTransaction)
@@ -313,12 +313,12 @@ namespace FenbeNor.BaseUI.Common
                 ItemClickEventArgs Obj = new ItemClickEventArgs(objitem, null);
                 string orderID = ObjTransaction.OrderID;
                 // The order ID is blanked so the external form treats the order as a new one
-                // rather than a modification. It is restored after im returns, so the cached
-                // selected item keeps its ID; if im throws, the ID stays blank.
+                // rather than a modification. It is restored after transactionOrderClicked returns, so the cached
+                // selected item keeps its ID; if transactionOrderClicked throws, the ID stays blank.
                 ObjTransaction.OrderID = "";
                 Obj.Item.Name = "MNU_COPYTRANSACTIONORDERENTRY";
                 Obj.Item.Tag = ObjTransaction;
-                im(sender, Obj);
+                transactionOrderClicked(sender, Obj);
                 ObjTransaction.OrderID = orderID;
             }
         }

@@ -124,9 +124,9 @@ namespace FenbeNor.BaseUI.Common
                                             #endregion
                                             // With no subscriber, the request is built and then
                                             // dropped without any notice.
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                             // Returning here keeps the derived-key lookup below
                                             // from running, which would raise a second request for
@@ -203,9 +203,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -255,9 +255,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (iq != null)
+                                    if (operationCompleted != null)
                                     {
-                                        iq(cancelorder, "Order Cancellation Requested ");
+                                        operationCompleted(cancelorder, "Order Cancellation Requested ");
                                     }
 
 
@@ -325,9 +325,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                             return;
                                         }
@@ -386,9 +386,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -432,9 +432,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (iq != null)
+                                    if (operationCompleted != null)
                                     {
-                                        iq(cancelorder, "Order Cancellation Requested ");
+                                        operationCompleted(cancelorder, "Order Cancellation Requested ");
                                     }
 
 
@@ -504,9 +504,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                             return;
                                         }
@@ -587,9 +587,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -634,9 +634,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (iq != null)
+                                    if (operationCompleted != null)
                                     {
-                                        iq(cancelorder, "Order Cancellation Requested ");
+                                        operationCompleted(cancelorder, "Order Cancellation Requested ");
                                     }
 
 
@@ -704,9 +704,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                             return;
                                         }
@@ -766,9 +766,9 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.TimeInForce;
                                             cancelorder.ClientID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.ClientID;
                                             #endregion
-                                            if (iq != null)
+                                            if (operationCompleted != null)
                                             {
-                                                iq(cancelorder, "Order Cancellation Requested ");
+                                                operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
                                     }
@@ -813,9 +813,9 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TimeInForce = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.TimeInForce;
                                     cancelorder.ClientID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.ClientID;
                                     #endregion
-                                    if (iq != null)
+                                    if (operationCompleted != null)
                                     {
-                                        iq(cancelorder, "Order Cancellation Requested ");
+                                        operationCompleted(cancelorder, "Order Cancellation Requested ");
                                     }
 
 

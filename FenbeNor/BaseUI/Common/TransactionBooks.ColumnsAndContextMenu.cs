@@ -625,7 +625,7 @@ namespace FenbeNor.BaseUI.Common
                 }
                 TxForm ARorderform = new TxForm();
                 // With order preview enabled, the order is shown in a confirmation dialog.
-                // Otherwise it is sent straight to the iq callback.
+                // Otherwise it is sent straight to the operationCompleted callback.
                 if (CacheManager.CacheManager.ApplicationSettings.EnableOrderPreview)
                 {
                     AROrderPreview objview = new AROrderPreview();
@@ -682,7 +682,7 @@ namespace FenbeNor.BaseUI.Common
                         ARorderform.ShowDialog(CacheManager.CacheManager.UIManagerForm);
                     }
                 }
-                else if (iq != null)
+                else if (operationCompleted != null)
                 {
                     // tmpHead stays null unless the request type matches one of the branches
                     // below. The assignment that follows then throws, and the exception is logged.
@@ -713,9 +713,9 @@ namespace FenbeNor.BaseUI.Common
                     // The length is stored as a short alongside the remarks text.
                     tmpHead.ExchRemarksLen = (short)tmpHead.ExchRemarks.Length;
                     tmpHead.AssignedTo = "";
-                    if (iq != null)
+                    if (operationCompleted != null)
                     {
-                        iq.Invoke(tmpHead, "AR Order Assigned");
+                        operationCompleted.Invoke(tmpHead, "AR Order Assigned");
                     }
                 }
 

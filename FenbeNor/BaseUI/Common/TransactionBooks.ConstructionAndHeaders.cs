@@ -23,27 +23,27 @@ namespace FenbeNor.BaseUI.Common
     {
         #region************************* GLOBAL EVENT DECLARATION SECTION ***************************
 
-        private DevExpress.XtraBars.ItemClickEventHandler im;
+        private DevExpress.XtraBars.ItemClickEventHandler transactionOrderClicked;
         public event DevExpress.XtraBars.ItemClickEventHandler TransactionOrderClicked
         {
-            add { im += value; }
-            remove { im -= value; }
+            add { transactionOrderClicked += value; }
+            remove { transactionOrderClicked -= value; }
         }
-        private ProgressChangedEventHandler io;
+        private ProgressChangedEventHandler processCompleted;
         public event ProgressChangedEventHandler ProcessCompleted
         {
-            add { io += value; }
-            remove { io -= value; }
+            add { processCompleted += value; }
+            remove { processCompleted -= value; }
         }
         public string GetProductFilterEnabled { get { return _getProductFilterEnabled; } set { _getProductFilterEnabled = value; } }
         public TxLayoutControl Layoutcontrol { get { return this.txLayoutControl1; } set { this.txLayoutControl1 = value; } }
         public bool IsMakeSelectEnabled { get { return _isMakeSelectEnabled; } set { _isMakeSelectEnabled = value; } }
 
-        private BatchUploadOperationCompeled ip;
+        private BatchUploadOperationCompeled ordersCancel;
         public event BatchUploadOperationCompeled OrdersCancel
         {
-            add { ip += value; }
-            remove { ip -= value; }
+            add { ordersCancel += value; }
+            remove { ordersCancel -= value; }
         }
 
         #endregion
@@ -299,11 +299,11 @@ namespace FenbeNor.BaseUI.Common
             // result.
             return orderBookHeader1.AutoRefresh();
         }
-        private OperationCompeled iq;
+        private OperationCompeled operationCompleted;
         public event OperationCompeled OperationCompleted
         {
-            add { iq += value; }
-            remove { iq -= value; }
+            add { operationCompleted += value; }
+            remove { operationCompleted -= value; }
         }
         public void ChangeCheckStatus(bool CheckState)
         {

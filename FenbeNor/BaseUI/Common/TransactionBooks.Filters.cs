@@ -639,7 +639,7 @@ namespace FenbeNor.BaseUI.Common
         {
             // Does nothing when no invoker is attached, so a refresh before wiring is silently
             // dropped.
-            if (io != null)
+            if (processCompleted != null)
             {
                 // The order-ID dropdown is emptied before the new query so that stale IDs from the
                 // previous result cannot be picked.
@@ -692,7 +692,7 @@ namespace FenbeNor.BaseUI.Common
                 objOB.RequestType = m_sRequestType;
                 // A fresh unique ID per refresh identifies the request.
                 objOB.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
-                io.Invoke(objOB, new System.ComponentModel.ProgressChangedEventArgs((int)orderBookHeader1.RequestObjectType, new object()));
+                processCompleted.Invoke(objOB, new System.ComponentModel.ProgressChangedEventArgs((int)orderBookHeader1.RequestObjectType, new object()));
             }
         }
 
@@ -1004,7 +1004,7 @@ namespace FenbeNor.BaseUI.Common
                     objArgs.Item.Name = "MNU_TRANSACTIONORDERENTRY";
                 }
                 objArgs.Item.Tag = ObjTransaction;
-                im.Invoke(sender, objArgs);
+                transactionOrderClicked.Invoke(sender, objArgs);
             }
         }
 

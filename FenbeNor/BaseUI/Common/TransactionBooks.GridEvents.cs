@@ -502,7 +502,7 @@ namespace FenbeNor.BaseUI.Common
 
         /// <summary>
         /// The order entry panel is collapsed and modify mode is cleared before the modification
-        /// request is raised. iq is only called when a handler is attached.
+        /// request is raised. operationCompleted is only called when a handler is attached.
         /// </summary>
         private void orderEntry1_ModifyBuyOrderClicked(object sender, Orders Item)
         {
@@ -515,9 +515,9 @@ namespace FenbeNor.BaseUI.Common
                 this.OrderEntry.Expanded = false;
                 IsOrderModifyMode = false;
                 this.OrderEntry.TextVisible = false;
-                if (iq != null)
+                if (operationCompleted != null)
                 {
-                    iq(Item, "Order Modification Requested ");
+                    operationCompleted(Item, "Order Modification Requested ");
                 }
             }
             catch (Exception ex)

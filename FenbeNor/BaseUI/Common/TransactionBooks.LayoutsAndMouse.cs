@@ -508,12 +508,12 @@ namespace FenbeNor.BaseUI.Common
                             "Abort Batch Order Cancel",MessageBoxButtons.YesNo,MessageBoxIcon.Question);
                         if (aRes == DialogResult.Yes)
                         {
-                            if (this.ip != null)
+                            if (this.ordersCancel != null)
                             {
                                 // The caller is told the batch cancel has stopped before the
                                 // control is enabled again and the ticks are cleared.
                                 if (this.RequestType == "MNU_LOCALORDERBOOK" || this.RequestType == "MNU_LOCALORDERBOOK_EQUITY" || this.RequestType == "MNU_LOCALORDERBOOK_DEBT")
-                                    this.ip(null, "LOBBatchOrdersCancelStopped");
+                                    this.ordersCancel(null, "LOBBatchOrdersCancelStopped");
                             }
 
                             MethodInvoker UnlockUIMethod = null;

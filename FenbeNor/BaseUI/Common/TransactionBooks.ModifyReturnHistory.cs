@@ -430,7 +430,7 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// Builds the history request from the order, sends it through iq when io is set, then
+        /// Builds the history request from the order, sends it through operationCompleted when processCompleted is set, then
         /// shows the history in a modal dialog. A null order does nothing.
         /// </summary>
         public void CreateOrderHistory(FenbeNor.ObjectFactory.Transactional.Orders ObjOrderHistory, string CiffCode)
@@ -477,7 +477,7 @@ namespace FenbeNor.BaseUI.Common
                     // The history view is created before the request goes out and is passed as
                     // ParamObject, so the response can be matched to this view.
                     OrderHistory UObj = new OrderHistory(m_HistoryDataBind, ObjOrderHistory);
-                    if (io != null)
+                    if (processCompleted != null)
                     {
                         FenbeNor.ObjectFactory.UIManagerTransactions UIManagerObj = new FenbeNor.ObjectFactory.UIManagerTransactions();
                         UIManagerObj.RequestObject = m_RequestObj;
@@ -491,10 +491,10 @@ namespace FenbeNor.BaseUI.Common
                         UIManagerObj.UniqueRequestID = FenbeNor.Utilities.UtilitiesBase.GetUniqueNumber();
                         UIManagerObj.ParamObject = UObj;
 
-                        // The request is sent only when both io and iq are set; otherwise the
+                        // The request is sent only when both processCompleted and operationCompleted are set; otherwise the
                         // dialog opens with the cleared binding.
-                        if (iq != null)
-                            iq(UIManagerObj, "Order History Requested");
+                        if (operationCompleted != null)
+                            operationCompleted(UIManagerObj, "Order History Requested");
                     }
 
                     TxForm ofrm = new TxForm();

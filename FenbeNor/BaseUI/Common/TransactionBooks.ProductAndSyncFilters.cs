@@ -201,9 +201,9 @@ namespace FenbeNor.BaseUI.Common
                 {
                     // When no handler is attached, the request is dropped, but the information
                     // line is still logged.
-                    if (iq != null)
+                    if (operationCompleted != null)
                     {
-                        iq(tradesreq, "TRDCANRQ");
+                        operationCompleted(tradesreq, "TRDCANRQ");
                     }
 
                     Log4FenbeNor.LogInformation("TransactionBooks > ProcessTrdCanReq : Sent Cancel Order count=" + (reqCount + revCount) + " (N=" + reqCount + ", Y=" + revCount + ")");
