@@ -32,13 +32,13 @@ namespace FenbeNor.BaseUI.Common
 {
     public partial class OrderEntry :  DevExpress.XtraEditors.XtraUserControl, IOrderEntry
     {
-        private ModifyBuyOrderClick lu;
+        private ModifyBuyOrderClick modifyBuyOrderClicked;
         public event ModifyBuyOrderClick ModifyBuyOrderClicked
         {
-            // The public event is backed by the lu delegate field. OrderClick raises it directly
+            // The public event is backed by the modifyBuyOrderClicked delegate field. OrderClick raises it directly
             // for order modifications.
-            add { lu += value; }
-            remove { lu -= value; }
+            add { modifyBuyOrderClicked += value; }
+            remove { modifyBuyOrderClicked -= value; }
         }
 
         #region fills counter/floor figure for client code.
@@ -300,21 +300,21 @@ namespace FenbeNor.BaseUI.Common
 
                                 if (orderpreview.m_OrderpreviewResult == DialogResult.OK)
                                 {
-                                    // Modifications go out through lu, the ModifyBuyOrderClicked
+                                    // Modifications go out through modifyBuyOrderClicked, the ModifyBuyOrderClicked
                                     // handlers, with the sender passed through. New orders use OperationCompleted
                                     // instead.
-                                    if (lu != null)
+                                    if (modifyBuyOrderClicked != null)
                                     {
-                                        lu(sender, m_Orders);
+                                        modifyBuyOrderClicked(sender, m_Orders);
                                     }
                                     ClearFields();
                                 }
                             }
                             else
                             {
-                                if (lu != null)
+                                if (modifyBuyOrderClicked != null)
                                 {
-                                    lu(sender, m_Orders);
+                                    modifyBuyOrderClicked(sender, m_Orders);
                                 }
                                 ClearFields();
                             }
