@@ -307,7 +307,7 @@ namespace FenbeNor.BaseUI.Common
 
         /// </summary>
         /// <returns></returns>
-        private double BlackScholes(bool flg, double curPrice, double strkPrice, double timeExpire, double intRate, double dividend, double Volatility)
+        private double BlackScholes(bool isCall, double curPrice, double strkPrice, double timeExpire, double intRate, double dividend, double Volatility)
         {
             double option_Option = 0;
             try
@@ -325,9 +325,9 @@ namespace FenbeNor.BaseUI.Common
                 d1 = (tmp + ((intRate - dividend + (Volatility * Volatility / 2)) * timeExpire)) / demoninatr;
                 d2 = (d1 - (Volatility * Math.Sqrt(timeExpire)));
 
-                // flg true prices a call and false prices a put. Both results are rounded to 5
+                // isCall true prices a call and false prices a put. Both results are rounded to 5
                 // decimals.
-                if (flg == true)
+                if (isCall == true)
                 {
                     option_Option = Math.Round((curPrice * Math.Exp((dividend - intRate) * timeExpire) * CND(d1)) - (strkPrice * Math.Exp(-intRate * timeExpire) * CND(d2)), 5);
                     return option_Option;
@@ -362,7 +362,7 @@ namespace FenbeNor.BaseUI.Common
 
         /// </summary>
         /// <returns></returns>
-        private double Delta(bool flg, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
+        private double Delta(bool isCall, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
         {
             double Option_delta = 0;
             double tmp = 0, d1 = 0;
@@ -370,9 +370,9 @@ namespace FenbeNor.BaseUI.Common
             {
                 tmp = Math.Log(curprice / strprice);
                 d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / (volatil * Math.Sqrt(timexp));
-                // flg true gives call delta. The put branch uses N(d1) - 1, so a put's delta is
+                // isCall true gives call delta. The put branch uses N(d1) - 1, so a put's delta is
                 // never positive.
-                if (flg == true)
+                if (isCall == true)
                 {
                     Option_delta = Math.Round(Math.Exp(-divident * timexp) * CND(d1), 5);
 
@@ -400,14 +400,14 @@ namespace FenbeNor.BaseUI.Common
 
         /// </summary>
         /// <returns></returns>
-        private double Gamma(bool flg, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
+        private double Gamma(bool isCall, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
         {
             double Option_gamma = 0;
             try
             {
                 double tmp = Math.Log(curprice / strprice);
                 double d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / (volatil * Math.Sqrt(timexp));
-                // flg is ignored because the same expression is used for calls and puts.
+                // isCall is ignored because the same expression is used for calls and puts.
                 Option_gamma = Math.Round(ND(d1) * Math.Exp(-divident * timexp) / (curprice * volatil * Math.Sqrt(timexp)), 5);
 
             }
@@ -429,7 +429,7 @@ namespace FenbeNor.BaseUI.Common
 
         /// </summary>
         /// <returns></returns>
-        private double Vega(bool flg, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
+        private double Vega(bool isCall, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
         {
             double option_vega = 0;
             double tmp = 0, d1 = 0, vega = 0;
@@ -437,7 +437,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 tmp = Math.Log(curprice / strprice);
                 d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / (volatil * Math.Sqrt(timexp));
-                // flg is ignored, and the value is for the volatility as a fraction, so it is per
+                // isCall is ignored, and the value is for the volatility as a fraction, so it is per
                 // 1.00 change in volatility.
                 vega = Math.Round((curprice * Math.Exp(-divident * timexp)) * (ND(d1)) * Math.Sqrt(timexp), 5);
                 option_vega = vega;
@@ -461,7 +461,7 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         /// <returns></returns>
 
-        private double Theta(bool flg, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
+        private double Theta(bool isCall, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
         {
             double option_theta = 0;
             double tmp = 0, d1 = 0, d2 = 0;
@@ -470,8 +470,8 @@ namespace FenbeNor.BaseUI.Common
                 tmp = Math.Log(curprice / strprice);
                 d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / (volatil * Math.Sqrt(timexp));
                 d2 = d1 - (volatil * Math.Sqrt(timexp));
-                // The flg false branch is the put. Theta is per year because timexp is in years.
-                if (flg == false)
+                // The isCall false branch is the put. Theta is per year because timexp is in years.
+                if (isCall == false)
                 {
                     option_theta = Math.Round(-((curprice * ND(d1) * volatil * Math.Exp(-divident * timexp)) / (2 * Math.Sqrt(timexp))) - (divident * curprice * CND(-d1) * Math.Exp(-divident * timexp)) + (inrrate * strprice * Math.Exp(-inrrate * timexp) * CND(-d2)), 5);
                 }
@@ -499,7 +499,7 @@ namespace FenbeNor.BaseUI.Common
         /// <returns></returns>
 
 
-        private double Rho(bool flg, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
+        private double Rho(bool isCall, double curprice, double strprice, double timexp, double inrrate, double divident, double volatil)
         {
             double option_rho = 0;
             double tmp = 0, d1 = 0, d2 = 0;
@@ -509,7 +509,7 @@ namespace FenbeNor.BaseUI.Common
                 tmp = Math.Log(curprice / strprice);
                 d1 = (tmp + ((inrrate - divident + (volatil * volatil / 2)) * timexp)) / ((volatil) * Math.Sqrt(timexp));
                 d2 = d1 - (volatil * Math.Sqrt(timexp));
-                if (flg == true)
+                if (isCall == true)
                 {
                     // A dividend yield of exactly zero switches to -T times the option price. Any
                     // other yield uses the strike-based expression.
@@ -523,7 +523,7 @@ namespace FenbeNor.BaseUI.Common
                         option_rho = timexp * strprice * Math.Exp(-inrrate * timexp) * CND(d2);
                     }
                 }
-                else if (flg == false)
+                else if (isCall == false)
                 {
                     if (divident == 0)
                     {
@@ -927,11 +927,11 @@ namespace FenbeNor.BaseUI.Common
 
 
                 // The dates the editors hold, whatever pattern they show them in.
-                DateTime dttest1 = dtExercise.DateTime.Date;
-                DateTime dttest2 = dtValuation.DateTime.Date;
+                DateTime exerciseDate = dtExercise.DateTime.Date;
+                DateTime valuationDate = dtValuation.DateTime.Date;
 
-                TimeSpan InterestRate = dttest1.Subtract(dttest2);
-                double NoofDays = System.Convert.ToDouble(InterestRate.TotalDays.ToString());
+                TimeSpan timeToExercise = exerciseDate.Subtract(valuationDate);
+                double NoofDays = System.Convert.ToDouble(timeToExercise.TotalDays.ToString());
 
                 // Exercise must be strictly after valuation. A zero-day span would make the time
                 // terms below zero and give NaN or infinite Greeks.
@@ -1107,11 +1107,11 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                bool valueflg = false;
+                bool isCall = false;
                 int t;
                 double r, y, f, d;
                 double timevalue;
-                string z, x, v, ite,ts, tss, wasss;
+                string deltaText, gammaText, vegaText, optionPriceText,timeValueText, thetaText, rhoText;
                 // Parsing happens before CheckValidations on purpose, because validation checks
                 // these fields rather than the text. Text that fails to parse leaves 0, which then
                 // fails the "greater than 0" checks.
@@ -1131,10 +1131,10 @@ namespace FenbeNor.BaseUI.Common
                 t = 20;
                 if (CheckValidations() == true)
                 {
-                    DateTime dttest1 = dtExercise.DateTime.Date;
-                    DateTime dttest2 = dtValuation.DateTime.Date;
-                    TimeSpan InterestRate = dttest1.Subtract(dttest2);
-                    timeexpire = System.Convert.ToDouble(InterestRate.TotalDays.ToString());
+                    DateTime exerciseDate = dtExercise.DateTime.Date;
+                    DateTime valuationDate = dtValuation.DateTime.Date;
+                    TimeSpan timeToExercise = exerciseDate.Subtract(valuationDate);
+                    timeexpire = System.Convert.ToDouble(timeToExercise.TotalDays.ToString());
                     // Days to years on a 365-day basis. For example, 365 days gives 1.0 and 182
                     // days gives about 0.4986.
                     d = timeexpire / 365;
@@ -1146,7 +1146,7 @@ namespace FenbeNor.BaseUI.Common
                     {
                         if (LookUpOptType.EditValue.ToString() == "Call")
                         {
-                            valueflg = true;
+                            isCall = true;
                             if (currentprice > strikePrice)
                             {
                                 edtInstrinsicValue.Text = Math.Round(currentprice - strikePrice, 5).ToString();
@@ -1159,7 +1159,7 @@ namespace FenbeNor.BaseUI.Common
 
                         if (LookUpOptType.EditValue.ToString() == "Put")
                         {
-                            valueflg = false;
+                            isCall = false;
                             if (strikePrice > currentprice)
                             {
                                 edtInstrinsicValue.Text = Math.Round((strikePrice - currentprice), 4).ToString();
@@ -1169,27 +1169,27 @@ namespace FenbeNor.BaseUI.Common
                                 edtInstrinsicValue.Text = "0";
                             }
                         }
-                        delta = Delta(valueflg, currentprice, strikePrice, d, r, y, f);
-                        gamma = Gamma(valueflg, currentprice, strikePrice, d, r, y, f);
-                        vega = Vega(valueflg, currentprice, strikePrice, d, r, y, f);
-                        theta = Theta(valueflg, currentprice, strikePrice, d, r, y, f);
+                        delta = Delta(isCall, currentprice, strikePrice, d, r, y, f);
+                        gamma = Gamma(isCall, currentprice, strikePrice, d, r, y, f);
+                        vega = Vega(isCall, currentprice, strikePrice, d, r, y, f);
+                        theta = Theta(isCall, currentprice, strikePrice, d, r, y, f);
                         // Rho is the only Greek rounded here, because Rho itself does not round.
-                        rho = Math.Round(Rho(valueflg, currentprice, strikePrice, d, r, y, f), 5);
-                        blocksholes = BlackScholes(valueflg, currentprice, strikePrice, d, r, y, f);
-                        ite = ToLongString(blocksholes);
-                        z = ToLongString(delta);
-                        x = ToLongString(gamma);
-                        v = ToLongString(vega);
-                        tss = ToLongString(theta);
-                        wasss = ToLongString(rho);
+                        rho = Math.Round(Rho(isCall, currentprice, strikePrice, d, r, y, f), 5);
+                        blocksholes = BlackScholes(isCall, currentprice, strikePrice, d, r, y, f);
+                        optionPriceText = ToLongString(blocksholes);
+                        deltaText = ToLongString(delta);
+                        gammaText = ToLongString(gamma);
+                        vegaText = ToLongString(vega);
+                        thetaText = ToLongString(theta);
+                        rhoText = ToLongString(rho);
 
                         edtTimeToExpire.Text = timeexpire.ToString();
-                        edtOptionPrice.Text =ite;
-                        edtDelta.Text =z;
-                        edtGamma.Text =x;
-                        edtVeha.Text =v;
-                        edtTheta.Text =tss;
-                        edtRho.Text =wasss;
+                        edtOptionPrice.Text =optionPriceText;
+                        edtDelta.Text =deltaText;
+                        edtGamma.Text =gammaText;
+                        edtVeha.Text =vegaText;
+                        edtTheta.Text =thetaText;
+                        edtRho.Text =rhoText;
 
                         // Time value is derived from the text shown in the boxes, not from the
                         // doubles. This is why the price is first expanded by ToLongString, so
@@ -1201,8 +1201,8 @@ namespace FenbeNor.BaseUI.Common
                         edtTimeValue.Text = Math.Round(optionprice - Instrinsicvalue, 5).ToString();
                         double.TryParse(edtTimeValue.Text, out timevalue);
 
-                        ts = ToLongString(timevalue);
-                         edtTimeValue.Text =ts;
+                        timeValueText = ToLongString(timevalue);
+                         edtTimeValue.Text =timeValueText;
                     }
 
                     else if (LookUpExerciseType.EditValue.ToString() == "American")
@@ -1226,7 +1226,7 @@ namespace FenbeNor.BaseUI.Common
 
                         if (LookUpOptType.EditValue.ToString() == "Call")
                         {
-                            valueflg = true;
+                            isCall = true;
                             if (currentprice > strikePrice)
                             {
                                 edtInstrinsicValue.Text = Math.Round(currentprice - strikePrice, 5).ToString();
@@ -1239,7 +1239,7 @@ namespace FenbeNor.BaseUI.Common
 
                         if (LookUpOptType.EditValue.ToString() == "Put")
                         {
-                            valueflg = false;
+                            isCall = false;
                             if (strikePrice > currentprice)
                             {
 
@@ -1251,28 +1251,28 @@ namespace FenbeNor.BaseUI.Common
                             }
 
                         }
-                        delta = Delta(valueflg, currentprice, strikePrice, d, r, y, f);
-                        gamma = Gamma(valueflg, currentprice, strikePrice, d, r, y, f);
-                        vega = Vega(valueflg, currentprice, strikePrice, d, r, y, f);
-                        theta = Theta(valueflg, currentprice, strikePrice, d, r, y, f);
-                        rho = Math.Round(Rho(valueflg, currentprice, strikePrice, d, r, y, f), 5);
-                        z = ToLongString(delta);
-                        x = ToLongString(gamma);
-                        v = ToLongString(vega);
-                        tss = ToLongString(theta);
-                        wasss = ToLongString(rho);
+                        delta = Delta(isCall, currentprice, strikePrice, d, r, y, f);
+                        gamma = Gamma(isCall, currentprice, strikePrice, d, r, y, f);
+                        vega = Vega(isCall, currentprice, strikePrice, d, r, y, f);
+                        theta = Theta(isCall, currentprice, strikePrice, d, r, y, f);
+                        rho = Math.Round(Rho(isCall, currentprice, strikePrice, d, r, y, f), 5);
+                        deltaText = ToLongString(delta);
+                        gammaText = ToLongString(gamma);
+                        vegaText = ToLongString(vega);
+                        thetaText = ToLongString(theta);
+                        rhoText = ToLongString(rho);
                         edtTimeToExpire.Text = timeexpire.ToString();
-                        edtDelta.Text =z;
-                        edtGamma.Text = x;
-                        edtVeha.Text =v;
-                        edtTheta.Text =tss;
-                        edtRho.Text = wasss;
+                        edtDelta.Text =deltaText;
+                        edtGamma.Text = gammaText;
+                        edtVeha.Text =vegaText;
+                        edtTheta.Text =thetaText;
+                        edtRho.Text = rhoText;
                         double.TryParse(edtInstrinsicValue.Text, out Instrinsicvalue);
                         double.TryParse(edtOptionPrice.Text, out optionprice);
                         edtTimeValue.Text = Math.Round(optionprice - Instrinsicvalue, 5).ToString();
                         double.TryParse(edtTimeValue.Text, out timevalue);
-                        ts = ToLongString(timevalue);
-                        edtTimeValue.Text=ts;
+                        timeValueText = ToLongString(timevalue);
+                        edtTimeValue.Text=timeValueText;
                     }
                 }
             }
