@@ -23,7 +23,7 @@ namespace FenbeNor.BaseUI.Common
         private System.ComponentModel.IContainer components;
         private FenbeNor.BaseControls.Controls.TxLayoutControl lcOrderEntry;
         private DevExpress.XtraLayout.LayoutControlGroup lcgOrderEntry;
-        private ScriptChanged ss;
+        private ScriptChanged selectionChanged;
         private double dblprice;
         private double dbltrigprice;
         private int IntQty;
@@ -34,7 +34,7 @@ namespace FenbeNor.BaseUI.Common
         private FenbeNor.BaseControls.Controls.TxSORTradingCodeCombo cmbScript;
         private FenbeNor.BaseControls.Controls.TxGridControl txSORTradingCodeCombo1View;
         private DevExpress.XtraLayout.LayoutControlItem layTradingCode;
-        private OperationCompeled st;
+        private OperationCompeled operationCompleted;
         private FenbeNor.BaseControls.Controls.InvestorCombo cmbInvestor;
         private FenbeNor.BaseControls.Controls.TxGridControl investorCombo1View;
         private DevExpress.XtraLayout.LayoutControlItem layInvestorID;
@@ -741,13 +741,13 @@ namespace FenbeNor.BaseUI.Common
             add
             {
 
-                ss += value;
+                selectionChanged += value;
 
             }
             remove
             {
 
-                ss -= value;
+                selectionChanged -= value;
 
             }
 
@@ -761,13 +761,13 @@ namespace FenbeNor.BaseUI.Common
             add
             {
 
-                st += value;
+                operationCompleted += value;
 
             }
             remove
             {
 
-                st -= value;
+                operationCompleted -= value;
 
             }
 
@@ -1377,16 +1377,16 @@ namespace FenbeNor.BaseUI.Common
                                 // entered.
                                 if (orderPreview.m_OrderpreviewResult == DialogResult.OK)
                                 {
-                                    if (st != null)
+                                    if (operationCompleted != null)
                                     {
-                                        st(m_Orders, "SOR Order Requested ");
+                                        operationCompleted(m_Orders, "SOR Order Requested ");
                                     }
                                     ClearFields();
                                 }
                             }
                             else
                             {
-                                if (st != null)
+                                if (operationCompleted != null)
                                 {
                                     // Forces the exchange to NSE before the last-entered key is
                                     // stored. The key has the form
@@ -1397,7 +1397,7 @@ namespace FenbeNor.BaseUI.Common
                                         // Store Last Entered Sector Details
                                         CacheManager.CacheManager.LastEnteredSectorDetails = cmbExchange.SelectedItem.APIValue + "_" + cmbProduct.SelectedItem.DisplayString + "_" + cmbInvestor.SelectedItem.UserCode + "|" + cmbSettlorID.Text;
                                     }
-                                    st(m_Orders, "SOR Order Requested ");
+                                    operationCompleted(m_Orders, "SOR Order Requested ");
                                 }
                                 ClearFields();
                             }
@@ -1596,9 +1596,9 @@ namespace FenbeNor.BaseUI.Common
 
 
                 _SelectedScript = ObjInsMaster;
-                if (ss != null)
+                if (selectionChanged != null)
                 {
-                    ss(this, (BaseObject)cmbScript.GetSelectedDataRow());
+                    selectionChanged(this, (BaseObject)cmbScript.GetSelectedDataRow());
                 }
 
                 if (ObjInsMaster != null)
@@ -1607,11 +1607,11 @@ namespace FenbeNor.BaseUI.Common
 
                     // Asks the host, through OperationCompleted, to add the chosen symbol to
                     // market watch, keyed by its unique symbol.
-                    if (st != null)
+                    if (operationCompleted != null)
                     {
                         BaseObject otherRequest = new BaseObject();
                         otherRequest.APITopic = ObjInsMaster.StockItemData.UniqueSymbol;
-                        st(otherRequest, "MarketwatchScriptAdd");
+                        operationCompleted(otherRequest, "MarketwatchScriptAdd");
                     }
                     // Quantity limits follow the selected instrument's exchange-product key.
                     txtQty.SetLimits(ObjInsMaster.StockItemData.Exchange_Product, ObjInsMaster.StockItemData.UniqueSymbol);
@@ -1911,13 +1911,13 @@ namespace FenbeNor.BaseUI.Common
         /// <param name="e"></param>
         private void lblInvestorSearch_Click(object sender, EventArgs e)
         {
-            if (st != null)
+            if (operationCompleted != null)
             {
                 BaseObject otherRequest = new BaseObject();
                 // The host is asked to open the investor search page, and the request is keyed by
                 // menu topic.
                 otherRequest.APITopic = "MNU_INVESTORSEARCH";
-                st(otherRequest, "WEBURLREQ");
+                operationCompleted(otherRequest, "WEBURLREQ");
             }
         }
 
