@@ -325,17 +325,17 @@ namespace FenbeNor.BaseUI.Common
         private void marketWatchSplit1_OperationCompleted(BaseObject Item, string Type)
         {
             // Events are passed on only when a handler is attached. Otherwise they are dropped.
-            if (dg != null)
+            if (ProcessCompletedHandlers != null)
             {
-                dg(Item, Type);
+                ProcessCompletedHandlers(Item, Type);
             }
         }
 
         private void marketWatchSplit1_TransactionOrderClicked(object sender, ItemClickEventArgs e)
         {
-            if (di != null)
+            if (MenuClickedHandlers != null)
             {
-                di(sender, e);
+                MenuClickedHandlers(sender, e);
             }
         }
 
@@ -603,9 +603,9 @@ namespace FenbeNor.BaseUI.Common
             MarketWatchGrid.LayoutChanged = false;
 
             // Listeners are told the watch is unloading before any child controls are disposed.
-            if (de != null)
+            if (LoadScriptHandlers != null)
             {
-                de(this, ObjSymbol, "UnloadLoadWatch");
+                LoadScriptHandlers(this, ObjSymbol, "UnloadLoadWatch");
             }
 
             // Child disposal runs whether disposing is true or false.

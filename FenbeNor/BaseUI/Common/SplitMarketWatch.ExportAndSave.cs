@@ -447,11 +447,11 @@ namespace FenbeNor.BaseUI.Common
                         LocateRowUniqueSymbol(strUniqueSymbolNameSelectedInMarket);
                     }
                 }
-                // dd is notified only for an instrument actually added. Duplicates and the
+                // ScriptEventHandlers is notified only for an instrument actually added. Duplicates and the
                 // over-limit path return or skip it.
-                if (dd != null && !isScriptAlreadyExist)
+                if (ScriptEventHandlers != null && !isScriptAlreadyExist)
                 {
-                    dd.Invoke(UniqueSymbol, "MarketwatchScriptAdd");
+                    ScriptEventHandlers.Invoke(UniqueSymbol, "MarketwatchScriptAdd");
                 }
                 MarketWatchGrid.Focus();
             }
@@ -527,9 +527,9 @@ namespace FenbeNor.BaseUI.Common
                         }
                     }
                     MarketWatchGrid.DataSource = ObjSymbol;
-                    if (de != null)
+                    if (LoadScriptHandlers != null)
                     {
-                        de.Invoke(this, ObjSymbol, "LoadWatch");
+                        LoadScriptHandlers.Invoke(this, ObjSymbol, "LoadWatch");
                     }
                 }
             }
@@ -637,7 +637,7 @@ namespace FenbeNor.BaseUI.Common
                                 txLayoutControl1.SaveLayoutToXml(FullPathOfLayoutFile);
                             }
 
-                            // The new watch is announced through di as a synthetic bar item: Name
+                            // The new watch is announced through MenuClickedHandlers as a synthetic bar item: Name
                             // is MARKETWATCH_SAVEAS, Caption is the new name and Tag is the data
                             // file path. This is raised even for a volatile watch, whose files
                             // were not written.
@@ -647,8 +647,8 @@ namespace FenbeNor.BaseUI.Common
                             pItemClickEventArgs.Item.Name = "MARKETWATCH_SAVEAS";
                             pItemClickEventArgs.Item.Caption = upperNewWatchName;
                             pItemClickEventArgs.Item.Tag = FullPathOfDataFile;
-                            if (this.di != null)
-                                this.di(this, pItemClickEventArgs);
+                            if (this.MenuClickedHandlers != null)
+                                this.MenuClickedHandlers(this, pItemClickEventArgs);
 
                         }
 

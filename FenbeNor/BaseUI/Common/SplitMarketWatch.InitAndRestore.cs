@@ -259,9 +259,9 @@ namespace FenbeNor.BaseUI.Common
                 // Binding happens on both paths before listeners are told, so a handler of
                 // "LoadWatch" sees the list the grid shows.
                 MarketWatchGrid.DataSource =ObjSymbol;
-                if (de != null)
+                if (LoadScriptHandlers != null)
                 {
-                    de(this, ObjSymbol, "LoadWatch");
+                    LoadScriptHandlers(this, ObjSymbol, "LoadWatch");
                 }
 
             }
@@ -334,7 +334,7 @@ namespace FenbeNor.BaseUI.Common
         /// <summary>
         /// The password check comes first, so a rejected investor never reaches the row check. The
         /// selection decides only whether the request is sent. The request is a fresh BarButtonItem
-        /// that only carries the menu name and the header as Tag, for the di subscriber to act on.
+        /// that only carries the menu name and the header as Tag, for the MenuClickedHandlers subscriber to act on.
         /// </summary>
         void Header_OnSellButtonClicked(object sender, EventArgs e)
         {
@@ -349,7 +349,7 @@ namespace FenbeNor.BaseUI.Common
                         ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
                         Fevnt.Item.Name = "MNU_SELLORDERENTRY";
                         Fevnt.Item.Tag = this.marketWatchHeader1;
-                        di(sender, Fevnt);
+                        MenuClickedHandlers(sender, Fevnt);
                     }
                     else
                     {
@@ -379,7 +379,7 @@ namespace FenbeNor.BaseUI.Common
                         ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
                         Fevnt.Item.Name = "MNU_BUYORDERENTRY";
                         Fevnt.Item.Tag = this.marketWatchHeader1;
-                        di(sender, Fevnt);
+                        MenuClickedHandlers(sender, Fevnt);
                     }
                     else
                     {
@@ -394,19 +394,19 @@ namespace FenbeNor.BaseUI.Common
         }
 
         /// <summary>
-        /// Needs neither a password nor a selected row, and sets no Tag. Nothing happens when di
+        /// Needs neither a password nor a selected row, and sets no Tag. Nothing happens when MenuClickedHandlers
         /// has no subscriber.
         /// </summary>
         void Header_OnLocalOrderBookButtonClicked(object sender, EventArgs e)
         {
             try
             {
-                if (di != null)
+                if (MenuClickedHandlers != null)
                 {
                     BarButtonItem bnu = new BarButtonItem();
                     ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
                     Fevnt.Item.Name = "MNU_LOCALORDERBOOK";
-                    di(sender, Fevnt);
+                    MenuClickedHandlers(sender, Fevnt);
                 }
             }
             catch (Exception ex)
@@ -419,12 +419,12 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                if (di != null)
+                if (MenuClickedHandlers != null)
                 {
                     BarButtonItem bnu = new BarButtonItem();
                     ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
                     Fevnt.Item.Name = "MNU_LOCALTRADEBOOK";
-                    di(sender, Fevnt);
+                    MenuClickedHandlers(sender, Fevnt);
                 }
             }
             catch (Exception ex)

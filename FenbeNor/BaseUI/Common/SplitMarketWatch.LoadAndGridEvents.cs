@@ -60,7 +60,7 @@ namespace FenbeNor.BaseUI.Common
                             if (CacheManager.CacheManager.CustomMessageBox.Show(this, (lstMsg)[0], lstMsg[1], MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) ==
                                                      System.Windows.Forms.DialogResult.Yes)
                             {
-                                if (dg != null)
+                                if (ProcessCompletedHandlers != null)
                                 {
                                     InstrumentMaster selectedObj = (InstrumentMaster)ObjGridSelected.DataObject;
                                     if (selectedObj != null)
@@ -78,7 +78,7 @@ namespace FenbeNor.BaseUI.Common
                                         // The removal is passed on with the instrument's unique
                                         // symbol as the topic.
                                         objB.APITopic = selectedObj.StockItemData.UniqueSymbol;
-                                        dg.Invoke(objB, "MarketwatchScriptRemove");
+                                        ProcessCompletedHandlers.Invoke(objB, "MarketwatchScriptRemove");
                                     }
                                 }
                                
@@ -371,12 +371,12 @@ namespace FenbeNor.BaseUI.Common
                     {
                         // The option chain opens through the same path as the MNU_OPTIONCHAIN menu
                         // item. With no handler attached, nothing happens.
-                        if (di != null)
+                        if (MenuClickedHandlers != null)
                         {
                             BarButtonItem objBarButtonItem = new BarButtonItem();
                             ItemClickEventArgs objItemClickEventArgs = new ItemClickEventArgs(objBarButtonItem, null);
                             objItemClickEventArgs.Item.Name = "MNU_OPTIONCHAIN";
-                            di(sender, objItemClickEventArgs);
+                            MenuClickedHandlers(sender, objItemClickEventArgs);
                         }
                     }
                 }
@@ -425,9 +425,9 @@ namespace FenbeNor.BaseUI.Common
                         objItemClickEventArgs.Item.Name = "MNU_MARKETDEPTH";
                     }
                 }
-                if (di != null)
+                if (MenuClickedHandlers != null)
                 {
-                    di(sender, objItemClickEventArgs);
+                    MenuClickedHandlers(sender, objItemClickEventArgs);
                 }
             }
         }

@@ -122,26 +122,26 @@ namespace FenbeNor.BaseUI.Common
 
                 if (e.Item.Name == "MNU_MARKETSTATISTICS")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_MARKETSTATISTICS";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_INDEXGRAPH")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_INDEXGRAPH";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_HISTORICALINDEXGRAPH")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_HISTORICALINDEXGRAPH";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 #endregion
@@ -208,27 +208,27 @@ namespace FenbeNor.BaseUI.Common
                 }
                 if (e.Item.Name == "MNU_COMPANY_DETAILS")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_COMPANY_DETAILS";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
 
                 }
                 if (e.Item.Name == "MNU_YIELDCURVE")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_YIELDCURVE";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_MARKETDEPTH")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_MARKETDEPTH";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_NSEBSEDEPTH")
@@ -239,41 +239,41 @@ namespace FenbeNor.BaseUI.Common
                         // is one of those two. Otherwise the click does nothing.
                         if (m_SelectedItem.StockItemData.ExDestination.Equals("NSE") || m_SelectedItem.StockItemData.ExDestination.Equals("BSE"))
                         {
-                            if (di != null)
+                            if (MenuClickedHandlers != null)
                             {
                                 e.Item.Name = "MNU_NSEBSEDEPTH";
-                                di(sender, e);
+                                MenuClickedHandlers(sender, e);
                             }
                         }
                     }
                 }
                 if (e.Item.Name == "MNU_CSEDSEDEPTH")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_CSEDSEDEPTH";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_OPTIONCHAIN")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_OPTIONCHAIN";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_BUY" || e.Item.Name == "MNU_BUYORDERENTRY")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
-                        // With non-embedded order entry the separate screen opens through di.
+                        // With non-embedded order entry the separate screen opens through MenuClickedHandlers.
                         // Otherwise the embedded panel is expanded and filled from the selected
-                        // row. Both paths still require di to be set.
+                        // row. Both paths still require MenuClickedHandlers to be set.
                         if (marketWatchSplit1.IsNonEmbededOE)
                         {
                             e.Item.Name = "MNU_BUYORDERENTRY";
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                         else
                         {
@@ -288,12 +288,12 @@ namespace FenbeNor.BaseUI.Common
 
                 if (e.Item.Name == "MNU_SELL" || e.Item.Name == "MNU_SELLORDERENTRY")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         if (marketWatchSplit1.IsNonEmbededOE)
                         {
                             e.Item.Name = "MNU_SELLORDERENTRY";
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                         else
                         {
@@ -310,20 +310,20 @@ namespace FenbeNor.BaseUI.Common
 
                 if (e.Item.Name == "MNU_MMORDERENTRY")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_MMORDERENTRY";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
 
                 #region "Other Order Entry"
                 if (e.Item.Name == "MNU_OTHERMARKETBUYORDERENTRY")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                         // The menu item keeps its name, so later clicks on it arrive here
                         // again as MNU_OTHERMARKETBUYORDERENTRY.
                         e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
@@ -331,10 +331,10 @@ namespace FenbeNor.BaseUI.Common
                 }
                 if (e.Item.Name == "MNU_OTHERMARKETSELLORDERENTRY")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                         // The menu item keeps its name, so later clicks on it arrive here
                         // again as MNU_OTHERMARKETSELLORDERENTRY.
                         e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
@@ -346,24 +346,24 @@ namespace FenbeNor.BaseUI.Common
 
                 if (e.Item.Name == "MNU_PRICEGRAPH")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_PRICEGRAPH";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_HISTORICALPRICEGRAPH")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_HISTORICALPRICEGRAPH";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
 
                 if (e.Item.Name == "NSE_HISTORICALCHART")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "NSE_HISTORICALCHART";
 
@@ -372,7 +372,7 @@ namespace FenbeNor.BaseUI.Common
                         if (m_SelectedItem != null)
                             e.Item.Tag = m_SelectedItem.StockItemData.ExchangeSymbol;
 
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 #endregion
@@ -380,46 +380,46 @@ namespace FenbeNor.BaseUI.Common
                 #region "InstrumentDetails about and stock watch"
                 if (e.Item.Name == "MNU_INSTRUMENTDETAILS")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_INSTRUMENTDETAILS";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
 
 
                 if (e.Item.Name == "MNU_SECTORSTATISTICS")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_SECTORSTATISTICS";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
 
 
                 if (e.Item.Name == "BSE_ABOUT")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "BSE_ABOUT";
 
                         if (m_SelectedItem != null)
                             e.Item.Tag = m_SelectedItem.StockItemData.UniqueSymbolAPI;
 
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "NSE_ABOUT")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "NSE_ABOUT";
 
                         if (m_SelectedItem != null)
                             e.Item.Tag = m_SelectedItem.StockItemData.ExchangeSymbol;
 
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 #endregion
@@ -427,14 +427,14 @@ namespace FenbeNor.BaseUI.Common
                 #region "MarketMovement"
                 if (e.Item.Name == "MNU_MARKETMOVEMENT")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_MARKETMOVEMENT";
 
                         if (m_SelectedItem != null)
                             e.Item.Tag = m_SelectedItem.StockItemData.ExchangeSymbol + "|" + m_SelectedItem.StockItemData.ExDestination;
 
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 #endregion
@@ -442,7 +442,7 @@ namespace FenbeNor.BaseUI.Common
                 #region "Time and Sales"
                 if (e.Item.Name == "MNU_TIMEANDSALES")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_TIMEANDSALES";
 
@@ -451,12 +451,12 @@ namespace FenbeNor.BaseUI.Common
                         if (m_SelectedItem != null)
                         {
                             e.Item.Tag = m_SelectedItem;
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                         else
                         {
                             e.Item.Tag = null;
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                     }
                 }
@@ -470,69 +470,69 @@ namespace FenbeNor.BaseUI.Common
 
                     if (e.Item.Name == "MNU_MTAS_HISTORICALCHART")
                     {
-                        if (di != null)
+                        if (MenuClickedHandlers != null)
                         {
                             e.Item.Name = "MNU_MTAS_HISTORICALCHART";
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                     }
 
                     if (e.Item.Name == "MNU_MTAS_STREAMCHART")
                     {
-                        if (di != null)
+                        if (MenuClickedHandlers != null)
                         {
                             e.Item.Name = "MNU_MTAS_STREAMCHART";
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                     }
                     if (e.Item.Name == "MNU_MTAS_STOCK_VS_INDEX")
                     {
-                        if (di != null)
+                        if (MenuClickedHandlers != null)
                         {
                             e.Item.Name = "MNU_MTAS_STOCK_VS_INDEX";
-                            di(sender, e);
+                            MenuClickedHandlers(sender, e);
                         }
                     }
                 }
                 #endregion
                 if (e.Item.Name == "MNU_GAINER")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_GAINER";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_LOSER")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_LOSER";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_TRADE")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_TRADE";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_VALUE")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_VALUE";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
                 if (e.Item.Name == "MNU_VOLUME")
                 {
-                    if (di != null)
+                    if (MenuClickedHandlers != null)
                     {
                         e.Item.Name = "MNU_VOLUME";
-                        di(sender, e);
+                        MenuClickedHandlers(sender, e);
                     }
                 }
             }
@@ -731,12 +731,12 @@ namespace FenbeNor.BaseUI.Common
                     LocateRowUniqueSymbol(strOldUniqueSymbol);
 
                     #region"Subscribe the selected items in launchpad"
-                    // Only the scripts added in this call are passed to de with "LoadWatch" for
+                    // Only the scripts added in this call are passed to LoadScriptHandlers with "LoadWatch" for
                     // subscription. The temporary list is then emptied.
                     if (ObjTempSymbol.Count > 0)
                     {
-                        if (de != null)
-                            de.Invoke(this, ObjTempSymbol, "LoadWatch");
+                        if (LoadScriptHandlers != null)
+                            LoadScriptHandlers.Invoke(this, ObjTempSymbol, "LoadWatch");
 
                         ObjTempSymbol.Clear();
                     }
@@ -886,9 +886,9 @@ namespace FenbeNor.BaseUI.Common
         #region "Buy Entry Operation Completed"
         private void ObjBSEOrderEntry_OperationCompleted(BaseObject Item, string Type)
         {
-            if (dg != null)
+            if (ProcessCompletedHandlers != null)
             {
-                dg(Item, Type);
+                ProcessCompletedHandlers(Item, Type);
             }
         }
         #endregion

@@ -395,10 +395,10 @@ namespace FenbeNor.BaseUI.Common
                     return;
                 }
 
-                // df is raised before this control's own selection state is updated.
-                if (df != null)
+                // SelectionChangedHandlers is raised before this control's own selection state is updated.
+                if (SelectionChangedHandlers != null)
                 {
-                    df(sender, e);
+                    SelectionChangedHandlers(sender, e);
                 }
                 intRowSelected = e.Row.VisibleIndex;
                 ObjGridSelected = e.Row;
@@ -414,10 +414,10 @@ namespace FenbeNor.BaseUI.Common
                 {
                     // Linked windows are notified only when a link target has been chosen. The
                     // editor's text is passed, not its value.
-                    if (dh != null && marketWatchHeader1.LinkWindows.EditValue != null)
+                    if (LinkWindowHandlers != null && marketWatchHeader1.LinkWindows.EditValue != null)
                     {
                        
-                        dh(m_SelectedItem, marketWatchHeader1.LinkWindows.Text);
+                        LinkWindowHandlers(m_SelectedItem, marketWatchHeader1.LinkWindows.Text);
                     }
                         marketWatchSplit1.FillSelectedRow(m_SelectedItem);
                 }

@@ -51,12 +51,12 @@ namespace FenbeNor.BaseUI.Common
         public event FenbeNor.ObjectFactory.OperationCompeled LinkWindow;
         public event DevExpress.XtraBars.ItemClickEventHandler MarketWatchMenuClicked;
         public event FenbeNor.ObjectFactory.QuickOrderEntryProcess OnQuickOrderEntry;
-        private FenbeNor.ObjectFactory.ScriptOperations dd { get { return ScriptEvent; } }
-        private FenbeNor.ObjectFactory.MarketWatchScriptLoad de { get { return LoadScript; } }
-        private FenbeNor.ObjectFactory.GridSelectionChanged df { get { return SelectionChanged; } }
-        private FenbeNor.ObjectFactory.OperationCompeled dg { get { return ProcessCompleted; } }
-        private FenbeNor.ObjectFactory.OperationCompeled dh { get { return LinkWindow; } }
-        private DevExpress.XtraBars.ItemClickEventHandler di { get { return MarketWatchMenuClicked; } }
+        private FenbeNor.ObjectFactory.ScriptOperations ScriptEventHandlers { get { return ScriptEvent; } }
+        private FenbeNor.ObjectFactory.MarketWatchScriptLoad LoadScriptHandlers { get { return LoadScript; } }
+        private FenbeNor.ObjectFactory.GridSelectionChanged SelectionChangedHandlers { get { return SelectionChanged; } }
+        private FenbeNor.ObjectFactory.OperationCompeled ProcessCompletedHandlers { get { return ProcessCompleted; } }
+        private FenbeNor.ObjectFactory.OperationCompeled LinkWindowHandlers { get { return LinkWindow; } }
+        private DevExpress.XtraBars.ItemClickEventHandler MenuClickedHandlers { get { return MarketWatchMenuClicked; } }
         /// <summary>
         /// Subscriptions go straight to the inner split control, so add or remove handlers only
         /// after InitializeComponent has created it.
