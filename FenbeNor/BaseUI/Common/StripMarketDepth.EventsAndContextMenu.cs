@@ -433,7 +433,7 @@ namespace FenbeNor.BaseUI.Common
 
         private void nMarketDepthHeader_InstrumentDetailsClicked(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (pb != null && this.tabStripDepth.SelectedTabPage.Tag != null)
+            if (DepthInstrumentDetailsClickedHandlers != null && this.tabStripDepth.SelectedTabPage.Tag != null)
             {
 
                 string strTag = string.Empty;
@@ -455,7 +455,7 @@ namespace FenbeNor.BaseUI.Common
                 DevExpress.XtraBars.ItemClickEventArgs o = new DevExpress.XtraBars.ItemClickEventArgs(item, null);
                 o.Item.Name = "MNU_INSTRUMENTDETAILS";
                 o.Item.Tag = Objinst;
-                pb.Invoke(sender, o);
+                DepthInstrumentDetailsClickedHandlers.Invoke(sender, o);
             }
         }
         private void nMarketDepthHeader_ScriptCountValidate(IList<FenbeNor.ObjectFactory.InstrumentMaster> Items, ref int count)

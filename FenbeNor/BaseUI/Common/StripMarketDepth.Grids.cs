@@ -208,9 +208,9 @@ namespace FenbeNor.BaseUI.Common
                     // When SendRequest is true, a depth subscription goes out for the spot symbol
                     // (when one exists) and again further down for the instrument itself. Passing
                     // false rebinds the UI from the cache without sending either request.
-                    if (SendRequest == true && _insItem.StockItemData.SpotSymbol != null && pa != null)
+                    if (SendRequest == true && _insItem.StockItemData.SpotSymbol != null && ScriptEventHandlers != null)
                     {
-                        pa.Invoke(_insItem.StockItemData.SpotSymbol, "DEPTHADDSCRIPT");
+                        ScriptEventHandlers.Invoke(_insItem.StockItemData.SpotSymbol, "DEPTHADDSCRIPT");
                     }
 
                     marketDepthDetails1.SetDataSource(_insItem);
@@ -220,11 +220,11 @@ namespace FenbeNor.BaseUI.Common
                         if (this.Parent.Parent != null)
                             this.Parent.Parent.Text = MAX_DEPTH_MSG_TITLE + " - " + _insItem.StockItemData.DisplayName + " [" + _insItem.StockItemData.ExDestination + "]";
 
-                    if (pa != null)
+                    if (ScriptEventHandlers != null)
                     {
                         if (SendRequest == true)
                         {
-                            pa.Invoke(Symbol, "DEPTHADDSCRIPT");
+                            ScriptEventHandlers.Invoke(Symbol, "DEPTHADDSCRIPT");
                         }
                     }
                     // Spread symbol and label bindings are set last, after Symbol has been
@@ -503,12 +503,12 @@ namespace FenbeNor.BaseUI.Common
 
         void depthOrderEntry_OnDepthOrderClicked(object sender, Orders Item)
         {
-            // Order entry collapses once an order is submitted, then the order is passed to the oz
+            // Order entry collapses once an order is submitted, then the order is passed to the OperationCompletedHandlers
             // delegate if one is set.
             lcGrpOrderEntry.Expanded = false;
             lcGrpOrderEntry.ExpandButtonVisible = false;
-            if (oz != null)
-                oz.Invoke(Item, "Order Requested ");
+            if (OperationCompletedHandlers != null)
+                OperationCompletedHandlers.Invoke(Item, "Order Requested ");
         }
 
         private void grdBuy_SelectionChanged(object sender, GridRowEventArgs e)

@@ -124,16 +124,16 @@ namespace FenbeNor.BaseUI.Common
                 _insItem.APITopic = Side;
                 args_.Item.Tag = _insItem;
 
-                this.pc(sender, args_);
+                this.TransactionOrderClickedHandlers(sender, args_);
             }
         }
 
         private void nMarketDepthHeader_OperationCompleted(BaseObject Item, string Type)
         {
-            if (this.oz != null)
+            if (this.OperationCompletedHandlers != null)
             {
                 // Whatever Type comes in, the handler always passes "MarketwatchScriptRemove".
-                this.oz(Item, "MarketwatchScriptRemove");
+                this.OperationCompletedHandlers(Item, "MarketwatchScriptRemove");
                 return;
             }
         }
@@ -195,11 +195,11 @@ namespace FenbeNor.BaseUI.Common
                     tabStripDepth.SelectedTabPage.Tag = Symbol + "|" + LinkName;
 
                     // The spot symbol is added before the instrument's own symbol.
-                    if (ObjInsMaster.StockItemData.SpotSymbol != null && pa != null)
-                        pa(ObjInsMaster.StockItemData.SpotSymbol, "DEPTHADDSCRIPT");
+                    if (ObjInsMaster.StockItemData.SpotSymbol != null && ScriptEventHandlers != null)
+                        ScriptEventHandlers(ObjInsMaster.StockItemData.SpotSymbol, "DEPTHADDSCRIPT");
 
-                    if (this.pa != null)
-                        pa(Symbol, "DEPTHADDSCRIPT");
+                    if (this.ScriptEventHandlers != null)
+                        ScriptEventHandlers(Symbol, "DEPTHADDSCRIPT");
 
                     // Refresh events are switched off while the combo is set in code, so setting
                     // the symbol does not fire a new refresh back into this method. They are
@@ -748,11 +748,11 @@ namespace FenbeNor.BaseUI.Common
         {
 
 
-            // In integrated mode the buy request goes out through pe. Otherwise the depth's own
+            // In integrated mode the buy request goes out through FireMenuClickedHandlers. Otherwise the depth's own
             // buy order entry is used.
             if (this._isIntegratedOrderEntry)
             {
-                if (_marketDepthOfferItem != null && this.pe != null)
+                if (_marketDepthOfferItem != null && this.FireMenuClickedHandlers != null)
                 {
                     BarButtonItem itm = new BarButtonItem();
                     ItemClickEventArgs args1 = new ItemClickEventArgs(itm, null);
@@ -786,7 +786,7 @@ namespace FenbeNor.BaseUI.Common
                     ObjFactory.RequestType = "MNU_MARKETDEPTH_BUY";
                     ObjFactory.ParamObject = this.Tag as Object;
                     args1.Item.Tag = ObjFactory;
-                    this.pe(this, args1);
+                    this.FireMenuClickedHandlers(this, args1);
                 }
             }
             else
@@ -803,7 +803,7 @@ namespace FenbeNor.BaseUI.Common
 
             if (this._isIntegratedOrderEntry)
             {
-                if (_marketDepthBidItem != null && this.pe != null)
+                if (_marketDepthBidItem != null && this.FireMenuClickedHandlers != null)
                 {
                     BarButtonItem itm = new BarButtonItem();
                     ItemClickEventArgs args1 = new ItemClickEventArgs(itm, null);
@@ -835,7 +835,7 @@ namespace FenbeNor.BaseUI.Common
                     ObjFactory.RequestType = "MNU_MARKETDEPTH_SELL";
                     ObjFactory.ParamObject = this.Tag as Object;
                     args1.Item.Tag = ObjFactory;
-                    this.pe(this, args1);
+                    this.FireMenuClickedHandlers(this, args1);
                 }
             }
             else if (_rowMenuOrderEntry != null)
@@ -848,27 +848,27 @@ namespace FenbeNor.BaseUI.Common
         private void mnuTrades_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Nothing is raised until an instrument has been loaded.
-            if (this.pc != null && _insItem != null)
+            if (this.TransactionOrderClickedHandlers != null && _insItem != null)
             {
                 BarButtonItem itm = new BarButtonItem();
                 ItemClickEventArgs args1 = new ItemClickEventArgs(itm, null);
                 args1.Item.Name = "MNU_TIMEANDSALES";
 
                 args1.Item.Tag = _insItem;
-                this.pc(sender, args1);
+                this.TransactionOrderClickedHandlers(sender, args1);
             }
         }
 
         private void mnuMMOrder_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (this.pc != null && _insItem != null)
+            if (this.TransactionOrderClickedHandlers != null && _insItem != null)
             {
                 BarButtonItem itm = new BarButtonItem();
                 ItemClickEventArgs args1 = new ItemClickEventArgs(itm, null);
                 args1.Item.Name = "MNU_MARKETDEPTH_MM";
 
                 args1.Item.Tag = _insItem;
-                this.pc(sender, args1);
+                this.TransactionOrderClickedHandlers(sender, args1);
             }
         }
 

@@ -306,9 +306,9 @@ namespace FenbeNor.BaseUI.Common
                     // early return skips the dialog path.
                     if (_marketDepthOfferItem != null)
                     {
-                        if (pf != null)
+                        if (QuickOrderEntryHandlers != null)
                         {
-                            pf(_marketDepthOfferItem, "BUY", this.Tag, foBject);
+                            QuickOrderEntryHandlers(_marketDepthOfferItem, "BUY", this.Tag, foBject);
                         }
                         return;
                     }
@@ -370,9 +370,9 @@ namespace FenbeNor.BaseUI.Common
                 {
                     if (_marketDepthBidItem != null)
                     {
-                        if (pf != null)
+                        if (QuickOrderEntryHandlers != null)
                         {
-                            pf(_marketDepthBidItem, "SELL", this.Tag, foBject);
+                            QuickOrderEntryHandlers(_marketDepthBidItem, "SELL", this.Tag, foBject);
                         }
 
                         return;
@@ -424,7 +424,7 @@ namespace FenbeNor.BaseUI.Common
                 else if (e.KeyCode == Ks)
                 {
                     //Calling place order for Buy
-                    if (pe != null)
+                    if (FireMenuClickedHandlers != null)
                     {
                         if (_marketDepthOfferItem != null)
                         {
@@ -442,10 +442,10 @@ namespace FenbeNor.BaseUI.Common
                             uData.ParamObject = this.Tag;
 
                             // The handler reads its request through Item.Tag, so the tag must be
-                            // set before pe is raised.
+                            // set before FireMenuClickedHandlers is raised.
                             Eargs.Item.Tag = uData;
 
-                            pe(this, Eargs);
+                            FireMenuClickedHandlers(this, Eargs);
 
                             barbtn = null;
                             Eargs = null;
@@ -458,7 +458,7 @@ namespace FenbeNor.BaseUI.Common
                 else if (e.KeyCode == Ksll)
                 {
                     //Calling place order for sell
-                    if (pe != null)
+                    if (FireMenuClickedHandlers != null)
                     {
                         if (_marketDepthBidItem != null)
                         {
@@ -475,7 +475,7 @@ namespace FenbeNor.BaseUI.Common
 
                             Eargs.Item.Tag = uData;
 
-                            pe(this, Eargs);
+                            FireMenuClickedHandlers(this, Eargs);
 
                             barbtn = null;
                             Eargs = null;
@@ -708,7 +708,7 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                if (pd != null)
+                if (UnLoadScriptsHandlers != null)
                 {
                     ThreadSafeBindingList<InstrumentMaster> mBindList = new ThreadSafeBindingList<InstrumentMaster>();
                     // Symbols not in the instrument master are skipped silently, and no unload
@@ -718,7 +718,7 @@ namespace FenbeNor.BaseUI.Common
                         mBindList.Add(CacheManager.CacheManager.GetInstrumentMaster[uSymbol]);
                         // The request type string tells the receiver to drop the live depth
                         // updates for this instrument.
-                        pd(this, mBindList, "UnloadLoadWatchDepth");
+                        UnLoadScriptsHandlers(this, mBindList, "UnloadLoadWatchDepth");
                     }
                 }
             }

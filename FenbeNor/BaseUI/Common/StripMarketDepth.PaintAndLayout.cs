@@ -251,7 +251,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (!DesignMode)
                 {
-                    if (pd != null)
+                    if (UnLoadScriptsHandlers != null)
                     {
                         ThreadSafeBindingList<InstrumentMaster> itemNew = new ThreadSafeBindingList<InstrumentMaster>();
                         // Only the instrument on the selected tab is unloaded. The tag's first '|'
@@ -269,7 +269,7 @@ namespace FenbeNor.BaseUI.Common
                         // instrument.
                         if (itemNew.Count > 0)
                         {
-                            pd.Invoke(this, itemNew, "UnloadLoadWatchDepth");
+                            UnLoadScriptsHandlers.Invoke(this, itemNew, "UnloadLoadWatchDepth");
                         }
                     }
                     // The saved internal layout file is deleted only when the panel is closed by

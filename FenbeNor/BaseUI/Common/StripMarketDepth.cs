@@ -45,13 +45,13 @@ namespace FenbeNor.BaseUI.Common {
         public event DevExpress.XtraBars.ItemClickEventHandler TransactionOrderClicked;
         public event MarketWatchScriptLoad UnLoadScripts;
         public event DevExpress.XtraBars.ItemClickEventHandler FireMenuClicked;
-        private OperationCompeled oz { get { return OperationCompleted; } }
-        private ScriptOperations pa { get { return ScriptEvent; } }
-        private DevExpress.XtraBars.ItemClickEventHandler pb { get { return DepthInstrumentDetailsClicked; } }
-        private DevExpress.XtraBars.ItemClickEventHandler pc { get { return TransactionOrderClicked; } }
-        private MarketWatchScriptLoad pd { get { return UnLoadScripts; } }
-        private DevExpress.XtraBars.ItemClickEventHandler pe { get { return FireMenuClicked; } }
-        private QuickOrderEntryProcess pf { get { return OnQuickOrderEntry; } }
+        private OperationCompeled OperationCompletedHandlers { get { return OperationCompleted; } }
+        private ScriptOperations ScriptEventHandlers { get { return ScriptEvent; } }
+        private DevExpress.XtraBars.ItemClickEventHandler DepthInstrumentDetailsClickedHandlers { get { return DepthInstrumentDetailsClicked; } }
+        private DevExpress.XtraBars.ItemClickEventHandler TransactionOrderClickedHandlers { get { return TransactionOrderClicked; } }
+        private MarketWatchScriptLoad UnLoadScriptsHandlers { get { return UnLoadScripts; } }
+        private DevExpress.XtraBars.ItemClickEventHandler FireMenuClickedHandlers { get { return FireMenuClicked; } }
+        private QuickOrderEntryProcess QuickOrderEntryHandlers { get { return OnQuickOrderEntry; } }
         public InstrumentMaster ActiveInstrumentMaster {
 
             set { _insItem = value; }
