@@ -65,7 +65,7 @@ namespace FenbeNor.BaseUI.Common
                                     string displaySymbol = null;
                                     string instrumenttoken = null;
                                     string keyorigin = null;
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (RequestType == "MNU_LOCALORDERBOOK")
                                     {
                                         // The order's Symbol is used directly as the instrument
@@ -74,7 +74,7 @@ namespace FenbeNor.BaseUI.Common
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol))
                                         {
 
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol];
 
                                             Orders cancelorder = new Orders();
                                             // OrderID is trimmed so surrounding whitespace from
@@ -97,17 +97,17 @@ namespace FenbeNor.BaseUI.Common
                                             // IsSpreadContract and Symbol are left unset, but the
                                             // request is still raised with the fields copied from
                                             // the row.
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
-                                                FenbenorEnum Exdestn = CacheManager.CacheManager.ExchangeDictonary[Deriva.StockItemData.ExDestination];
-                                                if (Exdestn != null)
+                                                FenbenorEnum exchange = CacheManager.CacheManager.ExchangeDictonary[instrument.StockItemData.ExDestination];
+                                                if (exchange != null)
                                                 {
-                                                    FenbenorEnum prod = CacheManager.CacheManager.GetProduct(Exdestn.DisplayString, Deriva.StockItemData.Product);
+                                                    FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                                     if (prod != null)
                                                     {
                                                         cancelorder.Product = prod.APIValue;
-                                                        cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                        cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                        cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                        cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                                     }
                                                 }
                                             }
@@ -167,7 +167,7 @@ namespace FenbeNor.BaseUI.Common
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(instrumenttoken))
                                         {
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.OrderID.Trim();
@@ -183,17 +183,17 @@ namespace FenbeNor.BaseUI.Common
 
                                             #region << Set Order Parameters >>
 
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
                                                 // Here the exchange is found through its API value
                                                 // and is not null-checked. A failed lookup throws on
                                                 // DisplayString, and the catch then ends the
                                                 // handler.
-                                                FenbenorEnum endmn = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(endmn.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.CashMargin;
@@ -218,13 +218,13 @@ namespace FenbeNor.BaseUI.Common
                                     Orders cancelorder = new Orders();
                                     cancelorder.OrderID = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.OrderID.Trim();
 
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     // For equities, Symbol is the instrument master key itself, so
                                     // no derived key is needed.
                                     if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol))
                                     {
 
-                                        Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol];
+                                        instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol];
                                     }
                                     cancelorder.OriginalOrderID = "OrigClOrdId";
                                     cancelorder.ClientOrderID = "Test";
@@ -236,16 +236,16 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TransactionTime = 000000;
 
                                     #region << Set Order Parameters >>
-                                    if (Deriva != null)
+                                    if (instrument != null)
                                     {
-                                        // Neither endmn nor prod is null-checked. A missing
+                                        // Neither exchange nor prod is null-checked. A missing
                                         // exchange or product throws, and the catch stops the
                                         // request.
-                                        FenbenorEnum endmn = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(endmn.DisplayString, Deriva.StockItemData.Product);
+                                        FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                         cancelorder.Product = prod.APIValue;
-                                        cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                        cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                        cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                        cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                     }
                                     cancelorder.OrderType = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.OrderType;
                                     cancelorder.CashMargin = CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.CashMargin;
@@ -289,13 +289,13 @@ namespace FenbeNor.BaseUI.Common
                                     string displaySymbol = null;
                                     string instrumenttoken = null;
                                     string keyorigin = null;
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (RequestType == "MNU_LOCALORDERBOOK")
                                     {
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.Symbol))
                                         {
 
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.Symbol];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.Symbol];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.OrderID.Trim();
@@ -309,13 +309,13 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TransactionTime = 000000;
 
                                             #region << Set Order Parameters >>
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
-                                                FenbenorEnum endmn = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(endmn.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.CashMargin;
@@ -355,7 +355,7 @@ namespace FenbeNor.BaseUI.Common
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(instrumenttoken))
                                         {
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.OrderID.Trim();
@@ -370,13 +370,13 @@ namespace FenbeNor.BaseUI.Common
 
                                             #region << Set Order Parameters >>
 
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
-                                                FenbenorEnum endmn = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(endmn.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.CashMargin;
@@ -400,11 +400,11 @@ namespace FenbeNor.BaseUI.Common
                                     Orders cancelorder = new Orders();
                                     cancelorder.OrderID = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.OrderID.Trim();
 
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.Symbol))
                                     {
 
-                                        Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.Symbol];
+                                        instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.Symbol];
                                     }
                                     cancelorder.OriginalOrderID = "OrigClOrdId";
                                     cancelorder.ClientOrderID = "Test";
@@ -416,13 +416,13 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TransactionTime = 000000;
 
                                     #region << Set Order Parameters >>
-                                    if (Deriva != null)
+                                    if (instrument != null)
                                     {
-                                        FenbenorEnum endmn = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(endmn.DisplayString, Deriva.StockItemData.Product);
+                                        FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                         cancelorder.Product = prod.APIValue;
-                                        cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                        cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                        cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                        cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                     }
                                     cancelorder.OrderType = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.OrderType;
                                     cancelorder.CashMargin = CacheManager.CacheManager.TransactionLocalSPDOrderBookSelectedItem.CashMargin;
@@ -467,13 +467,13 @@ namespace FenbeNor.BaseUI.Common
                                     string displaySymbol = null;
                                     string instrumenttoken = null;
                                     string keyorigin = null;
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (RequestType == "MNU_LOCALORDERBOOK")
                                     {
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.Symbol))
                                         {
 
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.Symbol];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.Symbol];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderID.Trim();
@@ -487,14 +487,14 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TransactionTime = 000000;
 
                                             #region << Set Order Parameters >>
-                                           if (Deriva != null)
+                                           if (instrument != null)
                                             {
 
-                                                FenbenorEnum endmn = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(endmn.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.CashMargin;
@@ -552,7 +552,7 @@ namespace FenbeNor.BaseUI.Common
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(instrumenttoken))
                                         {
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderID.Trim();
@@ -566,18 +566,18 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TransactionTime = 000000;
 
                                             #region << Set Order Parameters >>
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
                                                 // This branch looks the exchange up through
                                                 // ExchangeDictonary by the instrument's
                                                 // ExDestination, where the other branches use
                                                 // GetExchangeByAPIValue. The result is not
                                                 // null-checked.
-                                                FenbenorEnum exsegment = CacheManager.CacheManager.ExchangeDictonary[Deriva.StockItemData.ExDestination];
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exsegment.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exsegment = CacheManager.CacheManager.ExchangeDictonary[instrument.StockItemData.ExDestination];
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exsegment.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.CashMargin;
@@ -602,11 +602,11 @@ namespace FenbeNor.BaseUI.Common
                                     Orders cancelorder = new Orders();
                                     cancelorder.OrderID = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderID.Trim();
 
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.Symbol))
                                     {
 
-                                        Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.Symbol];
+                                        instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.Symbol];
                                     }
                                     cancelorder.OriginalOrderID = "OrigClOrdId";
                                     cancelorder.ClientOrderID = "Test";
@@ -618,13 +618,13 @@ namespace FenbeNor.BaseUI.Common
                                     cancelorder.TransactionTime = 000000;
 
                                     #region << Set Order Parameters >>
-                                    if (Deriva != null)
+                                    if (instrument != null)
                                     {
-                                        FenbenorEnum Exseg = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(Exseg.DisplayString, Deriva.StockItemData.Product);
+                                        FenbenorEnum Exseg = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(Exseg.DisplayString, instrument.StockItemData.Product);
                                         cancelorder.Product = prod.APIValue;
-                                        cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                        cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                        cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                        cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                     }
                                     cancelorder.OrderType = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.OrderType;
                                     cancelorder.CashMargin = CacheManager.CacheManager.TransactionQueryOrderBookSelectedItem.CashMargin;
@@ -668,13 +668,13 @@ namespace FenbeNor.BaseUI.Common
                                     string displaySymbol = null;
                                     string instrumenttoken = null;
                                     string keyorigin = null;
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (RequestType == "MNU_LOCALORDERBOOK")
                                     {
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.Symbol))
                                         {
 
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.Symbol];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.Symbol];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.OrderID.Trim();
@@ -688,13 +688,13 @@ namespace FenbeNor.BaseUI.Common
                                             cancelorder.TransactionTime = 000000;
 
                                             #region << Set Order Parameters >>
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
-                                                FenbenorEnum exsegmt = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exsegmt.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exsegmt = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exsegmt.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.CashMargin;
@@ -735,7 +735,7 @@ namespace FenbeNor.BaseUI.Common
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(instrumenttoken))
                                         {
-                                            Deriva = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
+                                            instrument = CacheManager.CacheManager.GetInstrumentMaster[instrumenttoken];
 
                                             Orders cancelorder = new Orders();
                                             cancelorder.OrderID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.OrderID.Trim();
@@ -750,13 +750,13 @@ namespace FenbeNor.BaseUI.Common
 
 
                                             #region << Set Order Parameters >>
-                                            if (Deriva != null)
+                                            if (instrument != null)
                                             {
-                                                FenbenorEnum exDest = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exDest.DisplayString, Deriva.StockItemData.Product);
+                                                FenbenorEnum exDest = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                                FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exDest.DisplayString, instrument.StockItemData.Product);
                                                 cancelorder.Product = prod.APIValue;
-                                                cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                                cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                                cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                                cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                             }
                                             cancelorder.OrderType = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.OrderType;
                                             cancelorder.CashMargin = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.CashMargin;
@@ -780,11 +780,11 @@ namespace FenbeNor.BaseUI.Common
                                     Orders cancelorder = new Orders();
                                     cancelorder.OrderID = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.OrderID.Trim();
 
-                                    InstrumentMaster Deriva = null;
+                                    InstrumentMaster instrument = null;
                                     if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.Symbol))
                                     {
 
-                                        Deriva = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.Symbol];
+                                        instrument = CacheManager.CacheManager.GetInstrumentMaster[CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.Symbol];
                                     }
                                     cancelorder.OriginalOrderID = "OrigClOrdId";
                                     cancelorder.ClientOrderID = "Test";
@@ -797,13 +797,13 @@ namespace FenbeNor.BaseUI.Common
 
 
                                     #region << Set Order Parameters >>
-                                    if (Deriva != null)
+                                    if (instrument != null)
                                     {
-                                        FenbenorEnum exmnt = CacheManager.CacheManager.GetExchangeByAPIValue(Deriva.StockItemData.ExDestination);
-                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exmnt.DisplayString, Deriva.StockItemData.Product);
+                                        FenbenorEnum exchange = CacheManager.CacheManager.GetExchangeByAPIValue(instrument.StockItemData.ExDestination);
+                                        FenbenorEnum prod = CacheManager.CacheManager.GetProduct(exchange.DisplayString, instrument.StockItemData.Product);
                                         cancelorder.Product = prod.APIValue;
-                                        cancelorder.IsSpreadContract = Deriva.StockItemData.IsSpreadContract;
-                                        cancelorder.Symbol = Deriva.StockItemData.UniqueSymbolAPI;
+                                        cancelorder.IsSpreadContract = instrument.StockItemData.IsSpreadContract;
+                                        cancelorder.Symbol = instrument.StockItemData.UniqueSymbolAPI;
                                     }
                                     cancelorder.OrderType = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.OrderType;
                                     cancelorder.CashMargin = CacheManager.CacheManager.TransactionQuerySPDOrderBookSelectedItem.CashMargin;
