@@ -415,27 +415,27 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                string[] strss1 = UsymbolList.Split(',');
+                string[] symbolEntries = UsymbolList.Split(',');
                 // All current tabs are dropped first, so the list fully replaces the strip.
                 this.tabStripDepth.TabPages.Clear();
 
-                foreach (string symbol in strss1)
+                foreach (string symbol in symbolEntries)
                 {
                     string DispalyName;
 
                     if (symbol.Contains("~"))
                     {
-                        string[] strss2 = symbol.Split('~');
+                        string[] symbolPair = symbol.Split('~');
 
-                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(strss2[0]))
+                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(symbolPair[0]))
                         {
-                            DispalyName = CacheManager.CacheManager.GetInstrumentMaster[strss2[0]].StockItemData.DisplayName;
-                            this.tabStripDepth.AddTab(strss2[0], "None", DispalyName);
+                            DispalyName = CacheManager.CacheManager.GetInstrumentMaster[symbolPair[0]].StockItemData.DisplayName;
+                            this.tabStripDepth.AddTab(symbolPair[0], "None", DispalyName);
                         }
 
-                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(strss2[1]))
+                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(symbolPair[1]))
                         {
-                            DispalyName = CacheManager.CacheManager.GetInstrumentMaster[strss2[1]].StockItemData.DisplayName;
+                            DispalyName = CacheManager.CacheManager.GetInstrumentMaster[symbolPair[1]].StockItemData.DisplayName;
 
                             foreach (DevExpress.XtraTab.XtraTabPage PageObj in this.tabStripDepth.TabPages)
                             {

@@ -408,8 +408,8 @@ namespace FenbeNor.BaseUI.Common
                 KeysConverter cv = new KeysConverter();
                 // The configured shortcut strings are parsed on every key release. A missing
                 // dictionary key or an unparsable value throws, and the catch below logs it.
-                Keys Ks = (Keys)(cv.ConvertFromString(CacheManager.CacheManager.ShortcutDictonary["MNU_BUYORDERENTRY"]));
-                Keys Ksll = (Keys)(cv.ConvertFromString(CacheManager.CacheManager.ShortcutDictonary["MNU_SELLORDERENTRY"]));
+                Keys buyShortcut = (Keys)(cv.ConvertFromString(CacheManager.CacheManager.ShortcutDictonary["MNU_BUYORDERENTRY"]));
+                Keys sellShortcut = (Keys)(cv.ConvertFromString(CacheManager.CacheManager.ShortcutDictonary["MNU_SELLORDERENTRY"]));
 
                 // The plus and minus keys are checked before the configured shortcuts. A shortcut
                 // mapped to one of these keys therefore never reaches its own branch.
@@ -421,7 +421,7 @@ namespace FenbeNor.BaseUI.Common
                 {
                     this.ProcessSellGrid();
                 }
-                else if (e.KeyCode == Ks)
+                else if (e.KeyCode == buyShortcut)
                 {
                     //Calling place order for Buy
                     if (FireMenuClickedHandlers != null)
@@ -455,7 +455,7 @@ namespace FenbeNor.BaseUI.Common
 
                     }
                 }
-                else if (e.KeyCode == Ksll)
+                else if (e.KeyCode == sellShortcut)
                 {
                     //Calling place order for sell
                     if (FireMenuClickedHandlers != null)
