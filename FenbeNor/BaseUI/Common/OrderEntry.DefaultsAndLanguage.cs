@@ -116,7 +116,7 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         public bool SwapOrderEntryMode(string Side)
         {
-            bool flag = false;
+            bool swapped = false;
             try
             {      
                 this.Side = Side;
@@ -186,14 +186,14 @@ namespace FenbeNor.BaseUI.Common
                 btnText = "Order Requested ";
                 SetButtonBackColor(Side);
                 txtQty.Focus();
-                flag = true;
+                swapped = true;
 
             }
             catch (Exception ex)
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return flag;
+            return swapped;
         }
         #endregion
 

@@ -469,10 +469,10 @@ namespace FenbeNor.BaseUI.Common
             // turns it off for LMT and STOPLMT, and leaves it unchanged for MKT and STOPMKT.
             if (cmbExchange.Text == "BSE" && cmbProduct.Text == "EQUITY")
             {
-                FenbenorEnum objgotxPricetype = cmbPriceType.SelectedItem as FenbenorEnum;
+                FenbenorEnum selectedPriceType = cmbPriceType.SelectedItem as FenbenorEnum;
                 // If nothing is selected, SelectedItem is null and no case applies. No catch
                 // surrounds this method.
-                switch (objgotxPricetype != null ? objgotxPricetype.EnumId : 0)
+                switch (selectedPriceType != null ? selectedPriceType.EnumId : 0)
                 {
                     case 2:
                         txtProtectPercent.Enabled = true;
