@@ -103,17 +103,17 @@ namespace FenbeNor.BaseUI.Common
         {
             if (CacheManager.CacheManager.OptionChainMap.ContainsKey(mUniqueSymbol))
             {
-                long longtemp = 0;
+                long serverDate = 0;
                 foreach (KeyValuePair<string, Dictionary<string, ThreadSafeBindingList<InstrumentMaster>>> item in CacheManager.CacheManager.OptionChainMap[mUniqueSymbol])
                 {
-                    longtemp = 0;
+                    serverDate = 0;
                     // A numeric key is treated as a server date in YYYYMMdd form and shown as
                     // dd-MMM-yyyy. A key that does not parse, or parses to 0, is shown as it
                     // stands.
-                    long.TryParse(item.Key, out longtemp);
-                    if (longtemp != 0)
+                    long.TryParse(item.Key, out serverDate);
+                    if (serverDate != 0)
                     {
-                        OCHeader.ExpDateList.Add(CacheManager.CacheManager.ConvertServerDateToLocal(longtemp, "YYYYMMdd").ToString("dd-MMM-yyyy"));
+                        OCHeader.ExpDateList.Add(CacheManager.CacheManager.ConvertServerDateToLocal(serverDate, "YYYYMMdd").ToString("dd-MMM-yyyy"));
                     }
                     else
                     {
