@@ -197,8 +197,8 @@ namespace FenbeNor.BaseUI.Common
                 ShowProcessSpashForm();
 
                 // Row 2 is the header row and columns start at 2. Each data row pre-increments
-                // iindex, so the first instrument lands on row 3.
-                int iindex = 2;
+                // rowIndex, so the first instrument lands on row 3.
+                int rowIndex = 2;
                 int iSymbolDataIndex = 2;
                 // Create Header First
                 foreach (Header item in MarketWatchGrid.Headers)
@@ -212,7 +212,7 @@ namespace FenbeNor.BaseUI.Common
                         if (dtCol.Name.ToString() == "Symbol" || dtCol.Name.ToString() == "Exch" || dtCol.Id == "BuyEntrySize" || dtCol.Id == "BuyEntryPx" || dtCol.Id == "SellEntryPx" || dtCol.Id == "SellEntrySize" ||
                              dtCol.Id == "MarketTradePrice" || dtCol.Id == "MarketTradeQty" || dtCol.Id == "MarketNetChangePercentage" || dtCol.Id == "MarketNetChangeValue")
                         {
-                            objCreateXL.CreateHeaders(iindex, iSymbolDataIndex, dtCol.Name.ToString(), "", "", 0, "YELLOW", true, 12, "n");
+                            objCreateXL.CreateHeaders(rowIndex, iSymbolDataIndex, dtCol.Name.ToString(), "", "", 0, "YELLOW", true, 12, "n");
 
                             iSymbolDataIndex++;
                         }
@@ -230,7 +230,7 @@ namespace FenbeNor.BaseUI.Common
                         {
                             // Incremented only for non-null items, so null entries in ObjSymbol
                             // leave no blank row in the sheet.
-                            iindex++;
+                            rowIndex++;
 
                             //this is used to update the current progress of export
                             SetWaitFormCaption("Exporting Row [" + itemIndex.ToString() + "] of [" + ObjSymbol.Count.ToString() + "]");
@@ -253,14 +253,14 @@ namespace FenbeNor.BaseUI.Common
                                     {
                                         if (dtCol.Name.ToString() == "Symbol")
                                         {
-                                            objCreateXL.AddData(iindex, iColIndex, item.StockItemData.DisplayName.ToString(),
+                                            objCreateXL.AddData(rowIndex, iColIndex, item.StockItemData.DisplayName.ToString(),
                                                        "", "", "");
 
                                             iColIndex++;
                                         }
                                         else if (dtCol.Name.ToString() == "Exch")
                                         {
-                                            objCreateXL.AddData(iindex, iColIndex, item.StockItemData.ExDestination.ToString(),
+                                            objCreateXL.AddData(rowIndex, iColIndex, item.StockItemData.ExDestination.ToString(),
                                                         "", "", "");
 
                                             iColIndex++;
@@ -297,7 +297,7 @@ namespace FenbeNor.BaseUI.Common
                                             }
 
 
-                                            objCreateXL.AddData(iindex, iColIndex, formula1, "", "", numFormat);
+                                            objCreateXL.AddData(rowIndex, iColIndex, formula1, "", "", numFormat);
 
                                             iColIndex++;
 

@@ -345,11 +345,11 @@ namespace FenbeNor.BaseUI.Common
 
                     if (m_SelectedItem != null)
                     {
-                        BarButtonItem bnu = new BarButtonItem();
-                        ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
-                        Fevnt.Item.Name = "MNU_SELLORDERENTRY";
-                        Fevnt.Item.Tag = this.marketWatchHeader1;
-                        MenuClickedHandlers(sender, Fevnt);
+                        BarButtonItem menuButton = new BarButtonItem();
+                        ItemClickEventArgs menuArgs = new ItemClickEventArgs(menuButton, null);
+                        menuArgs.Item.Name = "MNU_SELLORDERENTRY";
+                        menuArgs.Item.Tag = this.marketWatchHeader1;
+                        MenuClickedHandlers(sender, menuArgs);
                     }
                     else
                     {
@@ -375,11 +375,11 @@ namespace FenbeNor.BaseUI.Common
 
                     if (m_SelectedItem != null)
                     {
-                        BarButtonItem bnu = new BarButtonItem();
-                        ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
-                        Fevnt.Item.Name = "MNU_BUYORDERENTRY";
-                        Fevnt.Item.Tag = this.marketWatchHeader1;
-                        MenuClickedHandlers(sender, Fevnt);
+                        BarButtonItem menuButton = new BarButtonItem();
+                        ItemClickEventArgs menuArgs = new ItemClickEventArgs(menuButton, null);
+                        menuArgs.Item.Name = "MNU_BUYORDERENTRY";
+                        menuArgs.Item.Tag = this.marketWatchHeader1;
+                        MenuClickedHandlers(sender, menuArgs);
                     }
                     else
                     {
@@ -403,10 +403,10 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (MenuClickedHandlers != null)
                 {
-                    BarButtonItem bnu = new BarButtonItem();
-                    ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
-                    Fevnt.Item.Name = "MNU_LOCALORDERBOOK";
-                    MenuClickedHandlers(sender, Fevnt);
+                    BarButtonItem menuButton = new BarButtonItem();
+                    ItemClickEventArgs menuArgs = new ItemClickEventArgs(menuButton, null);
+                    menuArgs.Item.Name = "MNU_LOCALORDERBOOK";
+                    MenuClickedHandlers(sender, menuArgs);
                 }
             }
             catch (Exception ex)
@@ -421,10 +421,10 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (MenuClickedHandlers != null)
                 {
-                    BarButtonItem bnu = new BarButtonItem();
-                    ItemClickEventArgs Fevnt = new ItemClickEventArgs(bnu, null);
-                    Fevnt.Item.Name = "MNU_LOCALTRADEBOOK";
-                    MenuClickedHandlers(sender, Fevnt);
+                    BarButtonItem menuButton = new BarButtonItem();
+                    ItemClickEventArgs menuArgs = new ItemClickEventArgs(menuButton, null);
+                    menuArgs.Item.Name = "MNU_LOCALTRADEBOOK";
+                    MenuClickedHandlers(sender, menuArgs);
                 }
             }
             catch (Exception ex)
@@ -446,19 +446,19 @@ namespace FenbeNor.BaseUI.Common
                 String sResult = null;
                 string[] strArr = null;
 
-                FenbeNor.BaseControls.Controls.TxForm Pwdfrm = new FenbeNor.BaseControls.Controls.TxForm();
-                Pwdfrm.FormBorderStyle = FormBorderStyle.None;
+                FenbeNor.BaseControls.Controls.TxForm passwordForm = new FenbeNor.BaseControls.Controls.TxForm();
+                passwordForm.FormBorderStyle = FormBorderStyle.None;
                 PasswordAuthentication Pwd = new PasswordAuthentication();
-                Pwdfrm.Controls.Add(Pwd);
+                passwordForm.Controls.Add(Pwd);
                 Pwd.Dock = DockStyle.Fill;
-                Pwdfrm.ControlBox = false;
+                passwordForm.ControlBox = false;
                 // The dialog is 40 pixels wider than the password control and a fixed 90 pixels
                 // high.
-                Pwdfrm.Size = new Size(Pwd.Width + 40, 90);
-                Pwdfrm.StartPosition = FormStartPosition.CenterScreen;
+                passwordForm.Size = new Size(Pwd.Width + 40, 90);
+                passwordForm.StartPosition = FormStartPosition.CenterScreen;
                 // The dialog is modal. Its outcome is read only from CacheManager.IsAuthenticated
                 // after it closes.
-                Pwdfrm.ShowDialog();
+                passwordForm.ShowDialog();
 
                 if (CacheManager.CacheManager.IsAuthenticated == true)
                 {
