@@ -98,9 +98,9 @@ namespace FenbeNor.BaseUI.Common
                             // Only the buy grid's list is scanned for ticked orders. If its
                             // DataSource is not a BindingList<Orders>, the cast yields null,
                             // foreach throws, and the catch below logs the error.
-                            foreach (Orders ordes in this.QueryOB_Buy.DataSource as BindingList<Orders>)
+                            foreach (Orders order in this.QueryOB_Buy.DataSource as BindingList<Orders>)
                             {
-                                if (ordes.MakeSelect)
+                                if (order.MakeSelect)
                                 {
                                     rec++;
                                 }
