@@ -233,8 +233,7 @@ namespace FenbeNor.BaseUI.Common
                 // company name when the symbol is null. The type and price keys extend this same
                 // prefix.
                 strKey = piSelectedInstrument.StockItemData.Exchange_Product + '-' + (piSelectedInstrument.StockItemData.ExchangeSymbol != null ? piSelectedInstrument.StockItemData.ExchangeSymbol : piSelectedInstrument.StockItemData.CompanyName);
-                BindingList<string> ltemp = SortDate(CacheManager.CacheManager.QuickExpiryDate[strKey]);
-                cmbExpiryDate.Properties.DataSource = ltemp;
+                cmbExpiryDate.Properties.DataSource = SortDate(CacheManager.CacheManager.QuickExpiryDate[strKey]);
                 // For fewer than 5 expiries the drop-down shrinks to fit them; from 5 upward it
                 // keeps its existing row count.
                 if (CacheManager.CacheManager.QuickExpiryDate[strKey].Count < 5)
