@@ -18,7 +18,7 @@ using FenbeNor.UIFocusHelper;
 using FenbeNor.Graph.Utilities;
 using System.Web.Script.Serialization;
 using System.IO;
-using DapferColumn = Dapfor.Net.Ui.Column;
+using DapforColumn = Dapfor.Net.Ui.Column;
 using DevExpress.XtraBars.Docking;
 using TranscationsQueryRequest = FenbeNor.ObjectFactory.Transactional.TranscationsQueryRequest;
 #endregion
