@@ -136,8 +136,8 @@ namespace FenbeNor.BaseUI.Market
                     string uniqueSymbol = string.Empty;
                     if (tabStripStockGraph.USymbol == null)
                     {
-                        string[] ss = tabStripStockGraph.SelectedTabPage.Tag.ToString().Split('|');
-                        uniqueSymbol = ss[0];
+                        string[] tagParts = tabStripStockGraph.SelectedTabPage.Tag.ToString().Split('|');
+                        uniqueSymbol = tagParts[0];
                     }
                     else
                         uniqueSymbol = tabStripStockGraph.USymbol;
@@ -475,7 +475,7 @@ namespace FenbeNor.BaseUI.Market
                 {
                     ta(ObjIns.StockItemData.UniqueSymbol, "MarketwatchScriptAdd");
                 }
-                bool flag = true;
+                bool needsNewTab = true;
 
                 foreach (DevExpress.XtraTab.XtraTabPage item in tabStripStockGraph.TabPages)
                 {
@@ -503,21 +503,21 @@ namespace FenbeNor.BaseUI.Market
                                     // compare the first part.
                                     item.Tag = _UniqueSymbol + '|';
                                 }
-                                flag = false;
+                                needsNewTab = false;
                                 break;
                         }
-                        string[] ss = item.Tag.ToString().Split('|');
+                        string[] tagParts = item.Tag.ToString().Split('|');
                         // An instrument that already has a tab reuses it, so no symbol gets two
                         // tabs.
-                        if (ss.Length > 0 && ss[0].Equals(ObjIns.StockItemData.UniqueSymbol))
+                        if (tagParts.Length > 0 && tagParts[0].Equals(ObjIns.StockItemData.UniqueSymbol))
                         {
                             tabStripStockGraph.SelectedTabPage = item;
-                            flag = false;
+                            needsNewTab = false;
                             break;
                         }
                     }
                 }
-                if (flag)
+                if (needsNewTab)
                 {
                     // The MAX_CHARTS limit is checked before adding. At the limit, the user is
                     // told and no tab is created.
@@ -678,7 +678,7 @@ namespace FenbeNor.BaseUI.Market
                 #region Handling Tab For Index
                 try
                 {
-                    bool flag = true;
+                    bool needsNewTab = true;
                     // Each call draws a fresh unique number for the fallback Tag of a replaced
                     // placeholder tab.
                     _UniqueIndex = FenbeNor.Utilities.UtilitiesBase.GetUniqueNumber();
@@ -722,19 +722,19 @@ namespace FenbeNor.BaseUI.Market
                                 {
                                     item.Tag = _UniqueIndex + '|';
                                 }
-                                flag = false;
+                                needsNewTab = false;
                                 break;
                             }
-                            string[] ss = item.Tag.ToString().Split('|');
-                            if (ss.Length > 0 && ss[0].Equals(_index))
+                            string[] tagParts = item.Tag.ToString().Split('|');
+                            if (tagParts.Length > 0 && tagParts[0].Equals(_index))
                             {
                                 tabStripStockGraph.SelectedTabPage = item;
-                                flag = false;
+                                needsNewTab = false;
                                 break;                               
                             }
                         }
                     }
-                    if (flag)
+                    if (needsNewTab)
                     {
                         tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_index, "None", _resolvedIndexName);
                         if (tabStripStockGraph.TabPages.Count > 1)
@@ -812,7 +812,7 @@ namespace FenbeNor.BaseUI.Market
         {
             try
             {
-                bool flag = true;
+                bool needsNewTab = true;
                  _index = MyIndexSearch.EditValue.ToString();
                  // An empty index selection is ignored.
                  if (string.IsNullOrEmpty(_index))
@@ -848,20 +848,20 @@ namespace FenbeNor.BaseUI.Market
                                 {
                                     item.Tag = _UniqueIndex + '|';
                                 }
-                                flag = false;
+                                needsNewTab = false;
                                 break;
                         }
-                        string[] ss = item.Tag.ToString().Split('|');
-                        if (ss.Length > 0 && ss[0].Equals(_index))
+                        string[] tagParts = item.Tag.ToString().Split('|');
+                        if (tagParts.Length > 0 && tagParts[0].Equals(_index))
                         {
                             tabStripStockGraph.SelectedTabPage = item;
-                            flag = false;
+                            needsNewTab = false;
                             break;
                         }
                     }
                 
                 }
-                if (flag)
+                if (needsNewTab)
                 {
                     tabStripStockGraph.SelectedTabPage = tabStripStockGraph.AddTab(_index, "None", _resolvedIndexName);
                     if (tabStripStockGraph.TabPages.Count > 1)
