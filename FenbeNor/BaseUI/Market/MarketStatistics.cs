@@ -176,7 +176,7 @@ namespace FenbeNor.BaseUI.Market
 
         private bool FetchMarketSummary(string strData)
         {
-            bool flag = false;
+            bool succeeded = false;
             
             BindingList<Summary> SummaryBindingList = new BindingList<Summary>();
 
@@ -196,20 +196,20 @@ namespace FenbeNor.BaseUI.Market
                                                             MarketSummaryRsp.MarketSummaryRsp[i].unChanged));
                     }
                     PopulateSummaryGrid(SummaryBindingList);
-                    flag = true;
+                    succeeded = true;
                 }
                 else
                 {
                     GetJsonErrDesc(strData, "FetchMarketSummary");
-                    flag = false;
+                    succeeded = false;
                 }
             }
             catch (Exception ex)
             {
                 FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Error: " + ex.Message, "FetchMarketSummary", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                flag = false;
+                succeeded = false;
             }
-            return flag;
+            return succeeded;
         }
 
         private delegate void SetSummaryDelegate(BindingList<Summary> SummaryBindingList);
@@ -235,7 +235,7 @@ namespace FenbeNor.BaseUI.Market
         
         private bool FetchGainers(string strData)
         {
-            bool flag = false;
+            bool succeeded = false;
             string[] words = null;
             
             BindingList<RecordNse> NseGainersBindingList = new BindingList<RecordNse>();
@@ -289,19 +289,19 @@ namespace FenbeNor.BaseUI.Market
                     // from the reply clears its grid.
                     PopulateNseGainerGrid(NseGainersBindingList);
                     PopulateBseGainerGrid(BseGainersBindingList);
-                    flag = true;
+                    succeeded = true;
                 }
                 else
                 {
-                    flag = false;
+                    succeeded = false;
                 }
             }
             catch (Exception ex)
             {
                 FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Error: " + ex.Message, "FetchGainers", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                flag = false;
+                succeeded = false;
             }            
-            return flag;
+            return succeeded;
         }
         
         private delegate void SetNseGainerDelegate(BindingList<RecordNse> NseGainerBindingList);
@@ -368,7 +368,7 @@ namespace FenbeNor.BaseUI.Market
         
         private bool FetchLosers(string strData)
         {
-            bool flag = false;
+            bool succeeded = false;
             string[] words = null;
             
             BindingList<RecordNse> NseLosersBindingList = new BindingList<RecordNse>();
@@ -414,19 +414,19 @@ namespace FenbeNor.BaseUI.Market
                     // absent from the reply clears its grid.
                     PopulateNseLoserGrid(NseLosersBindingList);
                     PopulateBseLoserGrid(BseLosersBindingList);
-                    flag = true;
+                    succeeded = true;
                 }
                 else
                 {
-                    flag = false;
+                    succeeded = false;
                 }
             }
             catch (Exception ex)
             {
                 FenbeNor.CacheManager.CacheManager.CustomMessageBox.Show(this, "Error: " + ex.Message, "FetchLosers", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                flag = false;
+                succeeded = false;
             }
-            return flag;
+            return succeeded;
         }
 
         private delegate void SetNseLoserDelegate(BindingList<RecordNse> NseLoserBindingList);
@@ -493,7 +493,7 @@ namespace FenbeNor.BaseUI.Market
 
         public bool GetExchangesListed()
         {
-            bool flag = false;
+            bool succeeded = false;
 
             // A fresh list is built on every call, so an earlier list is discarded even if the
             // load then fails.
@@ -520,13 +520,13 @@ namespace FenbeNor.BaseUI.Market
                     tmpEntity = tmpEntity.Replace("\n", string.Empty);
                     ExchangesListed.Add(tmpEntity);
                 }
-                flag = true;
+                succeeded = true;
             }
             catch (Exception)
             {
-                flag = false;
+                succeeded = false;
             }
-            return flag;
+            return succeeded;
         }
 
         /// <summary>
