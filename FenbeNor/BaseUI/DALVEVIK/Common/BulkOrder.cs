@@ -557,7 +557,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                 // A freshly loaded file counts as saved, so Place Order can use it
                                 // without prompting for a path.
                                 _IsFileSaved = true;
-                                bool bflag = false;
+                                bool anyValidRow = false;
 
                                 foreach (var obj in this.m_Bind)
                                 {
@@ -566,11 +566,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                                     // the file had no orders.
                                     if (obj.BulkOrderFlag != "ERROR")
                                     {
-                                        bflag = true;
+                                        anyValidRow = true;
                                         break;
                                     }
                                 }
-                                objOEHeader.EnableDisablePlaceOrder(bflag);
+                                objOEHeader.EnableDisablePlaceOrder(anyValidRow);
                             }
                         }
                     }
