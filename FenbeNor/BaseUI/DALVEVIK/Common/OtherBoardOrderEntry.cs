@@ -356,9 +356,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         // The validity date is reduced to a yyyyMMdd number so it can be compared
                         // with the stored ExpiryDate. For example, 5 March 2024 becomes 20240305.
                         DateTime validityDate;
-                        string stdate1 = DateTime.TryParse(Convert.ToString(dtValidityDate.EditValue), out validityDate) ? validityDate.ToString("yyyyMMdd") : string.Empty;
-                        long longDate1 = 0;
-                        long.TryParse(stdate1, out longDate1);
+                        string validityDateText = DateTime.TryParse(Convert.ToString(dtValidityDate.EditValue), out validityDate) ? validityDate.ToString("yyyyMMdd") : string.Empty;
+                        long validityDateNumber = 0;
+                        long.TryParse(validityDateText, out validityDateNumber);
 
                         Orders ord = CacheManager.CacheManager.OrderModifySelectedItem as Orders;
 
@@ -371,7 +371,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                             ord.OrderType == cmbPriceType.Text &&
                             ord.TimeInForce == cmbFillType.Text &&
                             ord.ClientID.ToString().Trim() == cmbInvestor.Text &&
-                            ord.ExpiryDate == longDate1       
+                            ord.ExpiryDate == validityDateNumber       
                             )
                         {
                             // If ORD_DETAILS was missing from the language resource, a fixed
