@@ -718,7 +718,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                 SetOEDefaultValues(true);
 
-                #region Bug#2979
+                #region Leave Handlers Attached Once
                 // Removing each handler before adding it keeps it attached only once when
                 // InitControls runs again.
                 txtPrice.Leave -= new EventHandler(txtPrice_Leave);
@@ -729,7 +729,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
                 cmbEffectiveYield.Leave -= new System.EventHandler(this.cmbEffectiveYield_Leave);
                 cmbEffectiveYield.Leave += new System.EventHandler(this.cmbEffectiveYield_Leave);
-                #endregion Bug#2979
+                #endregion Leave Handlers Attached Once
 
                 #region Sync Script Link Tooltip
                 cmbLinkColor.ToolTip = "Script Synchronize Link";
