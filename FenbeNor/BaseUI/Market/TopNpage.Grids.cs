@@ -70,9 +70,9 @@ namespace FenbeNor.BaseUI.Market
                     // settings instead.
                     foreach (Header hdr in gridGainer.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont =
                             CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.ColumnCaptionFont =
                                 CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
@@ -80,8 +80,8 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridGainer.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)objGridSetting.GridFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont = objGridSetting.GridFont;
+                        hdr.Appearance.ColumnCaptionFont =
                                 objGridSetting.GridHeaderFont;
                     }
                 }
@@ -118,9 +118,9 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridLooser.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont =
                             CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.ColumnCaptionFont =
                                 CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
@@ -128,8 +128,8 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridLooser.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)objGridSetting.GridFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont = objGridSetting.GridFont;
+                        hdr.Appearance.ColumnCaptionFont =
                                 objGridSetting.GridHeaderFont;
                     }
                 }
@@ -159,9 +159,9 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridVolume.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont =
                             CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.ColumnCaptionFont =
                                 CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
@@ -169,8 +169,8 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridVolume.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)objGridSetting.GridFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont = objGridSetting.GridFont;
+                        hdr.Appearance.ColumnCaptionFont =
                                 objGridSetting.GridHeaderFont;
                     }
                 }
@@ -204,9 +204,9 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridValue.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont =
                             CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.ColumnCaptionFont =
                                 CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
@@ -214,8 +214,8 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridValue.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)objGridSetting.GridFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont = objGridSetting.GridFont;
+                        hdr.Appearance.ColumnCaptionFont =
                                 objGridSetting.GridHeaderFont;
                     }
                 }
@@ -247,9 +247,9 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridTrade.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont =
                             CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.ColumnCaptionFont =
                                 CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
@@ -257,8 +257,8 @@ namespace FenbeNor.BaseUI.Market
                 {
                     foreach (Header hdr in gridTrade.Headers)
                     {
-                        hdr.Appearance.RowFont = (System.Drawing.Font)objGridSetting.GridFont;
-                        hdr.Appearance.ColumnCaptionFont = (System.Drawing.Font)
+                        hdr.Appearance.RowFont = objGridSetting.GridFont;
+                        hdr.Appearance.ColumnCaptionFont =
                                 objGridSetting.GridHeaderFont;
                     }
                 }
