@@ -61,16 +61,16 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 {
                     foreach (Header header in gridGainer.Headers)
                     {
-                        header.Appearance.RowFont = (Font)(CacheManager.CacheManager.ApplicationSettings.ApplicationFont);
-                        header.Appearance.ColumnCaptionFont = (Font)(CacheManager.CacheManager.ApplicationSettings.GridHeaderFont);
+                        header.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        header.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header header in gridGainer.Headers)
                     {
-                        header.Appearance.RowFont = (Font)gridSettings.GridFont;
-                        header.Appearance.ColumnCaptionFont = (Font)gridSettings.GridHeaderFont;
+                        header.Appearance.RowFont = gridSettings.GridFont;
+                        header.Appearance.ColumnCaptionFont = gridSettings.GridHeaderFont;
                     }
                 }
 
@@ -105,16 +105,16 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 {
                     foreach (Header header in gridLooser.Headers)
                     {
-                        header.Appearance.RowFont = (Font)(CacheManager.CacheManager.ApplicationSettings.ApplicationFont);
-                        header.Appearance.ColumnCaptionFont = (Font)(CacheManager.CacheManager.ApplicationSettings.GridHeaderFont);
+                        header.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        header.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header header in gridLooser.Headers)
                     {
-                        header.Appearance.RowFont = (Font)gridSettings.GridFont;
-                        header.Appearance.ColumnCaptionFont = (Font)gridSettings.GridHeaderFont;
+                        header.Appearance.RowFont = gridSettings.GridFont;
+                        header.Appearance.ColumnCaptionFont = gridSettings.GridHeaderFont;
                     }
                 }
                 gridLooser.Headers[0].AdjustColumns(true, true);
@@ -142,16 +142,16 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 {
                     foreach (Header header in gridVolume.Headers)
                     {
-                        header.Appearance.RowFont = (Font)(CacheManager.CacheManager.ApplicationSettings.ApplicationFont);
-                        header.Appearance.ColumnCaptionFont = (Font)(CacheManager.CacheManager.ApplicationSettings.GridHeaderFont);
+                        header.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        header.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header header in gridVolume.Headers)
                     {
-                        header.Appearance.RowFont = (Font)gridSettings.GridFont;
-                        header.Appearance.ColumnCaptionFont = (Font)gridSettings.GridHeaderFont;
+                        header.Appearance.RowFont = gridSettings.GridFont;
+                        header.Appearance.ColumnCaptionFont = gridSettings.GridHeaderFont;
                     }
                 }
                 gridVolume.Headers[0].AdjustColumns(true, true);
@@ -178,16 +178,16 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 {
                     foreach (Header header in gridValue.Headers)
                     {
-                        header.Appearance.RowFont = (Font)(CacheManager.CacheManager.ApplicationSettings.ApplicationFont);
-                        header.Appearance.ColumnCaptionFont = (Font)(CacheManager.CacheManager.ApplicationSettings.GridHeaderFont);
+                        header.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        header.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header header in gridValue.Headers)
                     {
-                        header.Appearance.RowFont = (Font)gridSettings.GridFont;
-                        header.Appearance.ColumnCaptionFont = (Font)gridSettings.GridHeaderFont;
+                        header.Appearance.RowFont = gridSettings.GridFont;
+                        header.Appearance.ColumnCaptionFont = gridSettings.GridHeaderFont;
                     }
                 }
                 gridValue.Headers[0].AdjustColumns(true, true);
@@ -209,16 +209,16 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 {
                     foreach (Header header in gridTrade.Headers)
                     {
-                        header.Appearance.RowFont = (Font)(CacheManager.CacheManager.ApplicationSettings.ApplicationFont);
-                        header.Appearance.ColumnCaptionFont = (Font)(CacheManager.CacheManager.ApplicationSettings.GridHeaderFont);
+                        header.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        header.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header header in gridTrade.Headers)
                     {
-                        header.Appearance.RowFont = (Font)gridSettings.GridFont;
-                        header.Appearance.ColumnCaptionFont = (Font)gridSettings.GridHeaderFont;
+                        header.Appearance.RowFont = gridSettings.GridFont;
+                        header.Appearance.ColumnCaptionFont = gridSettings.GridHeaderFont;
                     }
                 }
                 gridTrade.Headers[0].AdjustColumns(true, true);
