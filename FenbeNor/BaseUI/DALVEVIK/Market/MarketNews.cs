@@ -31,9 +31,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
         public MarketNews()
         {
             InitializeComponent();
-            rtcLow.Appearance.Text.Font = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-            rtcMedium.Appearance.Text.Font = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-            rtcHigh.Appearance.Text.Font = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+            rtcLow.Appearance.Text.Font = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+            rtcMedium.Appearance.Text.Font = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+            rtcHigh.Appearance.Text.Font = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
         }
 
         public string WorkspaceName
