@@ -219,12 +219,12 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 }
                 else
                 {
-                    _skin_font = (Font)new System.Drawing.Font("Arial", 10);
+                    _skin_font = new System.Drawing.Font("Arial", 10);
                 }
 
                 #endregion
 
-                DevExpress.Tutorials.Controls.XtraFontDialog _fontDlg = new DevExpress.Tutorials.Controls.XtraFontDialog((Font)_skin_font);
+                DevExpress.Tutorials.Controls.XtraFontDialog _fontDlg = new DevExpress.Tutorials.Controls.XtraFontDialog(_skin_font);
                 if (_fontDlg.ShowDialog() == DialogResult.OK)
                 {
 
