@@ -913,8 +913,8 @@ namespace FenbeNor.BaseUI.Query
                     foreach (Dapfor.Net.Ui.Header systemheader in
                             GridMktNews.Headers)
                     {
-                        systemheader.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont as Font;
-                        systemheader.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont as Font;
+                        systemheader.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        systemheader.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
@@ -922,8 +922,8 @@ namespace FenbeNor.BaseUI.Query
                     foreach (Dapfor.Net.Ui.Header systemheader in
                             GridMktNews.Headers)
                     {
-                        systemheader.Appearance.RowFont = gridMaster.GridFont as Font;
-                        systemheader.Appearance.ColumnCaptionFont = gridMaster.GridHeaderFont as Font;
+                        systemheader.Appearance.RowFont = gridMaster.GridFont;
+                        systemheader.Appearance.ColumnCaptionFont = gridMaster.GridHeaderFont;
                     }
                 }
 
