@@ -360,7 +360,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                         long validityDateNumber = 0;
                         long.TryParse(validityDateText, out validityDateNumber);
 
-                        Orders ord = CacheManager.CacheManager.OrderModifySelectedItem as Orders;
+                        Orders ord = CacheManager.CacheManager.OrderModifySelectedItem;
 
                         // The "not modified" check applies only to LMT orders. It compares the
                         // remaining quantity, price, price type, fill type, investor and expiry
@@ -1426,11 +1426,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
             if (base.Parent != null && base.Parent.Parent != null && base.Parent is TxTabPage && base.Parent.Parent is TxTabControl)
             {
-                for (int i = 0; i < ((TxTabControl)(base.Parent.Parent as TxTabControl)).TabPages.Count; i++)
+                for (int i = 0; i < (base.Parent.Parent as TxTabControl).TabPages.Count; i++)
                 {
-                    if ((base.Parent as TxTabPage).Text != ((TxTabControl)(base.Parent.Parent as TxTabControl)).TabPages[i].Text)
+                    if ((base.Parent as TxTabPage).Text != (base.Parent.Parent as TxTabControl).TabPages[i].Text)
                     {
-                        ((TxTabControl)(base.Parent.Parent as TxTabControl)).TabPages[i].PageVisible = false;
+                        (base.Parent.Parent as TxTabControl).TabPages[i].PageVisible = false;
                     }
                 }
             }
@@ -1571,11 +1571,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 // TxTabControl. Tabs are matched by their text.
                 if (base.Parent != null && base.Parent.Parent != null && base.Parent is TxTabPage && base.Parent.Parent is TxTabControl)
                 {
-                    for (int i = 0; i < ((TxTabControl)(base.Parent.Parent as TxTabControl)).TabPages.Count; i++)
+                    for (int i = 0; i < (base.Parent.Parent as TxTabControl).TabPages.Count; i++)
                     {
-                        if ((base.Parent as TxTabPage).Text != ((TxTabControl)(base.Parent.Parent as TxTabControl)).TabPages[i].Text)
+                        if ((base.Parent as TxTabPage).Text != (base.Parent.Parent as TxTabControl).TabPages[i].Text)
                         {
-                            ((TxTabControl)(base.Parent.Parent as TxTabControl)).TabPages[i].PageVisible = true;
+                            (base.Parent.Parent as TxTabControl).TabPages[i].PageVisible = true;
                         }
                     }
                 }
