@@ -754,9 +754,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                     {
                         if (i == 0)
                         {
-                            m_ImgSmall.Images.Add((Image)(Image)imageSmall);
+                            m_ImgSmall.Images.Add((Image)imageSmall);
                         }
-                        m_ImgSmall.Images.Add((Image)(Image)imageSmall);
+                        m_ImgSmall.Images.Add((Image)imageSmall);
                     }
                 }
                 MenuManager.Images = m_ImgSmall;
