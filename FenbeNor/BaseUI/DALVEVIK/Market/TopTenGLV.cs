@@ -999,7 +999,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                     seriespoints = new SeriesPoint[CacheManager.TopGainers.Count];
                     foreach (var gain in CacheManager.TopGainers)
                     {
-                        seriespoints[i++] = new SeriesPoint(gain.DisplayName, new double[] { (double)gain.NetChangePercentage });
+                        seriespoints[i++] = new SeriesPoint(gain.DisplayName, new double[] { gain.NetChangePercentage });
                     }
 
                     DoPopulateChart(seriespoints, ref chartGainer, "", PieExplodeMode.MaxValue);
@@ -1013,7 +1013,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
 
                     foreach (var gain in CacheManager.TopLosers)
                     {
-                        seriespoints[i++] = new SeriesPoint(gain.DisplayName, new double[] { (double)gain.NetChangePercentage });
+                        seriespoints[i++] = new SeriesPoint(gain.DisplayName, new double[] { gain.NetChangePercentage });
                     }
                     
 
@@ -1042,7 +1042,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
 
                     foreach (var gain in CacheManager.TopValue)
                     {
-                        seriespoints[i++] = new SeriesPoint(gain.DisplayName, new double[] { (double)gain.TotalTradedValue });
+                        seriespoints[i++] = new SeriesPoint(gain.DisplayName, new double[] { gain.TotalTradedValue });
                     }
 
                     DoPopulateChart(seriespoints, ref chartValue, "", PieExplodeMode.MaxValue);
