@@ -737,7 +737,7 @@ namespace FenbeNor.BaseUI.Market
                     // height.
                     diagram.Panes.Add(new XYDiagramPane("Volume Pane"));
 
-                    BarSeriesView MyView = ((BarSeriesView)((Series)MySeries[1]).View);
+                    BarSeriesView MyView = ((BarSeriesView)MySeries[1].View);
                     MyView.AxisX = (AxisXBase)diagram.SecondaryAxesX[0];
                     MyView.AxisY = (AxisYBase)diagram.SecondaryAxesY[0];
                     MyView.Pane = diagram.Panes[0];
@@ -757,7 +757,7 @@ namespace FenbeNor.BaseUI.Market
                 diagram.AxisX.Range.Auto = false;
                 diagram.AxisX.Range.ScrollingRange.SideMarginsEnabled = false;
 
-                var MyView2 = ((LineSeriesView)((Series)MySeries[0]).View);
+                var MyView2 = ((LineSeriesView)MySeries[0].View);
                 MyView2.LineMarkerOptions.Kind = MarkerKind.Circle;
                 MyView2.LineStyle.DashStyle = DashStyle.Solid;
                 MyView2.LineMarkerOptions.Visible = blnShowLineMarker;
@@ -896,7 +896,7 @@ namespace FenbeNor.BaseUI.Market
                 // at 0 and 1.
                 SecondAxisY = new SecondaryAxisY("Second-Y-Axis");
                 diagram.SecondaryAxesY.Add(SecondAxisY);
-                ((LineSeriesView)((Series)MySeries[1]).View).AxisY = SecondAxisY;
+                ((LineSeriesView)MySeries[1].View).AxisY = SecondAxisY;
 
                 if (blnShowVolumePanel)
                 {
@@ -907,7 +907,7 @@ namespace FenbeNor.BaseUI.Market
 
                     diagram.Panes.Add(new XYDiagramPane("Volume Pane"));
 
-                    BarSeriesView MyView = ((BarSeriesView)((Series)MySeries[2]).View);
+                    BarSeriesView MyView = ((BarSeriesView)MySeries[2].View);
                     MyView.AxisX = (AxisXBase)diagram.SecondaryAxesX[0];
                     MyView.AxisY = (AxisYBase)diagram.SecondaryAxesY[1];
                     MyView.Pane = diagram.Panes[0];
@@ -926,12 +926,12 @@ namespace FenbeNor.BaseUI.Market
                 diagram.AxisX.Range.Auto = false;
                 diagram.AxisX.Range.ScrollingRange.SideMarginsEnabled = false;
 
-                LineSeriesView MyView2 = ((LineSeriesView)((Series)MySeries[0]).View);
+                LineSeriesView MyView2 = ((LineSeriesView)MySeries[0].View);
                 MyView2.LineMarkerOptions.Kind = MarkerKind.Circle;
                 MyView2.LineStyle.DashStyle = DashStyle.Solid;
                 MyView2.LineMarkerOptions.Visible = blnShowLineMarker;
 
-                LineSeriesView MyView3 = ((LineSeriesView)((Series)MySeries[1]).View);
+                LineSeriesView MyView3 = ((LineSeriesView)MySeries[1].View);
                 MyView3.LineMarkerOptions.Kind = MarkerKind.Diamond;
                 MyView3.LineStyle.DashStyle = DashStyle.Solid;
                 MyView3.LineMarkerOptions.Visible = blnShowLineMarker;
@@ -1047,7 +1047,7 @@ namespace FenbeNor.BaseUI.Market
                 diagram.AxisX.Range.Auto = false;
                 diagram.AxisX.Range.ScrollingRange.SideMarginsEnabled = false;
 
-                LineSeriesView MyView2 = ((LineSeriesView)((Series)MySeries[0]).View);
+                LineSeriesView MyView2 = ((LineSeriesView)MySeries[0].View);
                 MyView2.LineMarkerOptions.Kind = MarkerKind.Circle;
                 MyView2.LineStyle.DashStyle = DashStyle.Solid;
                 MyView2.LineMarkerOptions.Visible = blnShowLineMarker;
@@ -1147,12 +1147,12 @@ namespace FenbeNor.BaseUI.Market
                 // The index gets its own secondary Y axis because its values are on a different
                 // scale from the instrument price.
                 diagram.SecondaryAxesY.Add(SecondAxisY);
-                ((LineSeriesView)((Series)MySeries[LengthSubtract]).View).AxisY = SecondAxisY;
+                ((LineSeriesView)MySeries[LengthSubtract].View).AxisY = SecondAxisY;
 
                 if (LengthSubtract == 2) { SecondAxisY.Label.TextColor = Color.YellowGreen; }
                 else { SecondAxisY.Label.TextColor = Color.Maroon; }
 
-                LineSeriesView MyView3 = ((LineSeriesView)((Series)MySeries[LengthSubtract]).View);
+                LineSeriesView MyView3 = ((LineSeriesView)MySeries[LengthSubtract].View);
                 MyView3.LineMarkerOptions.Kind = MarkerKind.Circle;
                 MyView3.LineStyle.DashStyle = DashStyle.Solid;
                 MyView3.LineMarkerOptions.Visible = blnShowLineMarker;
