@@ -472,7 +472,7 @@ namespace FenbeNor.BaseUI.Market
         {
             Color OrigColor = this.AxChart.ChartForeColor;
             ColorDialog pDlg = new ColorDialog();
-            pDlg.Color = (Color)OrigColor;
+            pDlg.Color = OrigColor;
             if (pDlg.ShowDialog(this) == DialogResult.OK)
             {
                 this.AxChart.ChartForeColor = pDlg.Color;
@@ -483,7 +483,7 @@ namespace FenbeNor.BaseUI.Market
         {
             Color OrigColor = this.AxChart.ChartBackColor;
             ColorDialog pDlg = new ColorDialog();
-            pDlg.Color = (Color)OrigColor;
+            pDlg.Color = OrigColor;
             if (pDlg.ShowDialog(this) == DialogResult.OK)
             {
                 this.AxChart.ChartBackColor = pDlg.Color;

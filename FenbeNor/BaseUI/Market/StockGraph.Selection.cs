@@ -59,7 +59,7 @@ namespace FenbeNor.BaseUI.Market
                         // selects page 1.
                         if (index == 0)
                             index = 2;
-                        tabStripStockGraph.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)tabStripStockGraph.TabPages[index - 1];
+                        tabStripStockGraph.SelectedTabPage = tabStripStockGraph.TabPages[index - 1];
                     }
                     // Removal comes last, after the new selection is in place.
                     tabStripStockGraph.TabPages.Remove(controlToRemove);
