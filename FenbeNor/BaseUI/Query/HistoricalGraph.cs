@@ -1783,7 +1783,7 @@ namespace FenbeNor.BaseUI.Query
         {
             for (int i = 0; i < this.lstSeries.ItemCount; i++)
             {
-                if (!AxChart.get_SeriesVisible(((object)MyListBox.Items[i]).ToString()))
+                if (!AxChart.get_SeriesVisible(MyListBox.Items[i].ToString()))
                 {
                     MyListBox.Items.RemoveAt(i);
                 }
@@ -1914,7 +1914,7 @@ namespace FenbeNor.BaseUI.Query
             {
                 if (sender != null && e.KeyCode == Keys.Escape)
                 {
-                    ApplicationFocus.ProcessFormClosureFocus((object)sender);
+                    ApplicationFocus.ProcessFormClosureFocus(sender);
                 }
             }
             catch (System.Exception Ex)
