@@ -113,8 +113,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("White");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("White");
             }
             set { }
         }
@@ -122,8 +121,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("Black");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("Black");
             }
             set { }
         }
@@ -131,8 +129,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("Gainsboro");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("Gainsboro");
             }
             set { }
         }
@@ -140,8 +137,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("CornflowerBlue");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("CornflowerBlue");
             }
             set { }
         }
@@ -149,8 +145,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("#80FF80");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("#80FF80");
             }
             set { }
         }
@@ -158,8 +153,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("#FF0000");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("#FF0000");
             }
             set { }
         }
@@ -167,8 +161,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("White");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("White");
             }
             set { }
         }
@@ -176,8 +169,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("OrangeRed");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("OrangeRed");
             }
             set { }
         }
@@ -185,8 +177,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("Lime");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("Lime");
             }
             set { }
         }
@@ -194,8 +185,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("DarkKhaki");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("DarkKhaki");
             }
             set { }
         }
@@ -203,8 +193,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         {
             get
             {
-                System.Drawing.Color color = System.Drawing.ColorTranslator.FromHtml("DodgerBlue");
-                return color;
+                return System.Drawing.ColorTranslator.FromHtml("DodgerBlue");
             }
             set { }
         }
