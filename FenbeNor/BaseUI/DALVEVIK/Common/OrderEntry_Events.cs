@@ -349,12 +349,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         /// <returns></returns>
         private bool IsFiltered(Dapfor.Net.Ui.Row row)
         {
-            bool blnreturn = false;
-
             // A row is filtered out when it does not match, so an empty filter string hides every
             // row.
-            blnreturn = !IsMatched(row);
-            return blnreturn;
+            return !IsMatched(row);
         }
 
         /// <summary>
