@@ -1779,9 +1779,7 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                string _wusymbol = String.Empty;
-                _wusymbol = tabStripStockGraph.USymbolList;
-                return _wusymbol;
+                return tabStripStockGraph.USymbolList;
             }
         }
 
