@@ -343,11 +343,9 @@ namespace FenbeNor.BaseUI.Market
         {
             get
             {
-                string tabNameList = string.Empty;
                 // The persisted tab list comes from the strip itself, in the format
                 // CreateStockGraphStrip reads back.
-                tabNameList = tabStripStockGraph.USymbolList;
-                return tabNameList;
+                return tabStripStockGraph.USymbolList;
             }
         }
 
