@@ -59,30 +59,30 @@ namespace FenbeNor.BaseUI.Market
         [Category("Action")]
         public event ProgressChangedEventHandler ProcessCompleted
         {
-            // The public events forward to the private delegates cf to cj, so subscribers attach
+            // The public events forward to the private delegates m_ProcessCompleted to m_QuickOrderEntry, so subscribers attach
             // to those fields.
-            add { cf += value; }
-            remove { cf -= value; }
+            add { m_ProcessCompleted += value; }
+            remove { m_ProcessCompleted -= value; }
         }
         public event OperationCompeled UIRequestRaised
         {
-            add { cg += value; }
-            remove { cg -= value; }
+            add { m_UIRequestRaised += value; }
+            remove { m_UIRequestRaised -= value; }
         }
         public event OperationCompeled OperationCompleted
         {
-            add { ch += value; }
-            remove { ch -= value; }
+            add { m_OperationCompleted += value; }
+            remove { m_OperationCompleted -= value; }
         }
         public event ItemClickEventHandler OnMenuClicked
         {
-            add { ci += value; }
-            remove { ci -= value; }
+            add { m_MenuClicked += value; }
+            remove { m_MenuClicked -= value; }
         }
         public event QuickOrderEntryProcess OnQuickOrderEntry
         {
-            add { cj += value; }
-            remove { cj -= value; }
+            add { m_QuickOrderEntry += value; }
+            remove { m_QuickOrderEntry -= value; }
         }
         #endregion
         #region Constructor

@@ -56,9 +56,9 @@ namespace FenbeNor.BaseUI.Market
                 m_GridSettingMaster = null;
                 _gridSettingMasterPLView = null;
                 m_RequestObj = null;
-                cf = null;
-                cg = null;
-                ch = null;
+                m_ProcessCompleted = null;
+                m_UIRequestRaised = null;
+                m_OperationCompleted = null;
                 _summaryFont.Dispose();
             }
             finally

@@ -101,7 +101,7 @@ namespace FenbeNor.BaseUI.Market
             try
             {
                 ClearDatas();
-                if (cg != null)
+                if (m_UIRequestRaised != null)
                 {
                     UIManagerTransactions request = new UIManagerTransactions();
                     request.RequestObject = positionHeader1.RequestObject;
@@ -109,7 +109,7 @@ namespace FenbeNor.BaseUI.Market
                     request.DataBinding = EQPositionTV.DataSource as System.ComponentModel.BindingList<BaseObject> ?? m_DataBind;
                     request.RequestType = m_sRequestType;
                     request.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
-                    cg(request, "EquityPosition");
+                    m_UIRequestRaised(request, "EquityPosition");
                 }
                 else
                 {
@@ -198,12 +198,12 @@ namespace FenbeNor.BaseUI.Market
         {
             try
             {
-                if (ci != null)
+                if (m_MenuClicked != null)
                 {
                     ItemClickEventArgs args = new ItemClickEventArgs(new BarButtonItem(), null);
                     args.Item.Name = name;
                     args.Item.Tag = tag;
-                    ci(this, args);
+                    m_MenuClicked(this, args);
                 }
             }
             catch (Exception ex)

@@ -367,7 +367,7 @@ namespace FenbeNor.BaseUI.Market
         {
             try
             {
-                if (_isBuySellAllowed && ci != null)
+                if (_isBuySellAllowed && m_MenuClicked != null)
                 {
                     List<Row> selection = null;
 
@@ -395,7 +395,7 @@ namespace FenbeNor.BaseUI.Market
                                 ItemClickEventArgs e = new ItemClickEventArgs(item, null);
                                 e.Item.Name = "MNU_POSITION_BUYORDERENTRY";
                                 e.Item.Tag = Position;
-                                ci(this, e);
+                                m_MenuClicked(this, e);
                             }
                         }
                         else if (selection[0].DataObject is PositionDetailInfo)
@@ -408,7 +408,7 @@ namespace FenbeNor.BaseUI.Market
                                 ItemClickEventArgs e = new ItemClickEventArgs(item, null);
                                 e.Item.Name = "MNU_POSITION_BUYORDERENTRY";
                                 e.Item.Tag = Position;
-                                ci(this, e);
+                                m_MenuClicked(this, e);
                             }
                         }
                     }
@@ -428,7 +428,7 @@ namespace FenbeNor.BaseUI.Market
         {
             try
             {
-                if (_isBuySellAllowed && ci != null)
+                if (_isBuySellAllowed && m_MenuClicked != null)
                 {
                     List<Row> selection = null;
 
@@ -451,7 +451,7 @@ namespace FenbeNor.BaseUI.Market
                                 ItemClickEventArgs e = new ItemClickEventArgs(item, null);
                                 e.Item.Name = "MNU_POSITION_SELLORDERENTRY";
                                 e.Item.Tag = Position;
-                                ci(this, e);
+                                m_MenuClicked(this, e);
                             }
                         }
                         else if (selection[0].DataObject is PositionDetailInfo)
@@ -464,7 +464,7 @@ namespace FenbeNor.BaseUI.Market
                                 ItemClickEventArgs e = new ItemClickEventArgs(item, null);
                                 e.Item.Name = "MNU_POSITION_SELLORDERENTRY";
                                 e.Item.Tag = Position;
-                                ci(this, e);
+                                m_MenuClicked(this, e);
                             }
                         }
                     }
@@ -486,7 +486,7 @@ namespace FenbeNor.BaseUI.Market
             string UniqueSymbol = null;
             try
             {
-                if (_isBuySellAllowed && cj != null)
+                if (_isBuySellAllowed && m_QuickOrderEntry != null)
                 {
                     List<Row> selection = new List<Row>(grid.Selection);
                     if (selection.Count > 0)
@@ -514,7 +514,7 @@ namespace FenbeNor.BaseUI.Market
                             InstrumentMaster Instrument = CacheManager.CacheManager.GetInstrumentMaster[UniqueSymbol];
                             if (Instrument != null)
                             {
-                                cj(Instrument, "BUY", Instrument.StockItemData.UniqueSymbol, positionData);
+                                m_QuickOrderEntry(Instrument, "BUY", Instrument.StockItemData.UniqueSymbol, positionData);
                             }
                         }
                     }
@@ -536,7 +536,7 @@ namespace FenbeNor.BaseUI.Market
             BaseObject localPositionData = new BaseObject();
             try
             {
-                if (_isBuySellAllowed && cj != null)
+                if (_isBuySellAllowed && m_QuickOrderEntry != null)
                 {
                     List<Row> selection = new List<Row>(grid.Selection);
                     if (selection.Count > 0)
@@ -560,7 +560,7 @@ namespace FenbeNor.BaseUI.Market
                             InstrumentMaster Instrument = CacheManager.CacheManager.GetInstrumentMaster[UniqueSymbol];
                             if (Instrument != null)
                             {
-                                cj(Instrument, "SELL", Instrument.StockItemData.UniqueSymbol, localPositionData);
+                                m_QuickOrderEntry(Instrument, "SELL", Instrument.StockItemData.UniqueSymbol, localPositionData);
                             }
                         }
                     }

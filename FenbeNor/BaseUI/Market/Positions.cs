@@ -25,9 +25,9 @@ namespace FenbeNor.BaseUI.Market
         /// so none of them is held after the screen closes.
         /// </summary>
         private ObjectFactory.BaseObject m_RequestObj;
-        private ProgressChangedEventHandler cf;
-        private ObjectFactory.OperationCompeled cg;
-        private ObjectFactory.OperationCompeled ch;
+        private ProgressChangedEventHandler m_ProcessCompleted;
+        private ObjectFactory.OperationCompeled m_UIRequestRaised;
+        private ObjectFactory.OperationCompeled m_OperationCompleted;
         /// <summary>
         /// Readonly, so only a constructor or initializer can set it; Dispose frees this font, so
         /// it must be assigned by then.
@@ -41,8 +41,8 @@ namespace FenbeNor.BaseUI.Market
 
         #endregion
 
-        private ItemClickEventHandler ci;
-        private ObjectFactory.QuickOrderEntryProcess cj;
+        private ItemClickEventHandler m_MenuClicked;
+        private ObjectFactory.QuickOrderEntryProcess m_QuickOrderEntry;
 
         #endregion
 
