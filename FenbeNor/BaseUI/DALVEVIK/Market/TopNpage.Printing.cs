@@ -29,11 +29,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 rbtnTradeAll.Checked = true;
             }
 
-            // The cu handler runs on both check and uncheck, so one user click can fire it several
+            // The m_OptionChanged handler runs on both check and uncheck, so one user click can fire it several
             // times across the groups.
-            if (this.cu != null)
+            if (this.m_OptionChanged != null)
             {
-                this.cu(sender, e);
+                this.m_OptionChanged(sender, e);
             }
         }
 
@@ -50,9 +50,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 rbtnTradeIndex.Checked = true;
             }
 
-            if (this.cu != null)
+            if (this.m_OptionChanged != null)
             {
-                this.cu(sender, e);
+                this.m_OptionChanged(sender, e);
             }
         }
 
@@ -66,9 +66,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 rbtnTradeAll.Checked = true;
             }
 
-            if (this.cu != null)
+            if (this.m_OptionChanged != null)
             {
-                this.cu(sender, e);
+                this.m_OptionChanged(sender, e);
             }
         }
 
@@ -82,9 +82,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 rbtnTradeIndex.Checked = true;
             }
 
-            if (this.cu != null)
+            if (this.m_OptionChanged != null)
             {
-                this.cu(sender, e);
+                this.m_OptionChanged(sender, e);
             }
         }
 
@@ -98,9 +98,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 rbtnValueAll.Checked = true;
             }
 
-            if (this.cu != null)
+            if (this.m_OptionChanged != null)
             {
-                this.cu(sender, e);
+                this.m_OptionChanged(sender, e);
             }
         }
 
@@ -114,9 +114,9 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
                 rbtnValueIndex.Checked = true;
             }
 
-            if (this.cu != null)
+            if (this.m_OptionChanged != null)
             {
-                this.cu(sender, e);
+                this.m_OptionChanged(sender, e);
             }
         }
 
@@ -173,10 +173,10 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
 
         private void Refresh_Click(object sender, EventArgs e)
         {
-            // Refresh only forwards to cv; when nothing is subscribed the click does nothing.
-            if (this.cv != null)
+            // Refresh only forwards to m_RefreshClicked; when nothing is subscribed the click does nothing.
+            if (this.m_RefreshClicked != null)
             {
-                cv(sender, e);
+                m_RefreshClicked(sender, e);
             }
         }
 

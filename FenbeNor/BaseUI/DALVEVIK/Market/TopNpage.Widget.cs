@@ -5,8 +5,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
 {
     public partial class TopNpage
     {
-        private ButtonClick cu;
-        private ButtonClick cv;
+        private ButtonClick m_OptionChanged;
+        private ButtonClick m_RefreshClicked;
 
         /// <summary>Title of the list being printed, set by its print button for OnPrintPage.</summary>
         private string _printTitle;
@@ -16,8 +16,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
         /// </summary>
         public event ButtonClick OnOptionChanged
         {
-            add { cu += value; }
-            remove { cu -= value; }
+            add { m_OptionChanged += value; }
+            remove { m_OptionChanged -= value; }
         }
 
         /// <summary>
@@ -25,14 +25,14 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
         /// </summary>
         public event ButtonClick OnRefreshClicked
         {
-            add { cv += value; }
-            remove { cv -= value; }
+            add { m_RefreshClicked += value; }
+            remove { m_RefreshClicked -= value; }
         }
 
         /// <summary>The gainer and loser options raise the same option-changed event.</summary>
         private ButtonClick OnFilter
         {
-            get { return cu; }
+            get { return m_OptionChanged; }
         }
 
         public TxGrid GainerGrid { get { return gridGainer; } }
