@@ -388,9 +388,9 @@ namespace FenbeNor.BaseUI.Market
                 {
                     CacheManager.CacheManager.SuccessDownload = false;
 
-                    // sz is the delegate that sends the request. When it is null, nothing is sent
+                    // OperationCompletedHandler is the delegate that sends the request. When it is null, nothing is sent
                     // and the gate is set again.
-                    if (sz != null)
+                    if (OperationCompletedHandler != null)
                     {
                         ShowProcessSpashForm();
 
@@ -426,7 +426,7 @@ namespace FenbeNor.BaseUI.Market
                             _uid = oUIManagerTransactions.UniqueRequestID;
 
                             this.ThreadSafeEnableDisable(false);
-                            sz(oUIManagerTransactions, "GRPTRDRQ");
+                            OperationCompletedHandler(oUIManagerTransactions, "GRPTRDRQ");
                         }
                         else
                         {
@@ -809,7 +809,7 @@ namespace FenbeNor.BaseUI.Market
 
                 try
                 {
-                    if (!this.DesignMode && tb != null)
+                    if (!this.DesignMode && UnLoadScriptsHandler != null)
                     {
                         // Only symbols still in the instrument cache are passed to the unload
                         // callback. Failed lookups are skipped one at a time, so a single bad key
@@ -830,7 +830,7 @@ namespace FenbeNor.BaseUI.Market
                         }
                         if (plst.Count > 0)
                         {
-                            tb(this, plst, "UnloadLoadWatch");
+                            UnLoadScriptsHandler(this, plst, "UnloadLoadWatch");
                         }
                     }
                     // Child controls are released through CacheManager before the wait form is

@@ -456,8 +456,8 @@ namespace FenbeNor.BaseUI.Market
                         // the caption must be built exactly as it was when the tab was added.
                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(index[1]))
                         {
-                            if (ta != null && _isStockGraph)
-                            { ta.Invoke(index[1], "MarketwatchScriptAdd"); }
+                            if (ScriptEventHandler != null && _isStockGraph)
+                            { ScriptEventHandler.Invoke(index[1], "MarketwatchScriptAdd"); }
 
                             string tabCaption;
                             if (_isStockGraph)

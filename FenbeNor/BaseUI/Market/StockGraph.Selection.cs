@@ -230,7 +230,7 @@ namespace FenbeNor.BaseUI.Market
         #region Command Events
 
         /// <summary>
-        /// Asks the owner for the full-day chart through tc for a stock or td for an index. Both
+        /// Asks the owner for the full-day chart through EntireDayGraphHandler for a stock or EntireDayIndexGraphHandler for an index. Both
         /// receive a five-slot array where only slot 1, the name, and slot 3, the exchange
         /// destination, are filled.
         /// </summary>
@@ -238,7 +238,7 @@ namespace FenbeNor.BaseUI.Market
         {
             if (_isStockGraph)
             {
-                if (tc != null)
+                if (EntireDayGraphHandler != null)
                 {
                     InstrumentMaster ObjInsMaster = new InstrumentMaster();
                     ObjInsMaster = MyScriptSearch.GetSelectedRow();
@@ -261,14 +261,14 @@ namespace FenbeNor.BaseUI.Market
                             objArgs[1] = ObjInsMaster.StockItemData.ExchangeSymbol;
                             objArgs[3] = ObjInsMaster.StockItemData.ExDestination;
                         }
-                        tc(objArgs, EventArgs.Empty);
+                        EntireDayGraphHandler(objArgs, EventArgs.Empty);
                         return;
                     }
                 }
             }
             else
             {
-                if (td != null)
+                if (EntireDayIndexGraphHandler != null)
                 {
                     // For an index chart, nothing is sent unless the selected index is in
                     // IndexCacheDict.
@@ -282,7 +282,7 @@ namespace FenbeNor.BaseUI.Market
                             // Index names are sent in lower case.
                             objArgs[1] = objIndexStat.IndexName.ToLower();
                             objArgs[3] = objIndexStat.ExDestination;
-                            td(objArgs, EventArgs.Empty);
+                            EntireDayIndexGraphHandler(objArgs, EventArgs.Empty);
                         }
                     }
                 }
@@ -471,9 +471,9 @@ namespace FenbeNor.BaseUI.Market
                     }
                   
                 }
-                if (ta != null && _isStockGraph)
+                if (ScriptEventHandler != null && _isStockGraph)
                 {
-                    ta(ObjIns.StockItemData.UniqueSymbol, "MarketwatchScriptAdd");
+                    ScriptEventHandler(ObjIns.StockItemData.UniqueSymbol, "MarketwatchScriptAdd");
                 }
                 bool needsNewTab = true;
 

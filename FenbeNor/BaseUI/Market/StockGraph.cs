@@ -67,11 +67,11 @@ namespace FenbeNor.BaseUI.Market
         public event MarketWatchScriptLoad UnLoadScripts;
         public event ButtonClick EntireDayGraph;
         public event ButtonClick EntireDayIndexGraph;
-        private OperationCompeled sz { get { return OperationCompleted; } }
-        private ScriptOperations ta { get { return ScriptEvent; } }
-        private MarketWatchScriptLoad tb { get { return UnLoadScripts; } }
-        private ButtonClick tc { get { return EntireDayGraph; } }
-        private ButtonClick td { get { return EntireDayIndexGraph; } }
+        private OperationCompeled OperationCompletedHandler { get { return OperationCompleted; } }
+        private ScriptOperations ScriptEventHandler { get { return ScriptEvent; } }
+        private MarketWatchScriptLoad UnLoadScriptsHandler { get { return UnLoadScripts; } }
+        private ButtonClick EntireDayGraphHandler { get { return EntireDayGraph; } }
+        private ButtonClick EntireDayIndexGraphHandler { get { return EntireDayIndexGraph; } }
 
         private ChartType MyChartType;
 
