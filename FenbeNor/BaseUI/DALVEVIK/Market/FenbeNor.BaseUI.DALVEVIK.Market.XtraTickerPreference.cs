@@ -12,7 +12,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
         /// Holds the handlers of ApplyXtraTickerPreference; it stays null until something
         /// subscribes.
         /// </summary>
-        private ButtonClick ct;
+        private ButtonClick m_ApplyXtraTickerPreference;
         /// <summary>
         /// The font picked in the dialog or restored to default. It stays null until one of those
         /// happens, and only then does Apply replace the cached TickerFont.
@@ -26,34 +26,34 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
 
         public event ButtonClick ApplyXtraTickerPreference
         {
-            // Lock-free subscribe: the combined delegate is swapped in only if ct still holds the
-            // value it was built from. If another thread changed ct in between, the loop rebuilds
+            // Lock-free subscribe: the combined delegate is swapped in only if m_ApplyXtraTickerPreference still holds the
+            // value it was built from. If another thread changed m_ApplyXtraTickerPreference in between, the loop rebuilds
             // from the new value so no handler is lost.
             add
             {
-                ButtonClick handler = ct;
-                ButtonClick value2;
+                ButtonClick handler = m_ApplyXtraTickerPreference;
+                ButtonClick expected;
                 do
                 {
-                    value2 = handler;
-                    ButtonClick value3 = (ButtonClick)Delegate.Combine(value2, value);
-                    handler = Interlocked.CompareExchange<ButtonClick>(ref ct, value3, value2);
+                    expected = handler;
+                    ButtonClick updated = (ButtonClick)Delegate.Combine(expected, value);
+                    handler = Interlocked.CompareExchange<ButtonClick>(ref m_ApplyXtraTickerPreference, updated, expected);
                 }
-                while (handler != value2);
+                while (handler != expected);
             }
             // Same compare-and-swap retry as add, so a concurrent subscribe is never overwritten
             // by this removal.
             remove
             {
-                ButtonClick handler = ct;
-                ButtonClick value2;
+                ButtonClick handler = m_ApplyXtraTickerPreference;
+                ButtonClick expected;
                 do
                 {
-                    value2 = handler;
-                    ButtonClick value3 = (ButtonClick)Delegate.Remove(value2, value);
-                    handler = Interlocked.CompareExchange<ButtonClick>(ref ct, value3, value2);
+                    expected = handler;
+                    ButtonClick updated = (ButtonClick)Delegate.Remove(expected, value);
+                    handler = Interlocked.CompareExchange<ButtonClick>(ref m_ApplyXtraTickerPreference, updated, expected);
                 }
-                while (handler != value2);
+                while (handler != expected);
             }
         }
 
@@ -155,10 +155,10 @@ namespace FenbeNor.BaseUI.DALVEVIK.Market
             }
 
             DialogResult _result = CacheManager.CacheManager.CustomMessageBox.Show(this, "Click 'Yes' to Apply the new settings now, and 'No' to apply it later.\n\nALERT: Clicking 'Yes' will clear the ticker grid off its data!", "Ticker Settings", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            // ct is null when nothing subscribed; then 'Yes' only saves.
-            if (_result == DialogResult.Yes && ct != null)
+            // m_ApplyXtraTickerPreference is null when nothing subscribed; then 'Yes' only saves.
+            if (_result == DialogResult.Yes && m_ApplyXtraTickerPreference != null)
             {
-                ct(sender, e);
+                m_ApplyXtraTickerPreference(sender, e);
             }
         }
 
