@@ -365,7 +365,7 @@ namespace FenbeNor.BaseUI.Common
         #region Public Event Declarations
 
         /// <summary>
-        /// Custom accessors that swap the backing delegate lv with a compare-and-swap loop, so
+        /// Custom accessors that swap the backing delegate _scriptEvent with a compare-and-swap loop, so
         /// concurrent subscribe and unsubscribe calls from different threads never lose a handler.
         /// </summary>
         public event ScriptOperations ScriptEvent
@@ -375,92 +375,92 @@ namespace FenbeNor.BaseUI.Common
                 ScriptOperations operations;
                 // Snapshot the current list. Delegates are immutable, so each pass builds a new
                 // list from the snapshot instead of changing it in place.
-                ScriptOperations operations2 = lv;
+                ScriptOperations operations2 = _scriptEvent;
                 do
                 {
                     operations = operations2;
                     ScriptOperations operations3 = (ScriptOperations)Delegate.Combine(operations, value);
-                    // Publish the new list only if lv still holds the snapshot. CompareExchange
+                    // Publish the new list only if _scriptEvent still holds the snapshot. CompareExchange
                     // returns the value it found, and a mismatch means another thread got there
                     // first, so the loop retries against that fresher list.
-                    operations2 = Interlocked.CompareExchange<ScriptOperations>(ref lv, operations3, operations);
+                    operations2 = Interlocked.CompareExchange<ScriptOperations>(ref _scriptEvent, operations3, operations);
                 }
                 while (operations2 != operations);
             }
             remove
             {
                 ScriptOperations operations;
-                ScriptOperations operations2 = lv;
+                ScriptOperations operations2 = _scriptEvent;
                 do
                 {
                     operations = operations2;
                     // Removing a handler that was never added, or removing from an empty list,
                     // leaves the list unchanged or null. It does not throw.
                     ScriptOperations operations3 = (ScriptOperations)Delegate.Remove(operations, value);
-                    operations2 = Interlocked.CompareExchange<ScriptOperations>(ref lv, operations3, operations);
+                    operations2 = Interlocked.CompareExchange<ScriptOperations>(ref _scriptEvent, operations3, operations);
                 }
                 while (operations2 != operations);
             }
         }
         /// <summary>
-        /// Same lock-free add and remove pattern as ScriptEvent, applied to the backing field lw.
+        /// Same lock-free add and remove pattern as ScriptEvent, applied to the backing field _loadScript.
         /// </summary>
         public event MarketWatchScriptLoad LoadScript
         {
             add
             {
                 MarketWatchScriptLoad watchScriptLoad;
-                MarketWatchScriptLoad watchScriptLoad2 = lw;
+                MarketWatchScriptLoad watchScriptLoad2 = _loadScript;
                 do
                 {
                     watchScriptLoad = watchScriptLoad2;
                     MarketWatchScriptLoad watchScriptLoad3 = (MarketWatchScriptLoad)Delegate.Combine(watchScriptLoad, value);
                     watchScriptLoad2 = Interlocked.CompareExchange<MarketWatchScriptLoad>(
-                        ref lw, watchScriptLoad3, watchScriptLoad);
+                        ref _loadScript, watchScriptLoad3, watchScriptLoad);
                 }
                 while (watchScriptLoad2 != watchScriptLoad);
             }
             remove
             {
                 MarketWatchScriptLoad watchScriptLoad;
-                MarketWatchScriptLoad watchScriptLoad2 = lw;
+                MarketWatchScriptLoad watchScriptLoad2 = _loadScript;
                 do
                 {
                     watchScriptLoad = watchScriptLoad2;
                     MarketWatchScriptLoad watchScriptLoad3 = (MarketWatchScriptLoad)Delegate.Remove(watchScriptLoad, value);
                     watchScriptLoad2 = Interlocked.CompareExchange<MarketWatchScriptLoad>(
-                        ref lw, watchScriptLoad3, watchScriptLoad);
+                        ref _loadScript, watchScriptLoad3, watchScriptLoad);
                 }
                 while (watchScriptLoad2 != watchScriptLoad);
             }
         }
         /// <summary>
-        /// Same lock-free pattern, applied to the backing field lx. Any code that raises the event
-        /// should read lx into a local first, because a concurrent remove can set it to null.
+        /// Same lock-free pattern, applied to the backing field _selectionChanged. Any code that raises the event
+        /// should read _selectionChanged into a local first, because a concurrent remove can set it to null.
         /// </summary>
         public event GridSelectionChanged SelectionChanged
         {
             add
             {
                 GridSelectionChanged selectionChanged;
-                GridSelectionChanged selectionChanged2 = lx;
+                GridSelectionChanged selectionChanged2 = _selectionChanged;
                 do
                 {
                     selectionChanged = selectionChanged2;
                     GridSelectionChanged selectionChanged3 = (GridSelectionChanged)Delegate.Combine(selectionChanged, value);
-                    selectionChanged2 = Interlocked.CompareExchange<GridSelectionChanged>(ref lx, selectionChanged3, selectionChanged);
+                    selectionChanged2 = Interlocked.CompareExchange<GridSelectionChanged>(ref _selectionChanged, selectionChanged3, selectionChanged);
                 }
                 while (selectionChanged2 != selectionChanged);
             }
             remove
             {
                 GridSelectionChanged selectionChanged;
-                GridSelectionChanged selectionChanged2 = lx;
+                GridSelectionChanged selectionChanged2 = _selectionChanged;
                 do
                 {
                     selectionChanged = selectionChanged2;
                     GridSelectionChanged selectionChanged3 = (GridSelectionChanged)Delegate.Remove(selectionChanged, value);
-                    selectionChanged2 = Interlocked.CompareExchange<GridSelectionChanged>(ref lx, selectionChanged3, selectionChanged);
+                    selectionChanged2 = Interlocked.CompareExchange<GridSelectionChanged>(ref _selectionChanged, selectionChanged3, selectionChanged);
                 }
                 while (selectionChanged2 != selectionChanged);
             }

@@ -226,8 +226,8 @@ namespace FenbeNor.BaseUI.Common
         /// <param name="Item"></param>
         private void ObjBSEOrderEntry_OperationCompleted(BaseObject Item, string Type)
         {
-            if (ly != null)
-                ly(Item, Type);
+            if (_processCompleted != null)
+                _processCompleted(Item, Type);
         }
     
         /// <summary>
@@ -844,9 +844,9 @@ namespace FenbeNor.BaseUI.Common
                 }
                 
                 // Invoking scrip add method
-                if (lv != null && !CheckSymbolPresent)
+                if (_scriptEvent != null && !CheckSymbolPresent)
                 {
-                    lv(UniqueSymbol, "MarketwatchScriptAdd");
+                    _scriptEvent(UniqueSymbol, "MarketwatchScriptAdd");
                 }
                 MarketWatchGrid.Focus();
             }
@@ -922,9 +922,9 @@ namespace FenbeNor.BaseUI.Common
 
                     // Listeners receive the list now bound to the grid, which is empty when the
                     // load returned nothing.
-                    if (lw != null)
+                    if (_loadScript != null)
                     {
-                        lw(this, ObjSymbol, "LoadWatch");
+                        _loadScript(this, ObjSymbol, "LoadWatch");
                     }
                 }
             }

@@ -63,9 +63,9 @@ namespace FenbeNor.BaseUI.Common
                     // The verb is stored in the cache before the order-entry callback runs, so
                     // whatever opens can read which side was chosen.
                     CacheManager.OrderVerb = FenbeNor.ObjectFactory.OrderVerb.SELL;
-                    if (mb != null)
+                    if (_onQuickOrderEntry != null)
                     {
-                        mb(m_SelectedItem, FenbeNor.ObjectFactory.OrderVerb.SELL.ToString(), null, null);
+                        _onQuickOrderEntry(m_SelectedItem, FenbeNor.ObjectFactory.OrderVerb.SELL.ToString(), null, null);
                     }
 
                 }
@@ -108,7 +108,7 @@ namespace FenbeNor.BaseUI.Common
 
 				if (m_SelectedItem != null && m_SelectedItem.StockItemData.Product == "IPO")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						// A throwaway menu item carries the IPO buy command name. The dispatcher
 						// treats it like a real right-click on that entry. This path never asks
@@ -116,7 +116,7 @@ namespace FenbeNor.BaseUI.Common
 						DevExpress. XtraBars. BarButtonItem btnBuyItem = new DevExpress. XtraBars. BarButtonItem();
 						DevExpress.XtraBars.ItemClickEventArgs eMnuItem = new DevExpress.XtraBars.ItemClickEventArgs(btnBuyItem, null);
 						eMnuItem.Item.Name = "MNU_IPOBUYORDERENTRY";
-						ma(this, eMnuItem);
+						_marketWatchMenuClicked(this, eMnuItem);
 						return;
 					}
 					return;
@@ -133,9 +133,9 @@ namespace FenbeNor.BaseUI.Common
 
                         CacheManager.OrderVerb = FenbeNor.ObjectFactory.OrderVerb.BUY;
 
-                        if (mb != null)
+                        if (_onQuickOrderEntry != null)
                         {
-                            mb(m_SelectedItem, FenbeNor.ObjectFactory.OrderVerb.BUY.ToString(), null, null);
+                            _onQuickOrderEntry(m_SelectedItem, FenbeNor.ObjectFactory.OrderVerb.BUY.ToString(), null, null);
                         }
 
 
@@ -283,9 +283,9 @@ namespace FenbeNor.BaseUI.Common
 
         void orderEntry1_OnDepthOrderClicked(object sender, Orders Item)
         {
-			if (ly != null)
+			if (_processCompleted != null)
 			{
-				ly(Item,"Order Requested ");
+				_processCompleted(Item,"Order Requested ");
 				
 			}
         }
@@ -345,19 +345,19 @@ namespace FenbeNor.BaseUI.Common
                 }
 				if (e.Item.Name == "MNU_MARKETSTATISTICS")
 				{
-                    if (ma != null)
+                    if (_marketWatchMenuClicked != null)
                     {
                         e.Item.Name = "MNU_MARKETSTATISTICS";
-                        ma(sender, e);
+                        _marketWatchMenuClicked(sender, e);
                     }				
 				}
 
                 if (e.Item.Name == "MNU_INDEXGRAPH")
                 {
-                    if (ma != null)
+                    if (_marketWatchMenuClicked != null)
                     {
                         e.Item.Name = "MNU_INDEXGRAPH";
-                        ma(sender, e);
+                        _marketWatchMenuClicked(sender, e);
                     }
 				}
 				if (e.Item.Name == "MNU_ADDSCRIPT" && CacheManager.ActiveMarketwatch != null)
@@ -455,7 +455,7 @@ namespace FenbeNor.BaseUI.Common
 
 					if (e.Item.Name == "MNU_MARKETDEPTH" || e.Item.Name == "IPO_MARKETDEPTH")
 					{
-						if (ma != null)
+						if (_marketWatchMenuClicked != null)
 						{
 							// IPO depth is tagged "MW" so the receiver knows it was opened from
 							// the watch.
@@ -469,7 +469,7 @@ namespace FenbeNor.BaseUI.Common
 								e.Item.Name = "MNU_MARKETDEPTH";
 							}
 							
-							ma(sender, e);
+							_marketWatchMenuClicked(sender, e);
 						}
 				
 					}
@@ -479,25 +479,25 @@ namespace FenbeNor.BaseUI.Common
 						// This depth view is only offered for NSE or BSE destinations.
 						if (m_SelectedItem.StockItemData.ExDestination.Equals("NSE") || m_SelectedItem.StockItemData.ExDestination.Equals("BSE"))
 						{
-							if (ma != null)
+							if (_marketWatchMenuClicked != null)
 							{
 								e.Item.Name = "MNU_NSEBSEDEPTH";
-								ma(sender, e);
+								_marketWatchMenuClicked(sender, e);
 							}
 						}
 					}
 				if (e.Item.Name == "MNU_OPTIONCHAIN")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "MNU_OPTIONCHAIN";
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 
 				if (e.Item.Name == "MNU_BUY" || e.Item.Name == "MNU_BUYORDERENTRY")
                 {
-                    if (ma != null)
+                    if (_marketWatchMenuClicked != null)
                     {
                         // The name starts as the plain buy command and is switched to the IPO
                         // variant when needed. Afterwards it is reset, so the menu item keeps its
@@ -507,17 +507,17 @@ namespace FenbeNor.BaseUI.Common
 						{
 							e.Item.Name = "MNU_IPOBUYORDERENTRY";
 						}
-                        ma(sender, e);
+                        _marketWatchMenuClicked(sender, e);
                     e.Item.Name = "MNU_BUYORDERENTRY";
 
                     }
                 }
                 if (e.Item.Name == "MNU_SELL" || e.Item.Name == "MNU_SELLORDERENTRY")
                 {
-                    if (ma != null)
+                    if (_marketWatchMenuClicked != null)
                     {
                         e.Item.Name = "MNU_SELLORDERENTRY";
-                        ma(sender, e);
+                        _marketWatchMenuClicked(sender, e);
                         e.Item.Name = "MNU_SELLORDERENTRY";
 
                     }
@@ -526,20 +526,20 @@ namespace FenbeNor.BaseUI.Common
                 // MNU_BUY also matches here, so one click passes through both buy blocks.
                 if (e.Item.Name == "MNU_BUY" || e.Item.Name == "MNU_OTHERMARKETBUYORDERENTRY")
                 {
-                    if (ma != null)
+                    if (_marketWatchMenuClicked != null)
                     {
                         e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
-                        ma(sender, e);
+                        _marketWatchMenuClicked(sender, e);
                         e.Item.Name = "MNU_OTHERMARKETBUYORDERENTRY";
 
                     }
                 }
                 if (e.Item.Name == "MNU_SELL" || e.Item.Name == "MNU_OTHERMARKETSELLORDERENTRY")
                 {
-                    if (ma != null)
+                    if (_marketWatchMenuClicked != null)
                     {
                         e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
-                        ma(sender, e);
+                        _marketWatchMenuClicked(sender, e);
                         e.Item.Name = "MNU_OTHERMARKETSELLORDERENTRY";
 
                     }
@@ -548,15 +548,15 @@ namespace FenbeNor.BaseUI.Common
 				
 				if(e.Item.Name == "MNU_PRICEGRAPH")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "MNU_PRICEGRAPH";
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}			
 				}
 				if (e.Item.Name == "NSE_HISTORICALCHART")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "NSE_HISTORICALCHART";
 						if (m_SelectedItem != null)
@@ -567,20 +567,20 @@ namespace FenbeNor.BaseUI.Common
 							e.Item.Tag = m_SelectedItem.StockItemData.ExchangeSymbol;
 						}
 
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 				if (e.Item.Name == "MNU_INSTRUMENTDETAILS")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "MNU_INSTRUMENTDETAILS";
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}			
 				}
 				if (e.Item.Name == "BSE_ABOUT")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "BSE_ABOUT";
 						if (m_SelectedItem != null)
@@ -588,13 +588,13 @@ namespace FenbeNor.BaseUI.Common
 							e.Item.Tag = m_SelectedItem.StockItemData.UniqueSymbolAPI;
 						}
 
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 
 				if (e.Item.Name == "NSE_ABOUT")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "NSE_ABOUT";
 
@@ -602,32 +602,32 @@ namespace FenbeNor.BaseUI.Common
 						{
 							e.Item.Tag = m_SelectedItem.StockItemData.ExchangeSymbol;
 						}
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 				if (e.Item.Name == "MNU_MARKETMOVEMENT")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "MNU_MARKETMOVEMENT";
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 				
 				if (e.Item.Name == "MNU_OPTIONPRICINGCALCULATOR")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "MNU_OPTIONPRICINGCALCULATOR";
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 				if (e.Item.Name == "MNU_OPTIONVOLATILITYCALCULATOR")
 				{
-					if (ma != null)
+					if (_marketWatchMenuClicked != null)
 					{
 						e.Item.Name = "MNU_OPTIONVOLATILITYCALCULATOR";
-						ma(sender, e);
+						_marketWatchMenuClicked(sender, e);
 					}
 				}
 
@@ -636,27 +636,27 @@ namespace FenbeNor.BaseUI.Common
 				{
 					if (e.Item.Name == "MNU_MTAS_HISTORICALCHART")
 					{
-						if (ma != null)
+						if (_marketWatchMenuClicked != null)
 						{
 							e.Item.Name = "MNU_MTAS_HISTORICALCHART";
-							ma(sender, e);
+							_marketWatchMenuClicked(sender, e);
 						}
 					}
 					
 					if (e.Item.Name == "MNU_MTAS_STREAMCHART")
 					{
-						if (ma != null)
+						if (_marketWatchMenuClicked != null)
 						{
 							e.Item.Name = "MNU_MTAS_STREAMCHART";
-							ma(sender, e);
+							_marketWatchMenuClicked(sender, e);
 						}
 					}
 					if (e.Item.Name == "MNU_MTAS_STOCK_VS_INDEX")
 					{
-						if (ma != null)
+						if (_marketWatchMenuClicked != null)
 						{
 							e.Item.Name = "MNU_MTAS_STOCK_VS_INDEX";
-							ma(sender, e);
+							_marketWatchMenuClicked(sender, e);
 						}
 					}	
 				}
@@ -818,10 +818,10 @@ namespace FenbeNor.BaseUI.Common
 
 					if (lstItem.Count > 0)
 					{
-						if (lw != null)
+						if (_loadScript != null)
 						{
 							// Only the instruments actually added are passed on to be loaded.
-							lw(this, lstItem, "LoadWatch");
+							_loadScript(this, lstItem, "LoadWatch");
 						}
 						lstItem.Clear();
 					}

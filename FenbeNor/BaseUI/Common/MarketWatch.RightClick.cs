@@ -703,12 +703,12 @@ namespace FenbeNor.BaseUI.Common
                     return;
                 }
 
-                // The lx callback runs before the shared selection is updated. Whoever receives it
+                // The _selectionChanged callback runs before the shared selection is updated. Whoever receives it
                 // still sees the previous CacheManager.MarketWatchSelectedItem at that point.
-                if (this.lx != null)
+                if (this._selectionChanged != null)
                 {
                     // For fixing the Market Depth window hanging problem.
-                    this.lx(sender, e);
+                    this._selectionChanged(sender, e);
                 }
                 this.intRowSelected = e.Row.VisibleIndex;
                 this.ObjGridSelected = e.Row;
@@ -719,11 +719,11 @@ namespace FenbeNor.BaseUI.Common
                 this.m_SelectedItem =(InstrumentMaster)this.ObjGridSelected.DataObject;
                 if (this.m_SelectedItem != null)
                 {
-                    // lz is raised only when a link-window value is chosen in the header. It
+                    // _linkWindow is raised only when a link-window value is chosen in the header. It
                     // receives that selection's display text.
-                    if (this.lz != null && marketWatchHeader1.LinkWindows.EditValue != null)
+                    if (this._linkWindow != null && marketWatchHeader1.LinkWindows.EditValue != null)
                     {
-                        this.lz(this.m_SelectedItem, this.marketWatchHeader1.LinkWindows.Text);
+                        this._linkWindow(this.m_SelectedItem, this.marketWatchHeader1.LinkWindows.Text);
                     }
                     // When the order entry panel is visible, it is refilled for the new instrument
                     // on the side it already has. Focus then goes back to the grid so that

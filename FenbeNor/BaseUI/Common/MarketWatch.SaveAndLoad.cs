@@ -134,15 +134,15 @@ namespace FenbeNor.BaseUI.Common
                                     CacheManager.SaveMarketwatch(marketWatchDataFile, marketWatchDataWrapper);
                                 }
                                 // A throwaway BarButtonItem carries the name, caption and tag, so
-                                // the handler of ma can treat this exactly like a menu click.
+                                // the handler of _marketWatchMenuClicked can treat this exactly like a menu click.
                                 BarButtonItem aBarButtonItem = new BarButtonItem();
                                 ItemClickEventArgs clickEvent = new ItemClickEventArgs(aBarButtonItem, null);
                                 clickEvent.Item.Name = "MARKETWATCH_SAVEAS";
                                 clickEvent.Item.Caption = wathName;
                                 clickEvent.Item.Tag = marketWatchDataFile;
-                                if (ma != null)
+                                if (_marketWatchMenuClicked != null)
                                 {
-                                    ma(this, clickEvent);
+                                    _marketWatchMenuClicked(this, clickEvent);
                                 }
                             }
                         }
@@ -301,7 +301,7 @@ namespace FenbeNor.BaseUI.Common
                 {
                     InstrumentMaster deleteItem = (InstrumentMaster)ObjGridSelected.DataObject;
                     // "DUMMYLINE" rows are blank separator rows. Removing one only asks for
-                    // confirmation and recomputes the flag, and does not notify ly because no
+                    // confirmation and recomputes the flag, and does not notify _processCompleted because no
                     // subscription belongs to it.
                     if (deleteItem != null && deleteItem.StockItemData.UniqueSymbol == "DUMMYLINE")
                     {
@@ -330,9 +330,9 @@ namespace FenbeNor.BaseUI.Common
                         messageParts = defaultMSG.Split(new Char[] { '~' });
                         if (CacheManager.CustomMessageBox.Show(this, messageParts[0], messageParts[1], MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                         {
-                            // Without a ly listener, nothing is removed here at all, although the
+                            // Without a _processCompleted listener, nothing is removed here at all, although the
                             // selection is still moved below.
-                            if (ly != null)
+                            if (_processCompleted != null)
                             {
                                 InstrumentMaster removeItem = (InstrumentMaster)ObjGridSelected.DataObject;
                                 if (removeItem != null)
@@ -350,7 +350,7 @@ namespace FenbeNor.BaseUI.Common
                                     // Notifies listeners, keyed by the symbol's UniqueSymbol, that
                                     // this watch no longer shows it, for example so it can be
                                     // unsubscribed.
-                                    ly(removeNotification, "MarketwatchScriptRemove");
+                                    _processCompleted(removeNotification, "MarketwatchScriptRemove");
                                 }
                             }
                             // Keeps focus at the same index, which now holds the row after the
@@ -605,12 +605,12 @@ namespace FenbeNor.BaseUI.Common
                     // same menu event.
                     if (aCell != null && aCell.Value != null && aCell.Value.Equals("+"))
                     {
-                        if (ma != null)
+                        if (_marketWatchMenuClicked != null)
                         {
                             BarButtonItem aBarButtonItem = new BarButtonItem();
                             ItemClickEventArgs clickEvent = new ItemClickEventArgs(aBarButtonItem, null);
                             clickEvent.Item.Name = "MNU_OPTIONCHAIN";
-                            ma(sender, clickEvent);
+                            _marketWatchMenuClicked(sender, clickEvent);
                         }
                     }
                 }

@@ -27,29 +27,29 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         public event FenbeNor.ObjectFactory.OperationCompeled ProcessCompleted
         {
-            add { ly += value; }
-            remove { ly -= value; }
+            add { _processCompleted += value; }
+            remove { _processCompleted -= value; }
         }
         public event FenbeNor.ObjectFactory.OperationCompeled LinkWindow
         {
-            add { lz += value; }
-            remove { lz -= value; }
+            add { _linkWindow += value; }
+            remove { _linkWindow -= value; }
         }
         /// <summary>
         /// Marketwatch menu opening event
         /// </summary>
         public event ItemClickEventHandler MarketWatchMenuClicked
         {
-            add { ma += value; }
-            remove { ma -= value; }
+            add { _marketWatchMenuClicked += value; }
+            remove { _marketWatchMenuClicked -= value; }
         }
         /// <summary>
         /// Event to handle peripheral process
         /// </summary>
         public event ObjectFactory.QuickOrderEntryProcess OnQuickOrderEntry
         {
-            add { mb += value; }
-            remove { mb -= value; }
+            add { _onQuickOrderEntry += value; }
+            remove { _onQuickOrderEntry -= value; }
         }
         /// <summary>
         /// Opens the theme editor
@@ -259,17 +259,17 @@ namespace FenbeNor.BaseUI.Common
             // raising either notification.
             set
             {
-                if (lw != null)
+                if (_loadScript != null)
                 {
-                    lw(this, ObjSymbol, "UnloadLoadWatch");
+                    _loadScript(this, ObjSymbol, "UnloadLoadWatch");
                 }
 
                 ObjSymbol = value;
                 MarketWatchGrid.DataSource = ObjSymbol;
 
-                if (lw != null)
+                if (_loadScript != null)
                 {
-                    lw(this, ObjSymbol, "LoadWatch");
+                    _loadScript(this, ObjSymbol, "LoadWatch");
                 }
             }
         }
@@ -578,9 +578,9 @@ namespace FenbeNor.BaseUI.Common
 
 
 
-                            if (mb != null)
+                            if (_onQuickOrderEntry != null)
                             {
-                                mb(m_SelectedItem, "BUY", null, null);
+                                _onQuickOrderEntry(m_SelectedItem, "BUY", null, null);
                             }
                         }
                     }
@@ -617,9 +617,9 @@ namespace FenbeNor.BaseUI.Common
 
                             CacheManager.CacheManager.OrderVerb = ObjectFactory.OrderVerb.SELL;
 
-                            if (mb != null)
+                            if (_onQuickOrderEntry != null)
                             {
-                                mb(m_SelectedItem, "SELL", null, null);
+                                _onQuickOrderEntry(m_SelectedItem, "SELL", null, null);
                             }
                         }
                     }
@@ -678,9 +678,9 @@ namespace FenbeNor.BaseUI.Common
 
                 // Listeners get the new list only after the grid is bound. They do not get an
                 // unload notification here, because the old list was cleared in place.
-                if (lw != null)
+                if (_loadScript != null)
                 {
-                    lw(this, ObjSymbol, "LoadWatch");
+                    _loadScript(this, ObjSymbol, "LoadWatch");
                 }
             }
             catch (Exception ex)
@@ -718,9 +718,9 @@ namespace FenbeNor.BaseUI.Common
                         {
                             CacheManager.CacheManager.OrderVerb = ObjectFactory.OrderVerb.BUY;
 
-                            if (mb != null)
+                            if (_onQuickOrderEntry != null)
                             {
-                                mb(m_SelectedItem, "BUY", null, null);
+                                _onQuickOrderEntry(m_SelectedItem, "BUY", null, null);
                             }
 
                         }
@@ -732,9 +732,9 @@ namespace FenbeNor.BaseUI.Common
                         {
                             CacheManager.CacheManager.OrderVerb = ObjectFactory.OrderVerb.SELL;
 
-                            if (mb != null)
+                            if (_onQuickOrderEntry != null)
                             {
-                                mb(m_SelectedItem, "SELL", null, null);
+                                _onQuickOrderEntry(m_SelectedItem, "SELL", null, null);
                             }
 
                         }
@@ -759,9 +759,9 @@ namespace FenbeNor.BaseUI.Common
                                 e1.Item.Name = "MNU_MARKETDEPTH";
                             }
 
-                            if (ma != null)
+                            if (_marketWatchMenuClicked != null)
                             {
-                                ma(sender, e1);
+                                _marketWatchMenuClicked(sender, e1);
                             }
                         }
                     }

@@ -69,13 +69,13 @@ namespace FenbeNor.BaseUI.Common
         private Image m_ArrowUpGreen;
         private Image m_ArrowDownRed;
 
-        private ScriptOperations lv;
-        private MarketWatchScriptLoad lw;
-        private GridSelectionChanged lx;
-        private OperationCompeled ly;
-        private OperationCompeled lz;
-        private ItemClickEventHandler ma;
-        private QuickOrderEntryProcess mb;
+        private ScriptOperations _scriptEvent;
+        private MarketWatchScriptLoad _loadScript;
+        private GridSelectionChanged _selectionChanged;
+        private OperationCompeled _processCompleted;
+        private OperationCompeled _linkWindow;
+        private ItemClickEventHandler _marketWatchMenuClicked;
+        private QuickOrderEntryProcess _onQuickOrderEntry;
 
         private Dapfor.Net.Ui.Row ObjGridSelected;
         private string sMarketwatchName;
@@ -107,7 +107,7 @@ namespace FenbeNor.BaseUI.Common
         {
             // The unload request is sent only when a script-load handler has been set; with none,
             // disposal goes straight to freeing the controls.
-            if (lw != null) lw.Invoke(this, ObjSymbol, "UnloadLoadWatch");
+            if (_loadScript != null) _loadScript.Invoke(this, ObjSymbol, "UnloadLoadWatch");
             // The controls are disposed one by one, only when disposing is true. Any of them that
             // is null, or one that throws, stops the rest of this list
             // from being disposed.
