@@ -372,34 +372,34 @@ namespace FenbeNor.BaseUI.Common
         {
             add
             {
-                ScriptOperations operations;
+                ScriptOperations snapshot;
                 // Snapshot the current list. Delegates are immutable, so each pass builds a new
                 // list from the snapshot instead of changing it in place.
-                ScriptOperations operations2 = _scriptEvent;
+                ScriptOperations current = _scriptEvent;
                 do
                 {
-                    operations = operations2;
-                    ScriptOperations operations3 = (ScriptOperations)Delegate.Combine(operations, value);
+                    snapshot = current;
+                    ScriptOperations updated = (ScriptOperations)Delegate.Combine(snapshot, value);
                     // Publish the new list only if _scriptEvent still holds the snapshot. CompareExchange
                     // returns the value it found, and a mismatch means another thread got there
                     // first, so the loop retries against that fresher list.
-                    operations2 = Interlocked.CompareExchange<ScriptOperations>(ref _scriptEvent, operations3, operations);
+                    current = Interlocked.CompareExchange<ScriptOperations>(ref _scriptEvent, updated, snapshot);
                 }
-                while (operations2 != operations);
+                while (current != snapshot);
             }
             remove
             {
-                ScriptOperations operations;
-                ScriptOperations operations2 = _scriptEvent;
+                ScriptOperations snapshot;
+                ScriptOperations current = _scriptEvent;
                 do
                 {
-                    operations = operations2;
+                    snapshot = current;
                     // Removing a handler that was never added, or removing from an empty list,
                     // leaves the list unchanged or null. It does not throw.
-                    ScriptOperations operations3 = (ScriptOperations)Delegate.Remove(operations, value);
-                    operations2 = Interlocked.CompareExchange<ScriptOperations>(ref _scriptEvent, operations3, operations);
+                    ScriptOperations updated = (ScriptOperations)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange<ScriptOperations>(ref _scriptEvent, updated, snapshot);
                 }
-                while (operations2 != operations);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -409,29 +409,29 @@ namespace FenbeNor.BaseUI.Common
         {
             add
             {
-                MarketWatchScriptLoad watchScriptLoad;
-                MarketWatchScriptLoad watchScriptLoad2 = _loadScript;
+                MarketWatchScriptLoad snapshot;
+                MarketWatchScriptLoad current = _loadScript;
                 do
                 {
-                    watchScriptLoad = watchScriptLoad2;
-                    MarketWatchScriptLoad watchScriptLoad3 = (MarketWatchScriptLoad)Delegate.Combine(watchScriptLoad, value);
-                    watchScriptLoad2 = Interlocked.CompareExchange<MarketWatchScriptLoad>(
-                        ref _loadScript, watchScriptLoad3, watchScriptLoad);
+                    snapshot = current;
+                    MarketWatchScriptLoad updated = (MarketWatchScriptLoad)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange<MarketWatchScriptLoad>(
+                        ref _loadScript, updated, snapshot);
                 }
-                while (watchScriptLoad2 != watchScriptLoad);
+                while (current != snapshot);
             }
             remove
             {
-                MarketWatchScriptLoad watchScriptLoad;
-                MarketWatchScriptLoad watchScriptLoad2 = _loadScript;
+                MarketWatchScriptLoad snapshot;
+                MarketWatchScriptLoad current = _loadScript;
                 do
                 {
-                    watchScriptLoad = watchScriptLoad2;
-                    MarketWatchScriptLoad watchScriptLoad3 = (MarketWatchScriptLoad)Delegate.Remove(watchScriptLoad, value);
-                    watchScriptLoad2 = Interlocked.CompareExchange<MarketWatchScriptLoad>(
-                        ref _loadScript, watchScriptLoad3, watchScriptLoad);
+                    snapshot = current;
+                    MarketWatchScriptLoad updated = (MarketWatchScriptLoad)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange<MarketWatchScriptLoad>(
+                        ref _loadScript, updated, snapshot);
                 }
-                while (watchScriptLoad2 != watchScriptLoad);
+                while (current != snapshot);
             }
         }
         /// <summary>
@@ -442,27 +442,27 @@ namespace FenbeNor.BaseUI.Common
         {
             add
             {
-                GridSelectionChanged selectionChanged;
-                GridSelectionChanged selectionChanged2 = _selectionChanged;
+                GridSelectionChanged snapshot;
+                GridSelectionChanged current = _selectionChanged;
                 do
                 {
-                    selectionChanged = selectionChanged2;
-                    GridSelectionChanged selectionChanged3 = (GridSelectionChanged)Delegate.Combine(selectionChanged, value);
-                    selectionChanged2 = Interlocked.CompareExchange<GridSelectionChanged>(ref _selectionChanged, selectionChanged3, selectionChanged);
+                    snapshot = current;
+                    GridSelectionChanged updated = (GridSelectionChanged)Delegate.Combine(snapshot, value);
+                    current = Interlocked.CompareExchange<GridSelectionChanged>(ref _selectionChanged, updated, snapshot);
                 }
-                while (selectionChanged2 != selectionChanged);
+                while (current != snapshot);
             }
             remove
             {
-                GridSelectionChanged selectionChanged;
-                GridSelectionChanged selectionChanged2 = _selectionChanged;
+                GridSelectionChanged snapshot;
+                GridSelectionChanged current = _selectionChanged;
                 do
                 {
-                    selectionChanged = selectionChanged2;
-                    GridSelectionChanged selectionChanged3 = (GridSelectionChanged)Delegate.Remove(selectionChanged, value);
-                    selectionChanged2 = Interlocked.CompareExchange<GridSelectionChanged>(ref _selectionChanged, selectionChanged3, selectionChanged);
+                    snapshot = current;
+                    GridSelectionChanged updated = (GridSelectionChanged)Delegate.Remove(snapshot, value);
+                    current = Interlocked.CompareExchange<GridSelectionChanged>(ref _selectionChanged, updated, snapshot);
                 }
-                while (selectionChanged2 != selectionChanged);
+                while (current != snapshot);
             }
         }
         #endregion
