@@ -38,8 +38,8 @@ namespace FenbeNor.BaseUI.Common
                 MenuManager.Form = CForm;
                 Menu.Manager = MenuManager;
                 FenbeNor.ResourceManager.Manager RCManager = CacheManager.LanguageResource;
-                object objects = "";
-                string str1 = "";
+                object parentItem = "";
+                string parentTypeName = "";
 
                 MenuManager.Images = CacheManager.SmallIcons; //for image
 
@@ -93,24 +93,24 @@ namespace FenbeNor.BaseUI.Common
                                     Itm.Enabled = false;
                                 }
                                 mtm.Value.Item = Itm;
-                                // str1 and objects are declared outside the loop, so str1 is
+                                // parentTypeName and parentItem are declared outside the loop, so parentTypeName is
                                 // cleared here and an item with no parent goes onto the popup
                                 // menu.
-                                str1 = "";
+                                parentTypeName = "";
                                 if (mtm.Value.ParentMenuID != null)
                                 {
                                     // The parent must come earlier in the dictionary's order than
                                     // the child, or its Item is still unset. A missing key throws
                                     // and only this entry is skipped.
-                                    objects = MenuItem[mtm.Value.ParentMenuID].Item;
-                                    str1 = objects.GetType().Name;
+                                    parentItem = MenuItem[mtm.Value.ParentMenuID].Item;
+                                    parentTypeName = parentItem.GetType().Name;
                                 }
                                 // Children of a submenu go into its LinksPersistInfo. Every other
                                 // item goes straight onto the popup menu, with PageBeginGrp
                                 // starting a new group.
-                                if (str1.Equals(SUB_ITEM))
+                                if (parentTypeName.Equals(SUB_ITEM))
                                 {
-                                    BarSubItem objSubMenus = (BarSubItem)objects;
+                                    BarSubItem objSubMenus = (BarSubItem)parentItem;
                                     objSubMenus.LinksPersistInfo.Add(new LinkPersistInfo((BarItem)mtm.Value.Item));
                                 }
                                 else
@@ -167,11 +167,11 @@ namespace FenbeNor.BaseUI.Common
                                 }
                                 else if (MenuItem.ContainsKey(mtm.Value.ParentMenuID.ToUpper()))
                                 {
-                                    objects = MenuItem[mtm.Value.ParentMenuID.ToUpper()].Item;
-                                    str1 = objects.GetType().Name;
-                                    if (str1.Equals(SUB_ITEM))
+                                    parentItem = MenuItem[mtm.Value.ParentMenuID.ToUpper()].Item;
+                                    parentTypeName = parentItem.GetType().Name;
+                                    if (parentTypeName.Equals(SUB_ITEM))
                                     {
-                                        BarSubItem objSubMenus = (BarSubItem)objects;
+                                        BarSubItem objSubMenus = (BarSubItem)parentItem;
                                         objSubMenus.LinksPersistInfo.Add(new LinkPersistInfo((BarSubItem)mtm.Value.Item));
                                     }
                                     else
