@@ -353,27 +353,27 @@ namespace FenbeNor.BaseUI.Common
                 grdBuy.ShowNegative = m_GridSettingMaster.ShowNegative;
                 grdBuy.HeaderAutoStrech = m_GridSettingMaster.HeaderAutoStrech;
 
-                // flag becomes true only when exactly one exchange has the display string "CSE".
-                // With two or more matches, Single throws and the catch turns flag into false.
-                // With no match, Single also throws and flag stays false.
-                bool flag = false;
+                // hasCseExchange becomes true only when exactly one exchange has the display string "CSE".
+                // With two or more matches, Single throws and the catch turns hasCseExchange into false.
+                // With no match, Single also throws and hasCseExchange stays false.
+                bool hasCseExchange = false;
                 try
                 {
                     if (CacheManager.CacheManager.Exchange != null && CacheManager.CacheManager.Exchange.Count >= 1)
                     {
-                        flag = (from e in (from e in CacheManager.CacheManager.Exchange where e.DisplayString.Equals("CSE") select e)
+                        hasCseExchange = (from e in (from e in CacheManager.CacheManager.Exchange where e.DisplayString.Equals("CSE") select e)
                                 select true).Single();
                     }
                 }
                 catch (Exception)
                 {
-                    flag = false;
+                    hasCseExchange = false;
                 }
 
                 // With that exchange present, the fonts from the grid settings win even when
                 // application fonts are defined. Otherwise the application fonts are used, but
                 // only when both of them are set.
-                if (flag)
+                if (hasCseExchange)
                 {
                     foreach (Header head in grdBuy.Headers)
                     {
@@ -429,7 +429,7 @@ namespace FenbeNor.BaseUI.Common
                 grdSell.Selection.MultipleEnabled = false;
                 grdSell.HeaderAutoStrech = m_GridSettingMaster.HeaderAutoStrech;
 
-                if (flag)
+                if (hasCseExchange)
                 {
                     foreach (Header head in grdSell.Headers)
                     {
