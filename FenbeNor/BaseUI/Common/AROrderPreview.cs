@@ -15,7 +15,7 @@ namespace FenbeNor.BaseUI.Common
 {
     public partial class AROrderPreview : UserControl
     {
-        OperationCompeled mn;
+        OperationCompeled _operationCompleted;
         Orders ObjTransaction;
 
         string ReqType = "";
@@ -25,13 +25,13 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         public System.Windows.Forms.DialogResult m_OrderpreviewResult = DialogResult.Ignore;
         /// <summary>
-        /// The event is backed by mn, so the class raises it by calling mn directly after a null
+        /// The event is backed by _operationCompleted, so the class raises it by calling _operationCompleted directly after a null
         /// check.
         /// </summary>
         public event OperationCompeled OperationCompleted
         {
-            add { mn = (OperationCompeled)Delegate.Combine(mn, value); }
-            remove { mn = (OperationCompeled)Delegate.Remove(mn, value); }
+            add { _operationCompleted = (OperationCompeled)Delegate.Combine(_operationCompleted, value); }
+            remove { _operationCompleted = (OperationCompeled)Delegate.Remove(_operationCompleted, value); }
         }
 
         public DialogResult WindowResponse
@@ -89,19 +89,19 @@ namespace FenbeNor.BaseUI.Common
 
                 // Listeners hear only statuses A, T and R. Any other status still closes the panel
                 // with OK and raises no event.
-                if (mn != null)
+                if (_operationCompleted != null)
                 {
                     if (ObjTransaction.AROrderStatus == "A")
                     {
-                        mn(ObjTransaction, "AR Order Accepted");
+                        _operationCompleted(ObjTransaction, "AR Order Accepted");
                     }
                     else if (ObjTransaction.AROrderStatus == "T")
                     {
-                        mn(ObjTransaction, "AR Order Assingn");
+                        _operationCompleted(ObjTransaction, "AR Order Assingn");
                     }
                     else if (ObjTransaction.AROrderStatus == "R")
                     {
-                        mn(ObjTransaction, "AR Order Rejected");
+                        _operationCompleted(ObjTransaction, "AR Order Rejected");
                     }
                 }
 
@@ -191,9 +191,9 @@ namespace FenbeNor.BaseUI.Common
         /// </summary>
         private void COR_OnOperationCompleted(BaseObject Item, string Type)
         {
-            if (mn != null)
+            if (_operationCompleted != null)
             {
-                mn(Item, Type);
+                _operationCompleted(Item, Type);
             }
         }
 
@@ -263,9 +263,9 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                if (mn != null)
+                if (_operationCompleted != null)
                 {
-                    mn(Item, Type);
+                    _operationCompleted(Item, Type);
                 }
             }
             finally { }
@@ -295,9 +295,9 @@ namespace FenbeNor.BaseUI.Common
         {
             try
             {
-                if (mn != null)
+                if (_operationCompleted != null)
                 {
-                    mn(Item, Type);
+                    _operationCompleted(Item, Type);
                 }
             }
             finally { }
