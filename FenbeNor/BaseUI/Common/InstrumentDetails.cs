@@ -13,13 +13,13 @@ namespace FenbeNor.BaseUI.Common
 {
     public partial class InstrumentDetails : DevExpress.XtraEditors.XtraUserControl, IPersistentWidget
     {
-        private OperationCompeled ub;
+        private OperationCompeled _operationCompleted;
 
         // Defines the event
         public event OperationCompeled OperationCompleted
         {
-            add { ub += value; }
-            remove { ub -= value; }
+            add { _operationCompleted += value; }
+            remove { _operationCompleted -= value; }
         }
 
         private BindingList<BaseObject> m_DataBind;
@@ -223,7 +223,7 @@ namespace FenbeNor.BaseUI.Common
                 // The request goes out only through OperationCompleted subscribers. With none
                 // attached, nothing is sent, yet SuccessDownload stays false until the next user
                 // action resets it.
-                if (ub != null)
+                if (_operationCompleted != null)
                 {
                             if (ObjItems.StockItemData.Product == "EQUITY")
                             {
@@ -287,7 +287,7 @@ namespace FenbeNor.BaseUI.Common
                         rl_tran.RequestObject = objRequest;
 
                         // Each request gets a fresh list. The list is handed to the transaction
-                        // and its handler attached before ub is called, so a reply that fills the
+                        // and its handler attached before _operationCompleted is called, so a reply that fills the
                         // list reaches m_DataBind_ListChanged.
                         m_DataBind = new BindingList<BaseObject>();
                         rl_tran.DataBinding = m_DataBind;
@@ -300,7 +300,7 @@ namespace FenbeNor.BaseUI.Common
                         // Add the Eventhandler for the Binding list changed.
                         m_DataBind.ListChanged += new ListChangedEventHandler(m_DataBind_ListChanged);
 
-                        ub(rl_tran, "INSINFOQ");
+                        _operationCompleted(rl_tran, "INSINFOQ");
                         strProduct = ObjItems.StockItemData.Product;
                     }
                 }
