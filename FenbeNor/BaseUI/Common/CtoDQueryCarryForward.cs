@@ -29,7 +29,7 @@ namespace FenbeNor.BaseUI.Common
         /// <summary>
         /// Backing delegate for OperationCompleted; cmdRefresh_Click invokes it directly.
         /// </summary>
-        private OperationCompeled tr;
+        private OperationCompeled _operationCompleted;
         public event OperationCompeled OperationCompleted
         {
             // Lock-free add: retries the CompareExchange until no other thread has swapped the
@@ -37,12 +37,12 @@ namespace FenbeNor.BaseUI.Common
             add
             {
                 OperationCompeled operationCompeled;
-                OperationCompeled operationCompeled2 = this.tr;
+                OperationCompeled operationCompeled2 = this._operationCompleted;
                 do
                 {
                     operationCompeled = operationCompeled2;
                     OperationCompeled value2 = (OperationCompeled) Delegate.Combine(operationCompeled, value);
-                    operationCompeled2 = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this.tr, value2, operationCompeled);
+                    operationCompeled2 = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this._operationCompleted, value2, operationCompeled);
                 }
                 while ((object)operationCompeled2 != (object)operationCompeled);
             }
@@ -50,12 +50,12 @@ namespace FenbeNor.BaseUI.Common
             remove
             {
                 OperationCompeled operationCompeled;
-                OperationCompeled operationCompeled2 = this.tr;
+                OperationCompeled operationCompeled2 = this._operationCompleted;
                 do
                 {
                     operationCompeled = operationCompeled2;
                     OperationCompeled value2 = (OperationCompeled) Delegate.Remove(operationCompeled, value);
-                    operationCompeled2 = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this.tr, value2, operationCompeled);
+                    operationCompeled2 = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this._operationCompleted, value2, operationCompeled);
                 }
                 while ((object)operationCompeled2 != (object)operationCompeled);
             }
@@ -353,7 +353,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 // With no OperationCompleted subscriber there is nowhere to send the request, so a
                 // click does nothing at all, not even validation.
-                if (tr!=null)
+                if (_operationCompleted!=null)
                 {
                     TranscationsQueryRequest requestObject = new TranscationsQueryRequest();
                     if (this.cmbInvestorID.EditValue == null)
@@ -434,7 +434,7 @@ namespace FenbeNor.BaseUI.Common
                     // Each request gets a new unique ID so its reply can be matched to this
                     // request.
                     RequestBase.RequestObject = requestObject; RequestBase.DataBinding = m_DataBind; RequestBase.RequestType = m_sRequestType; RequestBase.UniqueRequestID = UtilitiesBase.GetUniqueNumber();
-                    tr(RequestBase, "Convert_to_Delivery_Carry_Forward_Request");
+                    _operationCompleted(RequestBase, "Convert_to_Delivery_Carry_Forward_Request");
                 }
             }
             catch (Exception ex)
