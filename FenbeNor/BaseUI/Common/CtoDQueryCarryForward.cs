@@ -36,28 +36,28 @@ namespace FenbeNor.BaseUI.Common
             // delegate in between, so concurrent subscriptions are never lost.
             add
             {
-                OperationCompeled operationCompeled;
-                OperationCompeled operationCompeled2 = this._operationCompleted;
+                OperationCompeled snapshot;
+                OperationCompeled current = this._operationCompleted;
                 do
                 {
-                    operationCompeled = operationCompeled2;
-                    OperationCompeled value2 = (OperationCompeled) Delegate.Combine(operationCompeled, value);
-                    operationCompeled2 = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this._operationCompleted, value2, operationCompeled);
+                    snapshot = current;
+                    OperationCompeled updated = (OperationCompeled) Delegate.Combine(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this._operationCompleted, updated, snapshot);
                 }
-                while ((object)operationCompeled2 != (object)operationCompeled);
+                while ((object)current != (object)snapshot);
             }
             // Lock-free remove with the same retry loop as add.
             remove
             {
-                OperationCompeled operationCompeled;
-                OperationCompeled operationCompeled2 = this._operationCompleted;
+                OperationCompeled snapshot;
+                OperationCompeled current = this._operationCompleted;
                 do
                 {
-                    operationCompeled = operationCompeled2;
-                    OperationCompeled value2 = (OperationCompeled) Delegate.Remove(operationCompeled, value);
-                    operationCompeled2 = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this._operationCompleted, value2, operationCompeled);
+                    snapshot = current;
+                    OperationCompeled updated = (OperationCompeled) Delegate.Remove(snapshot, value);
+                    current = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref this._operationCompleted, updated, snapshot);
                 }
-                while ((object)operationCompeled2 != (object)operationCompeled);
+                while ((object)current != (object)snapshot);
             }
         }
 
