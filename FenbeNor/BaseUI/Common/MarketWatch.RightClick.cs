@@ -193,9 +193,9 @@ namespace FenbeNor.BaseUI.Common
                                     if ((m_SelectedItem.StockItemData.InstrumentGroup != null))
                                     {
                                         //BUG_ID_759 Changes Start.
-                                        bool ipoflag = false;
-                                        ipoflag = ContextMenuforSpot(m_SelectedItem);
-                                        if (ipoflag)
+                                        bool popupShown = false;
+                                        popupShown = ContextMenuforSpot(m_SelectedItem);
+                                        if (popupShown)
                                         {
                                             return;
                                         }
@@ -203,9 +203,9 @@ namespace FenbeNor.BaseUI.Common
                                     else if (m_SelectedItem.StockItemData.Product == "IPO" || m_SelectedItem.StockItemData.UniqueSymbol == "DUMMYLINE")
                                     {
                                         //BUG_ID_759 Changes Start.
-                                        bool ipoflag = false;
-                                        ipoflag = ContextMenuforSpot(m_SelectedItem);
-                                        if (ipoflag)
+                                        bool popupShown = false;
+                                        popupShown = ContextMenuforSpot(m_SelectedItem);
+                                        if (popupShown)
                                         {
                                             return;
                                         }
@@ -501,7 +501,7 @@ namespace FenbeNor.BaseUI.Common
         /// <returns>boolean response</returns>
         private bool ContextMenuforSpot(InstrumentMaster m_SelectedItem)
         {
-            bool ipoflag = false;
+            bool popupShown = false;
             try
             {
                 if (m_SelectedItem != null)
@@ -563,7 +563,7 @@ namespace FenbeNor.BaseUI.Common
                             ObjMenuManager.Items["BSE_ABOUT"].Enabled = false;
                         }
                         objPopupMenu.ShowPopup(MousePosition);
-                        ipoflag = true;
+                        popupShown = true;
                     }
                     else if (m_SelectedItem.StockItemData.Product == "IPO")
                     {
@@ -614,7 +614,7 @@ namespace FenbeNor.BaseUI.Common
                             ObjMenuManager.Items["BSE_ABOUT"].Enabled = false;
                         }
                         objPopupMenu.ShowPopup(MousePosition);
-                        ipoflag = true;
+                        popupShown = true;
                     }
                     else
                     {
@@ -665,7 +665,7 @@ namespace FenbeNor.BaseUI.Common
                             ObjMenuManager.Items["BSE_ABOUT"].Enabled = true;
                         }
 
-                        ipoflag = false;
+                        popupShown = false;
                     }
                 }
             }
@@ -673,7 +673,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return ipoflag;
+            return popupShown;
         }
 
         /// <summary>
