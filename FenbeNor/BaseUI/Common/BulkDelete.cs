@@ -628,13 +628,13 @@ namespace FenbeNor.BaseUI.Common
                 // The product list gets an "ALL" entry only when it lacks one and holds zero or
                 // several products; a single product is left alone so it stays the only choice.
                 BindingList<FenbenorEnum> bl = (cmbProduct.DataSource as BindingList<FenbenorEnum>);
-                bool blflg = false;
+                bool hasAllEntry = false;
                 foreach (FenbenorEnum gm in bl)
                 {
-                    if (gm.DisplayString.Equals("ALL")) { blflg = true; break; }
+                    if (gm.DisplayString.Equals("ALL")) { hasAllEntry = true; break; }
                 }
 
-                if (blflg == false)
+                if (hasAllEntry == false)
                 {
                     if ((cmbProduct.DataSource as BindingList<FenbenorEnum>).Count == 0 || (cmbProduct.DataSource as BindingList<FenbenorEnum>).Count > 1)
                     {
