@@ -192,7 +192,6 @@ namespace FenbeNor.BaseUI.Common
                                     // carries on.
                                     if ((m_SelectedItem.StockItemData.InstrumentGroup != null))
                                     {
-                                        //BUG_ID_759 Changes Start.
                                         bool popupShown = false;
                                         popupShown = ContextMenuforSpot(m_SelectedItem);
                                         if (popupShown)
@@ -202,7 +201,6 @@ namespace FenbeNor.BaseUI.Common
                                     }
                                     else if (m_SelectedItem.StockItemData.Product == "IPO" || m_SelectedItem.StockItemData.UniqueSymbol == "DUMMYLINE")
                                     {
-                                        //BUG_ID_759 Changes Start.
                                         bool popupShown = false;
                                         popupShown = ContextMenuforSpot(m_SelectedItem);
                                         if (popupShown)
@@ -331,7 +329,6 @@ namespace FenbeNor.BaseUI.Common
                                     this.ObjMenuManager.Items["MNU_THEMEEDITOR"].Caption = strRemoveBackup + " [" + this._themeName + "]";
                                 }
 
-                                //Below Code is added for CR 846381.
                                 if ((m_SelectedItem != null) && m_SelectedItem.StockItemData.DerivativeAllowed == "+")
                                 {
                                     if (ObjMenuManager.Items["MNU_OPTIONCHAIN"] != null)
