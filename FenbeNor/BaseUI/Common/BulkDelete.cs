@@ -586,7 +586,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return order as Orders;
+            return order;
         }
 
         public void ShowHideBoard(bool Show = false)
@@ -721,7 +721,7 @@ namespace FenbeNor.BaseUI.Common
                 Log4FenbeNor.LogError(ex.ToString());
             }
 
-            return item as FenbenorEnum;
+            return item;
         }
 
         private string GetExchangeProdAPIKey()
@@ -857,7 +857,7 @@ namespace FenbeNor.BaseUI.Common
             {
             }
 
-            return stockBindingItem as StockInfo;
+            return stockBindingItem;
         }
         #endregion
 
