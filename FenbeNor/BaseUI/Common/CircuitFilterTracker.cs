@@ -348,16 +348,16 @@ namespace FenbeNor.BaseUI.Common
                 {
                     foreach (Header hr in grdCircuit.Headers)
                     {
-                        hr.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        hr.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                        hr.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        hr.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header hr in grdCircuit.Headers)
                     {
-                        hr.Appearance.RowFont = (Font)objGridSettingsMaster.GridFont;
-                        hr.Appearance.ColumnCaptionFont = (Font)objGridSettingsMaster.GridHeaderFont;
+                        hr.Appearance.RowFont = objGridSettingsMaster.GridFont;
+                        hr.Appearance.ColumnCaptionFont = objGridSettingsMaster.GridHeaderFont;
                         
                     }
                 }
