@@ -183,16 +183,16 @@ namespace FenbeNor.BaseUI.Common
                 {
                     foreach (Header objHeader in grdNseBuy.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                        objHeader.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        objHeader.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header objHeader in grdNseBuy.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                        objHeader.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                        objHeader.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                     }
                 }
 
@@ -226,16 +226,16 @@ namespace FenbeNor.BaseUI.Common
                 {
                     foreach (Header objHeader in grdBseBuy.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                        objHeader.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        objHeader.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header objHeader in grdBseBuy.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                        objHeader.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                        objHeader.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                     }
                 }
 
@@ -275,16 +275,16 @@ namespace FenbeNor.BaseUI.Common
                 {
                     foreach (Header objHeader in grdNseSell.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                        objHeader.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        objHeader.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header objHeader in grdNseSell.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                        objHeader.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                        objHeader.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                     }
                 }
 
@@ -319,16 +319,16 @@ namespace FenbeNor.BaseUI.Common
                 {
                     foreach (Header objHeader in grdBseSell.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                        objHeader.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                        objHeader.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                     }
                 }
                 else
                 {
                     foreach (Header objHeader in grdBseSell.Headers)
                     {
-                        objHeader.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                        objHeader.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                        objHeader.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                        objHeader.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                     }
                 }
 
