@@ -54,55 +54,55 @@ namespace FenbeNor.BaseUI.Common
                 // text never shows in the hover text. The caption is still assigned when the
                 // lookup returns null.
                 if (txt != null)
-                    cmdHistory.ToolTip = ((string)txt).Replace("&", "");
+                    cmdHistory.ToolTip = txt.Replace("&", "");
                 cmdHistory.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERMODIFY");
                 cmdModify.ShowToolTips = true;
                 if (txt != null)
-                    cmdModify.ToolTip = ((string)txt).Replace("&", "");
+                    cmdModify.ToolTip = txt.Replace("&", "");
                 cmdModify.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERCANCEL");
                 cmdCancel.ShowToolTips = true;
                 if (txt != null)
-                    cmdCancel.ToolTip = ((string)txt).Replace("&", "");
+                    cmdCancel.ToolTip = txt.Replace("&", "");
                 cmdCancel.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERCANCELALL");
                 cmdCancelAll.ShowToolTips = true;
                 if (txt != null)
-                    cmdCancelAll.ToolTip = ((string)txt).Replace("&", "");
+                    cmdCancelAll.ToolTip = txt.Replace("&", "");
                 cmdCancelAll.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERACCEPT");
                 cmdAccept.ShowToolTips = true;
                 if (txt != null)
-                    cmdAccept.ToolTip = ((string)txt).Replace("&", "");
+                    cmdAccept.ToolTip = txt.Replace("&", "");
                 cmdAccept.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERREJECT");
                 cmdReject.ShowToolTips = true;
                 if (txt != null)
-                    cmdReject.ToolTip = ((string)txt).Replace("&", "");
+                    cmdReject.ToolTip = txt.Replace("&", "");
                 cmdReject.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERASSIGN");
                 cmdAssign.ShowToolTips = true;
                 if (txt != null)
-                    cmdAssign.ToolTip = ((string)txt).Replace("&", "");
+                    cmdAssign.ToolTip = txt.Replace("&", "");
                 cmdAssign.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDRETURN");
                 cmdReturnOrder.ShowToolTips = true;
                 if (txt != null)
-                    cmdReturnOrder.ToolTip = ((string)txt).Replace("&", "");
+                    cmdReturnOrder.ToolTip = txt.Replace("&", "");
                 cmdReturnOrder.Text = txt;
 
                 txt = CacheManager.CacheManager.LanguageResource.GetString("ORDERCOPY");
                 cmdCopy.ShowToolTips = true;
                 if (txt != null)
-                    cmdCopy.ToolTip = ((string)txt).Replace("&", "");
+                    cmdCopy.ToolTip = txt.Replace("&", "");
                 cmdCopy.Text = txt;
 
                 // The pointer position is passed to the tooltip controller to find the hovered
