@@ -84,7 +84,7 @@ namespace FenbeNor.BaseUI.Common
             // the cast and clears the grid.
             if (m_DataBind.Count > 0)
             {
-                BaseObject obj = m_DataBind[0] as BaseObject;
+                BaseObject obj = m_DataBind[0];
                 if (obj != null)
                 {
                     StockInfo objStockInfo = obj as StockInfo;
