@@ -1194,7 +1194,7 @@ namespace FenbeNor.BaseUI.Common
                 // branches dispose the parent.
                 if (base.Parent.GetType().Equals(typeof(FenbeNor.BaseControls.Controls.TxForm)))
                 {
-                    ((FenbeNor.BaseControls.Controls.TxForm)(base.Parent as FenbeNor.BaseControls.Controls.TxForm)).Dispose();
+                    (base.Parent as FenbeNor.BaseControls.Controls.TxForm).Dispose();
                 }
                 else
                 {
@@ -1218,7 +1218,7 @@ namespace FenbeNor.BaseUI.Common
             // Webdings font.
             if (Password.Text == null || string.IsNullOrEmpty(Password.Text))
             {
-               Password.Font=(Font)base.Appearance.Font;
+               Password.Font=base.Appearance.Font;
             }
         }
 
