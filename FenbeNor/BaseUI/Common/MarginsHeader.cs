@@ -91,7 +91,7 @@ namespace FenbeNor.BaseUI.Common
                 System.Drawing.Image img = null;
                 img = CacheManager.CacheManager.GridImageResource.GetImage("refresh");
 
-                this.cmdRefresh.Image = (System.Drawing.Image)img;
+                this.cmdRefresh.Image = img;
                 this.cmdRefresh.Text = "";
                 this.cmdRefresh.ImageLocation = ImageLocation.MiddleLeft;
 
