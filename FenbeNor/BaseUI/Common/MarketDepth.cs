@@ -274,16 +274,16 @@ namespace  FenbeNor.BaseUI.Common
             {
                 foreach (Header hd in DepthGrid_Buy.Headers)
                 {
-                    hd.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                    hd.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                    hd.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                    hd.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                 }
             }
             else
             {
                 foreach (Header hd in DepthGrid_Buy.Headers)
                 {
-                    hd.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                    hd.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                    hd.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                    hd.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                 }
             }
             this.DepthGrid_Buy.ShowZeroValue = false;
@@ -312,20 +312,20 @@ namespace  FenbeNor.BaseUI.Common
             {
                 foreach (Header hd in DepthGrid_Sell.Headers)
                 {
-                    hd.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                    hd.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                    hd.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                    hd.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                 }
             }
             else
             {
                 foreach (Header hd in DepthGrid_Sell.Headers)
                 {
-                    hd.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                    hd.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                    hd.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                    hd.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                 }
             }
 
-            this.DepthGrid_Sell.Font = (Font)m_GridSettingMaster.GridFont;
+            this.DepthGrid_Sell.Font = m_GridSettingMaster.GridFont;
             //selection color
             this.DepthGrid_Sell.Selection.Color = CacheManager.CacheManager.ApplicationSettings.ColorSettings.GridSelectionColor;
             this.DepthGrid_Sell.ShowZeroValue = false;
@@ -353,16 +353,16 @@ namespace  FenbeNor.BaseUI.Common
             {
                 foreach (Header hd in txGrid3.Headers)
                 {
-                    hd.Appearance.RowFont = (Font)CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
-                    hd.Appearance.ColumnCaptionFont = (Font)CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
+                    hd.Appearance.RowFont = CacheManager.CacheManager.ApplicationSettings.ApplicationFont;
+                    hd.Appearance.ColumnCaptionFont = CacheManager.CacheManager.ApplicationSettings.GridHeaderFont;
                 }
             }
             else
             {
                 foreach (Header hd in txGrid3.Headers)
                 {
-                    hd.Appearance.RowFont = (Font)m_GridSettingMaster.GridFont;
-                    hd.Appearance.ColumnCaptionFont = (Font)m_GridSettingMaster.GridHeaderFont;
+                    hd.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                    hd.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                 }
             }
             //selection color
