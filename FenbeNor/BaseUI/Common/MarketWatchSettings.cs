@@ -318,7 +318,7 @@ namespace FenbeNor.BaseUI.Common
                 XtraFontDialog _obj = new XtraFontDialog(_font);
                 if (_obj.ShowDialog() == DialogResult.OK)
                 {
-                    _selectedThemeObject.GridFont = (Font)_obj.ResultFont;
+                    _selectedThemeObject.GridFont = _obj.ResultFont;
                     _selectedGridFont = _obj.ResultFont;
                     // The labels show the chosen font's name, style flags and size.
                     layGridFontName.Text = _selectedGridFont.Name;
