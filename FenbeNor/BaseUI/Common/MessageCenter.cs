@@ -125,7 +125,7 @@ namespace FenbeNor.BaseUI.Common
 
         private Image GetImage(FenbeNor.ObjectFactory.Severity severity)
         {
-            switch ((FenbeNor.ObjectFactory.Severity)severity)
+            switch (severity)
             {
                 case FenbeNor.ObjectFactory.Severity.DEBUG:
                     return CacheManager.CacheManager.GridImageResource.GetImage("debug");
