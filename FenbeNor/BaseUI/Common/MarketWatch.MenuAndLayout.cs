@@ -77,7 +77,7 @@ namespace FenbeNor.BaseUI.Common
                                 Itm.ImageIndexDisabled = mtm.Value.ImageIndexDisabled;
                                 Itm.LargeImageIndex = mtm.Value.LargeImageIndex;
                                 Itm.LargeImageIndexDisabled = mtm.Value.LargeImageIndexDisabled;
-                                Temp = Itm as BarButtonItem;
+                                Temp = Itm;
 
                                 AssignShortcut(mtm.Value.Shortcut, mtm.Value.MenuID, ref Temp);
 
@@ -129,7 +129,7 @@ namespace FenbeNor.BaseUI.Common
                                 SubBarMenu.Id = MenuManager.GetNewItemId();
                                 SubBarMenu.Name = mtm.Value.MenuID;
                                 SubBarMenu.Description = mtm.Value.Decription;
-                                Temp = SubBarMenu as BarSubItem;
+                                Temp = SubBarMenu;
                                 AssignShortcut(mtm.Value.Shortcut, mtm.Value.MenuID, ref Temp);
 
                                 if (mtm.Value.Visible)

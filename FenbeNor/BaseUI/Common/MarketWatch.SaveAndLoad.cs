@@ -479,16 +479,16 @@ namespace FenbeNor.BaseUI.Common
                     {
                         foreach (Header aHeader in MarketWatchGrid.Headers)
                         {
-                            aHeader.Appearance.RowFont = (System.Drawing.Font)CacheManager.ApplicationSettings.ApplicationFont;
-                            aHeader.Appearance.ColumnCaptionFont = (System.Drawing.Font)CacheManager.ApplicationSettings.GridHeaderFont;
+                            aHeader.Appearance.RowFont = CacheManager.ApplicationSettings.ApplicationFont;
+                            aHeader.Appearance.ColumnCaptionFont = CacheManager.ApplicationSettings.GridHeaderFont;
                         }
                     }
                     else
                     {
                         foreach (Header aHeader in MarketWatchGrid.Headers)
                         {
-                            aHeader.Appearance.RowFont = (System.Drawing.Font)m_GridSettingMaster.GridFont;
-                            aHeader.Appearance.ColumnCaptionFont = (System.Drawing.Font)m_GridSettingMaster.GridHeaderFont;
+                            aHeader.Appearance.RowFont = m_GridSettingMaster.GridFont;
+                            aHeader.Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
                         }
                     }
 
@@ -531,8 +531,8 @@ namespace FenbeNor.BaseUI.Common
                         aDummyHeader.Appearance.ColumnCaptionFont = aHeader.Appearance.ColumnCaptionFont;
                     }
 
-                    _themeResetGrid.Headers[0].Appearance.ColumnCaptionFont = (System.Drawing.Font)m_GridSettingMaster.GridHeaderFont;
-                    _themeResetGrid.Headers[0].Appearance.RowFont = (System.Drawing.Font)m_GridSettingMaster.GridFont;
+                    _themeResetGrid.Headers[0].Appearance.ColumnCaptionFont = m_GridSettingMaster.GridHeaderFont;
+                    _themeResetGrid.Headers[0].Appearance.RowFont = m_GridSettingMaster.GridFont;
                 }
 
                 MarketWatchGrid.Selection.MultipleEnabled = false;
