@@ -151,7 +151,7 @@ namespace FenbeNor.BaseUI.Common
             {
                 if (e.Button == MouseButtons.Right)
                 {
-                    string strRemoveBackup = null;
+                    string themeEditorCaption = null;
 
                     Header header = this.MarketWatchGrid.HitTests.HeaderTest(e.Location);
                     List<Row> listSelectedRows = new List<Row>(this.MarketWatchGrid.Selection);
@@ -322,11 +322,11 @@ namespace FenbeNor.BaseUI.Common
                                 // When the language resource has no entry, the fallback is the
                                 // literal "Theme Editor". The current theme name is appended in
                                 // brackets, for example "Theme Editor [Blue]".
-                                strRemoveBackup = CacheManager.LanguageResource.GetString("TITLE_THEMEEDITOR");
-                                if (strRemoveBackup == null) strRemoveBackup = "Theme Editor";
+                                themeEditorCaption = CacheManager.LanguageResource.GetString("TITLE_THEMEEDITOR");
+                                if (themeEditorCaption == null) themeEditorCaption = "Theme Editor";
                                 if (ObjMenuManager.Items["MNU_THEMEEDITOR"] != null)
                                 {
-                                    this.ObjMenuManager.Items["MNU_THEMEEDITOR"].Caption = strRemoveBackup + " [" + this._themeName + "]";
+                                    this.ObjMenuManager.Items["MNU_THEMEEDITOR"].Caption = themeEditorCaption + " [" + this._themeName + "]";
                                 }
 
                                 if ((m_SelectedItem != null) && m_SelectedItem.StockItemData.DerivativeAllowed == "+")
@@ -468,11 +468,11 @@ namespace FenbeNor.BaseUI.Common
                                     ObjMenuManager.Items["MNU_MTAS_STOCK_VS_INDEX"].Enabled = false;
                                 }
 
-                                strRemoveBackup = CacheManager.LanguageResource.GetString("TITLE_THEMEEDITOR");
-                                if (strRemoveBackup == null) strRemoveBackup = "Theme Editor";
+                                themeEditorCaption = CacheManager.LanguageResource.GetString("TITLE_THEMEEDITOR");
+                                if (themeEditorCaption == null) themeEditorCaption = "Theme Editor";
                                 if (ObjMenuManager.Items["MNU_THEMEEDITOR"] != null)
                                 {
-                                    this.ObjMenuManager.Items["MNU_THEMEEDITOR"].Caption = strRemoveBackup + " [" + this._themeName + "]";
+                                    this.ObjMenuManager.Items["MNU_THEMEEDITOR"].Caption = themeEditorCaption + " [" + this._themeName + "]";
                                 }
 
                                 this.objPopupMenu.ShowPopup(MousePosition);
