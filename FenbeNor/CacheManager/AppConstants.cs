@@ -2336,7 +2336,7 @@ namespace FenbeNor.CacheManager
 
         # region Index Ticker
 
-        #region JIRA-WINT-637 Index Ticker warn message box
+        #region Index Ticker warn message box
         public const string INDEXTICKERWARN = @"New ticker cannot be placed beyond Application's screen area!";
         #endregion
         #region Index Ticker Configuration
@@ -2356,13 +2356,13 @@ namespace FenbeNor.CacheManager
 
         # endregion Index Ticker
 
-        # region JIRA-WINT-944 Option Calc Enhancement
+        # region Option Calc Enhancement
         public const string PREPAREAPPHEADERHELPERXML = @"\CFG\DataSource\PrepareAppHeaderHelper.xml";
         public const string TOOTIPSHOWCHART = "Show Chart";
         public const string TOOTIPSHOWGRID = "Show Grid";
         #endregion
 
-        # region JIRA-WINT-1008 Option Pricing
+        # region Option Pricing
 
         public const string RESTOREOPTIONCALCULATOR = "RestoreOptionPricingDetail_Calculator.xml";
         public const string RESTOREOPTIONIMPLIED = "RestoreOptionPricingDetail_ImpliedVolatility.xml";
@@ -2374,7 +2374,7 @@ namespace FenbeNor.CacheManager
         public const string PROFITANDLOSS = "Profit & Loss";
         public const string CURRENTDAY = "Current Day";
         public const string MIDDAY = "Mid Day";
-        #endregion JIRA-WINT-1008
+        #endregion Option Pricing
 
         #region BCAST New Message Parsing
 
@@ -2404,7 +2404,7 @@ namespace FenbeNor.CacheManager
         public const string SELECT_PRODUCT = "SELECT_PRODUCT";
         public const string SELECT_SYMBOL = "SELECT_SYMBOL";
         public const string SELECT_VALID_SEGMENT = "SELECT_VALID_SEGMENT";
-        #region JiraERR-7983
+        #region Shortcut validation
         public const string MSGSHORTCUTVALIDATION = "MSGSHORTCUTVALIDATION";
         #endregion
         #region Single Click Order Entry Ticker
@@ -2563,7 +2563,7 @@ namespace FenbeNor.CacheManager
         public const string CLIENTREFERENCEID = "ClientReferenceID";
         public const string ELAPSEDTIME = "ElapsedTime";
 
-        #region JIRA-WINT-2581 PRO-MM
+        #region PRO-MM
         public const string MMQUERYORDERBOOK = "MNU_QUERYORDERBOOK_MM";
         public const string MMQUERYTRADEBOOK = "MNU_QUERYTRADEBOOK_MM";
         /// <summary>
