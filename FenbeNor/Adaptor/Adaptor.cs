@@ -149,8 +149,8 @@ namespace FenbeNor.Adaptor
                         while (objFetchClientPlugheader.MessageLength != nextStartPos)
                         {
                             byte[] FinalBuff = new byte[objFetchClientPlugheader.MessageLength];
-                            byte[] Sztmp = new byte[4];
-                            byte[] itmp = new byte[2];
+                            byte[] msgLenBytes = new byte[4];
+                            byte[] bodyLenBytes = new byte[2];
                             byte[] MktDataType = new byte[8];
                             Int64 MsgLen = 0;
                             long BodyLength = 0;
@@ -158,8 +158,8 @@ namespace FenbeNor.Adaptor
                             // Only the first byte of the buffer is read here, not the byte at
                             // nextStartPos. The type and lengths below are read from the frame at
                             // nextStartPos.
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, 0, Sztmp, 0, 1);
-                            strResult = System.Text.Encoding.UTF8.GetString(Sztmp, 0, 1);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, 0, msgLenBytes, 0, 1);
+                            strResult = System.Text.Encoding.UTF8.GetString(msgLenBytes, 0, 1);
                             Int64.TryParse(strResult, out PlugHeader);
 
                             // A first byte that parses as 2 marks the newer multicast layout. The
@@ -174,13 +174,13 @@ namespace FenbeNor.Adaptor
                             // In this layout the frame length is a 4-byte value at offset 12 and
                             // the body length is a 2-byte value at offset 16. BitConverter reads
                             // both in machine byte order, with no swap.
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 12, Sztmp, 0, 4);
-                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 16, itmp, 0, 2);
-                            MsgLen = BitConverter.ToInt32(Sztmp, 0);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 12, msgLenBytes, 0, 4);
+                            Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 16, bodyLenBytes, 0, 2);
+                            MsgLen = BitConverter.ToInt32(msgLenBytes, 0);
                             // BodyLength is read as a signed 16-bit value. A stored value of 32768
                             // or more comes out negative, and then MsgLen keeps the 4-byte length
                             // read above.
-                            BodyLength = BitConverter.ToInt16(itmp, 0);
+                            BodyLength = BitConverter.ToInt16(bodyLenBytes, 0);
 
                             Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, MktDataType, 0, 8);
                             strResult = System.Text.Encoding.UTF8.GetString(MktDataType, 0, 8);
@@ -340,26 +340,26 @@ namespace FenbeNor.Adaptor
                                 m_ErrorReceived = CacheManager.CacheManager.LanguageResource.GetString(ResCode.ToString());
                                 CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Status, m_ErrorReceived, Severity.Error);
                                 CacheManager.CacheManager.ShowAlertMessage("Error Notification", m_ErrorReceived, false);
-                                bool lflag = false;
+                                bool notLoggedOn = false;
                                 if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != null)
                                 {
                                     if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != "1")
-                                        lflag = true;
+                                        notLoggedOn = true;
                                 }
                                 else
-                                    lflag = true;
+                                    notLoggedOn = true;
 
                                 // The blocking message box appears only when the user is not fully
                                 // logged on (status is null or not "1"). A logged-on user sees
                                 // only the alert and the message-center entry.
-                                if (lflag)
+                                if (notLoggedOn)
                                     CacheManager.CacheManager.CustomMessageBox.Show(CacheManager.CacheManager.CurrentLookUnFeel, (IWin32Window)CacheManager.CacheManager.UIManagerForm, m_ErrorReceived, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                                 Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] Market [Multicast] Feed TUX Error Code : " + ResCode.ToString()
                                     + " : Error Message Is : " + m_ErrorReceived);
                             }
                             FinalBuff = null;
-                            Sztmp = null;
+                            msgLenBytes = null;
                             ObjRcvBaseObject = null;
                         }
                     }
@@ -449,7 +449,7 @@ namespace FenbeNor.Adaptor
         /// </summary>
         public bool ConnectToServer(ConnectionAttributesType ConnectionAttrType)
         {
-            bool lflag = false;
+            bool isConnected = false;
             try
             {
                 if (ConnectionAttrType == ConnectionAttributesType.Logon)
@@ -559,7 +559,7 @@ namespace FenbeNor.Adaptor
                             }
                             CnxHandler.Add(ObjectFactory.HandlerMode.LANINTRACTIVECHANNEL, InteractiveContext);
                             Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] Interactive Added to CnxHandler");
-                            lflag = true;
+                            isConnected = true;
                             CacheManager.CacheManager.IsConnectedToPrimary = ConnectedToPrimary(curAttriubte);
                             break;
                         }
@@ -572,7 +572,7 @@ namespace FenbeNor.Adaptor
                         // started here instead of opening a second socket.
                         if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != "1")
                         {
-                            lflag = true;
+                            isConnected = true;
                             CacheManager.CacheManager.IsConnectedToPrimary = ConnectedToPrimary(CacheManager.CacheManager.ConnectionAttributes.GetConnectionAttribute(ConnectionAttrType));
                             AppController.ProcessLogon();
                             break;
@@ -603,7 +603,7 @@ namespace FenbeNor.Adaptor
             {
                 Log4FenbeNor.LogError("ConnectToServer >> " + ex.ToString());
             }
-            return lflag;
+            return isConnected;
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace FenbeNor.Adaptor
             Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] ConnectToMarketFeed... " + (m_MarketDataFeedContext == null ? "Not Connected" : "Connected")
                 + " :: ConnectionAttrType :: " + ConnectionAttrType + " :: HOST :: " + attributes.HostAddress + " :: PORT :: " + attributes.HostPort);
 
-            bool lflag = false;
+            bool isConnected = false;
             try
             {
                 if (m_MarketDataFeedContext == null)
@@ -689,7 +689,7 @@ namespace FenbeNor.Adaptor
                             CnxHandler.Add(ObjectFactory.HandlerMode.LANMARKETDATACHANNEL, m_MarketDataFeedContext);
                             Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] MarketDataFeed Added to CnxHandler");
 
-                            lflag = true;
+                            isConnected = true;
                         }
                     }
                     else
@@ -700,7 +700,7 @@ namespace FenbeNor.Adaptor
             {
                 Log4FenbeNor.LogError("ConnectToMarketFeed >> " + ex.ToString());
             }
-            return lflag;
+            return isConnected;
 
         }
 
@@ -795,8 +795,8 @@ namespace FenbeNor.Adaptor
                         while (objFetchClientPlugheader.MessageLength != nextStartPos)
                         {
                             Byte[] FinalBuff = new Byte[objFetchClientPlugheader.MessageLength];
-                            Byte[] Sztmp = new Byte[4];
-                            Byte[] itmp = new Byte[2];
+                            Byte[] msgLenBytes = new Byte[4];
+                            Byte[] bodyLenBytes = new Byte[2];
                             Byte[] MktDataType = new Byte[8];
                             Int64 MsgLen = 0;
                             Int64 BodyLength = 0;
@@ -805,16 +805,16 @@ namespace FenbeNor.Adaptor
                             // other byte order. SwapData reverses it before BitConverter reads it.
                             if (objFetchClientPlugheader.MessageType != ConnectionType.MULTICAST)
                             {
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, 8, Sztmp, 0, 4);
-                                ObjIntMktDataPacker.SwapData(ref Sztmp);
-                                MsgLen = BitConverter.ToInt32(Sztmp, 0);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, 8, msgLenBytes, 0, 4);
+                                ObjIntMktDataPacker.SwapData(ref msgLenBytes);
+                                MsgLen = BitConverter.ToInt32(msgLenBytes, 0);
                             }
                             else
                             {
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 12, Sztmp, 0, 4);
-                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 16, itmp, 0, 2);
-                                MsgLen = BitConverter.ToInt32(Sztmp, 0);
-                                BodyLength = BitConverter.ToInt16(itmp, 0);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 12, msgLenBytes, 0, 4);
+                                Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 16, bodyLenBytes, 0, 2);
+                                MsgLen = BitConverter.ToInt32(msgLenBytes, 0);
+                                BodyLength = BitConverter.ToInt16(bodyLenBytes, 0);
 
                                 Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, MktDataType, 0, 8);
                                 strResult = System.Text.Encoding.UTF8.GetString(MktDataType, 0, 8);
@@ -931,7 +931,7 @@ namespace FenbeNor.Adaptor
                             else
                             {
                                 string m_ErrorReceived = null;
-                                bool lflag = false;
+                                bool notLoggedOn = false;
                                 m_ErrorReceived = CacheManager.CacheManager.LanguageResource.GetString(ResCode.ToString());
                                 // These three response codes are not reported to the user. They go
                                 // back to subscribers as an ERROR Responsecode, and the method
@@ -943,10 +943,10 @@ namespace FenbeNor.Adaptor
                                     if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != null)
                                     {
                                         if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != "1")
-                                            lflag = true;
+                                            notLoggedOn = true;
                                     }
                                     else
-                                        lflag = true;
+                                        notLoggedOn = true;
                                 }
                                 else
                                 {
@@ -961,7 +961,7 @@ namespace FenbeNor.Adaptor
                                     return;
                                 }
 
-                                if (lflag)
+                                if (notLoggedOn)
                                     CacheManager.CacheManager.CustomMessageBox.Show(CacheManager.CacheManager.CurrentLookUnFeel, (IWin32Window)CacheManager.CacheManager.UIManagerForm, m_ErrorReceived, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                                 Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] Market Feed TUX Error Code : " + ResCode.ToString()
@@ -970,7 +970,7 @@ namespace FenbeNor.Adaptor
                                 nextStartPos = objFetchClientPlugheader.MessageLength;
                             }
                             FinalBuff = null;
-                            Sztmp = null;
+                            msgLenBytes = null;
                             ObjRcvBaseObject = null;
                             ObjBaseResponse = null;
                         }
@@ -1129,16 +1129,16 @@ namespace FenbeNor.Adaptor
 
                     if (ObjDummyBaseObject.APITopic == "CONNECTAGAIN")
                     {
-                        bool lflag=false;
+                        bool isConnected=false;
                         // The primary host is always tried first, and the backup only if the
                         // primary fails.
-                        lflag= ConnectToServer(ConnectionAttributesType.Interactive);
-                        if (!lflag)
+                        isConnected= ConnectToServer(ConnectionAttributesType.Interactive);
+                        if (!isConnected)
                         {
-                            lflag=ConnectToServer(ConnectionAttributesType.InteractiveBackup);
+                            isConnected=ConnectToServer(ConnectionAttributesType.InteractiveBackup);
                         }
                         BaseObject ObjRcvBaseObject = new BaseObject();
-                        if (lflag)
+                        if (isConnected)
                             ObjRcvBaseObject.APIVersion = "SUCEESS";
                         else
                             ObjRcvBaseObject.APIVersion = "ERROR";
@@ -1148,15 +1148,15 @@ namespace FenbeNor.Adaptor
                     else
                         if (ObjDummyBaseObject.APITopic == "PRICEFEEDRECONNECT")
                         {
-                            bool lflag=false;
+                            bool isConnected=false;
                             if (CacheManager.CacheManager.ConnectionAttributes.PriceQueryFlag == PriceFeedMode.Multicast)
                             {
-                                lflag = ConnectToMarketFeed(FenbeNor.ClientPlug.ConnectionType.TCP, ref m_MarketFeedObjQueue, ConnectionAttributesType.PriceFeed); 
+                                isConnected = ConnectToMarketFeed(FenbeNor.ClientPlug.ConnectionType.TCP, ref m_MarketFeedObjQueue, ConnectionAttributesType.PriceFeed); 
                                 
                                 BaseObject ObjRcvBaseObject = new BaseObject();
                                 // On failure no PRICEFEEDRECONNSTAT reply is sent, so the UI gets
                                 // no signal.
-                                if (lflag)
+                                if (isConnected)
                                 {
                                     ObjRcvBaseObject.APIVersion = "SUCEESS";
                                     ObjRcvBaseObject.APITopic = "PRICEFEEDRECONNSTAT";
@@ -1165,10 +1165,10 @@ namespace FenbeNor.Adaptor
                             }
                             else if (CacheManager.CacheManager.ConnectionAttributes.PriceQueryFlag == PriceFeedMode.HttpStream)
                             {
-                                lflag = ConnectToMarketFeed(FenbeNor.ClientPlug.ConnectionType.Mqueue, ref m_MarketFeedObjQueue, ConnectionAttributesType.HttpStreaming);
+                                isConnected = ConnectToMarketFeed(FenbeNor.ClientPlug.ConnectionType.Mqueue, ref m_MarketFeedObjQueue, ConnectionAttributesType.HttpStreaming);
 
                                 BaseObject ObjRcvBaseObject = new BaseObject();
-                                if (lflag)
+                                if (isConnected)
                                 {
                                     ObjRcvBaseObject.APIVersion = "SUCEESS";
                                     ObjRcvBaseObject.APITopic = "STREAMRECONNECT";
@@ -1198,11 +1198,11 @@ namespace FenbeNor.Adaptor
 
                                 InteractiveContext = null;
 
-                                bool lflg = ConnectToServer(ConnectionAttributesType.Interactive);
-                                if (!lflg)
-                                    lflg = ConnectToServer(ConnectionAttributesType.InteractiveBackup);
+                                bool isConnected = ConnectToServer(ConnectionAttributesType.Interactive);
+                                if (!isConnected)
+                                    isConnected = ConnectToServer(ConnectionAttributesType.InteractiveBackup);
 
-                                if (lflg)
+                                if (isConnected)
                                 {
                                     // The feed is reconnected only after the interactive channel
                                     // is back. Each mode maps to its own transport and attribute
@@ -1279,17 +1279,17 @@ namespace FenbeNor.Adaptor
                                     ObjAPIParser.PackData(APIParser.ObjectData, ObjDummyBaseObject.APITopic, ref  SubmitObjPacker, false);
                                 Byte[] PackedData = SubmitObjPacker.DataStreamList.ToArray();
                                 MsgPacker.AppendData(PackedData);
-                                bool lflag = false;
+                                bool isLogon = false;
                                 // Only LOGONQ is sent with the Send flag set.
                                 if (ObjDummyBaseObject.APITopic == "LOGONQ")
-                                    lflag = true;
+                                    isLogon = true;
                                 else
-                                    lflag = false;
+                                    isLogon = false;
                                 Context _cxt = GetCnxHandler(FenbeNor.ObjectFactory.HandlerMode.LANINTRACTIVECHANNEL);
                                 // A request sent while the interactive channel is not registered
                                 // is dropped without notice.
                                 if (_cxt != null)
-                                    _cxt.Sender.Send(MsgPacker, lflag);
+                                    _cxt.Sender.Send(MsgPacker, isLogon);
                                 SubmitObjPacker = null;
                                 MsgPacker = null;
                             }
@@ -1771,16 +1771,16 @@ namespace FenbeNor.Adaptor
                                 }
 
                                 CacheManager.CacheManager.ShowAlertMessage("Error Notification", m_ErrorReceived, false);
-                                bool lflag = false;
+                                bool notLoggedOn = false;
                                 if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != null)
                                 {
                                     if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != "1")
-                                        lflag = true;
+                                        notLoggedOn = true;
                                 }
                                 else
-                                    lflag = true;
+                                    notLoggedOn = true;
 
-                                if (lflag)
+                                if (notLoggedOn)
                                     if (CacheManager.CacheManager.UIManagerForm.InvokeRequired)
                                         CacheManager.CacheManager.UIManagerForm.Invoke((MethodInvoker)(() =>
                                         {
@@ -1894,16 +1894,16 @@ namespace FenbeNor.Adaptor
                     while (objFetchClientPlugheader.MessageLength != nextStartPos)
                     {
                         Byte[] FinalBuff = new Byte[objFetchClientPlugheader.MessageLength];
-                        Byte[] itmp = new Byte[2];
-                        Byte[] Btmp = new Byte[2];
+                        Byte[] msgLenBytes = new Byte[2];
+                        Byte[] columnLenBytes = new Byte[2];
                         Byte[] TransCode = new Byte[1];
                         Int64 MsgLen = 0;
                         Int64 BColumnLength = 0;
 
-                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 2, itmp, 0, 2);
-                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, Btmp, 0, 2);
-                        MsgLen = BitConverter.ToInt16(itmp, 0);
-                        BColumnLength = BitConverter.ToInt16(Btmp, 0);
+                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 2, msgLenBytes, 0, 2);
+                        Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 4, columnLenBytes, 0, 2);
+                        MsgLen = BitConverter.ToInt16(msgLenBytes, 0);
+                        BColumnLength = BitConverter.ToInt16(columnLenBytes, 0);
 
                         Array.Copy(objFetchClientPlugheader.MessageBuff, nextStartPos + 1, TransCode, 0, 1);
                         strResult = System.Text.Encoding.UTF8.GetString(TransCode, 0, 1);
@@ -2007,16 +2007,16 @@ namespace FenbeNor.Adaptor
                             m_ErrorReceived = CacheManager.CacheManager.LanguageResource.GetString(ResCode.ToString());
                             CacheManager.CacheManager.AddMessageCenterData(MessgeCenterType.Status, m_ErrorReceived, Severity.Error);
                             CacheManager.CacheManager.ShowAlertMessage("Error Notification", m_ErrorReceived, false);
-                            bool lflag = false;
+                            bool notLoggedOn = false;
                             if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != null)
                             {
                                 if (CacheManager.CacheManager.UserContext.UserLoggedOnStatus != "1")
-                                    lflag = true;
+                                    notLoggedOn = true;
                             }
                             else
-                                lflag = true;
+                                notLoggedOn = true;
 
-                            if (lflag)
+                            if (notLoggedOn)
                                 CacheManager.CacheManager.CustomMessageBox.Show(CacheManager.CacheManager.CurrentLookUnFeel, (IWin32Window)CacheManager.CacheManager.UIManagerForm, m_ErrorReceived, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
                             Log4FenbeNor.LogInformation("[TXTID=" + System.Threading.Thread.CurrentThread.ManagedThreadId.ToString("X4") + "] Market [Multicast] Feed TUX Error Code : " + ResCode.ToString()
@@ -2024,7 +2024,7 @@ namespace FenbeNor.Adaptor
 
                         }
                         FinalBuff = null;
-                        itmp = null;
+                        msgLenBytes = null;
                         ObjRcvBaseObject = null;
                     }
                 }
