@@ -261,7 +261,6 @@ namespace FenbeNor.DataLayer
             mproxytype = false;
             mSSLtype = false;
             mReqType = string.Empty;
-            bool retflag = false;
             lrespcouunt = 0;
             try
             {
@@ -302,8 +301,7 @@ namespace FenbeNor.DataLayer
                     }
                     mProxyport = lProxyport;
                 }
-                retflag = ConnectStreaming();
-                return retflag;
+                return ConnectStreaming();
             }
             catch (System.Exception ex)
             {
