@@ -576,8 +576,8 @@ namespace FenbeNor.DataLayer
                         lnextdata = 0;
                         byte[] receivedbytes = lcpHeader.MessageBuff;
                         byte[] backcopy = receivedbytes;
-                        byte[] backcopy1 = new byte[backcopy.Length];
-                        Array.Copy(backcopy, 0, backcopy1, 0, backcopy.Length);
+                        byte[] receivedCopy = new byte[backcopy.Length];
+                        Array.Copy(backcopy, 0, receivedCopy, 0, backcopy.Length);
                         Boolean lrecieveflag = true;
                         ArrayList lresparr = null;
                         int lconsumedlen = 0;
@@ -622,7 +622,7 @@ namespace FenbeNor.DataLayer
                                     Array.Clear(backcopy, 0, backcopy.Length);
                                     lnextdata = lnextdata + lAppheaderst.m_MsgLength;
                                     Array.Resize(ref backcopy, receivedbytes.Length - lnextdata);
-                                    Array.Copy(backcopy1, lnextdata, backcopy, 0, backcopy.Length);
+                                    Array.Copy(receivedCopy, lnextdata, backcopy, 0, backcopy.Length);
                                     Log4FenbeNor.LogInformation("next buffer len" + backcopy.Length);
                                 }
                                 
@@ -633,7 +633,7 @@ namespace FenbeNor.DataLayer
                                 lrecieveflag = false;
                             }
                         }
-                        Array.Resize(ref backcopy1, 0);
+                        Array.Resize(ref receivedCopy, 0);
                     }
                 }
 
@@ -645,11 +645,11 @@ namespace FenbeNor.DataLayer
         }
         public static void ReSubscribe()
         {
-            Boolean istwo = false;
+            Boolean isConnected = false;
             mCPsender = null;
             WebInteractiveContext = null;
-            istwo = ConnectStreaming();
-            if (istwo)
+            isConnected = ConnectStreaming();
+            if (isConnected)
             {
                 ClientStreamCallback lclientdelegate = null;
                 Log4FenbeNor.LogInformation("Streaming Re-connected");
