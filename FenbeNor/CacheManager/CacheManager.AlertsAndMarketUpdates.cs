@@ -141,26 +141,26 @@ namespace FenbeNor.CacheManager
         {
             try
             {
-                CustodianMaster obj1 = new CustodianMaster();
-                obj1.CustodianID = "CLIENT";
-                obj1.CustodianName = "CLIENT";
-                m_BSECustodianList.Add(obj1);
-                CustodianMaster obj2 = new CustodianMaster();
-                obj2.CustodianID = "BANK";
-                obj2.CustodianName = "BANK";
-                m_BSECustodianList.Add(obj2);
-                CustodianMaster obj3 = new CustodianMaster();
-                obj3.CustodianID = "DFI";
-                obj3.CustodianName = "DFI";
-                m_BSECustodianList.Add(obj3);
-                CustodianMaster obj4 = new CustodianMaster();
-                obj4.CustodianID = "FII";
-                obj4.CustodianName = "FII";
-                m_BSECustodianList.Add(obj4);
-                CustodianMaster obj5 = new CustodianMaster();
-                obj5.CustodianID = "MF";
-                obj5.CustodianName = "MF";
-                m_BSECustodianList.Add(obj5);
+                CustodianMaster clientCustodian = new CustodianMaster();
+                clientCustodian.CustodianID = "CLIENT";
+                clientCustodian.CustodianName = "CLIENT";
+                m_BSECustodianList.Add(clientCustodian);
+                CustodianMaster bankCustodian = new CustodianMaster();
+                bankCustodian.CustodianID = "BANK";
+                bankCustodian.CustodianName = "BANK";
+                m_BSECustodianList.Add(bankCustodian);
+                CustodianMaster dfiCustodian = new CustodianMaster();
+                dfiCustodian.CustodianID = "DFI";
+                dfiCustodian.CustodianName = "DFI";
+                m_BSECustodianList.Add(dfiCustodian);
+                CustodianMaster fiiCustodian = new CustodianMaster();
+                fiiCustodian.CustodianID = "FII";
+                fiiCustodian.CustodianName = "FII";
+                m_BSECustodianList.Add(fiiCustodian);
+                CustodianMaster mfCustodian = new CustodianMaster();
+                mfCustodian.CustodianID = "MF";
+                mfCustodian.CustodianName = "MF";
+                m_BSECustodianList.Add(mfCustodian);
             }
             catch
             { }
