@@ -181,12 +181,12 @@ namespace FenbeNor.Controller
         {
             try
             {
-                UIManagerTransactions uimng = (UIManagerTransactions)Item;
+                UIManagerTransactions ObjTrans = (UIManagerTransactions)Item;
                 // The first binding stored for a request ID is kept, and later calls with the same
                 // ID do not replace it.
-                if (!m_ObjCache.ContainsKey(uimng.UniqueRequestID))
+                if (!m_ObjCache.ContainsKey(ObjTrans.UniqueRequestID))
                 {
-                    m_ObjCache.Add(uimng.UniqueRequestID, uimng.DataBinding);
+                    m_ObjCache.Add(ObjTrans.UniqueRequestID, ObjTrans.DataBinding);
                 }
 
                 // The removal comes first because Dictionary.Add throws on a duplicate key. Only
@@ -197,7 +197,7 @@ namespace FenbeNor.Controller
                 }
                 m_RequestObject.Add("UI_EQPOSIRQ", Item);
 
-                TranscationsQueryRequest objTransactionQueryRequest = (TranscationsQueryRequest)uimng.RequestObject;
+                TranscationsQueryRequest objTransactionQueryRequest = (TranscationsQueryRequest)ObjTrans.RequestObject;
                 // The topic is overwritten on the caller's request object, which is queued as is
                 // without being copied.
                 objTransactionQueryRequest.APITopic = "EQPOSIRQ";
@@ -212,10 +212,10 @@ namespace FenbeNor.Controller
         {
             try
             {
-                UIManagerTransactions uimng = (UIManagerTransactions)Item;
-                if (!m_ObjCache.ContainsKey(uimng.UniqueRequestID))
+                UIManagerTransactions ObjTrans = (UIManagerTransactions)Item;
+                if (!m_ObjCache.ContainsKey(ObjTrans.UniqueRequestID))
                 {
-                    m_ObjCache.Add(uimng.UniqueRequestID, uimng.DataBinding);
+                    m_ObjCache.Add(ObjTrans.UniqueRequestID, ObjTrans.DataBinding);
                 }
 
                 if (m_RequestObject.ContainsKey("UI_EQMRGNDQ") == true)
@@ -224,7 +224,7 @@ namespace FenbeNor.Controller
                 }
                 m_RequestObject.Add("UI_EQMRGNDQ", Item);
 
-                TranscationsQueryRequest objTransactionQueryRequest = (TranscationsQueryRequest)uimng.RequestObject;
+                TranscationsQueryRequest objTransactionQueryRequest = (TranscationsQueryRequest)ObjTrans.RequestObject;
                 // The UI key says EQMRGNDQ, but the outgoing topic is MRGNDQ. A reply must be
                 // matched through the "UI_EQMRGNDQ" key.
                 objTransactionQueryRequest.APITopic = "MRGNDQ";
@@ -522,17 +522,17 @@ namespace FenbeNor.Controller
         }
         private static void ProcessInvestorDetailRequest(BaseObject Item)
         {
-            UIManagerTransactions uimng = null;
+            UIManagerTransactions ObjTrans = null;
             try
             {
-                uimng = (UIManagerTransactions)Item;
+                ObjTrans = (UIManagerTransactions)Item;
                 // Unlike the other query handlers, this one replaces the stored binding, so the
                 // latest DataBinding wins for a repeated request ID.
-                if (m_ObjCache.ContainsKey(uimng.UniqueRequestID))
+                if (m_ObjCache.ContainsKey(ObjTrans.UniqueRequestID))
                 {
-                    m_ObjCache.Remove(uimng.UniqueRequestID);
+                    m_ObjCache.Remove(ObjTrans.UniqueRequestID);
                 }
-                m_ObjCache.Add(uimng.UniqueRequestID, uimng.DataBinding);
+                m_ObjCache.Add(ObjTrans.UniqueRequestID, ObjTrans.DataBinding);
 
                 if (m_RequestObject.ContainsKey("UI_DTLQRYRQ"))
                 {
@@ -540,7 +540,7 @@ namespace FenbeNor.Controller
                 }
                 m_RequestObject.Add("UI_DTLQRYRQ", Item);
 
-                InvestorDetailRequest objInvestorDetailRequest = (InvestorDetailRequest)uimng.RequestObject;
+                InvestorDetailRequest objInvestorDetailRequest = (InvestorDetailRequest)ObjTrans.RequestObject;
                 objInvestorDetailRequest.APITopic = "DTLQRYRQ";
                 objAdaptor.OutGoingObjQueue.Push(objInvestorDetailRequest);
             }
@@ -645,27 +645,27 @@ namespace FenbeNor.Controller
             try
             {
                 ThreadSafeBindingList<InstrumentMaster> ObjInstrumentMaster = new ThreadSafeBindingList<InstrumentMaster>();
-                foreach (AlertEngine Alete in CacheManager.CacheManager.AlertSettings)
+                foreach (AlertEngine ObjAlert in CacheManager.CacheManager.AlertSettings)
                 {
                     // The handler is removed before it is added, so calling this method repeatedly
                     // leaves exactly one AlertProcessCompleted subscription per alert.
-                    Alete.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(AlertProcessCompleted);
-                    Alete.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(AlertProcessCompleted);
+                    ObjAlert.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(AlertProcessCompleted);
+                    ObjAlert.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(AlertProcessCompleted);
                     // The match is ordinal and case-sensitive. An alert type other than PRICE or
                     // INDEX is subscribed to but never set.
-                    if (Alete.AlertTypes.DisplayString.Equals("PRICE"))
+                    if (ObjAlert.AlertTypes.DisplayString.Equals("PRICE"))
                     {
-                        Alete.SetAlert(Alete.Instrument);
+                        ObjAlert.SetAlert(ObjAlert.Instrument);
                         // Only instruments present in the instrument master are collected for the
                         // feed subscription. A price alert on an unknown symbol is still set.
-                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(Alete.Instrument.StockItemData.UniqueSymbol))
+                        if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(ObjAlert.Instrument.StockItemData.UniqueSymbol))
                         {
-                            ObjInstrumentMaster.Add(CacheManager.CacheManager.GetInstrumentMaster[Alete.Instrument.StockItemData.UniqueSymbol]);
+                            ObjInstrumentMaster.Add(CacheManager.CacheManager.GetInstrumentMaster[ObjAlert.Instrument.StockItemData.UniqueSymbol]);
                         }
                     }
-                    else if (Alete.AlertTypes.DisplayString.Equals("INDEX"))
+                    else if (ObjAlert.AlertTypes.DisplayString.Equals("INDEX"))
                     {
-                        Alete.SetAlert(Alete.IndexObject);
+                        ObjAlert.SetAlert(ObjAlert.IndexObject);
                     }
 
                 }
@@ -698,11 +698,11 @@ namespace FenbeNor.Controller
         {
             try
             {
-                UIManagerTransactions uimng = (UIManagerTransactions)Item;
-                OtherMarketOrder order = (OtherMarketOrder)(uimng.RequestObject);
-                if (!m_ObjCache.ContainsKey(uimng.UniqueRequestID))
+                UIManagerTransactions ObjTrans = (UIManagerTransactions)Item;
+                OtherMarketOrder order = (OtherMarketOrder)(ObjTrans.RequestObject);
+                if (!m_ObjCache.ContainsKey(ObjTrans.UniqueRequestID))
                 {
-                    m_ObjCache.Add(uimng.UniqueRequestID, uimng.DataBinding);
+                    m_ObjCache.Add(ObjTrans.UniqueRequestID, ObjTrans.DataBinding);
                 }
 
                 // The key includes SubjectId, so each other market keeps its own pending UI item.
@@ -768,8 +768,8 @@ namespace FenbeNor.Controller
         {
             try
             {
-                UIManagerTransactions uimng = (UIManagerTransactions)Item;
-                OtherMarketOrder order = (OtherMarketOrder)(uimng.RequestObject);
+                UIManagerTransactions ObjTrans = (UIManagerTransactions)Item;
+                OtherMarketOrder order = (OtherMarketOrder)(ObjTrans.RequestObject);
 
                 // Removal only clears the flags and keeps the entry. Its LastSequenceNo therefore
                 // survives for the next open request. No message is sent to the server.

@@ -613,8 +613,8 @@ namespace FenbeNor.Controller
 			string hex = "";
 			foreach (char c in asciiString)
 			{
-				int tmp = c;
-				hex += String.Format("{0:x2}", (uint)System.Convert.ToUInt32(tmp.ToString()));
+				int charCode = c;
+				hex += String.Format("{0:x2}", (uint)System.Convert.ToUInt32(charCode.ToString()));
 			}
 			return hex;
 		}
