@@ -528,18 +528,18 @@ namespace FenbeNor.Controller
                 {
                     MarketInfoRequestHelper TempRequest = SubcriptionList[Exch_Prod];
 
-                    MarketInfoRequest Mains = TempRequest.MarketRequest;
+                    MarketInfoRequest StoredRequest = TempRequest.MarketRequest;
                     MarketInfoRequest PItem = new MarketInfoRequest();
 
-                    PItem.APITopic = Mains.APITopic;
-                    PItem.APIVersion = Mains.APIVersion;
-                    PItem.CIFCode = Mains.CIFCode;
-                    PItem.NoOfProducts = Mains.NoOfProducts;
-                    PItem.RequestType = Mains.RequestType;
-                    PItem.TransDate = Mains.TransDate;
-                    PItem.TransTime = Mains.TransTime;
+                    PItem.APITopic = StoredRequest.APITopic;
+                    PItem.APIVersion = StoredRequest.APIVersion;
+                    PItem.CIFCode = StoredRequest.CIFCode;
+                    PItem.NoOfProducts = StoredRequest.NoOfProducts;
+                    PItem.RequestType = StoredRequest.RequestType;
+                    PItem.TransDate = StoredRequest.TransDate;
+                    PItem.TransTime = StoredRequest.TransTime;
 
-                    ProductRequest PM = Mains.GetObjectFromList(0) as ProductRequest;
+                    ProductRequest PM = StoredRequest.GetObjectFromList(0) as ProductRequest;
                     ProductRequest PR = new ProductRequest();
                     PR.NoOfSymbols = 1;
                     PR.APIVersion = PM.APIVersion;
