@@ -914,14 +914,12 @@ namespace FenbeNor.DataLayer
 
         public static string buildurl(string param)
         {
-            string url = null;
             string qry=null;
             // Appends session and user parameters to the caller's query. The caller's string
             // should not already contain them, or they appear twice. Compression is always
             // requested, which goes with the 'Y' filler check on replies.
             qry = "&sessioncontext=" + MTASHConfiguration.msessioncontext+"&sendersubid="+MTASHConfiguration.musercode+"&onbehalfid="+MTASHConfiguration.musercode+"&indiSessionInfo="+MTASHConfiguration.mSessionType.ToString().ToLower()+"&useSessionValues=false&isCompressed=Y";
-            url = param + qry;
-            return url;
+            return param + qry;
         }
 
 

@@ -386,7 +386,6 @@ namespace FenbeNor.DataLayer
         {
             Appheader lAppheader;
             lAppheader = new Appheader();
-            Byte[] lappBytes;
             int lHeadlen = 0;
             lHeadlen = Marshal.SizeOf(lAppheader);
             pilen = lHeadlen + pilen;
@@ -403,9 +402,7 @@ namespace FenbeNor.DataLayer
             lAppheader.m_SendingTime = IPAddress.HostToNetworkOrder(0);
             lAppheader.m_MsgLength = IPAddress.HostToNetworkOrder(pilen);
             lAppheader.m_MaxBuffSize = IPAddress.HostToNetworkOrder(1024);
-            Object lobj = lAppheader;
-            lappBytes = getStreamBytes(lobj);
-            return lappBytes;
+            return getStreamBytes(lAppheader);
         }
         public static Byte[] ObjecticeAppheader(ref Byte[] bytearray, ref Appheader piAppHeader, out int pirespcode)
         {
@@ -446,7 +443,7 @@ namespace FenbeNor.DataLayer
 
         public static byte[] buildParam(string pirequest,out string pikey)
         {
-            byte[] outarr, barr, slbytes;
+            byte[] barr, slbytes;
             string lrequest = pirequest;
             string[] lrequestarr = lrequest.Split(',');
             pikey = "";
@@ -513,8 +510,7 @@ namespace FenbeNor.DataLayer
             Array.Resize(ref barr, slbytes.Length + barr.Length);
             Array.Copy(slbytes, 0, barr, lretlen, slbytes.Length);
             lretlen = lretlen + slbytes.Length;
-            outarr = barr;
-            return outarr;
+            return barr;
         }
         #endregion buildStructbuilder
 
