@@ -66,7 +66,7 @@ namespace FenbeNor.Controller
         /// </summary>
         public static string ConvertSymbol(string Product, string Symbol, string DispSym, string CiffCode)
         {
-            string strCif = null, strRet = null;
+            string strCif = null;
 
 
             if (DispSym != null)
@@ -101,8 +101,7 @@ namespace FenbeNor.Controller
             {
                 strCif = "-XX";
             }
-            strRet = Product + "-" + Symbol + "-" + DispSym + strCif;
-            return strRet;
+            return Product + "-" + Symbol + "-" + DispSym + strCif;
         }
 
         /// <summary>
