@@ -614,7 +614,7 @@ namespace FenbeNor.Controller
 			foreach (char c in asciiString)
 			{
 				int charCode = c;
-				hex += String.Format("{0:x2}", (uint)System.Convert.ToUInt32(charCode.ToString()));
+				hex += String.Format("{0:x2}", System.Convert.ToUInt32(charCode.ToString()));
 			}
 			return hex;
 		}
