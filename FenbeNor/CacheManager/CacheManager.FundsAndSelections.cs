@@ -136,7 +136,7 @@ namespace FenbeNor.CacheManager
                     // the loop carries on with the next.
                     try
                     {
-                        MFInstrumentMaster insMaster = (MFInstrumentMaster)item.Value;
+                        MFInstrumentMaster insMaster = item.Value;
                         Dictionary<string, PMFMaster> pMMData = insMaster.GetPMFInsrumentMaster;
                         foreach (KeyValuePair<string, PMFMaster> pMMItem in pMMData)
                         {

@@ -84,7 +84,7 @@ namespace FenbeNor.CacheManager{
                     }
                     if (m_ObjInsrumentMaster.ContainsKey(SecurityInfoKey))
                     {
-                        m_Instrument = m_ObjInsrumentMaster[SecurityInfoKey] as InstrumentMaster;
+                        m_Instrument = m_ObjInsrumentMaster[SecurityInfoKey];
                         tradeorder.ExchangeSymbol = m_Instrument.StockItemData.DisplayName;
                         tradeorder.InstrumentGroup = m_Instrument.StockItemData.InstrumentGroup;
                         tradeorder.Product = m_Instrument.StockItemData.Product;
@@ -256,7 +256,7 @@ namespace FenbeNor.CacheManager{
 
                     if (m_ObjInsrumentMaster.ContainsKey(SecurityInfoKey))
                     {
-                        m_Instrument = m_ObjInsrumentMaster[SecurityInfoKey] as InstrumentMaster;
+                        m_Instrument = m_ObjInsrumentMaster[SecurityInfoKey];
                         tradeorder.ExchangeSymbol = m_Instrument.StockItemData.DisplayName;
                         tradeorder.InstrumentGroup = m_Instrument.StockItemData.InstrumentGroup;
                         tradeorder.Product = m_Instrument.StockItemData.Product;
@@ -423,7 +423,7 @@ namespace FenbeNor.CacheManager{
                         var querySummaryDataSource = IsTradeCancelQuerySummaryRequested ? TotalTradeCancelQuerySummaryDataSource : TotalTradeQuerySummaryDataSource;
                         if (querySummaryCache.ContainsKey(key))
                         {
-                            tradesummary = querySummaryCache[key] as TotalTradeSummary;
+                            tradesummary = querySummaryCache[key];
                             if (Item.Side.ToUpper() == "BUY")
                             {
                                 tradesummary.TotalBuyQty = tradesummary.TotalBuyQty + Item.TradedQty;
@@ -481,7 +481,7 @@ namespace FenbeNor.CacheManager{
                         // source.
                         if (_totalTradeSummaryCache.ContainsKey(key))
                         {
-                            tradesummary = _totalTradeSummaryCache[key] as TotalTradeSummary;
+                            tradesummary = _totalTradeSummaryCache[key];
 
                             if (Item.Side.ToUpper() == "BUY")
                             {
