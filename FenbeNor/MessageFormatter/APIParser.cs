@@ -774,7 +774,7 @@ namespace FenbeNor.MessageFormatter
                         }
                         else
                         {
-                            PropertyInfoObj.SetValue(obj, Convert.ChangeType((long)(objData.GetDataLength() + (int)CacheManager.CacheManager.AppHeaderSize), PropertyInfoObj.PropertyType), null);
+                            PropertyInfoObj.SetValue(obj, Convert.ChangeType((objData.GetDataLength() + (int)CacheManager.CacheManager.AppHeaderSize), PropertyInfoObj.PropertyType), null);
                             PackData(ObjectData, TempField.HeaderRefName, ref Packer, false);
                             Packer.AppendData(objData.DataStreamList.ToArray());
                             objData = Packer;
@@ -2111,7 +2111,7 @@ namespace FenbeNor.MessageFormatter
                         {
                             if (info == null)
                             {
-                                objData.PackInt((Int32)0, ObjField);
+                                objData.PackInt(0, ObjField);
                             }
                             else
                             {

@@ -40,7 +40,7 @@ namespace FenbeNor.MessageFormatter
         {
             // Copies DataStream into the byte list so further Pack calls append after the bytes
             // already there.
-            m_ListdataStream = (List<byte>)m_dataStream.ToList();
+            m_ListdataStream = m_dataStream.ToList();
         }
 
         public int StartPosition
