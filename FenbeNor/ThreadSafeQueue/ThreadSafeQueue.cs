@@ -78,14 +78,14 @@ namespace FenbeNor.ThreadSafeQueue
 
         public Object Pop()
         {
-            Object temp = null;
+            Object item = null;
             try
             {
                 if (ObjQueue.Count > 0)
                 {
                     // Another thread may take the item between the Count check and this call,
-                    // which leaves temp null.
-                    ObjQueue.TryDequeue(out temp);
+                    // which leaves item null.
+                    ObjQueue.TryDequeue(out item);
                 }
                 else
                 {
@@ -102,11 +102,11 @@ namespace FenbeNor.ThreadSafeQueue
             catch { }
             // A null return means nothing was taken, so a queued null item is removed without an
             // ObjectRemoved notification.
-            if (temp != null)
+            if (item != null)
             {
                 Notify(QueueProperties.ObjectRemoved.ToString());
             }
-            return temp;
+            return item;
         }
 
         /// <summary>
