@@ -420,19 +420,19 @@ namespace FenbeNor.Server.Manager
         /// </summary>
         public Configuration GetConfigurationByFile(string FileName)
         {
-            Configuration configas = null;
+            Configuration configuration = null;
 
             try
             {
                 ExeConfigurationFileMap myFileMap = new ExeConfigurationFileMap();
                 myFileMap.ExeConfigFilename = FileName;
-                configas = ConfigurationManager.OpenMappedExeConfiguration(myFileMap, ConfigurationUserLevel.None);
+                configuration = ConfigurationManager.OpenMappedExeConfiguration(myFileMap, ConfigurationUserLevel.None);
             }
             catch
             {
             }
 
-            return configas;
+            return configuration;
         }
 
         /// <summary>
@@ -441,19 +441,19 @@ namespace FenbeNor.Server.Manager
         /// </summary>
         public Configuration GetConfigurationByEXEFile(string FileName)
         {
-            Configuration configas = null;
+            Configuration configuration = null;
 
             try
             {
                 ExeConfigurationFileMap myFileMap = new ExeConfigurationFileMap();
                 myFileMap.ExeConfigFilename = FileName;
-                configas = ConfigurationManager.OpenExeConfiguration(FileName);
+                configuration = ConfigurationManager.OpenExeConfiguration(FileName);
             }
             catch
             {
             }
 
-            return configas;
+            return configuration;
         }
 
         void frmMain_Load(object sender, EventArgs e)
