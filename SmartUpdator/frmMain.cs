@@ -342,15 +342,15 @@ namespace FenbeNor.SmartUpdator
                             }
                             else if (String.IsNullOrEmpty(fvi.FileVersion) == true)
                             {
-                                bool check = false;
+                                bool compareChecksum = false;
 
                                 if (file.RequiredToUpdate==true)
                                 {
-                                    check = true;
+                                    compareChecksum = true;
                                     processFile = false;
                                 }
                                 
-                                if (check == true)
+                                if (compareChecksum == true)
                                 {
                                     string crcSum = chk.CalculateChecksum(destFile);
                                     if (file.CrcChecksum != crcSum)
@@ -364,8 +364,8 @@ namespace FenbeNor.SmartUpdator
                             //File Version Check..
                             else
                             {
-                                int verTest = VersionTools.Compare(fvi.FileVersion, file.FileVersion);
-                                if (verTest != 0)
+                                int versionComparison = VersionTools.Compare(fvi.FileVersion, file.FileVersion);
+                                if (versionComparison != 0)
                                 {
                                         processFile = true;
                                 }
