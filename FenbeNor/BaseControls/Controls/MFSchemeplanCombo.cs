@@ -168,14 +168,14 @@ namespace FenbeNor.BaseControls.Controls
                     InstMaster = CacheManager.CacheManager.GetMFInsrumentMaster[CacheManager.CacheManager.ExchangeAMCSymbolPlanDictonary[Exchange_Fund_Scheme + "_" + Plan]];
 
                 }
-                FenbenorEnum Goteum=null ;
+                FenbenorEnum seriesEntry=null ;
                 // MFSeries entries are shared cache objects, so their Active flags persist between
                 // calls. All three are reset first so a flag set for an earlier scheme cannot leak
                 // into this one. This assumes MFSeries holds at least three entries.
                 for (int i = 0; i < 3; i++)
                 {
-                    Goteum = CacheManager.CacheManager.MFSeries[i];
-                    Goteum.Active = false;
+                    seriesEntry = CacheManager.CacheManager.MFSeries[i];
+                    seriesEntry.Active = false;
                 }
                 // Flag mapping: "R" selects entry 1, "N" entry 0, "Z" entry 2, and "Y" entries 0
                 // and 1. Any other value, or a missing instrument, leaves every entry inactive.
@@ -184,37 +184,37 @@ namespace FenbeNor.BaseControls.Controls
                     if (InstMaster.MFItemData.DivReInvflag == "R")
                     {
 
-                        Goteum = CacheManager.CacheManager.MFSeries[1];
-                        Goteum.Active = true;
+                        seriesEntry = CacheManager.CacheManager.MFSeries[1];
+                        seriesEntry.Active = true;
 
                     }
                     if (InstMaster.MFItemData.DivReInvflag == "N")
                     {
-                        Goteum = CacheManager.CacheManager.MFSeries[0];
-                        Goteum.Active = true;
+                        seriesEntry = CacheManager.CacheManager.MFSeries[0];
+                        seriesEntry.Active = true;
                     }
                     if (InstMaster.MFItemData.DivReInvflag == "Z")
                     {
-                        Goteum = CacheManager.CacheManager.MFSeries[2];
-                        Goteum.Active = true;
+                        seriesEntry = CacheManager.CacheManager.MFSeries[2];
+                        seriesEntry.Active = true;
                     }
                     if (InstMaster.MFItemData.DivReInvflag == "Y")
                     {
-                        Goteum = CacheManager.CacheManager.MFSeries[0];
-                        Goteum.Active = true;
+                        seriesEntry = CacheManager.CacheManager.MFSeries[0];
+                        seriesEntry.Active = true;
                         // For "Y", entry 0 is added here and entry 1 is added by the common check
                         // below, giving two rows in that order.
-                        m_ObjBinding.Add(Goteum);
-                        Goteum = new FenbenorEnum();
-                        Goteum = CacheManager.CacheManager.MFSeries[1];
-                        Goteum.Active = true;
+                        m_ObjBinding.Add(seriesEntry);
+                        seriesEntry = new FenbenorEnum();
+                        seriesEntry = CacheManager.CacheManager.MFSeries[1];
+                        seriesEntry.Active = true;
                     }
                 }
-                // Goteum holds the last entry touched. When no flag matched, it is entry 2 with
+                // seriesEntry holds the last entry touched. When no flag matched, it is entry 2 with
                 // Active false from the reset loop, so nothing is added and the list stays empty.
-                if (Goteum.Active)
+                if (seriesEntry.Active)
                 {
-                    m_ObjBinding.Add(Goteum);
+                    m_ObjBinding.Add(seriesEntry);
                    
                 }
                 // The column, DisplayMember and ValueMember all use the same cache-supplied
