@@ -1572,7 +1572,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             double dBidValueMax = System.Convert.ToDouble(CacheManager.CacheManager.IPOMarketWatchSelectedItem.IPOStockInfo.IPOCapPrice);
             double dTemp = 0;
             long lBidQty1 = 0, lBidQty2 = 0, lBidQty3 = 0;
-            string str1 = "0", str2 = "0", str3 = "0";
+            string bidQtyText1 = "0", bidQtyText2 = "0", bidQtyText3 = "0";
             // Parsing happens before the try block; TryParse does not throw here. dTemp is reused
             // and reset to zero before each bid, so an empty BidQty2 or BidQty3 (null EditValue)
             // counts as zero.
@@ -1583,21 +1583,21 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             lBidQty1 = (long)dTemp;
             // The string form of the parsed double goes into Bids. For example, 100 becomes "100",
             // and leg building later reads it back with long.Parse.
-            str1 = dTemp.ToString();
+            bidQtyText1 = dTemp.ToString();
             dTemp = 0;
             if (OrderDetails.BidQty2.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidQty2.EditValue.ToString(), out dTemp);
             }
             lBidQty2 = (long)dTemp;
-            str2 = dTemp.ToString();
+            bidQtyText2 = dTemp.ToString();
             dTemp = 0;
             if (OrderDetails.BidQty3.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidQty3.EditValue.ToString(), out dTemp);
             }
             lBidQty3 = (long)dTemp;
-            str3 = dTemp.ToString();
+            bidQtyText3 = dTemp.ToString();
             double dBidPrice1 = 0, dBidPrice2 = 0, dBidPrice3 = 0;
             if (OrderDetails.BidPrice1.EditValue != null)
             {
@@ -1612,22 +1612,22 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 double.TryParse(OrderDetails.BidPrice3.EditValue.ToString(), out dBidPrice3);
             }
             double dBidValue1 = 0, dBidValue2 = 0, dBidValue3 = 0;
-            string str4 = "0", str5 = "0", str6 = "0";
+            string bidValueText1 = "0", bidValueText2 = "0", bidValueText3 = "0";
             if (OrderDetails.BidValue1.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidValue1.EditValue.ToString(), out dBidValue1);
             }
-            str4 = dBidValue1.ToString();
+            bidValueText1 = dBidValue1.ToString();
             if (OrderDetails.BidValue2.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidValue2.EditValue.ToString(), out dBidValue2);
             }
-            str5 = dBidValue2.ToString();
+            bidValueText2 = dBidValue2.ToString();
             if (OrderDetails.BidValue3.EditValue != null)
             {
                 double.TryParse(OrderDetails.BidValue3.EditValue.ToString(), out dBidValue3);
             }
-            str6 = dBidValue3.ToString();
+            bidValueText3 = dBidValue3.ToString();
             try
             {
                 ObjInvestmentMas.OrdersInfo.DescriptionRequiredFlag = " ";
@@ -1640,52 +1640,52 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 if (lBidQty1 > 0 && lBidQty2 == 0 && lBidQty3 == 0)
                 {
                     ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 1;
-                    ObjInvestmentMas.OrdersInfo.Bids = str1;
-                    ObjInvestmentMas.OrdersInfo.Values = str4;
+                    ObjInvestmentMas.OrdersInfo.Bids = bidQtyText1;
+                    ObjInvestmentMas.OrdersInfo.Values = bidValueText1;
 
                 }
                 else
                     if (lBidQty1 > 0 && lBidQty2 > 0 && lBidQty3 == 0)
                     {
                         ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 2;
-                        ObjInvestmentMas.OrdersInfo.Bids = str1 + "|" + str2;
-                        ObjInvestmentMas.OrdersInfo.Values = str4 + "|" + str5;
+                        ObjInvestmentMas.OrdersInfo.Bids = bidQtyText1 + "|" + bidQtyText2;
+                        ObjInvestmentMas.OrdersInfo.Values = bidValueText1 + "|" + bidValueText2;
                     }
                     else
                         if (lBidQty1 > 0 && lBidQty2 == 0 && lBidQty3 > 0)
                         {
                             ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 2;
-                            ObjInvestmentMas.OrdersInfo.Bids = str1 + "|" + str3;
-                            ObjInvestmentMas.OrdersInfo.Values = str4 + "|" + str6;
+                            ObjInvestmentMas.OrdersInfo.Bids = bidQtyText1 + "|" + bidQtyText3;
+                            ObjInvestmentMas.OrdersInfo.Values = bidValueText1 + "|" + bidValueText3;
                         }
                         else
                             if (lBidQty1 > 0 && lBidQty2 > 0 && lBidQty3 > 0)
                             {
                                 ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 3;
-                                ObjInvestmentMas.OrdersInfo.Bids = str1 + "|" + str2 + "|" + str3;
-                                ObjInvestmentMas.OrdersInfo.Values = str4 + "|" + str5 + "|" + str6;
+                                ObjInvestmentMas.OrdersInfo.Bids = bidQtyText1 + "|" + bidQtyText2 + "|" + bidQtyText3;
+                                ObjInvestmentMas.OrdersInfo.Values = bidValueText1 + "|" + bidValueText2 + "|" + bidValueText3;
                             }
                             else
                                 if (lBidQty1 == 0 && lBidQty2 == 0 && lBidQty3 > 0)
                                 {
                                     ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 1;
-                                    ObjInvestmentMas.OrdersInfo.Bids = str3;
-                                    ObjInvestmentMas.OrdersInfo.Values = str6;
+                                    ObjInvestmentMas.OrdersInfo.Bids = bidQtyText3;
+                                    ObjInvestmentMas.OrdersInfo.Values = bidValueText3;
                                 }
                                 else
                                     if (lBidQty1 == 0 && lBidQty2 > 0 && lBidQty3 == 0)
                                     {
                                         ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 1;
-                                        ObjInvestmentMas.OrdersInfo.Bids = str2;
-                                        ObjInvestmentMas.OrdersInfo.Values = str5;
+                                        ObjInvestmentMas.OrdersInfo.Bids = bidQtyText2;
+                                        ObjInvestmentMas.OrdersInfo.Values = bidValueText2;
 
                                     }
                                     else
                                         if (lBidQty1 == 0 && lBidQty2 > 0 && lBidQty3 > 0)
                                         {
                                             ObjInvestmentMas.OrdersInfo.NoOfOrderLegs = 2;
-                                            ObjInvestmentMas.OrdersInfo.Bids = str2 + "|" + str3;
-                                            ObjInvestmentMas.OrdersInfo.Values = str5 + "|" + str6;
+                                            ObjInvestmentMas.OrdersInfo.Bids = bidQtyText2 + "|" + bidQtyText3;
+                                            ObjInvestmentMas.OrdersInfo.Values = bidValueText2 + "|" + bidValueText3;
                                         }
                 // Self-assignment. It leaves Bids unchanged.
                 ObjInvestmentMas.OrdersInfo.Bids = ObjInvestmentMas.OrdersInfo.Bids;
