@@ -132,7 +132,7 @@ namespace FenbeNor.BaseControls.Controls
                     // Rows equal the count, capped at DEFAULTPOPUPCOUNT. An empty list gives 0.
                     if (m_ObjBind.Count <= CacheManager.AppConstants.DEFAULTPOPUPCOUNT)                    
                     {
-                        this.Properties.DropDownRows = (int)m_ObjBind.Count;
+                        this.Properties.DropDownRows = m_ObjBind.Count;
                     }
                     else
                     {
@@ -191,7 +191,7 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     if (m_ObjBind.Count <= CacheManager.AppConstants.DEFAULTPOPUPCOUNT)
                     {
-                        this.Properties.DropDownRows = (int)m_ObjBind.Count;
+                        this.Properties.DropDownRows = m_ObjBind.Count;
                     }
                     else
                     {
@@ -254,7 +254,7 @@ namespace FenbeNor.BaseControls.Controls
                     // DropDownRows was already set.
                     if (m_ObjBind.Count <= CacheManager.AppConstants.DEFAULTPOPUPCOUNT)
                     {
-                        this.Properties.DropDownRows = (int)m_ObjBind.Count;
+                        this.Properties.DropDownRows = m_ObjBind.Count;
                     }                    
                 }
 

@@ -243,7 +243,7 @@ namespace FenbeNor.BaseControls.Controls
                     // 10, 4 items give 4 rows and 25 give 10.
                     if ((m_ObjBind.Count <= CacheManager.AppConstants.DEFAULTPOPUPCOUNT))
                     {
-                        this.Properties.DropDownRows = (int)m_ObjBind.Count;
+                        this.Properties.DropDownRows = m_ObjBind.Count;
                     }
                     else
                     {
@@ -309,7 +309,7 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     if ((m_ObjBind.Count <= CacheManager.AppConstants.DEFAULTPOPUPCOUNT))
                     {
-                        this.Properties.DropDownRows = (int)m_ObjBind.Count;
+                        this.Properties.DropDownRows = m_ObjBind.Count;
                     }
                     else
                     {
