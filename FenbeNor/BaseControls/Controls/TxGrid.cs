@@ -2416,7 +2416,7 @@ namespace FenbeNor.BaseControls.Controls
 
                 foreach (double price in list)
                 {
-                    double value = (double)price;
+                    double value = price;
                     // A min of 0 counts as "not set yet", so a zero or negative price resets min
                     // to that price. For example, [10, 12, 8] gives min 8 and max 12. Max starts
                     // at 0, so all-negative prices leave max at 0.
