@@ -240,7 +240,7 @@ namespace FenbeNor.BaseControls.Controls
         public object DataSource
         {
             get { return Properties.DataSource; }
-            set { Properties.DataSource = (object)value; }
+            set { Properties.DataSource = value; }
         }
 
         protected override void OnEditValueChanged()
