@@ -2105,7 +2105,7 @@ namespace FenbeNor.InvestmentBaseUI
           {
             if (row[column.Id].DataField.FieldType.Equals(typeof(Double)))
             {
-              value += ( double )Math.Round((double)row[column.Id].Value , 2);
+              value += Math.Round((double)row[column.Id].Value , 2);
             }
             else if (row[column.Id].DataField.FieldType.Equals(typeof(long)) && ((long)row[column.Id].Value >=0))
             {
