@@ -212,7 +212,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
 
                     if (lOrdersDetail.AdditionalBankInfoList.Count > 0)
                     {
-                        AdditionalBankInfo lAdditionalBankInfo = (AdditionalBankInfo)(object)lOrdersDetail.AdditionalBankInfoList[0];
+                        AdditionalBankInfo lAdditionalBankInfo = (AdditionalBankInfo)lOrdersDetail.AdditionalBankInfoList[0];
                         m_InvNBankDetails = new BindingList<AdditionalBankInfo>();
                         m_InvNBankDetails.Add(lAdditionalBankInfo);
                         if (InvokeRequired == true)
@@ -236,7 +236,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     // Investment". Example: BidQty 0 and BidPrice 5000 displays "5000".
                     for (int lCtr = 0; lCtr < lOrdersDetail.OrdersLegRecordInfoList.Count; lCtr++)
                     {
-                        lRecord = (LegRecord)(object)lOrdersDetail.OrdersLegRecordInfoList[lCtr];
+                        lRecord = (LegRecord)lOrdersDetail.OrdersLegRecordInfoList[lCtr];
 
                         if (lRecord.TxnSubType == "")
                         {
@@ -257,7 +257,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                             // gets shown. When there are several such legs, every later iteration
                             // still writes its BidQtyDisplay onto its own record, but only list
                             // item 0 reaches the grid.
-                            lClone = (LegRecord)(object)lOrdersDetail.OrdersLegRecordInfoList[0];
+                            lClone = (LegRecord)lOrdersDetail.OrdersLegRecordInfoList[0];
                         }
                         else
                         {
@@ -298,7 +298,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                             // the second-column fields. The copy runs on every iteration, so
                             // whatever leg is processed last decides those values. Example: with
                             // legs in order [1, 2], item 0 ends up with leg 2's FolioAccountNo2.
-                            lClone = (LegRecord)(object)lOrdersDetail.OrdersLegRecordInfoList[0];
+                            lClone = (LegRecord)lOrdersDetail.OrdersLegRecordInfoList[0];
                             lClone.FolioAccountNo2 = lRecord.FolioAccountNo2;
                             lClone.IpoBidStatus2 = lRecord.IpoBidStatus2;
                             lClone.BidQtyDisplay2 = lRecord.BidQtyDisplay2;
