@@ -70,7 +70,7 @@ namespace FenbeNor.Utilities
 
             nCnt = _InternalCounter++ % 100;
             
-            return ((int)nDay).ToString("00000") + ((int)nSec).ToString("00000") + nCnt.ToString("00");
+            return nDay.ToString("00000") + nSec.ToString("00000") + nCnt.ToString("00");
         }
 
         public static void ProcessMastersFiles(FileType FileType, string FileName, string Exchange, string Product, bool DisplayWithSeries = false, string File = null)
