@@ -293,8 +293,8 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 grdDepth.ShowNegative = GridSettings.ShowNegative;
                 foreach (Header ibleHeader in grdDepth.Headers)
                 {
-                    ibleHeader.Appearance.RowFont = (Font)GridSettings.GridFont;
-                    ibleHeader.Appearance.ColumnCaptionFont = (Font)GridSettings.GridHeaderFont;
+                    ibleHeader.Appearance.RowFont = GridSettings.GridFont;
+                    ibleHeader.Appearance.ColumnCaptionFont = GridSettings.GridHeaderFont;
                 }
                 // This overrides the designer's true, so zero values are not shown in the grid.
                 grdDepth.ShowZeroValue = false;
