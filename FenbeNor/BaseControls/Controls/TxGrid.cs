@@ -2027,7 +2027,7 @@ namespace FenbeNor.BaseControls.Controls
             try
             {
                 // Escape does not add to the typed search text. It is cleared in OnKeyUp instead.
-                if (e.KeyChar == (char)27)
+                if (e.KeyChar == (char)Keys.Escape)
                 {
                     return;
                 }

@@ -145,9 +145,9 @@ namespace FenbeNor.BaseControls.Controls
                 if (!this.IsDesignMode)
                 {
                     base.OnKeyDown(e);
-                    // Key value 13 is Enter. Focus moves to the next control only when
+                    // On Enter, focus moves to the next control only when
                     // EnableAutoFocus is true.
-                    if (e.KeyValue == 13 && m_EnableAutoFocus == true)
+                    if (e.KeyValue == (int)Keys.Enter && m_EnableAutoFocus == true)
                     {
                         TxProcessControlAutoFocus.ProcessSelectNextControl(this);
                     }
