@@ -231,9 +231,9 @@ namespace FenbeNor.InvestmentBaseUI
         {
             try
             {
-                // (char)8 is backspace. Without it the user could not delete characters in the
+                // Backspace passes. Without it the user could not delete characters in the
                 // box.
-                if (!char.IsLetter(e.KeyChar) && !char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)
+                if (!char.IsLetter(e.KeyChar) && !char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
                 {
                     e.Handled = true; ;
                 }
@@ -250,7 +250,7 @@ namespace FenbeNor.InvestmentBaseUI
             {
                 // char.IsNumber accepts any Unicode number character, not only 0 to 9. Pin code
                 // MaxLength 6 caps the length, not the content.
-                if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)8)
+                if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
                 {
                     e.Handled = true; ;
                 }
@@ -265,9 +265,9 @@ namespace FenbeNor.InvestmentBaseUI
         {
             try
             {
-                // (char)32 is space, which is allowed so that multi-word names and places can be
+                // Space is allowed so that multi-word names and places can be
                 // entered.
-                if (!char.IsLetter(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)32)
+                if (!char.IsLetter(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Space)
                 {
                     e.Handled = true; ;
                 }
@@ -285,7 +285,7 @@ namespace FenbeNor.InvestmentBaseUI
         {
             try
             {
-                if (!char.IsLetterOrDigit(e.KeyChar) && !char.IsPunctuation(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)32)
+                if (!char.IsLetterOrDigit(e.KeyChar) && !char.IsPunctuation(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Space)
                 {
                     e.Handled = true; ;
                 }

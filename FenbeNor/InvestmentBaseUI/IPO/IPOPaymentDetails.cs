@@ -194,7 +194,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         {
             try
             {
-                if (!(char.IsLetter(e.KeyChar) || char.IsNumber(e.KeyChar) || e.KeyChar == 8))
+                if (!(char.IsLetter(e.KeyChar) || char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back))
                 {
                     e.Handled = true;
                 }
@@ -209,9 +209,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         {
             try
             {
-                // Key code 8 is backspace and must pass, or typed text could not be deleted.
+                // Backspace must pass, or typed text could not be deleted.
                 // char.IsNumber also accepts non-ASCII numeric characters, not only 0–9.
-                if (!(char.IsNumber(e.KeyChar) || e.KeyChar == 8))
+                if (!(char.IsNumber(e.KeyChar) || e.KeyChar == (char)Keys.Back))
                 {
                     e.Handled = true;
                 }
@@ -227,7 +227,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             try
             {
                 // Letters, space and backspace pass through; everything else is dropped.
-                if (!(char.IsLetter(e.KeyChar) || e.KeyChar == 8 || e.KeyChar == ' '))
+                if (!(char.IsLetter(e.KeyChar) || e.KeyChar == (char)Keys.Back || e.KeyChar == ' '))
                 {
                     e.Handled = true;
                 }
