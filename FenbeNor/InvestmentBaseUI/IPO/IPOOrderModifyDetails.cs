@@ -463,9 +463,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         public virtual bool CheckValidation()
         {
             bool bRet = false;
-            Boolean lechBid1 = false;
-            Boolean lechBid2 = false;
-            Boolean lechBid3 = false;
+            Boolean bid1Unchanged = false;
+            Boolean bid2Unchanged = false;
+            Boolean bid3Unchanged = false;
             double IBidQty1Value = 0.00;
             double IBidQty2Value = 0.00;
             double IBidQty3Value = 0.00;
@@ -531,21 +531,21 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     // are unchanged, modification is refused.
                     if (OrderDetails.PrevOrderValue1 == OrderDetails.BidValue1.Text || OrderDetails.PrevOrderValue1 == null)
                     {
-                        lechBid1 = true;
+                        bid1Unchanged = true;
                     }
                     if (OrderDetails.PrevOrderValue2 == OrderDetails.BidValue2.Text || OrderDetails.PrevOrderValue2 == null)
                     {
-                        lechBid2 = true;
+                        bid2Unchanged = true;
                     }
                     if (OrderDetails.PrevOrderValue3 == OrderDetails.BidValue3.Text || OrderDetails.PrevOrderValue3 == null)
                     {
-                        lechBid3 = true;
+                        bid3Unchanged = true;
                     }
                     if (OrderDetails.PrevTotalValue != OrderDetails.OrderValue.Text)
                     {
                         string PrevTotalvalue = OrderDetails.PrevTotalValue;
                     }
-                    if (lechBid1 == true && lechBid2 == true && lechBid3 == true)
+                    if (bid1Unchanged == true && bid2Unchanged == true && bid3Unchanged == true)
                     {
                         sData = CacheManager.CacheManager.LanguageResource.GetString("IPO_VALIDATE_INVALIDBID");
                         if (sData == null)
