@@ -189,30 +189,30 @@ namespace FenbeNor.InvestmentBaseUI
                 ObjSymbol = new ThreadSafeBindingList<MFInstrumentMaster>();
                 if (mfWatchHeader1.Recommendcheck.Checked)
                 {
-                    foreach (string appid in CacheManager.CacheManager.RecommendedFundCategoryMap.Keys)
+                    foreach (string categoryKey in CacheManager.CacheManager.RecommendedFundCategoryMap.Keys)
                     {
                         // The trailing '_' in the prefix keeps "A_B" from also matching keys such
                         // as "A_BC_...".
-                        if (appid.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_"))
+                        if (categoryKey.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_"))
                         {
-                            ThreadSafeBindingList<MFInstrumentMaster> sfisetting = CacheManager.CacheManager.RecommendedFundCategoryMap[appid];
-                            foreach (MFInstrumentMaster objset in sfisetting)
+                            ThreadSafeBindingList<MFInstrumentMaster> categoryFunds = CacheManager.CacheManager.RecommendedFundCategoryMap[categoryKey];
+                            foreach (MFInstrumentMaster fund in categoryFunds)
                             {
-                                ObjSymbol.Add(objset);
+                                ObjSymbol.Add(fund);
                             }
                         }
                     }
                 }
                 else
                 {
-                    foreach (string appid in CacheManager.CacheManager.FundCategoryMap.Keys)
+                    foreach (string categoryKey in CacheManager.CacheManager.FundCategoryMap.Keys)
                     {
-                        if (appid.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_"))
+                        if (categoryKey.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_"))
                         {
-                            ThreadSafeBindingList<MFInstrumentMaster> sfisetting = CacheManager.CacheManager.FundCategoryMap[appid];
-                            foreach (MFInstrumentMaster objset in sfisetting)
+                            ThreadSafeBindingList<MFInstrumentMaster> categoryFunds = CacheManager.CacheManager.FundCategoryMap[categoryKey];
+                            foreach (MFInstrumentMaster fund in categoryFunds)
                             {
-                                ObjSymbol.Add(objset);
+                                ObjSymbol.Add(fund);
                             }
                         }
                     }
@@ -229,28 +229,28 @@ namespace FenbeNor.InvestmentBaseUI
                 ObjSymbol = new ThreadSafeBindingList<MFInstrumentMaster>();
                 if (mfWatchHeader1.Recommendcheck.Checked)
                 {
-                    foreach (string appid in CacheManager.CacheManager.RecommendedFundCategoryMap.Keys)
+                    foreach (string categoryKey in CacheManager.CacheManager.RecommendedFundCategoryMap.Keys)
                     {
-                        if (appid.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_" + sidSplit[0] + "_"))
+                        if (categoryKey.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_" + sidSplit[0] + "_"))
                         {
-                            ThreadSafeBindingList<MFInstrumentMaster> sfisetting = CacheManager.CacheManager.RecommendedFundCategoryMap[appid];
-                            foreach (MFInstrumentMaster objset in sfisetting)
+                            ThreadSafeBindingList<MFInstrumentMaster> categoryFunds = CacheManager.CacheManager.RecommendedFundCategoryMap[categoryKey];
+                            foreach (MFInstrumentMaster fund in categoryFunds)
                             {
-                                ObjSymbol.Add(objset);
+                                ObjSymbol.Add(fund);
                             }
                         }
                     }
                 }
                 else
                 {
-                    foreach (string appid in CacheManager.CacheManager.FundCategoryMap.Keys)
+                    foreach (string categoryKey in CacheManager.CacheManager.FundCategoryMap.Keys)
                     {
-                        if (appid.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_" + sidSplit[0] + "_"))
+                        if (categoryKey.StartsWith(sExchSplit[0] + "_" + sExchSplit[1] + "_" + sidSplit[0] + "_"))
                         {
-                            ThreadSafeBindingList<MFInstrumentMaster> sfisetting = CacheManager.CacheManager.FundCategoryMap[appid];
-                            foreach (MFInstrumentMaster objset in sfisetting)
+                            ThreadSafeBindingList<MFInstrumentMaster> categoryFunds = CacheManager.CacheManager.FundCategoryMap[categoryKey];
+                            foreach (MFInstrumentMaster fund in categoryFunds)
                             {
-                                ObjSymbol.Add(objset);
+                                ObjSymbol.Add(fund);
                             }
                         }
                     }
