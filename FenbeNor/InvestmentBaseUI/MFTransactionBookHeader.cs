@@ -97,17 +97,17 @@ namespace FenbeNor.InvestmentBaseUI
 
                 // ALL is added first so that index 0, picked as the default below, means all
                 // exchanges.
-                BindingList<FenbenorEnum> lstexchange = new BindingList<FenbenorEnum>();
-                FenbenorEnum gotxenum = new FenbenorEnum();
-                gotxenum.DisplayString = "ALL";
-                gotxenum.APISize = 4;
-                gotxenum.APIValue = "ALL";
-                lstexchange.Add(gotxenum);
+                BindingList<FenbenorEnum> exchanges = new BindingList<FenbenorEnum>();
+                FenbenorEnum allExchanges = new FenbenorEnum();
+                allExchanges.DisplayString = "ALL";
+                allExchanges.APISize = 4;
+                allExchanges.APIValue = "ALL";
+                exchanges.Add(allExchanges);
                 // ExchangeDictonary must hold NSE and BSE keys at load time. OnLoad has no catch,
                 // so a missing key throws out of loading.
-                lstexchange.Add(CacheManager.CacheManager.ExchangeDictonary["NSE"]);
-                lstexchange.Add(CacheManager.CacheManager.ExchangeDictonary["BSE"]);
-                cmbExchange.BindControl(lstexchange);
+                exchanges.Add(CacheManager.CacheManager.ExchangeDictonary["NSE"]);
+                exchanges.Add(CacheManager.CacheManager.ExchangeDictonary["BSE"]);
+                cmbExchange.BindControl(exchanges);
                 // Three rows fit the three entries, so the list opens without a scroll bar.
                 cmbExchange.Properties.DropDownRows = 3;
 
