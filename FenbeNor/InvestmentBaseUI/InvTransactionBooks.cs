@@ -1319,11 +1319,11 @@ namespace FenbeNor.InvestmentBaseUI
                     _manager = new UIManagerTransactions();
                     _manager.RequestObject = _investMaster;
                     _manager.UniqueRequestID = UtilitiesBase.GetUniqueNumber();         
-                    string _strleg = null;
+                    string messageName = null;
                     if (OperationCompleted != null)
                     {
-                      _strleg = "MFORDQ_CAN";
-                      MessageBuilder.MFMessageConstruction(_strleg, MessageType.STD, _investMaster.OrdersInfo);
+                      messageName = "MFORDQ_CAN";
+                      MessageBuilder.MFMessageConstruction(messageName, MessageType.STD, _investMaster.OrdersInfo);
                       OperationCompleted(_manager, "MF OrderCancel");
                     }
                   } 
@@ -1948,11 +1948,11 @@ namespace FenbeNor.InvestmentBaseUI
       UIManagerTransactions _bookOrderObj = (UIManagerTransactions)Item;
       InvestMaster _investMaster =
         ( InvestMaster ) _bookOrderObj.RequestObject;
-      string _strleg = null;
+      string messageName = null;
       if (ProcessCompleted != null)
       {
-        _strleg = "MFORDQ_MOD";
-        MessageBuilder.MFMessageConstruction(_strleg, MessageType.STD, _investMaster.OrdersInfo);
+        messageName = "MFORDQ_MOD";
+        MessageBuilder.MFMessageConstruction(messageName, MessageType.STD, _investMaster.OrdersInfo);
         if (OperationCompleted != null)
         {
           OperationCompleted(Item, "MF OrderModify");
