@@ -221,16 +221,16 @@ namespace FenbeNor.BaseControls.Controls
                 colData = new LookUpColumnInfo(CacheManager.CacheManager.DisplayString, "Board");
                 this.Properties.Columns.Add(colData);
                 // Only items whose Type is "T" are kept. The caller's list is not changed.
-                BindingList<FenbenorEnum> foilData = new BindingList<FenbenorEnum>();
+                BindingList<FenbenorEnum> filteredData = new BindingList<FenbenorEnum>();
                 foreach (FenbenorEnum data in Data)
                 {
                     if (data.Type == "T")
                     {
-                        foilData.Add(data);                        
+                        filteredData.Add(data);                        
                     }
                 }
 
-                m_ObjBind = foilData;
+                m_ObjBind = filteredData;
                 this.Properties.DataSource = m_ObjBind;
 
                 this.Properties.DisplayMember = CacheManager.CacheManager.DisplayString;
