@@ -257,7 +257,7 @@ namespace FenbeNor.Utilities
                 if (File.Exists(Application.StartupPath + @"\CFG\MasterFiles\\" + MatchString + ".dat"))
                 {
                     string IsSecFileDownloaded;
-                    string[] NoOfSecBokens;
+                    string[] lineFields;
                     using (FileStream fs = new FileStream(FileName,
                                FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
@@ -269,14 +269,14 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    NoOfSecBokens = IsSecFileDownloaded.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    lineFields = IsSecFileDownloaded.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
                                     StockInfo objStockInfo = new StockInfo();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
 
-                                        objStockInfo.FileDate = (NoOfSecBokens[0]);
+                                        objStockInfo.FileDate = (lineFields[0]);
                                     }
                                     string strDate = DateTime.Parse(objStockInfo.FileDate.ToString()).ToString("yyyyMMdd");
 
@@ -288,15 +288,15 @@ namespace FenbeNor.Utilities
                                         File.Delete(Application.StartupPath + @"\CFG\MasterFiles\\" + MatchString + ".zip");
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objStockInfo.FileName = (NoOfSecBokens[1]);
+                                        objStockInfo.FileName = (lineFields[1]);
                                     }
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objStockInfo.NoOfRecords = (NoOfSecBokens[2]);
+                                        objStockInfo.NoOfRecords = (lineFields[2]);
                                     }
 
                                 }
@@ -353,19 +353,19 @@ namespace FenbeNor.Utilities
                                 try
                                 {
 
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
                                     IPOStockInfo objStockInfo = new IPOStockInfo();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
 
-                                        objStockInfo.IPOCoyName = (NoOfSecBokens[0]);
+                                        objStockInfo.IPOCoyName = (lineFields[0]);
                                     }
                                     decimal CompareValue = 0;
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[1], out CompareValue);
+                                        decimal.TryParse(lineFields[1], out CompareValue);
                                     }
 
                                     if (CompareValue > 0)
@@ -375,9 +375,9 @@ namespace FenbeNor.Utilities
 
 
                                     double CompareVal = 0;
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
-                                        double.TryParse(NoOfSecBokens[2], out CompareVal);
+                                        double.TryParse(lineFields[2], out CompareVal);
                                     }
 
                                     if (CompareVal > 0)
@@ -387,16 +387,16 @@ namespace FenbeNor.Utilities
 
 
 
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
 
-                                        objStockInfo.IPOIpoType = (NoOfSecBokens[3]);
+                                        objStockInfo.IPOIpoType = (lineFields[3]);
                                     }
 
                                     CompareValue = 0;
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 4)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[4], out CompareValue);
+                                        decimal.TryParse(lineFields[4], out CompareValue);
                                     }
 
                                     if (CompareValue > 0)
@@ -404,9 +404,9 @@ namespace FenbeNor.Utilities
                                     else
                                         objStockInfo.IPOLotSize = 0;
                                     CompareValue = 0;
-                                    if (NoOfSecBokens.Length > 5)
+                                    if (lineFields.Length > 5)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[5], out CompareValue);
+                                        decimal.TryParse(lineFields[5], out CompareValue);
                                     }
                                     if (CompareValue > 0)
                                         objStockInfo.IPOTicksize = CompareValue;
@@ -414,9 +414,9 @@ namespace FenbeNor.Utilities
                                         objStockInfo.IPOTicksize = 0;
 
                                     CompareVal = 0;
-                                    if (NoOfSecBokens.Length > 6)
+                                    if (lineFields.Length > 6)
                                     {
-                                        double.TryParse(NoOfSecBokens[6], out CompareVal);
+                                        double.TryParse(lineFields[6], out CompareVal);
                                     }
 
                                     if (CompareVal > 0)
@@ -424,9 +424,9 @@ namespace FenbeNor.Utilities
                                     else
                                         objStockInfo.IPOFloorPrice = 0;
                                     CompareVal = 0;
-                                    if (NoOfSecBokens.Length > 7)
+                                    if (lineFields.Length > 7)
                                     {
-                                        double.TryParse(NoOfSecBokens[7], out CompareVal);
+                                        double.TryParse(lineFields[7], out CompareVal);
                                     }
 
                                     if (CompareVal > 0)
@@ -450,67 +450,67 @@ namespace FenbeNor.Utilities
                                     objStockInfo.IPOPriceBand = objStockInfo.IPOFloorPrice + " TO " + objStockInfo.IPOCapPrice;
 
 
-                                    if (NoOfSecBokens.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
 
-                                        objStockInfo.IPOMinOrdQty = (NoOfSecBokens[8]);
+                                        objStockInfo.IPOMinOrdQty = (lineFields[8]);
                                     }
 
 
-                                    if (NoOfSecBokens.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
 
-                                        objStockInfo.IPOBidStartDate = (NoOfSecBokens[9]);
+                                        objStockInfo.IPOBidStartDate = (lineFields[9]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
 
-                                        objStockInfo.IPOBidEndDate = (NoOfSecBokens[10]);
+                                        objStockInfo.IPOBidEndDate = (lineFields[10]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
 
-                                        objStockInfo.IPOBookBuildingFlag = (NoOfSecBokens[11]);
+                                        objStockInfo.IPOBookBuildingFlag = (lineFields[11]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
 
-                                        objStockInfo.IPOURL = (NoOfSecBokens[12]);
+                                        objStockInfo.IPOURL = (lineFields[12]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 13)
+                                    if (lineFields.Length > 13)
                                     {
 
-                                        objStockInfo.IPOPANReqAmt = (NoOfSecBokens[13]);
+                                        objStockInfo.IPOPANReqAmt = (lineFields[13]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 14)
+                                    if (lineFields.Length > 14)
                                     {
-                                        objStockInfo.IPOCurrencyCode = (NoOfSecBokens[14]);
+                                        objStockInfo.IPOCurrencyCode = (lineFields[14]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 15)
+                                    if (lineFields.Length > 15)
                                     {
-                                        objStockInfo.Exchange = (NoOfSecBokens[15]);
+                                        objStockInfo.Exchange = (lineFields[15]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 16)
+                                    if (lineFields.Length > 16)
                                     {
-                                        objStockInfo.IPOSymbol = (NoOfSecBokens[16]);
+                                        objStockInfo.IPOSymbol = (lineFields[16]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 17)
+                                    if (lineFields.Length > 17)
                                     {
-                                        objStockInfo.Series_Group = NoOfSecBokens[17];
+                                        objStockInfo.Series_Group = lineFields[17];
                                     }
 
                                     CompareVal = 0;
-                                    if (NoOfSecBokens.Length > 18)
+                                    if (lineFields.Length > 18)
                                     {
-                                        double.TryParse(NoOfSecBokens[18], out CompareVal);
+                                        double.TryParse(lineFields[18], out CompareVal);
                                     }
 
                                     if (CompareVal > 0)
@@ -518,186 +518,186 @@ namespace FenbeNor.Utilities
                                     else
                                         objStockInfo.IPORetailInvMaxVal = 0;
 
-                                    if (NoOfSecBokens.Length > 19)
+                                    if (lineFields.Length > 19)
                                     {
-                                        objStockInfo.IPONIInvMinVal = (NoOfSecBokens[19]);
+                                        objStockInfo.IPONIInvMinVal = (lineFields[19]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 20)
+                                    if (lineFields.Length > 20)
                                     {
-                                        objStockInfo.IPOMaxBidsPerApp = (NoOfSecBokens[20]);
+                                        objStockInfo.IPOMaxBidsPerApp = (lineFields[20]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 21)
+                                    if (lineFields.Length > 21)
                                     {
-                                        objStockInfo.IPOAllowRetailBidatCutoff = (NoOfSecBokens[21]);
-                                    }
-
-
-                                    if (NoOfSecBokens.Length > 22)
-                                    {
-                                        objStockInfo.IPOAllowNIBidAtcutoff = (NoOfSecBokens[22]);
+                                        objStockInfo.IPOAllowRetailBidatCutoff = (lineFields[21]);
                                     }
 
 
-                                    if (NoOfSecBokens.Length > 23)
+                                    if (lineFields.Length > 22)
                                     {
-                                        objStockInfo.IPOPurchasefromMargin = (NoOfSecBokens[23]);
+                                        objStockInfo.IPOAllowNIBidAtcutoff = (lineFields[22]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 24)
+
+                                    if (lineFields.Length > 23)
                                     {
-                                        objStockInfo.IPOPurchasefromBankTransfer = (NoOfSecBokens[24]);
+                                        objStockInfo.IPOPurchasefromMargin = (lineFields[23]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 25)
+                                    if (lineFields.Length > 24)
                                     {
-                                        objStockInfo.IPOPurchasethruCashInstruments = (NoOfSecBokens[25]);
+                                        objStockInfo.IPOPurchasefromBankTransfer = (lineFields[24]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 26)
+                                    if (lineFields.Length > 25)
                                     {
-                                        objStockInfo.UniqueSymbol = (NoOfSecBokens[26]);
+                                        objStockInfo.IPOPurchasethruCashInstruments = (lineFields[25]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 27)
+                                    if (lineFields.Length > 26)
                                     {
-                                        objStockInfo.IPOSbiNooftimesSubscribed = (NoOfSecBokens[27]);
+                                        objStockInfo.UniqueSymbol = (lineFields[26]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 28)
+                                    if (lineFields.Length > 27)
                                     {
-                                        objStockInfo.IPOPsipCutoffTime = (NoOfSecBokens[28]);
+                                        objStockInfo.IPOSbiNooftimesSubscribed = (lineFields[27]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 29)
+                                    if (lineFields.Length > 28)
                                     {
-                                        objStockInfo.IPOActionFlag = (NoOfSecBokens[29]);
+                                        objStockInfo.IPOPsipCutoffTime = (lineFields[28]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 30)
+                                    if (lineFields.Length > 29)
                                     {
-                                        objStockInfo.IPOPromofferText = (NoOfSecBokens[30]);
+                                        objStockInfo.IPOActionFlag = (lineFields[29]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 31)
+                                    if (lineFields.Length > 30)
                                     {
-                                        objStockInfo.IPOPromOfferLastDate = (NoOfSecBokens[31]);
+                                        objStockInfo.IPOPromofferText = (lineFields[30]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 32)
+                                    if (lineFields.Length > 31)
                                     {
-                                        objStockInfo.IPOPsipCutoffTime2 = (NoOfSecBokens[32]);
+                                        objStockInfo.IPOPromOfferLastDate = (lineFields[31]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 33)
+                                    if (lineFields.Length > 32)
                                     {
-                                        objStockInfo.IPOLastAllocationDate = (NoOfSecBokens[33]);
+                                        objStockInfo.IPOPsipCutoffTime2 = (lineFields[32]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 34)
+                                    if (lineFields.Length > 33)
                                     {
-                                        objStockInfo.IPOResearch_recomLink = (NoOfSecBokens[34]);
+                                        objStockInfo.IPOLastAllocationDate = (lineFields[33]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 35)
+                                    if (lineFields.Length > 34)
                                     {
-                                        objStockInfo.IPOIpoOneLiner = (NoOfSecBokens[35]);
+                                        objStockInfo.IPOResearch_recomLink = (lineFields[34]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 36)
+                                    if (lineFields.Length > 35)
                                     {
-                                        objStockInfo.IPOEscrowBankName = (NoOfSecBokens[36]);
+                                        objStockInfo.IPOIpoOneLiner = (lineFields[35]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 37)
+                                    if (lineFields.Length > 36)
                                     {
-                                        objStockInfo.IPOEscrowBankID = (NoOfSecBokens[37]);
+                                        objStockInfo.IPOEscrowBankName = (lineFields[36]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 38)
+                                    if (lineFields.Length > 37)
                                     {
-                                        objStockInfo.IPOEscrowBankAccNo = (NoOfSecBokens[38]);
+                                        objStockInfo.IPOEscrowBankID = (lineFields[37]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 39)
+                                    if (lineFields.Length > 38)
                                     {
-                                        objStockInfo.IPOEscrowBranchCode = (NoOfSecBokens[39]);
+                                        objStockInfo.IPOEscrowBankAccNo = (lineFields[38]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 40)
+                                    if (lineFields.Length > 39)
                                     {
-                                        objStockInfo.IPOPurchasethruEscrowBankTrans = (NoOfSecBokens[40]);
+                                        objStockInfo.IPOEscrowBranchCode = (lineFields[39]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 41)
+                                    if (lineFields.Length > 40)
                                     {
-                                        objStockInfo.IPORegistrarName = (NoOfSecBokens[41]);
+                                        objStockInfo.IPOPurchasethruEscrowBankTrans = (lineFields[40]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 42)
+                                    if (lineFields.Length > 41)
                                     {
-                                        objStockInfo.IPOOnlineBankDetails = (NoOfSecBokens[42]);
+                                        objStockInfo.IPORegistrarName = (lineFields[41]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 43)
+                                    if (lineFields.Length > 42)
                                     {
-                                        objStockInfo.IPOStDtCutoffTime = (NoOfSecBokens[43]);
+                                        objStockInfo.IPOOnlineBankDetails = (lineFields[42]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 44)
+                                    if (lineFields.Length > 43)
                                     {
-                                        objStockInfo.IPORetailDisAvil = (NoOfSecBokens[44]);
+                                        objStockInfo.IPOStDtCutoffTime = (lineFields[43]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 45)
+                                    if (lineFields.Length > 44)
                                     {
-                                        objStockInfo.IPORetailDisVal = (NoOfSecBokens[45]);
+                                        objStockInfo.IPORetailDisAvil = (lineFields[44]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 46)
+                                    if (lineFields.Length > 45)
                                     {
-                                        objStockInfo.IPORetailPartPayAvil = (NoOfSecBokens[46]);
+                                        objStockInfo.IPORetailDisVal = (lineFields[45]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 47)
+                                    if (lineFields.Length > 46)
                                     {
-                                        objStockInfo.IPORetailPartPayVal = (NoOfSecBokens[47]);
+                                        objStockInfo.IPORetailPartPayAvil = (lineFields[46]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 48)
+                                    if (lineFields.Length > 47)
                                     {
-                                        objStockInfo.IPONIDisAvil = (NoOfSecBokens[48]);
+                                        objStockInfo.IPORetailPartPayVal = (lineFields[47]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 49)
+                                    if (lineFields.Length > 48)
                                     {
-                                        objStockInfo.IPONIDisVal = (NoOfSecBokens[49]);
+                                        objStockInfo.IPONIDisAvil = (lineFields[48]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 50)
+                                    if (lineFields.Length > 49)
                                     {
-                                        objStockInfo.IPONIPartPayAvil = (NoOfSecBokens[50]);
+                                        objStockInfo.IPONIDisVal = (lineFields[49]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 51)
+                                    if (lineFields.Length > 50)
                                     {
-                                        objStockInfo.IPONIPartPayVal = (NoOfSecBokens[51]);
+                                        objStockInfo.IPONIPartPayAvil = (lineFields[50]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 52)
+                                    if (lineFields.Length > 51)
                                     {
-                                        objStockInfo.IPORanking = (NoOfSecBokens[52]);
+                                        objStockInfo.IPONIPartPayVal = (lineFields[51]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 53)
+                                    if (lineFields.Length > 52)
                                     {
-                                        objStockInfo.IPOCatagoryReturn = (NoOfSecBokens[53]);
+                                        objStockInfo.IPORanking = (lineFields[52]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 54)
+                                    if (lineFields.Length > 53)
                                     {
-                                        objStockInfo.IPOCutOffTime = (NoOfSecBokens[54]);
+                                        objStockInfo.IPOCatagoryReturn = (lineFields[53]);
+                                    }
+
+                                    if (lineFields.Length > 54)
+                                    {
+                                        objStockInfo.IPOCutOffTime = (lineFields[54]);
                                     }
 
 
@@ -795,10 +795,10 @@ namespace FenbeNor.Utilities
                                 try
                                 {
 
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(NoOfSecBokens[0]));
+                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
                                     if (employee != null)
                                     {
 
@@ -813,9 +813,9 @@ namespace FenbeNor.Utilities
 
                                     StockInfo objStockInfo = new StockInfo();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(NoOfSecBokens[0]).DisplayString;
+                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(lineFields[0]).DisplayString;
                                         exchangeFolder = objStockInfo.ExDestination;
                                     }
                                     //Process File Attributes Check Start
@@ -826,42 +826,42 @@ namespace FenbeNor.Utilities
                                     }
                                     //Process File Attributes Check End
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objStockInfo.CompanyName = (NoOfSecBokens[1]);
+                                        objStockInfo.CompanyName = (lineFields[1]);
                                     }
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
-                                        objStockInfo.UniqueSymbol = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[2];
-                                        objStockInfo.UniqueSymbolAPI = (NoOfSecBokens[2]);
-                                        objStockInfo.InstrumentSelectToken = NoOfSecBokens[2];
+                                        objStockInfo.UniqueSymbol = lineFields[0] + "-" + Product + "-" + lineFields[2];
+                                        objStockInfo.UniqueSymbolAPI = (lineFields[2]);
+                                        objStockInfo.InstrumentSelectToken = lineFields[2];
                                     }
-                                    if (NoOfSecBokens.Length > 3)
-                                    {
-
-                                        objStockInfo.ExchangeSymbol = (NoOfSecBokens[3]);
-                                    }
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 3)
                                     {
 
-                                        objStockInfo.TradingCode = (NoOfSecBokens[4]);
+                                        objStockInfo.ExchangeSymbol = (lineFields[3]);
+                                    }
+                                    if (lineFields.Length > 4)
+                                    {
+
+                                        objStockInfo.TradingCode = (lineFields[4]);
                                     }
                                     if (exchangeFolder == "NSE")
                                     {
-                                        objStockInfo.InstrumentSelectToken = NoOfSecBokens[4];
+                                        objStockInfo.InstrumentSelectToken = lineFields[4];
                                     }
 
-                                    if (NoOfSecBokens.Length > 5)
+                                    if (lineFields.Length > 5)
                                     {
 
-                                        objStockInfo.InstrumentGroup = (NoOfSecBokens[5]);
+                                        objStockInfo.InstrumentGroup = (lineFields[5]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 6)
+                                    if (lineFields.Length > 6)
                                     {
 
-                                        objStockInfo.SectorID = (NoOfSecBokens[6]);
+                                        objStockInfo.SectorID = (lineFields[6]);
                                     }
 
                                     if (objStockInfo.SectorID != null && CacheManager.CacheManager.SectorIdDetails.ContainsKey(objStockInfo.SectorID))
@@ -874,24 +874,24 @@ namespace FenbeNor.Utilities
                                         }
                                     }
 
-                                    if (NoOfSecBokens.Length > 7)
+                                    if (lineFields.Length > 7)
                                     {
-                                        objStockInfo.IndexGroup = NoOfSecBokens[7];
+                                        objStockInfo.IndexGroup = lineFields[7];
                                     }
 
-                                    if (NoOfSecBokens.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
 
-                                        objStockInfo.ActionFlag = (NoOfSecBokens[8]);
+                                        objStockInfo.ActionFlag = (lineFields[8]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
 
-                                        objStockInfo.Status = (NoOfSecBokens[9]);
+                                        objStockInfo.Status = (lineFields[9]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
                                         if (fileProcessAttributes != null)
                                         {
@@ -899,16 +899,16 @@ namespace FenbeNor.Utilities
                                               objStockInfo.CorporateAction = ("");
                                         }
                                         else
-                                            objStockInfo.CorporateAction = NoOfSecBokens[10];
+                                            objStockInfo.CorporateAction = lineFields[10];
                                     }
 
-                                    if (NoOfSecBokens.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
 
-                                        objStockInfo.StockRating = (NoOfSecBokens[11]);
+                                        objStockInfo.StockRating = (lineFields[11]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
                                         if (fileProcessAttributes != null)
                                         {
@@ -917,19 +917,19 @@ namespace FenbeNor.Utilities
                                                 System.Type typeSS;
             
                                                 typeSS= typeof(FenbeNor.ObjectFactory.ScriptStats);
-                                                object objEnum=  Enum.Parse(typeSS, NoOfSecBokens[12]);
+                                                object objEnum=  Enum.Parse(typeSS, lineFields[12]);
                                                   objStockInfo.InstrumentStatus = CacheManager.CacheManager.GetStringValue(objEnum);
                                                     
                                             }
                                         }
                                         else
-                                            objStockInfo.InstrumentStatus = NoOfSecBokens[12];
+                                            objStockInfo.InstrumentStatus = lineFields[12];
                                     }
 
                                     long lotSize = 0;
-                                    if (NoOfSecBokens.Length > 13)
+                                    if (lineFields.Length > 13)
                                     {
-                                        long.TryParse((NoOfSecBokens[13]),out lotSize);
+                                        long.TryParse((lineFields[13]),out lotSize);
                                     }
                                     if (lotSize > 0)
                                         objStockInfo.LotSize = lotSize;
@@ -939,9 +939,9 @@ namespace FenbeNor.Utilities
 
 
                                     decimal tickSize = 0;
-                                    if (NoOfSecBokens.Length > 14)
+                                    if (lineFields.Length > 14)
                                     {
-                                        decimal.TryParse((NoOfSecBokens[14]),out tickSize);
+                                        decimal.TryParse((lineFields[14]),out tickSize);
                                     }
 
                                     if (tickSize > 0)
@@ -950,10 +950,10 @@ namespace FenbeNor.Utilities
                                         objStockInfo.TickSize = 0.05M;
 
 
-                                    if (NoOfSecBokens.Length > 15)
+                                    if (lineFields.Length > 15)
                                     {
 
-                                        objStockInfo.BoardType = (NoOfSecBokens[15]);
+                                        objStockInfo.BoardType = (lineFields[15]);
                                     }
                                     else
                                     {
@@ -997,20 +997,20 @@ namespace FenbeNor.Utilities
                                     }
 
                                   
-                                    if (NoOfSecBokens.Length > 16)
+                                    if (lineFields.Length > 16)
                                     {
-                                        long.TryParse((NoOfSecBokens[16]),out lotSize);
+                                        long.TryParse((lineFields[16]),out lotSize);
                                     }
                                     objStockInfo.MarketPE = lotSize;
-                                    if (NoOfSecBokens.Length > 17)
+                                    if (lineFields.Length > 17)
                                     {
-                                        long.TryParse((NoOfSecBokens[17]), out lotSize);
+                                        long.TryParse((lineFields[17]), out lotSize);
                                     }
 
                                     objStockInfo.PriceFilterHigh = (double)lotSize;
-                                    if (NoOfSecBokens.Length > 18)
+                                    if (lineFields.Length > 18)
                                     {
-                                        long.TryParse((NoOfSecBokens[18]), out lotSize);
+                                        long.TryParse((lineFields[18]), out lotSize);
                                     }
 
                                     objStockInfo.PriceFilterLow = (double)lotSize;
@@ -1196,9 +1196,9 @@ namespace FenbeNor.Utilities
                                 try
                                 {
 
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(NoOfSecBokens[0]));
+                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
                                     if (employee != null)
                                     {
 
@@ -1207,51 +1207,51 @@ namespace FenbeNor.Utilities
                                     }
 
                                     StockInfo objStockInfo = new StockInfo();
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(NoOfSecBokens[0]).DisplayString;
+                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(lineFields[0]).DisplayString;
                                         exchangeFolder = objStockInfo.ExDestination;
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
-                                        objStockInfo.CompanyName = (NoOfSecBokens[1]);
+                                        objStockInfo.CompanyName = (lineFields[1]);
                                     }
                                     string SecurityProductType="";    
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
-                                        objStockInfo.SecurityType = (NoOfSecBokens[2]);
+                                        objStockInfo.SecurityType = (lineFields[2]);
                                         SecurityProductType = "";
-                                        if (NoOfSecBokens[2].Equals("BL"))
+                                        if (lineFields[2].Equals("BL"))
                                         {
                                             SecurityProductType = "BILL";
                                         }
-                                        else if (NoOfSecBokens[2].Equals("BC"))
+                                        else if (lineFields[2].Equals("BC"))
                                         {
                                             SecurityProductType = "CORPBOND";
                                         }
-                                        else if (NoOfSecBokens[2].Equals("BD"))
+                                        else if (lineFields[2].Equals("BD"))
                                         {
                                             SecurityProductType = "ZBOND";
                                         }
                                     }
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
-                                        objStockInfo.UniqueSymbol = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[3];
-                                        objStockInfo.UniqueSymbolAPI = (NoOfSecBokens[3]);
-                                        objStockInfo.InstrumentSelectToken = NoOfSecBokens[3];
+                                        objStockInfo.UniqueSymbol = lineFields[0] + "-" + Product + "-" + lineFields[3];
+                                        objStockInfo.UniqueSymbolAPI = (lineFields[3]);
+                                        objStockInfo.InstrumentSelectToken = lineFields[3];
                                     }
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 4)
                                     {
-                                        objStockInfo.TradingCode = (NoOfSecBokens[4]);
+                                        objStockInfo.TradingCode = (lineFields[4]);
                                     }
-                                    if (NoOfSecBokens.Length > 5)
+                                    if (lineFields.Length > 5)
                                     {
-                                        objStockInfo.ExchangeSymbol = (NoOfSecBokens[5]);
+                                        objStockInfo.ExchangeSymbol = (lineFields[5]);
                                     }
-                                    if (NoOfSecBokens.Length > 6)
+                                    if (lineFields.Length > 6)
                                     {
-                                        objStockInfo.SectorID = (NoOfSecBokens[6]);
+                                        objStockInfo.SectorID = (lineFields[6]);
                                     }
 
                                     if (objStockInfo.SectorID != null && CacheManager.CacheManager.SectorIdDetails.ContainsKey(objStockInfo.SectorID))
@@ -1264,53 +1264,53 @@ namespace FenbeNor.Utilities
                                         }
                                     }
 
-                                    if (NoOfSecBokens.Length > 7)
+                                    if (lineFields.Length > 7)
                                     {
-                                        objStockInfo.Status = (NoOfSecBokens[7]);
+                                        objStockInfo.Status = (lineFields[7]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
                                         if (Exchange == "DALVEVIK")
                                         {
                                             System.Type typeSS;
                                             typeSS = typeof(FenbeNor.ObjectFactory.ScriptStats);
-                                            object objEnum = Enum.Parse(typeSS, NoOfSecBokens[8]);
+                                            object objEnum = Enum.Parse(typeSS, lineFields[8]);
                                             objStockInfo.InstrumentStatus = CacheManager.CacheManager.GetStringValue(objEnum);
                                         }
                                         else
-                                            objStockInfo.InstrumentStatus = NoOfSecBokens[8];
+                                            objStockInfo.InstrumentStatus = lineFields[8];
                                     }
 
                                     long lng = 0;
-                                    if (NoOfSecBokens.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
-                                        long.TryParse((NoOfSecBokens[9]),out lng);
+                                        long.TryParse((lineFields[9]),out lng);
                                     }
                                     if (lng > 0)
                                         objStockInfo.LotSize = (lng);
                                     else
                                         objStockInfo.LotSize = 1;
                                     decimal TickSize = 0;
-                                    if (NoOfSecBokens.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[10],out TickSize);
+                                        decimal.TryParse(lineFields[10],out TickSize);
                                     }
 
                                     if (TickSize > 0)
                                         objStockInfo.TickSize = (TickSize);
                                     else
                                         objStockInfo.TickSize = 0.1m;
-                                    if (NoOfSecBokens.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
-                                        objStockInfo.BoardType = (NoOfSecBokens[11]);
+                                        objStockInfo.BoardType = (lineFields[11]);
                                     }
                                     else
                                     {
                                         objStockInfo.BoardType = "NR";
                                     }
 
-                                    if (Exchange == NoOfSecBokens[0])
+                                    if (Exchange == lineFields[0])
                                     {
                                         System.Type typeBId;
                                         typeBId = typeof(FenbeNor.ObjectFactory.OrderQryBoardID);
@@ -1319,16 +1319,16 @@ namespace FenbeNor.Utilities
                                     }
                                    
 
-                                    if (NoOfSecBokens.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
-                                        objStockInfo.SettlementType = (NoOfSecBokens[12]);
+                                        objStockInfo.SettlementType = (lineFields[12]);
                                     }
                                     else
                                     {
                                         objStockInfo.SettlementType = "DE";
                                     }
 
-                                    if (Exchange == NoOfSecBokens[0])
+                                    if (Exchange == lineFields[0])
                                     {
 
                                         System.Type typeSettlementID;
@@ -1337,20 +1337,20 @@ namespace FenbeNor.Utilities
                                         objStockInfo.Settlement = CacheManager.CacheManager.GetStringValue(objSettEnum);
                                     }
 
-                                    if (NoOfSecBokens.Length > 13)
+                                    if (lineFields.Length > 13)
                                     {
-                                        objStockInfo.ZeroCoupon = NoOfSecBokens[13];
+                                        objStockInfo.ZeroCoupon = lineFields[13];
                                     }
 
-                                    if (NoOfSecBokens.Length > 14)
+                                    if (lineFields.Length > 14)
                                     {
-                                        objStockInfo.InterestPeriod = NoOfSecBokens[14];
+                                        objStockInfo.InterestPeriod = lineFields[14];
                                     }
 
                                     long CompareValue = 0;
-                                    if (NoOfSecBokens.Length > 15)
+                                    if (lineFields.Length > 15)
                                     {
-                                        long.TryParse(NoOfSecBokens[15], out CompareValue);
+                                        long.TryParse(lineFields[15], out CompareValue);
                                     }
 
                                     if (CompareValue > 0)
@@ -1359,24 +1359,24 @@ namespace FenbeNor.Utilities
                                         objStockInfo.CouponRate = 0;
 
                                     string strDate;
-                                    if (NoOfSecBokens.Length > 16)
+                                    if (lineFields.Length > 16)
                                     {
-                                        strDate = NoOfSecBokens[16].Replace("-", string.Empty);
+                                        strDate = lineFields[16].Replace("-", string.Empty);
                                         long.TryParse(strDate,out lng);
                                         objStockInfo.IssuedDate = (lng);
                                     }
-                                    if (NoOfSecBokens.Length > 17)
+                                    if (lineFields.Length > 17)
                                     {
-                                        strDate = NoOfSecBokens[17].Replace("-", string.Empty);
+                                        strDate = lineFields[17].Replace("-", string.Empty);
                                         long.TryParse(strDate,out lng);
                                         objStockInfo.MaturityDate = (lng);
                                         objStockInfo.ExpiryDate = (lng);
                                     }
 
                                     long FaceValue = 0;
-                                    if (NoOfSecBokens.Length > 18)
+                                    if (lineFields.Length > 18)
                                     {
-                                        long.TryParse(NoOfSecBokens[18], out FaceValue);
+                                        long.TryParse(lineFields[18], out FaceValue);
                                     }
 
                                     if (FaceValue > 0)
@@ -1385,9 +1385,9 @@ namespace FenbeNor.Utilities
                                         objStockInfo.FACEValue = 0;
 
                                     decimal ExFee = 0;
-                                    if (NoOfSecBokens.Length > 19)
+                                    if (lineFields.Length > 19)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[19], out ExFee);
+                                        decimal.TryParse(lineFields[19], out ExFee);
                                     }
 
                                     if (ExFee > 0)
@@ -1396,9 +1396,9 @@ namespace FenbeNor.Utilities
                                         objStockInfo.ExchangeFee = 0;
 
                                     long PeriodValue = 0;
-                                    if (NoOfSecBokens.Length > 20)
+                                    if (lineFields.Length > 20)
                                     {
-                                        long.TryParse(NoOfSecBokens[20], out PeriodValue);
+                                        long.TryParse(lineFields[20], out PeriodValue);
                                     }
 
                                     if (PeriodValue > 0)
@@ -1407,9 +1407,9 @@ namespace FenbeNor.Utilities
                                         objStockInfo.ConventionalPeriod = 0;
 
                                     double Interestvalue = 0;
-                                    if (NoOfSecBokens.Length > 21)
+                                    if (lineFields.Length > 21)
                                     {
-                                        double.TryParse(NoOfSecBokens[21], out Interestvalue);
+                                        double.TryParse(lineFields[21], out Interestvalue);
                                     }
 
                                     if (Interestvalue > 0)
@@ -1418,9 +1418,9 @@ namespace FenbeNor.Utilities
                                         objStockInfo.AccruedInterest = 0;
 
                                     double PresentValue = 0;
-                                    if (NoOfSecBokens.Length > 22)
+                                    if (lineFields.Length > 22)
                                     {
-                                        double.TryParse(NoOfSecBokens[22], out PresentValue);
+                                        double.TryParse(lineFields[22], out PresentValue);
                                     }
 
                                     if (PresentValue > 0)
@@ -1429,9 +1429,9 @@ namespace FenbeNor.Utilities
                                         objStockInfo.PresentValue = 0;
 
                                     double YieldValue = 0;
-                                    if (NoOfSecBokens.Length > 23)
+                                    if (lineFields.Length > 23)
                                     {
-                                        double.TryParse(NoOfSecBokens[23], out YieldValue);
+                                        double.TryParse(lineFields[23], out YieldValue);
                                     }
 
                                     if (YieldValue > 0)
@@ -2228,9 +2228,9 @@ namespace FenbeNor.Utilities
 
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(NoOfSecBokens[0]));
+                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
                                     if (employee != null)
                                     {
 
@@ -2244,166 +2244,166 @@ namespace FenbeNor.Utilities
 
                                     StockInfo objStockInfo = new StockInfo();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(NoOfSecBokens[0]).DisplayString;
+                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(lineFields[0]).DisplayString;
                                         ExDestination = objStockInfo.ExDestination;
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objStockInfo.CompanyName = (NoOfSecBokens[1]);
+                                        objStockInfo.CompanyName = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objStockInfo.UniqueSymbol = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[2];
-                                        objStockInfo.UniqueSymbolAPI = (NoOfSecBokens[2]);
-                                        objStockInfo.InstrumentSelectToken = NoOfSecBokens[2];
+                                        objStockInfo.UniqueSymbol = lineFields[0] + "-" + Product + "-" + lineFields[2];
+                                        objStockInfo.UniqueSymbolAPI = (lineFields[2]);
+                                        objStockInfo.InstrumentSelectToken = lineFields[2];
                                     }
 
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
-                                        CIFFCode = NoOfSecBokens[3].Remove(6);
-                                        objStockInfo.ContractCode = NoOfSecBokens[3].Remove(0,7);
+                                        CIFFCode = lineFields[3].Remove(6);
+                                        objStockInfo.ContractCode = lineFields[3].Remove(0,7);
                                         
                                     }
 
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 4)
                                     {
 
-                                        objStockInfo.UnderlyingExDestination=(NoOfSecBokens[4]);
+                                        objStockInfo.UnderlyingExDestination=(lineFields[4]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 5)
+                                    if (lineFields.Length > 5)
                                     {
 
-                                        objStockInfo.TradingCode = (NoOfSecBokens[5]);
+                                        objStockInfo.TradingCode = (lineFields[5]);
                                     }                              
 
                                     long lng = 0;
-                                    if (NoOfSecBokens.Length > 6)
+                                    if (lineFields.Length > 6)
                                     {
-                                        long.TryParse((NoOfSecBokens[6]),out lng);
+                                        long.TryParse((lineFields[6]),out lng);
 
                                     }
                                     objStockInfo.LotSize = (lng);
 
 
-                                    if (NoOfSecBokens.Length > 7)
+                                    if (lineFields.Length > 7)
                                     {
 
-                                        objStockInfo.Product = (NoOfSecBokens[7]);
+                                        objStockInfo.Product = (lineFields[7]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
 
-                                        objStockInfo.CIFFCode = (NoOfSecBokens[8]);
+                                        objStockInfo.CIFFCode = (lineFields[8]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
 
-                                        objStockInfo.DerivativeType = (NoOfSecBokens[9]);
+                                        objStockInfo.DerivativeType = (lineFields[9]);
                                     }
 
 
                                     double dblValue = 0;
-                                    if (NoOfSecBokens.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
-                                        double.TryParse(NoOfSecBokens[10],out dblValue);
+                                        double.TryParse(lineFields[10],out dblValue);
                                     }
                                     objStockInfo.StrikePrice = (dblValue);
 
                                     string strDate;
-                                    if (NoOfSecBokens.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
-                                        strDate = NoOfSecBokens[11].Replace("-", string.Empty);
+                                        strDate = lineFields[11].Replace("-", string.Empty);
                                         long.TryParse(strDate,out lng);
                                         objStockInfo.ExpiryDate = (lng);
                                     }
 
-                                    if (NoOfSecBokens.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
-                                        objStockInfo.ActionFlag = (NoOfSecBokens[12]);
+                                        objStockInfo.ActionFlag = (lineFields[12]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 13)
+                                    if (lineFields.Length > 13)
                                     {
 
-                                        objStockInfo.Status = (NoOfSecBokens[13]);
+                                        objStockInfo.Status = (lineFields[13]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 14)
+                                    if (lineFields.Length > 14)
                                     {
-                                        long.TryParse((NoOfSecBokens[14]),out lng);
+                                        long.TryParse((lineFields[14]),out lng);
 
                                     }
                                     objStockInfo.QuantityNumerator = (lng);
 
-                                    if (NoOfSecBokens.Length > 15)
+                                    if (lineFields.Length > 15)
                                     {
-                                        long.TryParse((NoOfSecBokens[15]), out lng);
+                                        long.TryParse((lineFields[15]), out lng);
 
                                     }
                                     objStockInfo.QuantityDenominator = (lng);
 
-                                    if (NoOfSecBokens.Length > 16)
+                                    if (lineFields.Length > 16)
                                     {
-                                        double.TryParse((NoOfSecBokens[16]), out dblValue);
+                                        double.TryParse((lineFields[16]), out dblValue);
                                     }
                                     objStockInfo.PriceNumerator = (dblValue);
 
-                                    if (NoOfSecBokens.Length > 17)
+                                    if (lineFields.Length > 17)
                                     {
-                                        double.TryParse((NoOfSecBokens[17]), out dblValue);
+                                        double.TryParse((lineFields[17]), out dblValue);
                                     }
                                     objStockInfo.PriceDenominator = (dblValue);
 
-                                    if (NoOfSecBokens.Length > 18)
+                                    if (lineFields.Length > 18)
                                     {
-                                        objStockInfo.PriceUnit = (NoOfSecBokens[18]);
+                                        objStockInfo.PriceUnit = (lineFields[18]);
                                     }
-                                    if (NoOfSecBokens.Length > 19)
+                                    if (lineFields.Length > 19)
                                     {
-                                        objStockInfo.QtyUnit = (NoOfSecBokens[19]);
+                                        objStockInfo.QtyUnit = (lineFields[19]);
                                     }
-                                    if (NoOfSecBokens.Length > 20)
+                                    if (lineFields.Length > 20)
                                     {
-                                        objStockInfo.DeliveryUnit = (NoOfSecBokens[20]);
+                                        objStockInfo.DeliveryUnit = (lineFields[20]);
                                     }
-                                    if (NoOfSecBokens.Length > 21)
+                                    if (lineFields.Length > 21)
                                     {
-                                        objStockInfo.DeliveryLot = (NoOfSecBokens[21]);
+                                        objStockInfo.DeliveryLot = (lineFields[21]);
                                     }
-                                    if (NoOfSecBokens.Length > 22)
+                                    if (lineFields.Length > 22)
                                     {
-                                        objStockInfo.DeliveryMode = (NoOfSecBokens[22]);
+                                        objStockInfo.DeliveryMode = (lineFields[22]);
                                     }
-                                    if (NoOfSecBokens.Length > 23)
+                                    if (lineFields.Length > 23)
                                     {
-                                        objStockInfo.CommodityGroup = (NoOfSecBokens[23]);
+                                        objStockInfo.CommodityGroup = (lineFields[23]);
                                     }
 
                                     decimal decVal = 0;
-                                    if (NoOfSecBokens.Length > 24)
+                                    if (lineFields.Length > 24)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[24], out decVal);
+                                        decimal.TryParse(lineFields[24], out decVal);
                                     }
                                     objStockInfo.TickSize = (decVal);
 
-                                    if (NoOfSecBokens.Length > 25)
+                                    if (lineFields.Length > 25)
                                     {
-                                        long.TryParse((NoOfSecBokens[25]), out lng);
+                                        long.TryParse((lineFields[25]), out lng);
 
                                     }
                                     objStockInfo.TradeLot = (lng);
-                                    if (NoOfSecBokens.Length > 26)
+                                    if (lineFields.Length > 26)
                                     {
-                                        objStockInfo.SpotSymbol = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[26];
+                                        objStockInfo.SpotSymbol = lineFields[0] + "-" + Product + "-" + lineFields[26];
                                     }                                 
 
                                     if (objStockInfo.SpotSymbol != null)
@@ -2413,15 +2413,15 @@ namespace FenbeNor.Utilities
                                         InstMaster.MarketItemData.Exchange_Product = objStockInfo.ExDestination + "_" + CIFFCode;
 
                                         InstMaster.StockItemData.UniqueSymbol = objStockInfo.SpotSymbol;
-                                        InstMaster.StockItemData.UniqueSymbolAPI = NoOfSecBokens[26].Trim();
+                                        InstMaster.StockItemData.UniqueSymbolAPI = lineFields[26].Trim();
 
-                                        InstMaster.StockItemData.CIFFCode = NoOfSecBokens[8];
-                                        InstMaster.StockItemData.DisplayName = NoOfSecBokens[5];
-                                        InstMaster.StockItemData.Status = NoOfSecBokens[13];
+                                        InstMaster.StockItemData.CIFFCode = lineFields[8];
+                                        InstMaster.StockItemData.DisplayName = lineFields[5];
+                                        InstMaster.StockItemData.Status = lineFields[13];
                                         InstMaster.StockItemData.InstrumentGroup = "SPOT";
                                         InstMaster.StockItemData.ExDestination = objStockInfo.ExDestination;
                                         InstMaster.MarketItemData.UniqueSymbol = objStockInfo.SpotSymbol;
-                                        InstMaster.MarketItemData.UniqueSymbolAPI = NoOfSecBokens[26].Trim();
+                                        InstMaster.MarketItemData.UniqueSymbolAPI = lineFields[26].Trim();
                                         InstMaster.StockItemData.Exchange_Product = InstMaster.MarketItemData.Exchange_Product;
                                         InstMaster.StockItemData.CompanyName = InstMaster.StockItemData.CompanyName;
                                         InstMaster.MarketItemData.Product = CIFFCode;
@@ -2459,7 +2459,7 @@ namespace FenbeNor.Utilities
                                         objStockInfo.DisplayName = objStockInfo.ContractCode;
                                     }
 
-                                    String expiryDate = NoOfSecBokens[11].Replace("-", "").Trim();
+                                    String expiryDate = lineFields[11].Replace("-", "").Trim();
 
 
                                     string[] brokenValue = objStockInfo.ContractCode.Split('-');
@@ -2467,11 +2467,11 @@ namespace FenbeNor.Utilities
                                     {
                                         if (!string.IsNullOrEmpty(objStockInfo.ExchangeSymbol))
                                         {
-                                            UniqueSymbolDerivatives = NoOfSecBokens[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
+                                            UniqueSymbolDerivatives = lineFields[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
                                         }
                                         else
                                         {
-                                            UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
+                                            UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
                                         }
                                         if (brokenValue.Length > 3)
                                         {
@@ -2486,11 +2486,11 @@ namespace FenbeNor.Utilities
                                     {
                                         if (!string.IsNullOrEmpty(objStockInfo.ExchangeSymbol))
                                         {
-                                            UniqueSymbolDerivatives = NoOfSecBokens[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
+                                            UniqueSymbolDerivatives = lineFields[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
                                         }
                                         else
                                         {
-                                            UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
+                                            UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
                                         }
                                         if (brokenValue.Length > 4)
                                         {
@@ -2592,10 +2592,10 @@ namespace FenbeNor.Utilities
 
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(NoOfSecBokens[0]));
+                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
                                     if (employee != null)
                                     {
 
@@ -2609,165 +2609,165 @@ namespace FenbeNor.Utilities
 
                                     StockInfo objStockInfo = new StockInfo();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(NoOfSecBokens[0]).DisplayString;
+                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(lineFields[0]).DisplayString;
                                         ExDestination = objStockInfo.ExDestination;
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objStockInfo.CompanyName = (NoOfSecBokens[1]);
+                                        objStockInfo.CompanyName = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objStockInfo.UniqueSymbol = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[2];
-                                        objStockInfo.UniqueSymbolAPI = (NoOfSecBokens[2]);
-                                        objStockInfo.InstrumentSelectToken = NoOfSecBokens[2];
+                                        objStockInfo.UniqueSymbol = lineFields[0] + "-" + Product + "-" + lineFields[2];
+                                        objStockInfo.UniqueSymbolAPI = (lineFields[2]);
+                                        objStockInfo.InstrumentSelectToken = lineFields[2];
                                     }
 
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
-                                        CIFFCode = NoOfSecBokens[3].Remove(6);
-                                        objStockInfo.ContractCode = NoOfSecBokens[3].Remove(0, 7);
+                                        CIFFCode = lineFields[3].Remove(6);
+                                        objStockInfo.ContractCode = lineFields[3].Remove(0, 7);
                                         
                                     }
 
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 4)
                                     {
 
-                                        objStockInfo.UnderlyingExDestination = (NoOfSecBokens[4]);
+                                        objStockInfo.UnderlyingExDestination = (lineFields[4]);
                                     }
 
 
-                                    if (NoOfSecBokens.Length > 5)
+                                    if (lineFields.Length > 5)
                                     {
-                                        objStockInfo.TradingCode = (NoOfSecBokens[5]);
+                                        objStockInfo.TradingCode = (lineFields[5]);
                                     }
 
                                     long lng = 0;
-                                    if (NoOfSecBokens.Length > 6)
+                                    if (lineFields.Length > 6)
                                     {
-                                        long.TryParse((NoOfSecBokens[6]),out lng);
+                                        long.TryParse((lineFields[6]),out lng);
 
                                     }
                                     objStockInfo.LotSize = (lng);
 
 
-                                    if (NoOfSecBokens.Length > 7)
+                                    if (lineFields.Length > 7)
                                     {
-                                        objStockInfo.Product = NoOfSecBokens[7];
+                                        objStockInfo.Product = lineFields[7];
 
                                     }
 
-                                    if (NoOfSecBokens.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
 
-                                        objStockInfo.CIFFCode = (NoOfSecBokens[8]);
+                                        objStockInfo.CIFFCode = (lineFields[8]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
 
-                                        objStockInfo.DerivativeType = (NoOfSecBokens[9]);
+                                        objStockInfo.DerivativeType = (lineFields[9]);
                                     }
 
 
                                     double dblValue = 0;
-                                    if (NoOfSecBokens.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
-                                        double.TryParse((NoOfSecBokens[10]),out dblValue);
+                                        double.TryParse((lineFields[10]),out dblValue);
                                     }
                                     objStockInfo.StrikePrice = (dblValue);
 
                                     string strDate;
-                                    if (NoOfSecBokens.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
-                                        strDate = NoOfSecBokens[11].Replace("-", string.Empty);
+                                        strDate = lineFields[11].Replace("-", string.Empty);
                                         long.TryParse(strDate,out lng);
                                         objStockInfo.ExpiryDate = (lng);
                                     }
 
-                                    if (NoOfSecBokens.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
-                                        objStockInfo.ActionFlag = (NoOfSecBokens[12]);
+                                        objStockInfo.ActionFlag = (lineFields[12]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 13)
+                                    if (lineFields.Length > 13)
                                     {
-                                        objStockInfo.Status = (NoOfSecBokens[13]);
+                                        objStockInfo.Status = (lineFields[13]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 14)
+                                    if (lineFields.Length > 14)
                                     {
-                                        long.TryParse((NoOfSecBokens[14]),out lng);
+                                        long.TryParse((lineFields[14]),out lng);
 
                                     }
                                     objStockInfo.QuantityNumerator = (lng);
-                                    if (NoOfSecBokens.Length > 15)
+                                    if (lineFields.Length > 15)
                                     {
-                                        long.TryParse((NoOfSecBokens[15]), out lng);
+                                        long.TryParse((lineFields[15]), out lng);
 
                                     }
                                     objStockInfo.QuantityDenominator = (lng);
 
-                                    if (NoOfSecBokens.Length > 16)
+                                    if (lineFields.Length > 16)
                                     {
-                                        long.TryParse((NoOfSecBokens[16]), out lng);
+                                        long.TryParse((lineFields[16]), out lng);
 
                                     }
                                     objStockInfo.PriceNumerator = lng;
 
-                                    if (NoOfSecBokens.Length > 17)
+                                    if (lineFields.Length > 17)
                                     {
-                                        long.TryParse((NoOfSecBokens[17]), out lng);
+                                        long.TryParse((lineFields[17]), out lng);
 
                                     }
                                     objStockInfo.PriceDenominator = lng;
 
-                                    if (NoOfSecBokens.Length > 18)
+                                    if (lineFields.Length > 18)
                                     {
-                                        objStockInfo.OrderType = (NoOfSecBokens[18]);
+                                        objStockInfo.OrderType = (lineFields[18]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 19)
+                                    if (lineFields.Length > 19)
                                     {
-                                        objStockInfo.UniqSymbolSpread1 = (NoOfSecBokens[19]);
+                                        objStockInfo.UniqSymbolSpread1 = (lineFields[19]);
 
                                         if (objStockInfo.UniqSymbolSpread1.Trim() != "")
                                         {
-                                            objStockInfo.UniqSymbolSpread1 = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[19];
+                                            objStockInfo.UniqSymbolSpread1 = lineFields[0] + "-" + Product + "-" + lineFields[19];
                                             objStockInfo.IsSpreadContract = true;
                                             objStockInfo.IsSpread = objStockInfo.IsSpreadContract;
                                         }
                                     }
 
 
-                                    if (NoOfSecBokens.Length > 20)
+                                    if (lineFields.Length > 20)
                                     {
-                                        objStockInfo.UniqSymbolSpread2 = (NoOfSecBokens[20]);
+                                        objStockInfo.UniqSymbolSpread2 = (lineFields[20]);
 
 
                                         if (objStockInfo.UniqSymbolSpread2.Trim() != "")
                                         {
-                                            objStockInfo.UniqSymbolSpread2 = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[20];
+                                            objStockInfo.UniqSymbolSpread2 = lineFields[0] + "-" + Product + "-" + lineFields[20];
                                             objStockInfo.IsSpreadContract = true;
                                             objStockInfo.IsSpread = objStockInfo.IsSpreadContract;
                                         }
                                     }
 
-                                    if (NoOfSecBokens.Length > 21)
+                                    if (lineFields.Length > 21)
                                     {
-                                        objStockInfo.SpotSymbol = (NoOfSecBokens[21]);
+                                        objStockInfo.SpotSymbol = (lineFields[21]);
                                     }
 
                                     decimal decVal = 0;
-                                    if (NoOfSecBokens.Length > 22)
+                                    if (lineFields.Length > 22)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[22], out decVal);
+                                        decimal.TryParse(lineFields[22], out decVal);
                                     }
                                     if (decVal > 0)
                                         objStockInfo.TickSize = (decVal);
@@ -2798,7 +2798,7 @@ namespace FenbeNor.Utilities
                                         objStockInfo.DisplayName = objStockInfo.ContractCode;
                                     }
 
-                                    String expiryDate = NoOfSecBokens[11].Replace("-", "").Trim();
+                                    String expiryDate = lineFields[11].Replace("-", "").Trim();
 
                                    string[] brokenValue = objStockInfo.ContractCode.Split('-');
                                 
@@ -2808,11 +2808,11 @@ namespace FenbeNor.Utilities
                                        {
                                            if (!string.IsNullOrEmpty(objStockInfo.ExchangeSymbol))
                                            {
-                                               UniqueSymbolDerivatives = NoOfSecBokens[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
+                                               UniqueSymbolDerivatives = lineFields[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
                                            }
                                            else
                                            {
-                                               UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
+                                               UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
                                            }
                                            if (brokenValue.Length > 3)
                                            {
@@ -2827,11 +2827,11 @@ namespace FenbeNor.Utilities
                                        {
                                            if (!string.IsNullOrEmpty(objStockInfo.ExchangeSymbol))
                                            {
-                                               UniqueSymbolDerivatives = NoOfSecBokens[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
+                                               UniqueSymbolDerivatives = lineFields[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
                                            }
                                            else
                                            {
-                                               UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
+                                               UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
                                            }
                                            if (brokenValue.Length > 4)
                                            {
@@ -2856,7 +2856,7 @@ namespace FenbeNor.Utilities
                                        {
                                            DerExpiryDate = brokenValue[0] + brokenValue[1] + objStockInfo.CIFFCode;
                                        }
-                                       UniqueSymbolDerivatives = NoOfSecBokens[0] + DerExpiryDate;
+                                       UniqueSymbolDerivatives = lineFields[0] + DerExpiryDate;
                                        if (brokenValue.Length > 3)
                                        {
                                            objStockInfo.Type = brokenValue[3].ToString();
@@ -2973,10 +2973,10 @@ namespace FenbeNor.Utilities
 
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(NoOfSecBokens[0]));
+                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
                                     if (employee != null)
                                     {
 
@@ -2991,162 +2991,162 @@ namespace FenbeNor.Utilities
 
                                     StockInfo objStockInfo = new StockInfo();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(NoOfSecBokens[0]).DisplayString;
+                                        objStockInfo.ExDestination = CacheManager.CacheManager.GetExchangeByAPIValue(lineFields[0]).DisplayString;
                                         ExDestination = objStockInfo.ExDestination;
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objStockInfo.CompanyName = (NoOfSecBokens[1]);
+                                        objStockInfo.CompanyName = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objStockInfo.UniqueSymbol = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[2];
-                                        objStockInfo.UniqueSymbolAPI = (NoOfSecBokens[2]);
-                                        objStockInfo.InstrumentSelectToken = NoOfSecBokens[2];
+                                        objStockInfo.UniqueSymbol = lineFields[0] + "-" + Product + "-" + lineFields[2];
+                                        objStockInfo.UniqueSymbolAPI = (lineFields[2]);
+                                        objStockInfo.InstrumentSelectToken = lineFields[2];
                                     }
 
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
-                                        CIFFCode = NoOfSecBokens[3].Remove(6);
-                                        objStockInfo.ContractCode = NoOfSecBokens[3].Remove(0, 7);
+                                        CIFFCode = lineFields[3].Remove(6);
+                                        objStockInfo.ContractCode = lineFields[3].Remove(0, 7);
                                     }
 
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 4)
                                     {
 
-                                        objStockInfo.UnderlyingExDestination = (NoOfSecBokens[4]);
+                                        objStockInfo.UnderlyingExDestination = (lineFields[4]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 5)
+                                    if (lineFields.Length > 5)
                                     {
 
-                                        objStockInfo.ExchangeSymbol =(NoOfSecBokens[5]);
+                                        objStockInfo.ExchangeSymbol =(lineFields[5]);
                                     }
 
         
 
                                     long lng = 0;
-                                    if (NoOfSecBokens.Length > 6)
+                                    if (lineFields.Length > 6)
                                     {
-                                        long.TryParse((NoOfSecBokens[6]),out lng);
+                                        long.TryParse((lineFields[6]),out lng);
 
                                     }
                                     objStockInfo.LotSize = (lng);
 
 
-                                    if (NoOfSecBokens.Length > 7)
+                                    if (lineFields.Length > 7)
                                     {
 
-                                        objStockInfo.Product = (NoOfSecBokens[7]);
+                                        objStockInfo.Product = (lineFields[7]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 8)
+                                    if (lineFields.Length > 8)
                                     {
 
-                                        objStockInfo.CIFFCode = (NoOfSecBokens[8]);
+                                        objStockInfo.CIFFCode = (lineFields[8]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 9)
+                                    if (lineFields.Length > 9)
                                     {
 
-                                        objStockInfo.DerivativeType = (NoOfSecBokens[9]);
+                                        objStockInfo.DerivativeType = (lineFields[9]);
                                     }
 
 
                                     double dblValue = 0;
-                                    if (NoOfSecBokens.Length > 10)
+                                    if (lineFields.Length > 10)
                                     {
-                                        double.TryParse((NoOfSecBokens[10]),out dblValue);
+                                        double.TryParse((lineFields[10]),out dblValue);
                                     }
                                     objStockInfo.StrikePrice = (dblValue);
 
                                     string strDate;
-                                    if (NoOfSecBokens.Length > 11)
+                                    if (lineFields.Length > 11)
                                     {
-                                        strDate = NoOfSecBokens[11].Replace("-", string.Empty);
+                                        strDate = lineFields[11].Replace("-", string.Empty);
                                         long.TryParse(strDate,out lng);
                                         objStockInfo.ExpiryDate = (lng);
                                     }
 
-                                    if (NoOfSecBokens.Length > 12)
+                                    if (lineFields.Length > 12)
                                     {
-                                        objStockInfo.ActionFlag = (NoOfSecBokens[12]);
+                                        objStockInfo.ActionFlag = (lineFields[12]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 13)
+                                    if (lineFields.Length > 13)
                                     {
 
-                                        objStockInfo.Status = (NoOfSecBokens[13]);
+                                        objStockInfo.Status = (lineFields[13]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 14)
+                                    if (lineFields.Length > 14)
                                     {
-                                        long.TryParse((NoOfSecBokens[14]),out lng);
+                                        long.TryParse((lineFields[14]),out lng);
 
                                     }
                                     objStockInfo.QuantityNumerator = (lng);
 
-                                    if (NoOfSecBokens.Length > 15)
+                                    if (lineFields.Length > 15)
                                     {
-                                        long.TryParse((NoOfSecBokens[15]), out lng);
+                                        long.TryParse((lineFields[15]), out lng);
 
                                     }
                                     objStockInfo.QuantityDenominator = (lng);
 
-                                    if (NoOfSecBokens.Length > 16)
+                                    if (lineFields.Length > 16)
                                     {
-                                        long.TryParse((NoOfSecBokens[16]), out lng);
+                                        long.TryParse((lineFields[16]), out lng);
 
                                     }
                                     objStockInfo.PriceNumerator = lng;
 
-                                    if (NoOfSecBokens.Length > 17)
+                                    if (lineFields.Length > 17)
                                     {
-                                        long.TryParse((NoOfSecBokens[17]), out lng);
+                                        long.TryParse((lineFields[17]), out lng);
 
                                     }
                                     objStockInfo.PriceDenominator = lng;
 
-                                    if (NoOfSecBokens.Length > 18)
+                                    if (lineFields.Length > 18)
                                     {
-                                        objStockInfo.OrderType = (NoOfSecBokens[18]);
+                                        objStockInfo.OrderType = (lineFields[18]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 19)
+                                    if (lineFields.Length > 19)
                                     {
-                                        objStockInfo.UniqSymbolSpread1 = (NoOfSecBokens[19]);
+                                        objStockInfo.UniqSymbolSpread1 = (lineFields[19]);
 
                                         if (objStockInfo.UniqSymbolSpread1.Trim() != string.Empty)
                                         {
-                                            objStockInfo.UniqSymbolSpread1 = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[19];
+                                            objStockInfo.UniqSymbolSpread1 = lineFields[0] + "-" + Product + "-" + lineFields[19];
                                             objStockInfo.IsSpreadContract = true;
                                             objStockInfo.IsSpread = objStockInfo.IsSpreadContract;
                                         }
                                     }
 
 
-                                    if (NoOfSecBokens.Length > 20)
+                                    if (lineFields.Length > 20)
                                     {
-                                        objStockInfo.UniqSymbolSpread2 = (NoOfSecBokens[20]);
+                                        objStockInfo.UniqSymbolSpread2 = (lineFields[20]);
 
 
                                         if (objStockInfo.UniqSymbolSpread2.Trim() != string.Empty)
                                         {
-                                            objStockInfo.UniqSymbolSpread2 = NoOfSecBokens[0] + "-" + Product + "-" + NoOfSecBokens[20];
+                                            objStockInfo.UniqSymbolSpread2 = lineFields[0] + "-" + Product + "-" + lineFields[20];
                                             objStockInfo.IsSpreadContract = true;
                                             objStockInfo.IsSpread = objStockInfo.IsSpreadContract;
                                         }
                                     }
                                     decimal TickSize = 0;
-                                    if (NoOfSecBokens.Length > 21)
+                                    if (lineFields.Length > 21)
                                     {
-                                        decimal.TryParse(NoOfSecBokens[21], out TickSize);
+                                        decimal.TryParse(lineFields[21], out TickSize);
                                         if (TickSize > 0)
                                             objStockInfo.TickSize = (TickSize);
                                     }
@@ -3181,7 +3181,7 @@ namespace FenbeNor.Utilities
                                         objStockInfo.DisplayName = objStockInfo.ContractCode;
                                     }
 
-                                    String expiryDate = NoOfSecBokens[11].Replace("-", "").Trim();
+                                    String expiryDate = lineFields[11].Replace("-", "").Trim();
                                     string[] brokenValue = objStockInfo.ContractCode.Split('-');
                                 if (objStockInfo.OrderType == "N")
                                     {
@@ -3189,11 +3189,11 @@ namespace FenbeNor.Utilities
                                         {
                                             if (!string.IsNullOrEmpty(objStockInfo.ExchangeSymbol))
                                             {
-                                                UniqueSymbolDerivatives = NoOfSecBokens[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
+                                                UniqueSymbolDerivatives = lineFields[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
                                             }
                                             else
                                             {
-                                                UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
+                                                UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + objStockInfo.CIFFCode.Trim();
                                             }
                                             if (brokenValue.Length > 3)
                                             {
@@ -3210,16 +3210,16 @@ namespace FenbeNor.Utilities
                                             {
                                                 if(objStockInfo.ExchangeSymbol.Contains("-")) 
                                                 {
-                                                    UniqueSymbolDerivatives = NoOfSecBokens[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + brokenValue[3].Trim() + objStockInfo.CIFFCode;
+                                                    UniqueSymbolDerivatives = lineFields[0] + objStockInfo.ExchangeSymbol.Trim() + expiryDate + brokenValue[3].Trim() + objStockInfo.CIFFCode;
                                                 }
                                                 else
                                                 {
-                                                    UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
+                                                    UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
                                                 }
                                             }
                                             else
                                             {
-                                                UniqueSymbolDerivatives = NoOfSecBokens[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
+                                                UniqueSymbolDerivatives = lineFields[0] + brokenValue[0].Trim() + expiryDate + brokenValue[2].Trim() + objStockInfo.CIFFCode;
                                             }
                                             if (brokenValue.Length > 4)
                                             {
@@ -3250,7 +3250,7 @@ namespace FenbeNor.Utilities
                                         else {
                                             DerExpiryDate = brokenValue[0] + brokenValue[1] + objStockInfo.CIFFCode;
                                         }
-                                        UniqueSymbolDerivatives = NoOfSecBokens[0]  + DerExpiryDate;
+                                        UniqueSymbolDerivatives = lineFields[0]  + DerExpiryDate;
                                         if (brokenValue.Length > 3)
                                         {
                                             objStockInfo.Type = brokenValue[3].ToString();
@@ -3341,39 +3341,39 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     EQInvesterDetails objEQInvesterDetails = new EQInvesterDetails();
 
-                                    if (NoOfSecBokens.Length >=0 )
+                                    if (lineFields.Length >=0 )
                                     {
 
-                                        objEQInvesterDetails.UserCode = (NoOfSecBokens[0]);
+                                        objEQInvesterDetails.UserCode = (lineFields[0]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 1)
+                                    if (lineFields.Length >= 1)
                                     {
 
-                                        objEQInvesterDetails.UserID = (NoOfSecBokens[1]);
+                                        objEQInvesterDetails.UserID = (lineFields[1]);
                                     }
                                
-                                    if (NoOfSecBokens.Length >= 2)
+                                    if (lineFields.Length >= 2)
                                     {
 
-                                        objEQInvesterDetails.InvestorCategory = (NoOfSecBokens[2]);
+                                        objEQInvesterDetails.InvestorCategory = (lineFields[2]);
                                     }
                                 
-                                    if (NoOfSecBokens.Length >= 3)
+                                    if (lineFields.Length >= 3)
                                     {
 
-                                        objEQInvesterDetails.OverRidedFlag = (NoOfSecBokens[3]);
+                                        objEQInvesterDetails.OverRidedFlag = (lineFields[3]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 4)
+                                    if (lineFields.Length >= 4)
                                     {
 
-                                        objEQInvesterDetails.SMEUserFlag = (NoOfSecBokens[4]);
+                                        objEQInvesterDetails.SMEUserFlag = (lineFields[4]);
                                     }
 
                                     CacheManager.CacheManager.InvestorDetails.Add(objEQInvesterDetails.UserCode, objEQInvesterDetails);
@@ -3425,33 +3425,33 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     EQInvesterDetails objEQInvesterDetails = new EQInvesterDetails();
 
-                                    if (NoOfSecBokens.Length >= 0)
+                                    if (lineFields.Length >= 0)
                                     {
 
-                                        objEQInvesterDetails.UserCode = (NoOfSecBokens[0]);
+                                        objEQInvesterDetails.UserCode = (lineFields[0]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 1)
+                                    if (lineFields.Length >= 1)
                                     {
 
-                                        objEQInvesterDetails.UserID = (NoOfSecBokens[1]);
+                                        objEQInvesterDetails.UserID = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 2)
+                                    if (lineFields.Length >= 2)
                                     {
 
-                                        objEQInvesterDetails.InvestorCategory = (NoOfSecBokens[2]);
+                                        objEQInvesterDetails.InvestorCategory = (lineFields[2]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 3)
+                                    if (lineFields.Length >= 3)
                                     {
 
-                                        objEQInvesterDetails.OverRidedFlag = (NoOfSecBokens[3]);
+                                        objEQInvesterDetails.OverRidedFlag = (lineFields[3]);
                                     }
 
                                     CacheManager.CacheManager.AllInvestors.Add(objEQInvesterDetails.UserCode, objEQInvesterDetails);
@@ -3497,36 +3497,36 @@ namespace FenbeNor.Utilities
                         {
                             try
                             {
-                                string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
-                                if (!string.IsNullOrEmpty(NoOfSecBokens[0]) && !string.IsNullOrEmpty(NoOfSecBokens[1]))
+                                if (!string.IsNullOrEmpty(lineFields[0]) && !string.IsNullOrEmpty(lineFields[1]))
                                 {
 
 
                                     EQInvesterDetails objEQInvesterDetails = new EQInvesterDetails();
 
-                                    if (NoOfSecBokens.Length >= 0)
+                                    if (lineFields.Length >= 0)
                                     {
 
-                                        objEQInvesterDetails.UserCode = (NoOfSecBokens[0]);
+                                        objEQInvesterDetails.UserCode = (lineFields[0]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 1)
+                                    if (lineFields.Length >= 1)
                                     {
 
-                                        objEQInvesterDetails.UserID = (NoOfSecBokens[1]);
+                                        objEQInvesterDetails.UserID = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 2)
+                                    if (lineFields.Length >= 2)
                                     {
 
-                                        objEQInvesterDetails.InvestorCategory = (NoOfSecBokens[2]);
+                                        objEQInvesterDetails.InvestorCategory = (lineFields[2]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 3)
+                                    if (lineFields.Length >= 3)
                                     {
 
-                                        objEQInvesterDetails.OverRidedFlag = (NoOfSecBokens[3]);
+                                        objEQInvesterDetails.OverRidedFlag = (lineFields[3]);
                                     }
 
                                     if (!CacheManager.CacheManager.InvestorDetails.ContainsKey(objEQInvesterDetails.UserCode))
@@ -3577,33 +3577,33 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     EQInvesterDetails objEQInvesterDetails = new EQInvesterDetails();
 
-                                    if (NoOfSecBokens.Length >= 0)
+                                    if (lineFields.Length >= 0)
                                     {
 
-                                        objEQInvesterDetails.UserCode = (NoOfSecBokens[0]);
+                                        objEQInvesterDetails.UserCode = (lineFields[0]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 1)
+                                    if (lineFields.Length >= 1)
                                     {
 
-                                        objEQInvesterDetails.UserID = (NoOfSecBokens[1]);
+                                        objEQInvesterDetails.UserID = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 2)
+                                    if (lineFields.Length >= 2)
                                     {
 
-                                        objEQInvesterDetails.InvestorCategory = (NoOfSecBokens[2]);
+                                        objEQInvesterDetails.InvestorCategory = (lineFields[2]);
                                     }
 
-                                    if (NoOfSecBokens.Length >= 3)
+                                    if (lineFields.Length >= 3)
                                     {
 
-                                        objEQInvesterDetails.OverRidedFlag = (NoOfSecBokens[3]);
+                                        objEQInvesterDetails.OverRidedFlag = (lineFields[3]);
                                     }
 
                                     CacheManager.CacheManager.UGMInvestorDetails.Add(objEQInvesterDetails.UserCode, objEQInvesterDetails);
@@ -3652,40 +3652,40 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                    SectorDetails objSectorDetails = new SectorDetails();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objSectorDetails.SectorID = NoOfSecBokens[0].Trim();
+                                        objSectorDetails.SectorID = lineFields[0].Trim();
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objSectorDetails.SectorDescription = NoOfSecBokens[1].Trim();
+                                        objSectorDetails.SectorDescription = lineFields[1].Trim();
                                     }
 
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objSectorDetails.SectorName = NoOfSecBokens[2].Trim();
+                                        objSectorDetails.SectorName = lineFields[2].Trim();
                                     }
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
 
-                                        objSectorDetails.SectorType = NoOfSecBokens[3].Trim();
+                                        objSectorDetails.SectorType = lineFields[3].Trim();
                                         if (!string.IsNullOrEmpty(objSectorDetails.SectorType) && objSectorDetails.SectorType == "I")
                                         {
-                                            if (NoOfSecBokens.Length > 1)
+                                            if (lineFields.Length > 1)
                                             {
-                                                objSectorDetails.SectorName = NoOfSecBokens[1].Trim();
+                                                objSectorDetails.SectorName = lineFields[1].Trim();
                                             }
-                                            if (NoOfSecBokens.Length > 2)
+                                            if (lineFields.Length > 2)
                                             {
-                                                objSectorDetails.SectorDescription = NoOfSecBokens[2].Trim();
+                                                objSectorDetails.SectorDescription = lineFields[2].Trim();
                                             }
 
                                         }
@@ -3772,37 +3772,37 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     SettlerInfo objSettlerInfo = new SettlerInfo();
 
-                                    if (NoOfSecBokens.Length >= 0)
+                                    if (lineFields.Length >= 0)
                                     {
-                                        objSettlerInfo.InvestorID = NoOfSecBokens[0];
+                                        objSettlerInfo.InvestorID = lineFields[0];
                                     }
 
-                                    if (NoOfSecBokens.Length >= 1)
+                                    if (lineFields.Length >= 1)
                                     {
-                                        objSettlerInfo.Exchange = NoOfSecBokens[1];
+                                        objSettlerInfo.Exchange = lineFields[1];
                                     }
 
-                                    if (NoOfSecBokens.Length >= 2)
+                                    if (lineFields.Length >= 2)
                                     {
-                                        objSettlerInfo.Product = NoOfSecBokens[2];
+                                        objSettlerInfo.Product = lineFields[2];
                                     }
 
-                                    if (NoOfSecBokens.Length >= 3)
+                                    if (lineFields.Length >= 3)
                                     {
-                                        objSettlerInfo.ProductID = NoOfSecBokens[3];
+                                        objSettlerInfo.ProductID = lineFields[3];
                                     }
-                                    if (NoOfSecBokens.Length >= 4)
+                                    if (lineFields.Length >= 4)
                                     {
-                                        for (int i = 4; i < NoOfSecBokens.Length; i++)
+                                        for (int i = 4; i < lineFields.Length; i++)
                                         {
                                             CustodianMaster objCustod = new CustodianMaster();
-                                            objCustod.CustodianID = NoOfSecBokens[i];
-                                            objCustod.CustodianName = NoOfSecBokens[i];
+                                            objCustod.CustodianID = lineFields[i];
+                                            objCustod.CustodianName = lineFields[i];
 
                                             objSettlerInfo.SettlerList.Add(objCustod);
 
@@ -3860,32 +3860,32 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     CustodianMaster objSectorDetails = new CustodianMaster();
 
-                                    if (NoOfSecBokens.Length >= 0)
+                                    if (lineFields.Length >= 0)
                                     {
-                                        objSectorDetails.CustodianID = NoOfSecBokens[0];
+                                        objSectorDetails.CustodianID = lineFields[0];
                                     }
 
-                                    if (NoOfSecBokens.Length >= 1)
+                                    if (lineFields.Length >= 1)
                                     {
 
-                                        objSectorDetails.CustodianName = NoOfSecBokens[1];
+                                        objSectorDetails.CustodianName = lineFields[1];
                                     }
 
-                                    if (NoOfSecBokens.Length >= 2)
+                                    if (lineFields.Length >= 2)
                                     {
 
-                                        objSectorDetails.CustodianDescription = NoOfSecBokens[2];
+                                        objSectorDetails.CustodianDescription = lineFields[2];
                                     }
 
-                                    if (NoOfSecBokens.Length >= 3)
+                                    if (lineFields.Length >= 3)
                                     {
 
-                                        objSectorDetails.CustodianStatus = NoOfSecBokens[3];
+                                        objSectorDetails.CustodianStatus = lineFields[3];
                                     }
                                     if (CacheManager.CacheManager.CustodianDetails.ContainsKey(objSectorDetails.CustodianID))
                                     {
@@ -4643,37 +4643,37 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     ParticipantDetails objStockInfo = new ParticipantDetails();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objStockInfo.ParticipantId = (NoOfSecBokens[0]);
+                                        objStockInfo.ParticipantId = (lineFields[0]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objStockInfo.SequenceNo = (NoOfSecBokens[1]);
+                                        objStockInfo.SequenceNo = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objStockInfo.ExchangeId = (NoOfSecBokens[2]);
+                                        objStockInfo.ExchangeId = (lineFields[2]);
                                     }
-                                    if (NoOfSecBokens.Length > 3)
+                                    if (lineFields.Length > 3)
                                     {
 
-                                        objStockInfo.ProductIdOrMarketId =(NoOfSecBokens[3]);
+                                        objStockInfo.ProductIdOrMarketId =(lineFields[3]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 4)
+                                    if (lineFields.Length > 4)
                                     {
 
-                                        objStockInfo.ProductType = (NoOfSecBokens[4]);
+                                        objStockInfo.ProductType = (lineFields[4]);
                                     }
 
                                     if(CacheManager.CacheManager.ExchangeProductNumber.ContainsKey(objStockInfo.ExchangeId + "_" + objStockInfo.ProductIdOrMarketId))
@@ -4729,26 +4729,26 @@ namespace FenbeNor.Utilities
                             {
                                 try
                                 {
-                                    string[] NoOfSecBokens = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
+                                    string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
                                     IndexMaster objIndexmas = new IndexMaster();
 
-                                    if (NoOfSecBokens.Length > 0)
+                                    if (lineFields.Length > 0)
                                     {
-                                        objIndexmas.UniqueSymbol = (NoOfSecBokens[0]);
+                                        objIndexmas.UniqueSymbol = (lineFields[0]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 1)
+                                    if (lineFields.Length > 1)
                                     {
 
-                                        objIndexmas.IndexName = (NoOfSecBokens[1]);
+                                        objIndexmas.IndexName = (lineFields[1]);
                                     }
 
-                                    if (NoOfSecBokens.Length > 2)
+                                    if (lineFields.Length > 2)
                                     {
 
-                                        objIndexmas.Exchange = (NoOfSecBokens[2]);
+                                        objIndexmas.Exchange = (lineFields[2]);
                                     }
                                     if (CacheManager.CacheManager.IndexInfoMaster.ContainsKey(objIndexmas.IndexName + "_" + objIndexmas.Exchange))
                                     {
