@@ -4306,15 +4306,15 @@ namespace FenbeNor.Utilities
 
         public static Object GetCurrentProxy()
         {
-            Object prxy = null;
+            Object proxyUri = null;
             try
             {
                 System.Net.HttpWebRequest req = (HttpWebRequest)System.Net.WebRequest.Create("http://www.microsoft.com");
-                System.Net.IWebProxy prxy1 = req.Proxy;
-                if (prxy1 != null)
+                System.Net.IWebProxy proxy = req.Proxy;
+                if (proxy != null)
                 {
-                    System.Uri uri = prxy1.GetProxy(req.RequestUri);
-                    prxy = uri;
+                    System.Uri uri = proxy.GetProxy(req.RequestUri);
+                    proxyUri = uri;
 
 
 
@@ -4324,7 +4324,7 @@ namespace FenbeNor.Utilities
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return prxy;
+            return proxyUri;
         }
 
         public static string GetLocalIP()
@@ -4410,8 +4410,8 @@ namespace FenbeNor.Utilities
             string ip = URL;
             try
             {
-                IPAddress[] adds = Dns.GetHostAddresses(URL);
-                ip = adds[0].ToString();
+                IPAddress[] addresses = Dns.GetHostAddresses(URL);
+                ip = addresses[0].ToString();
             }
             catch
             {
