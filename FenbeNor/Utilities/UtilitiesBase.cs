@@ -4313,8 +4313,7 @@ namespace FenbeNor.Utilities
                 System.Net.IWebProxy proxy = req.Proxy;
                 if (proxy != null)
                 {
-                    System.Uri uri = proxy.GetProxy(req.RequestUri);
-                    proxyUri = uri;
+                    proxyUri = proxy.GetProxy(req.RequestUri);
 
 
 
