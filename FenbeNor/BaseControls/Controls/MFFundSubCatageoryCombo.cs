@@ -188,9 +188,7 @@ namespace FenbeNor.BaseControls.Controls
         /// </summary>
         public override object GetSelectedDataRow()
         {
-            BaseObject ret = null;
-
-            return ret;
+            return null;
         }
         
         #region NewValue
