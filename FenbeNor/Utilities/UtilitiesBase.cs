@@ -2201,9 +2201,7 @@ namespace FenbeNor.Utilities
             int Month = Convert.ToInt32(piDate.Substring(4, 2));
             int Date = Convert.ToInt32(piDate.Substring(6, 2));
             DateTime dt = new DateTime(Year, Month, Date);
-            String expiry_date = String.Format("{0:MMMyyyy}", dt);
-
-            return expiry_date;
+            return String.Format("{0:MMMyyyy}", dt);
         }
 
         public static void ProcessCommodityFile(string FileName, string Exchange, string Product, bool DisplayWithSeries = false)
