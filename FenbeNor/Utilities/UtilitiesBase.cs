@@ -250,7 +250,7 @@ namespace FenbeNor.Utilities
 
         public static bool IsFileDifferent(string FileName, string DownLoadFileDate, string MatchString)
         {
-            bool blnFlag = false;
+            bool isDifferent = false;
             try
             {
 
@@ -282,7 +282,7 @@ namespace FenbeNor.Utilities
 
                                     if (DownLoadFileDate != strDate)
                                     {
-                                        blnFlag = true;
+                                        isDifferent = true;
                                         sr.Close();
                                         File.Delete(Application.StartupPath + @"\CFG\MasterFiles\\" + MatchString + ".dat");
                                         File.Delete(Application.StartupPath + @"\CFG\MasterFiles\\" + MatchString + ".zip");
@@ -322,14 +322,14 @@ namespace FenbeNor.Utilities
                 }
                 else
                 {
-                    blnFlag = true;
+                    isDifferent = true;
                 }
             }
             catch (Exception ex)
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return blnFlag;
+            return isDifferent;
 
         }
 
@@ -3916,7 +3916,7 @@ namespace FenbeNor.Utilities
 
         public static bool HTTPFileDownload(string SourceURL, string DesignationPath, string DesignationFileName, bool blnRequireToExtract = false)
         {
-            bool blnFlag = false;
+            bool succeeded = false;
             try
             {
                 WebClient client = new WebClient();
@@ -3934,12 +3934,12 @@ namespace FenbeNor.Utilities
 
                 client.DownloadFile(SourceURL, DesignationPath + DesignationFileName);
 
-                blnFlag = true;
+                succeeded = true;
 
 
                 if (blnRequireToExtract)
                 {
-                    blnFlag = UnZipFile(DesignationPath + DesignationFileName, DesignationPath);
+                    succeeded = UnZipFile(DesignationPath + DesignationFileName, DesignationPath);
                 }
 
                 client.Dispose();
@@ -3948,12 +3948,12 @@ namespace FenbeNor.Utilities
             {
                 Log4FenbeNor.LogError(ex.ToString() + "##" + SourceURL);
             }
-            return blnFlag;
+            return succeeded;
         }
 
         public static bool UnZipFile(string SourcePath, string DesignationPath)
         {
-            bool blnFlag = false;
+            bool extracted = false;
             try
             {
                 using (ZipInputStream s = new ZipInputStream(File.OpenRead(SourcePath)))
@@ -3994,7 +3994,7 @@ namespace FenbeNor.Utilities
                                         break;
                                     }
                                 }
-                                blnFlag = true;
+                                extracted = true;
                             }
                         }
                     }
@@ -4006,7 +4006,7 @@ namespace FenbeNor.Utilities
             }
 
 
-            return blnFlag;
+            return extracted;
         }
 
         private static bool IsWithinFolder(string folder, string path)
@@ -4101,7 +4101,7 @@ namespace FenbeNor.Utilities
 
         public static bool FTPFileDownload(string serverpath, string destinationFile, string username, string userpassword)
         {
-            bool blnFlag = false;
+            bool downloaded = false;
             try
             {
                 FtpWebRequest wReq = (FtpWebRequest)WebRequest.Create(serverpath);
@@ -4119,7 +4119,7 @@ namespace FenbeNor.Utilities
                         {
                             reader.CopyTo(fileWriter);
                             fileWriter.Flush();
-                            blnFlag = true;
+                            downloaded = true;
                         }
                     }
                 }
@@ -4128,7 +4128,7 @@ namespace FenbeNor.Utilities
             {
                 Log4FenbeNor.LogError(ex.ToString());
             }
-            return blnFlag;
+            return downloaded;
         }
 
         public static void FTPDownloadFolder(string serverIP, string remoteDir, string localPath, string username, string userpassword)
@@ -4250,7 +4250,7 @@ namespace FenbeNor.Utilities
 
         public static bool SaveWorkspaceCollection(string FileName, SerializableDictionary<string, List<TxWorkspaceInfo>> item)
         {
-            bool blnFlag = false;
+            bool saved = false;
             try
             {
                 FileStream fs = null;
@@ -4268,13 +4268,13 @@ namespace FenbeNor.Utilities
 
                 fs.Flush();
                 fs.Close();
-                blnFlag = true;
+                saved = true;
             }
             catch (Exception)
             {
-                blnFlag = false;
+                saved = false;
             }
-            return blnFlag;
+            return saved;
         }
 
         public static SerializableDictionary<string, List<TxWorkspaceInfo>> GetWorkspaceCollection(string FileName)
