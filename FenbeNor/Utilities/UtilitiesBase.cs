@@ -798,14 +798,14 @@ namespace FenbeNor.Utilities
                                     string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
-                                    if (employee != null)
+                                    FenbenorEnum lineExchange = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
+                                    if (lineExchange != null)
                                     {
 
-                                        if(!employee.Active)
+                                        if(!lineExchange.Active)
                                             continue;
 
-                                        if (Exchange != employee.APIValue)
+                                        if (Exchange != lineExchange.APIValue)
                                             continue;
 
                                     }
@@ -1198,11 +1198,11 @@ namespace FenbeNor.Utilities
 
                                     string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
-                                    if (employee != null)
+                                    FenbenorEnum lineExchange = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
+                                    if (lineExchange != null)
                                     {
 
-                                        if (!employee.Active)
+                                        if (!lineExchange.Active)
                                             continue;
                                     }
 
@@ -2228,14 +2228,14 @@ namespace FenbeNor.Utilities
                                 {
                                     string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
-                                    if (employee != null)
+                                    FenbenorEnum lineExchange = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
+                                    if (lineExchange != null)
                                     {
 
-                                        if (!employee.Active)
+                                        if (!lineExchange.Active)
                                             continue;
 
-                                        if (Exchange != employee.APIValue)
+                                        if (Exchange != lineExchange.APIValue)
                                             continue;
 
                                     }
@@ -2593,14 +2593,14 @@ namespace FenbeNor.Utilities
                                     string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
-                                    if (employee != null)
+                                    FenbenorEnum lineExchange = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
+                                    if (lineExchange != null)
                                     {
 
-                                        if (!employee.Active)
+                                        if (!lineExchange.Active)
                                             continue;
 
-                                        if (Exchange != employee.APIValue)
+                                        if (Exchange != lineExchange.APIValue)
                                             continue;
                                     }
 
@@ -2974,14 +2974,14 @@ namespace FenbeNor.Utilities
                                     string[] lineFields = strLineValue.Split(new string[] { m_FileDelimiter }, StringSplitOptions.None);
 
 
-                                    FenbenorEnum employee = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
-                                    if (employee != null)
+                                    FenbenorEnum lineExchange = CacheManager.CacheManager.GetExchangeByAPIValue(Extensions.TrimNonAscii(lineFields[0]));
+                                    if (lineExchange != null)
                                     {
 
-                                        if (!employee.Active)
+                                        if (!lineExchange.Active)
                                             continue;
 
-                                        if (Exchange != employee.APIValue)
+                                        if (Exchange != lineExchange.APIValue)
                                             continue;
                                     }
 
