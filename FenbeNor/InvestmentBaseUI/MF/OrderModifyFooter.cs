@@ -750,9 +750,9 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     {
                         if (remarksTextBox1.Text.ToString() != "" && remarksTextBox1.EditValue != null)
                         {
-                            long s = 0;
-                            long.TryParse(remarksTextBox1.EditValue.ToString(), out s);
-                            MFOrdersInfo.OrdersInfo.MFAmount = s;
+                            long amount = 0;
+                            long.TryParse(remarksTextBox1.EditValue.ToString(), out amount);
+                            MFOrdersInfo.OrdersInfo.MFAmount = amount;
                             MFOrdersInfo.OrdersInfo.MFUnits = 0;
                         }
                     }
@@ -760,10 +760,10 @@ namespace FenbeNor.InvestmentBaseUI.MF
                     {
                         if (remarksTextBox1.Text.ToString() != "" && remarksTextBox1.EditValue != null)
                         {
-                            double s = 0;
-                            double.TryParse(remarksTextBox1.EditValue.ToString(), out s);
+                            double units = 0;
+                            double.TryParse(remarksTextBox1.EditValue.ToString(), out units);
                             MFOrdersInfo.OrdersInfo.MFAmount = 0;
-                            MFOrdersInfo.OrdersInfo.MFUnits = s;
+                            MFOrdersInfo.OrdersInfo.MFUnits = units;
                         }
                     }
                     MFOrdersInfo.OrdersInfo.PaymentMode = "6";
@@ -772,9 +772,9 @@ namespace FenbeNor.InvestmentBaseUI.MF
                 {
                     if (remarksTextBox1.Text.ToString() != "" && remarksTextBox1.EditValue != null)
                     {
-                        long s = 0;
-                        long.TryParse(remarksTextBox1.EditValue.ToString(), out s);
-                        MFOrdersInfo.OrdersInfo.MFAmount = s;
+                        long amount = 0;
+                        long.TryParse(remarksTextBox1.EditValue.ToString(), out amount);
+                        MFOrdersInfo.OrdersInfo.MFAmount = amount;
                         MFOrdersInfo.OrdersInfo.MFUnits = 0;
                     }
                     MFOrdersInfo.OrdersInfo.PaymentMode = "2";
