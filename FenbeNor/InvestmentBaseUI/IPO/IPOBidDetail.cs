@@ -229,7 +229,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     }
                 }
 
-                double cc = 0;
+                double highValue = 0;
 
                 if (C != null)
                 {
@@ -237,7 +237,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                     {
                         // The figure shown is HighValue of the cached selected IPO order book
                         // item. It is not summed from the grid rows.
-                        cc = CacheManager.IPOOrderBookSelectedItem.HighValue;
+                        highValue = CacheManager.IPOOrderBookSelectedItem.HighValue;
 
                         using (StringFormat flags = new StringFormat())
                         {
@@ -251,16 +251,16 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                                 {
                                     // A zero float is drawn as a plain "0" instead of going
                                     // through the column's format string.
-                                    if (Format.DataType == FenbeNorDataTypes.Float && cc == 0)
+                                    if (Format.DataType == FenbeNorDataTypes.Float && highValue == 0)
                                         e.Graphics.DrawString(string.Format("{0}", "0"), _summaryFont, b, rect1, flags);
                                     else
-                                        e.Graphics.DrawString(string.Format("{0}", cc.ToString(Format.FormatString)), _summaryFont, b, rect1, flags);
+                                        e.Graphics.DrawString(string.Format("{0}", highValue.ToString(Format.FormatString)), _summaryFont, b, rect1, flags);
                                 }
                                 else
                                 {
                                     // When the column has no TxCustomDataFormat, the language's
                                     // quantity format is used.
-                                    e.Graphics.DrawString(string.Format("{0}", cc.ToString(CacheManager.ActiveLanguage.QtyFormat)), _summaryFont, b, rect1, flags);
+                                    e.Graphics.DrawString(string.Format("{0}", highValue.ToString(CacheManager.ActiveLanguage.QtyFormat)), _summaryFont, b, rect1, flags);
                                 }
                             }
                         }
@@ -452,13 +452,13 @@ namespace FenbeNor.InvestmentBaseUI.IPO
 
         private void grdIPOBidDetails_MouseMove(object sender, MouseEventArgs e)
         {
-            Row HC = this.grdIPOBidDetails.HitTests.RowTest(e.Location);
-            Cell CC = this.grdIPOBidDetails.HitTests.CellTest(e.Location);
+            Row hitRow = this.grdIPOBidDetails.HitTests.RowTest(e.Location);
+            Cell hitCell = this.grdIPOBidDetails.HitTests.CellTest(e.Location);
             // The hand cursor shows only over an ExchangeRefNo cell that has a value. Elsewhere
             // the cursor is left as it was.
-            if (CC != null && HC != null && CC.Column != null && (CC.Column.Id != null && CC.Column.Id.Equals("ExchangeRefNo")))
+            if (hitCell != null && hitRow != null && hitCell.Column != null && (hitCell.Column.Id != null && hitCell.Column.Id.Equals("ExchangeRefNo")))
             {
-                if (CC.Value != null)
+                if (hitCell.Value != null)
                 {
                     this.grdIPOBidDetails.Cursor = System.Windows.Forms.Cursors.Hand;
                 }
