@@ -214,8 +214,8 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         }
         public virtual void SetDPName(string  Caption)
         {
-            DPDetailInfo obj1 = (DPDetailInfo)cmbParticipantDPIDAccount.GetSelectedDataRow();
-            if (obj1 != null) {
+            DPDetailInfo dpDetail = (DPDetailInfo)cmbParticipantDPIDAccount.GetSelectedDataRow();
+            if (dpDetail != null) {
             }
         }
         private void cmbParticipantDPIDAccount_EditValueChanged(object sender, EventArgs e)
@@ -224,12 +224,12 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             {
                 // The "as" cast yields null when no row is selected. The DP fields then keep their
                 // previous text instead of being cleared.
-                DPDetailInfo obj1 = cmbParticipantDPIDAccount.GetSelectedDataRow() as DPDetailInfo;
-                if (obj1 != null)
+                DPDetailInfo dpDetail = cmbParticipantDPIDAccount.GetSelectedDataRow() as DPDetailInfo;
+                if (dpDetail != null)
                 {
-                    this.txtDPName.Text = obj1.InvPrimAccHoldName;
-                    this.txtDPID.Text = obj1.DpNo;
-                    this.txtDPAccountNumber.Text = obj1.InvDpAccNo;
+                    this.txtDPName.Text = dpDetail.InvPrimAccHoldName;
+                    this.txtDPID.Text = dpDetail.DpNo;
+                    this.txtDPAccountNumber.Text = dpDetail.InvDpAccNo;
                 }
 
             }
