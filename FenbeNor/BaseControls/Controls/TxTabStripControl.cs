@@ -146,7 +146,7 @@ namespace FenbeNor.BaseControls.Controls
         {
             get
             {
-                List<string> u = new List<string>();
+                List<string> uniqueSymbols = new List<string>();
                 foreach (XtraTabPage xp in TabPages)
                 {
                     if (xp.Tag != null)
@@ -154,7 +154,7 @@ namespace FenbeNor.BaseControls.Controls
                         String[] symbol = xp.Tag.ToString().Split(new Char[] { '|' });
                         if (symbol.Length > 0)
                         {
-                            u.Add(symbol[0]);
+                            uniqueSymbols.Add(symbol[0]);
                         }
                     }
                 }
@@ -163,7 +163,7 @@ namespace FenbeNor.BaseControls.Controls
                 // ABC and DEF and DEF selected, the result is "ABC,DEF~DEF".
                 String[] sym = (SelectedTabPage != null && SelectedTabPage.Tag != null) ? (SelectedTabPage.Tag).ToString().Split(new Char[] { '|' }) : new String[] { "" };
 
-                return string.Join(",", u.ToArray()) + "~" + sym[0];
+                return string.Join(",", uniqueSymbols.ToArray()) + "~" + sym[0];
             }
         }
 
@@ -172,7 +172,7 @@ namespace FenbeNor.BaseControls.Controls
             get
             {
                 // A new list is built on each read, so changing it does not affect the tabs.
-                List<string> u = new List<string>();
+                List<string> uniqueSymbols = new List<string>();
                 foreach (XtraTabPage xp in TabPages)
                 {
                     if (xp.Tag != null)
@@ -180,11 +180,11 @@ namespace FenbeNor.BaseControls.Controls
                         String[] symbol = xp.Tag.ToString().Split(new Char[] { '|' });
                         if (symbol.Length > 0)
                         {
-                            u.Add(symbol[0]);
+                            uniqueSymbols.Add(symbol[0]);
                         }
                     }
                 }
-                return u;
+                return uniqueSymbols;
             }
         }
     }
