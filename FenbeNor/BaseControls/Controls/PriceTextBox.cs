@@ -172,7 +172,7 @@ namespace FenbeNor.BaseControls.Controls
         {
             if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(UID))
             {
-                InstrumentMaster obj = (InstrumentMaster)CacheManager.CacheManager.GetInstrumentMaster[UID];
+                InstrumentMaster obj = CacheManager.CacheManager.GetInstrumentMaster[UID];
                 decimal increment = obj.StockItemData.TickSize;
                 // A zero TickSize falls back by type: 0.0010 for currency options on
                 // MCX-SX_OPTCUR, 0.0025 for other currency, 0.05 otherwise. The product name
