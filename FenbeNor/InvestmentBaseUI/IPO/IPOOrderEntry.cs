@@ -550,12 +550,12 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         {
                             CacheManager.CacheManager.UIManagerForm.Invoke((MethodInvoker)(() =>
                             {
-                                xtrafrm.ShowDialog((IWin32Window)CacheManager.CacheManager.UIManagerForm);
+                                xtrafrm.ShowDialog(CacheManager.CacheManager.UIManagerForm);
                             }));
                         }
                         else
                         {
-                            xtrafrm.ShowDialog((IWin32Window)CacheManager.CacheManager.UIManagerForm);
+                            xtrafrm.ShowDialog(CacheManager.CacheManager.UIManagerForm);
                         }
                         // The order is sent only after the preview returns OK. ClearFields then
                         // hides the sections again, so a new order needs another Get Details.
