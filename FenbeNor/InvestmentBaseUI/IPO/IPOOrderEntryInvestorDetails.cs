@@ -204,7 +204,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             // The host tells this request apart by the item name "MNU_CHECK_DP_PAN" and reads the
             // DP and PAN values from Tag. Renaming either breaks that contract.
             CustomDataBuild.Item.Name = "MNU_CHECK_DP_PAN";
-            CustomDataBuild.Item.Tag = (DPIDandName)ObjDpPan;
+            CustomDataBuild.Item.Tag = ObjDpPan;
             // With no subscriber the click does nothing. The values are sent as typed, with no
             // check here.
             if (MNUCHECKDPPAN != null)
