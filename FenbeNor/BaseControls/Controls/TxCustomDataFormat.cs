@@ -208,11 +208,11 @@ namespace FenbeNor.BaseControls.Controls
                                     // do not take this branch.
                                     if (dataField.DataAccessor.DataObject.GetType().Equals(typeof(Orders)))
                                     {
-                                        var Odrobj = dataField.DataAccessor.DataObject as Orders;
-                                        if (Odrobj.OrderType != null)
+                                        var order = dataField.DataAccessor.DataObject as Orders;
+                                        if (order.OrderType != null)
                                         {
                                             //To display LTP as MKT
-                                            if (Odrobj.OrderType.Contains("MKT") || Odrobj.OrderType.Equals("STOP"))
+                                            if (order.OrderType.Contains("MKT") || order.OrderType.Equals("STOP"))
                                             {
                                                 if (_sZeroReturn.Equals("MKT"))
                                                 {
@@ -224,7 +224,7 @@ namespace FenbeNor.BaseControls.Controls
                                             {
                                                 // Currency instruments show a zero with four
                                                 // decimals; all others show two.
-                                                if (Odrobj.IsCurrency)
+                                                if (order.IsCurrency)
                                                 {
                                                     sFormat = "0.0000";
                                                     return sFormat;
