@@ -462,11 +462,11 @@ namespace FenbeNor.BaseControls.Controls
                 {
                     string ExchSegment = string.Empty;
                     string Product = string.Empty;
-                    var getObj = Data as ICurrencyFinder;
-                    if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(getObj.UniqueSymbol))
+                    var currencyFinder = Data as ICurrencyFinder;
+                    if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(currencyFinder.UniqueSymbol))
                     {
-                        ExchSegment = CacheManager.CacheManager.GetInstrumentMaster[getObj.UniqueSymbol].StockItemData.ExDestination;
-                        Product = CacheManager.CacheManager.GetInstrumentMaster[getObj.UniqueSymbol].StockItemData.Product;
+                        ExchSegment = CacheManager.CacheManager.GetInstrumentMaster[currencyFinder.UniqueSymbol].StockItemData.ExDestination;
+                        Product = CacheManager.CacheManager.GetInstrumentMaster[currencyFinder.UniqueSymbol].StockItemData.Product;
                     }
                     // Only EQUITY and IPO products get pre-open markers. The product is empty when
                     // the symbol is not in the instrument master, so such rows end up in the else
@@ -478,7 +478,7 @@ namespace FenbeNor.BaseControls.Controls
                             // A marker appears only when there is size on the side but its price
                             // is zero. NSE shows "ATO"; BSE and MCX-SX show "MKT". Other exchanges
                             // stay blank.
-                            if (objTouchline.BuyEntrySize > 0 && objTouchline.BuyEntryPx == 0 && getObj != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(getObj.UniqueSymbol))
+                            if (objTouchline.BuyEntrySize > 0 && objTouchline.BuyEntryPx == 0 && currencyFinder != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(currencyFinder.UniqueSymbol))
                             {
                                 if (ExchSegment == "NSE")
                                     strentryPx = "ATO";
@@ -488,7 +488,7 @@ namespace FenbeNor.BaseControls.Controls
                         }
                         else
                         {
-                            if (objTouchline.SellEntrySize > 0 && objTouchline.SellEntryPx == 0 && getObj != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(getObj.UniqueSymbol))
+                            if (objTouchline.SellEntrySize > 0 && objTouchline.SellEntryPx == 0 && currencyFinder != null && CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(currencyFinder.UniqueSymbol))
                             {
                                 if (ExchSegment == "NSE")
                                     strentryPx = "ATO";
