@@ -17,9 +17,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
 {
     public partial class IPOOrderDetails : DevExpress.XtraEditors.XtraUserControl
     {
-        string Modval1;
-        string Modval2;
-        string Modval3;
+        string prevOrderValue1;
+        string prevOrderValue2;
+        string prevOrderValue3;
         string TotalValue;
         string lReqType;
         string _PaymentMode;
@@ -53,13 +53,13 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         public RemarksTextBox OrderStatus3 { get { return txtOrderStatus3; } }
 
         public string PrevOrderValue1
-        { get { return Modval1; } }
+        { get { return prevOrderValue1; } }
 
         public string PrevOrderValue2
-        { get { return Modval2; } }
+        { get { return prevOrderValue2; } }
 
         public string PrevOrderValue3
-        { get { return Modval3; } }
+        { get { return prevOrderValue3; } }
 
         public string PrevTotalValue
         { get { return TotalValue; } }
@@ -1677,7 +1677,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         // A leg 1 price of zero, a cut-off bid, is multiplied by lPrice, which is
                         // always 0 here.
                         txtValue1.Text = (lLegRecordInfo.BidQty * (lLegRecordInfo.BidPrice == 0 ? lPrice : lLegRecordInfo.BidPrice)).ToString();
-                        Modval1 = txtValue1.Text;
+                        prevOrderValue1 = txtValue1.Text;
                         txtOrderStatus1.Text = lLegRecordInfo.IpoBidStatus;
                         if (txtOrderStatus1.Text == "Accepted" | txtOrderStatus1.Text == "Requested")
                         {
@@ -1709,7 +1709,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         txtBid2.Text = lLegRecordInfo.BidQty.ToString();
                         txtPrice2.Text = lLegRecordInfo.BidPrice.ToString();
                         txtValue2.Text = (lLegRecordInfo.BidQty * lLegRecordInfo.BidPrice).ToString();
-                        Modval2 = (lLegRecordInfo.BidQty * lLegRecordInfo.BidPrice).ToString();
+                        prevOrderValue2 = (lLegRecordInfo.BidQty * lLegRecordInfo.BidPrice).ToString();
                         txtOrderStatus2.Text = lLegRecordInfo.IpoBidStatus;
                         if (txtOrderStatus2.Text == "Accepted" | txtOrderStatus2.Text == "Requested")
                         {
@@ -1740,7 +1740,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                         txtBid3.Text = lLegRecordInfo.BidQty.ToString();
                         txtPrice3.Text = lLegRecordInfo.BidPrice.ToString();
                         txtValue3.Text = (lLegRecordInfo.BidQty * lLegRecordInfo.BidPrice).ToString();
-                        Modval3 = (lLegRecordInfo.BidQty * lLegRecordInfo.BidPrice).ToString();
+                        prevOrderValue3 = (lLegRecordInfo.BidQty * lLegRecordInfo.BidPrice).ToString();
                         txtOrderStatus3.Text = lLegRecordInfo.IpoBidStatus.ToString();
                         if (txtOrderStatus3.Text == "Accepted" || txtOrderStatus3.Text == "Requested")
                         {
