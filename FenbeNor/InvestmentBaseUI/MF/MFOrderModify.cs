@@ -20,28 +20,28 @@ namespace FenbeNor.InvestmentBaseUI.MF
         /// <summary>
         /// Backing delegate for OnOperationCompleted; null while no listener is attached.
         /// </summary>
-        private OperationCompeled bf = null;
+        private OperationCompeled m_OperationCompleted = null;
         public event OperationCompeled OnOperationCompleted
         {
             add
             {
                 OperationCompeled oldHandler;
-                OperationCompeled currentHandler = bf;
+                OperationCompeled currentHandler = m_OperationCompleted;
 
-                // Lock-free add: retry until no other thread replaced bf between the read and the
+                // Lock-free add: retry until no other thread replaced m_OperationCompleted between the read and the
                 // swap, so a concurrent add or remove is not lost.
                 do
                 {
                     oldHandler = currentHandler;
                     OperationCompeled newHandler = (OperationCompeled)Delegate.Combine(oldHandler, value);
-                    currentHandler = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref bf, newHandler, oldHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref m_OperationCompleted, newHandler, oldHandler);
                 } while (currentHandler != oldHandler);
             }
 
             remove
             {
                 OperationCompeled oldHandler;
-                OperationCompeled currentHandler = bf;
+                OperationCompeled currentHandler = m_OperationCompleted;
 
                 // Same compare-and-swap retry as add; removing a handler that was never added
                 // leaves the list unchanged.
@@ -49,7 +49,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                 {
                     oldHandler = currentHandler;
                     OperationCompeled removeHandler = (OperationCompeled)Delegate.Remove(oldHandler, value);
-                    currentHandler = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref bf, removeHandler, oldHandler);
+                    currentHandler = System.Threading.Interlocked.CompareExchange<OperationCompeled>(ref m_OperationCompleted, removeHandler, oldHandler);
                 } while (currentHandler != oldHandler);
             }
         }
@@ -111,8 +111,8 @@ namespace FenbeNor.InvestmentBaseUI.MF
         /// </summary>
         void orderModifyFooter1_OnOperationCompleted(BaseObject Item, string Type)
         {
-            if (bf != null)
-                bf(Item, "MF OrderModify");
+            if (m_OperationCompleted != null)
+                m_OperationCompleted(Item, "MF OrderModify");
             (this.Parent as TxForm).Close();
         }
 
