@@ -165,7 +165,7 @@ namespace FenbeNor.InvestmentBaseUI.IPO
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem2;
         private string m_sRequestType;
         private FenbeNor.ObjectFactory.BaseObject m_RequestObj;
-        private FenbeNor.ObjectFactory.OperationCompeled ce;
+        private FenbeNor.ObjectFactory.OperationCompeled m_OperationCompleted;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup3;
     }

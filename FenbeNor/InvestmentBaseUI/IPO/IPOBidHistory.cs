@@ -17,39 +17,39 @@ namespace FenbeNor.InvestmentBaseUI.IPO
     {
         private BindingList<FenbeNor.ObjectFactory.BaseObject> m_DataBind = new BindingList<BaseObject>();
         /// <summary>
-        /// Adds and removes handlers without a lock: each pass combines onto a snapshot of ce and
-        /// retries until no other thread has replaced ce in between, so a concurrent subscribe is
+        /// Adds and removes handlers without a lock: each pass combines onto a snapshot of m_OperationCompleted and
+        /// retries until no other thread has replaced m_OperationCompleted in between, so a concurrent subscribe is
         /// never lost.
         /// </summary>
         public event OperationCompeled OperationCompleted
         {
             add
             {
-                OperationCompeled current = ce;
-                OperationCompeled oc;
+                OperationCompeled current = m_OperationCompleted;
+                OperationCompeled oldHandler;
                 do
                 {
-                    oc = current;
-                    OperationCompeled nc =
-                                (OperationCompeled)System.Delegate.Combine(oc, value);
+                    oldHandler = current;
+                    OperationCompeled newHandler =
+                                (OperationCompeled)System.Delegate.Combine(oldHandler, value);
                     // CompareExchange returns the value it found; if that differs from the
                     // snapshot, another thread won and the loop rebuilds from the newer list.
                     current = System.Threading.Interlocked.CompareExchange
-                        <FenbeNor.ObjectFactory.OperationCompeled>(ref ce, nc, oc);
-                } while (oc != current);
+                        <FenbeNor.ObjectFactory.OperationCompeled>(ref m_OperationCompleted, newHandler, oldHandler);
+                } while (oldHandler != current);
             }
             remove
             {
-                OperationCompeled current = ce;
-                OperationCompeled oc;
+                OperationCompeled current = m_OperationCompleted;
+                OperationCompeled oldHandler;
                 do
                 {
-                    oc = current;
-                    OperationCompeled nc =
-                                (OperationCompeled)System.Delegate.Remove(oc, value);
+                    oldHandler = current;
+                    OperationCompeled newHandler =
+                                (OperationCompeled)System.Delegate.Remove(oldHandler, value);
                     current = System.Threading.Interlocked.CompareExchange
-                        <FenbeNor.ObjectFactory.OperationCompeled>(ref ce, nc, oc);
-                } while (oc != current);
+                        <FenbeNor.ObjectFactory.OperationCompeled>(ref m_OperationCompleted, newHandler, oldHandler);
+                } while (oldHandler != current);
             }
         }
 
