@@ -47,15 +47,15 @@ namespace FenbeNor.BaseControls.Controls
         {
             add
             {
-                OnEditValueChanged productSelectedEvent = this.ProductSelectedEvent;
+                OnEditValueChanged currentHandler = this.ProductSelectedEvent;
                 while (true)
                 {
-                    OnEditValueChanged a = productSelectedEvent;
-                    OnEditValueChanged value2 = (OnEditValueChanged)Delegate.Combine(a, value);
+                    OnEditValueChanged oldHandler = currentHandler;
+                    OnEditValueChanged newHandler = (OnEditValueChanged)Delegate.Combine(oldHandler, value);
                     // CompareExchange returns the field's value before the call; if that equals
                     // the snapshot, the swap succeeded and the loop ends.
-                    productSelectedEvent = Interlocked.CompareExchange<OnEditValueChanged>(ref this.ProductSelectedEvent, value2, a);
-                    if (ReferenceEquals(productSelectedEvent, a))
+                    currentHandler = Interlocked.CompareExchange<OnEditValueChanged>(ref this.ProductSelectedEvent, newHandler, oldHandler);
+                    if (ReferenceEquals(currentHandler, oldHandler))
                     {
                         return;
                     }
@@ -63,15 +63,15 @@ namespace FenbeNor.BaseControls.Controls
             }
             remove
             {
-                OnEditValueChanged productSelectedEvent = this.ProductSelectedEvent;
+                OnEditValueChanged currentHandler = this.ProductSelectedEvent;
                 while (true)
                 {
-                    OnEditValueChanged source = productSelectedEvent;
-                    OnEditValueChanged value2 = (OnEditValueChanged)Delegate.Remove(source, value);
+                    OnEditValueChanged oldHandler = currentHandler;
+                    OnEditValueChanged newHandler = (OnEditValueChanged)Delegate.Remove(oldHandler, value);
                     // Same retry pattern as add; removing a handler that was never added leaves
                     // the list unchanged and still ends the loop.
-                    productSelectedEvent = Interlocked.CompareExchange<OnEditValueChanged>(ref this.ProductSelectedEvent, value2, source);
-                    if (ReferenceEquals(productSelectedEvent, source))
+                    currentHandler = Interlocked.CompareExchange<OnEditValueChanged>(ref this.ProductSelectedEvent, newHandler, oldHandler);
+                    if (ReferenceEquals(currentHandler, oldHandler))
                     {
                         return;
                     }

@@ -30,13 +30,13 @@ namespace FenbeNor.BaseControls.Controls
         {
             add
             {
-                OnEditValueChanged basketSegmentSelectedEvent = this.BasketSegmentSelectedEvent;
+                OnEditValueChanged currentHandler = this.BasketSegmentSelectedEvent;
                 while (true)
                 {
-                    OnEditValueChanged a = basketSegmentSelectedEvent;
-                    OnEditValueChanged value2 = (OnEditValueChanged)Delegate.Combine(a, value);
-                    basketSegmentSelectedEvent = Interlocked.CompareExchange<OnEditValueChanged>(ref this.BasketSegmentSelectedEvent, value2, a);
-                    if (ReferenceEquals(basketSegmentSelectedEvent, a))
+                    OnEditValueChanged oldHandler = currentHandler;
+                    OnEditValueChanged newHandler = (OnEditValueChanged)Delegate.Combine(oldHandler, value);
+                    currentHandler = Interlocked.CompareExchange<OnEditValueChanged>(ref this.BasketSegmentSelectedEvent, newHandler, oldHandler);
+                    if (ReferenceEquals(currentHandler, oldHandler))
                     {
                         return;
                     }
@@ -44,13 +44,13 @@ namespace FenbeNor.BaseControls.Controls
             }
             remove
             {
-                OnEditValueChanged basketSegmentSelectedEvent = this.BasketSegmentSelectedEvent;
+                OnEditValueChanged currentHandler = this.BasketSegmentSelectedEvent;
                 while (true)
                 {
-                    OnEditValueChanged source = basketSegmentSelectedEvent;
-                    OnEditValueChanged value2 = (OnEditValueChanged)Delegate.Remove(source, value);
-                    basketSegmentSelectedEvent = Interlocked.CompareExchange<OnEditValueChanged>(ref this.BasketSegmentSelectedEvent, value2, source);
-                    if (ReferenceEquals(basketSegmentSelectedEvent, source))
+                    OnEditValueChanged oldHandler = currentHandler;
+                    OnEditValueChanged newHandler = (OnEditValueChanged)Delegate.Remove(oldHandler, value);
+                    currentHandler = Interlocked.CompareExchange<OnEditValueChanged>(ref this.BasketSegmentSelectedEvent, newHandler, oldHandler);
+                    if (ReferenceEquals(currentHandler, oldHandler))
                     {
                         return;
                     }
