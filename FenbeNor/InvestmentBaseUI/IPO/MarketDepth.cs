@@ -291,10 +291,10 @@ namespace FenbeNor.InvestmentBaseUI.IPO
                 grdDepth.Selection.MultipleEnabled = false;
 
                 grdDepth.ShowNegative = GridSettings.ShowNegative;
-                foreach (Header ibleHeader in grdDepth.Headers)
+                foreach (Header header in grdDepth.Headers)
                 {
-                    ibleHeader.Appearance.RowFont = GridSettings.GridFont;
-                    ibleHeader.Appearance.ColumnCaptionFont = GridSettings.GridHeaderFont;
+                    header.Appearance.RowFont = GridSettings.GridFont;
+                    header.Appearance.ColumnCaptionFont = GridSettings.GridHeaderFont;
                 }
                 // This overrides the designer's true, so zero values are not shown in the grid.
                 grdDepth.ShowZeroValue = false;
