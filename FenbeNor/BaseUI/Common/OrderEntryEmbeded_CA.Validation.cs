@@ -445,7 +445,7 @@ namespace FenbeNor.BaseUI.Common
                     #endregion
 
                     #region Trigger Price Validation
-                    //Order is showing status as SB but as per system it should be B only
+                    //Fix for: Order is showing status as SB but as per system it should be B only
                     //The order is not showing negelect message
                     if (Side == "SELL" || Side == "SHORTSELL")
                     {
@@ -795,7 +795,7 @@ namespace FenbeNor.BaseUI.Common
                 }
                 else
                 {
-                    //Even though i am reopening the order entry window it is showing the last selecteds cript OE price and quantity
+                    //Fix for: Even though i am reopening the order entry window it is showing the last selecteds cript OE price and quantity
                     cmbScript.EditValue = null;
                 }
 
@@ -848,8 +848,8 @@ namespace FenbeNor.BaseUI.Common
                 // link keep their previous state.
                 if (cmbFillType.SelectedItem != null)
                 {
-                    //I've selected a fille type like "GTC upon Trade date" and validity date field is enabled
-                    //At the end of the month and year there are no trading holidays setuped for the following period fro NSEFNO and NSECD
+                    //Fix for: I've selected a fille type like "GTC upon Trade date" and validity date field is enabled
+                    //Fix for: At the end of the month and year there are no trading holidays setuped for the following period fro NSEFNO and NSECD
                     lnkTradingHolidays.Enabled = false;
                     // The holiday link is disabled first, and only the DATE case enables it again.
                     // Validity date is enabled for DATE alone, and every other session type,
@@ -881,8 +881,8 @@ namespace FenbeNor.BaseUI.Common
                         case (int)APIConstants.OrdSessionType.DATE: //"Date": 
                             {
                                 dtValidityDate.Enabled = true;
-                                //I've selected a fille type like "GTC upon Trade date" and validity date field is enabled
-                                //At the end of the month and year there are no trading holidays setuped for the following period fro NSEFNO and NSECD
+                                //Fix for: I've selected a fille type like "GTC upon Trade date" and validity date field is enabled
+                                //Fix for: At the end of the month and year there are no trading holidays setuped for the following period fro NSEFNO and NSECD
                                 lnkTradingHolidays.Enabled = true;
                                 lnkTradingHolidays.ForeColor = System.Drawing.Color.Blue;
                                 break;
@@ -934,8 +934,8 @@ namespace FenbeNor.BaseUI.Common
         {
             // The name is shown before the broker client is set for the investor.
             ShowInvestorName();
-            //During order entry, selected client code is getting deselected ("client" will be without any selection)
-            SetBrokerClientForInvestor(); //During order entry, selected client code is getting deselected ("client" will be without any selection)
+            //Fix for: During order entry, selected client code is getting deselected ("client" will be without any selection)
+            SetBrokerClientForInvestor(); //Fix for: During order entry, selected client code is getting deselected ("client" will be without any selection)
         }
 
         /// <summary>
@@ -975,24 +975,24 @@ namespace FenbeNor.BaseUI.Common
                         // 40 characters plus "...".
                         if (strTmp.Length > 40)
                         {
-                            //Stock Exchange Code : NSE, Product : EQUITY, Security : ACCELERATOR, then BROKER SELF A at login level, therefore OE screen throws error
+                            //Fix for: Stock Exchange Code : NSE, Product : EQUITY, Security : ACCELERATOR, then BROKER SELF A at login level, therefore OE screen throws error
                             if (lblInvestorName.InvokeRequired)
                             {
                                 lblInvestorName.Invoke(new MethodInvoker(() =>
                                 {
-                                    lblInvestorName.Text = string.Format("{0}...", strTmp.Substring(0, 40)); //While Placing Blank Order it throws Exception.
+                                    lblInvestorName.Text = string.Format("{0}...", strTmp.Substring(0, 40)); //Fix for: While Placing Blank Order it throws Exception.
                                     lblInvestorName.ToolTip = strTmp;
                                 }));
                             }
                             else
                             {
-                                lblInvestorName.Text = string.Format("{0}...", strTmp.Substring(0, 40)); //While Placing Blank Order it throws Exception.
+                                lblInvestorName.Text = string.Format("{0}...", strTmp.Substring(0, 40)); //Fix for: While Placing Blank Order it throws Exception.
                                 lblInvestorName.ToolTip = strTmp;
                             }
                         }
                         else
                         {
-                            //Stock Exchange Code : NSE, Product : EQUITY, Security : ACCELERATOR, then BROKER SELF A at login level, therefore OE screen throws error
+                            //Fix for: Stock Exchange Code : NSE, Product : EQUITY, Security : ACCELERATOR, then BROKER SELF A at login level, therefore OE screen throws error
                             if (lblInvestorName.InvokeRequired)
                             {
                                 lblInvestorName.Invoke(new MethodInvoker(() =>
