@@ -98,11 +98,11 @@ namespace FenbeNor.InvestmentBaseUI
                 // ALL is added first so that index 0, picked as the default below, means all
                 // exchanges.
                 BindingList<FenbenorEnum> exchanges = new BindingList<FenbenorEnum>();
-                FenbenorEnum allExchanges = new FenbenorEnum();
-                allExchanges.DisplayString = "ALL";
-                allExchanges.APISize = 4;
-                allExchanges.APIValue = "ALL";
-                exchanges.Add(allExchanges);
+                FenbenorEnum allEntry = new FenbenorEnum();
+                allEntry.DisplayString = "ALL";
+                allEntry.APISize = 4;
+                allEntry.APIValue = "ALL";
+                exchanges.Add(allEntry);
                 // ExchangeDictonary must hold NSE and BSE keys at load time. OnLoad has no catch,
                 // so a missing key throws out of loading.
                 exchanges.Add(CacheManager.CacheManager.ExchangeDictonary["NSE"]);
