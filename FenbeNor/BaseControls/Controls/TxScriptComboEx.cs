@@ -609,7 +609,7 @@ namespace FenbeNor.BaseControls.Controls
                 base.OnKeyPress(e);
                 // Enter triggers the attached command button only when the combo is visible and
                 // has a non-empty value.
-                if (e.KeyChar.Equals((char)Keys.Return) || e.KeyChar.Equals((char)Keys.Return))
+                if (e.KeyChar.Equals((char)Keys.Enter) || e.KeyChar.Equals((char)Keys.Enter))
                 {
                     if (_actionObject != null)
                     {
