@@ -344,10 +344,10 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     // 500. Whether lDisscQty / 100 truncates depends on the field's type, which
                     // this file does not declare.
                     var mincalc = IntQty * (lDisscQty / 100);
-                    var minDisclosedQty = mincalc / 100d;
+                    var minDiscQty = mincalc / 100d;
 
 
-                    if ((txtDisscQty.Enabled && txtDisscQty.Visible) && (Intdisscqty < minDisclosedQty))
+                    if ((txtDisscQty.Enabled && txtDisscQty.Visible) && (Intdisscqty < minDiscQty))
                     {
 
                         // The same lDisscQty / 100 value fills the placeholder in
