@@ -258,6 +258,18 @@ namespace FenbeNor.SmartUpdator
             
             #endregion
 
+            // A listed file whose MD5 differs from the CrcChecksum of the download list fails as a
+            // broken download does, before anything is installed.
+            FileInformations listed;
+            if (status == ProgressStatus.Complete && payload is string &&
+                _fileMap.TryGetValue(Path.GetFileName(payload.ToString()), out listed) &&
+                !string.IsNullOrEmpty(listed.CrcChecksum) &&
+                !string.Equals(new MD5Checksum().CalculateChecksum(payload.ToString()), listed.CrcChecksum, StringComparison.OrdinalIgnoreCase))
+            {
+                status = ProgressStatus.Error;
+                payload = new InvalidDataException(Path.GetFileName(payload.ToString()) + " does not match its checksum in the download list.");
+            }
+
             #region Abort Process...
 
             //stop/abort Downloading from Web

@@ -49,11 +49,13 @@ static class Harness
                 try
                 {
                     foreach (Form form in Application.OpenForms)
-                        if (form.GetType().Name == ""frmMain"")
+                        if (form.GetType().Name == ""MessageBoxForm"")
+                            form.Invoke((MethodInvoker)form.Close);
+                        else if (form.GetType().Name == ""frmMain"")
                             form.Invoke((MethodInvoker)delegate
                             {
                                 foreach (Control control in form.Controls)
-                                    if (control is Button && control.Enabled && (control.Text == ""&Download Update(s)"" || control.Text == ""&Start""))
+                                    if (control is Button && control.Enabled && (control.Text == ""&Download Update(s)"" || control.Text == ""&Start"" || control.Text == ""&Exit""))
                                         ((Button)control).PerformClick();
                             });
                 }
@@ -71,6 +73,36 @@ static class Harness
         [Fact]
         public void Update_from_the_server_replaces_the_changed_file_keeps_the_unchanged_one_and_starts_the_program()
         {
+            Update("new", (install, marker) =>
+            {
+                for (int i = 0; i < 300 && !File.Exists(marker); i++)
+                    Thread.Sleep(100);
+
+                Assert.Equal("new", File.ReadAllText(Path.Combine(install, "changed.txt")));
+                Assert.Equal("old", File.ReadAllText(Path.Combine(install, "Backups", "changed.txt")));
+                Assert.Equal(new DateTime(2001, 1, 1), File.GetLastWriteTime(Path.Combine(install, "same.txt")));
+                Assert.Equal("2.0.0.0", InstalledVersion(install));
+                Assert.True(File.Exists(marker), "the configured program was not started");
+            });
+        }
+
+        [Fact]
+        public void A_downloaded_file_that_differs_from_its_listed_checksum_is_not_installed()
+        {
+            Update("not what the list says", (install, marker) =>
+            {
+                Assert.Equal("old", File.ReadAllText(Path.Combine(install, "changed.txt")));
+                Assert.Equal("1.0.0.0", InstalledVersion(install));
+                Assert.False(File.Exists(marker), "the configured program was started");
+            });
+        }
+
+        /// <summary>
+        /// Runs the updater against a server whose version 2.0.0.0 lists changed.txt as "new" and
+        /// same.txt as it is installed, serving changedOnServer for changed.txt, then checks.
+        /// </summary>
+        static void Update(string changedOnServer, Action<string, string> check)
+        {
             string root = Path.Combine(Path.GetTempPath(), "updater" + Guid.NewGuid().ToString("N"));
             string install = Path.Combine(root, "install");
             string gwsbin = Path.Combine(root, "site", "gwsbin");
@@ -83,8 +115,7 @@ static class Harness
             ProgramHarness.Install(install, "FenbeNor.SmartUpdator.exe", Harness);
             File.WriteAllText(Path.Combine(install, "changed.txt"), "old");
             File.WriteAllText(Path.Combine(install, "same.txt"), "same");
-            DateTime installedTime = new DateTime(2001, 1, 1);
-            File.SetLastWriteTime(Path.Combine(install, "same.txt"), installedTime);
+            File.SetLastWriteTime(Path.Combine(install, "same.txt"), new DateTime(2001, 1, 1));
 
             int port = FreePort();
             ServerConfigMaster servers = new ServerConfigMaster();
@@ -110,6 +141,7 @@ static class Harness
                 ListedFile("changed.txt", md5.CalculateChecksum(Path.Combine(gwsbin, "2.0.0.0", "changed.txt"))) +
                 ListedFile("same.txt", md5.CalculateChecksum(Path.Combine(gwsbin, "2.0.0.0", "same.txt"))) +
                 "</FilesList></DownloadList>");
+            File.WriteAllText(Path.Combine(gwsbin, "2.0.0.0", "changed.txt"), changedOnServer);
 
             HttpListener server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -119,22 +151,20 @@ static class Harness
             try
             {
                 ProgramHarness.Run(install, 120000, "updater");
-                for (int i = 0; i < 300 && !File.Exists(marker); i++)
-                    Thread.Sleep(100);
-
-                Assert.Equal("new", File.ReadAllText(Path.Combine(install, "changed.txt")));
-                Assert.Equal("old", File.ReadAllText(Path.Combine(install, "Backups", "changed.txt")));
-                Assert.Equal(installedTime, File.GetLastWriteTime(Path.Combine(install, "same.txt")));
-                using (StreamReader reader = new StreamReader(Path.Combine(install, "CFG", "DataSource", "StartupConfig.xml")))
-                {
-                    Assert.Equal("2.0.0.0", ((StartupConfig)new XmlSerializer(typeof(StartupConfig)).Deserialize(reader)).CurrentVersion);
-                }
-                Assert.True(File.Exists(marker), "the configured program was not started");
+                check(install, marker);
             }
             finally
             {
                 server.Close();
                 try { Directory.Delete(root, true); } catch (IOException) { }
+            }
+        }
+
+        static string InstalledVersion(string install)
+        {
+            using (StreamReader reader = new StreamReader(Path.Combine(install, "CFG", "DataSource", "StartupConfig.xml")))
+            {
+                return ((StartupConfig)new XmlSerializer(typeof(StartupConfig)).Deserialize(reader)).CurrentVersion;
             }
         }
 
