@@ -165,7 +165,9 @@ namespace FenbeNor.DataLayer
 
                 }
 
-                searchhostip = StreamingIP.ToLower().IndexOf((".com").ToLower());
+                // Without a streaming server the streaming address and port keep their values, and
+                // the main host, proxy, ports and flags below are still updated.
+                searchhostip = StreamingIP == null ? -1 : StreamingIP.ToLower().IndexOf((".com").ToLower());
 
                 if (searchhostip != -1) // if the host ip is a domain, get the IP
                 {
@@ -174,7 +176,7 @@ namespace FenbeNor.DataLayer
                     // DNS answer.
                     mStreamingIP = hostDetail.AddressList[0];
                 }
-                else
+                else if (StreamingIP != null)
                 {
                     mStreamingIP = System.Net.IPAddress.Parse(StreamingIP);
                 }
@@ -193,29 +195,30 @@ namespace FenbeNor.DataLayer
                     mhostip = System.Net.IPAddress.Parse(hostip);
                 }
 
-                // A null proxy ip throws here too, so a setup with no proxy at all never reaches
-                // the port and flag assignments.
-                searchProxyip = Proxyip.ToLower().IndexOf((".com").ToLower());
+                // Without a proxy its address and port keep their values and the proxy is off.
+                searchProxyip = Proxyip == null ? -1 : Proxyip.ToLower().IndexOf((".com").ToLower());
 
                 if (searchProxyip != -1) // if the Proxy ip is a domain, get the IP
                 {
                     IPHostEntry proxyDetail = Dns.GetHostByName(Proxyip);
                     mProxyip = proxyDetail.AddressList[0];
                 }
-                else
+                else if (Proxyip != null)
                 {
                     mProxyip = System.Net.IPAddress.Parse(Proxyip);
                 }
 
                 // short.Parse accepts only values up to 32767; a port such as 50000 throws
                 // OverflowException and the remaining fields keep their old values.
-                mStreamingPort = short.Parse(StreamingPort);
+                if (StreamingPort != null)
+                    mStreamingPort = short.Parse(StreamingPort);
                 mhostport = short.Parse(hostport);
-                mProxyport = short.Parse(Proxyport);
+                if (Proxyport != null)
+                    mProxyport = short.Parse(Proxyport);
 
                 // The exact "YES" or any casing of "true" counts as enabled; everything else,
                 // including "yes", counts as disabled.
-                if (IsEnabled == "YES" || (IsEnabled.ToLower()=="true"))
+                if (IsEnabled == "YES" || (IsEnabled != null && IsEnabled.ToLower()=="true"))
                 {
                     mproxytype = true;
                 }

@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using FenbeNor.DataLayer;
+using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
 using FenbeNor.ObjectFactory.Strategies;
 using Xunit;
@@ -356,6 +357,17 @@ namespace FenbeNor.Tests
                 StreamHandler.WebInteractiveContext = null;
                 streamListener.Stop();
             }
+        }
+
+        [Fact]
+        public void Mtas_configuration_without_a_streaming_server_or_proxy_still_takes_the_main_server()
+        {
+            Cache.ServerConfigMaster.MTASServerDetails.Add("Main", new ServerConfig { ServerName = "Main", IPAddress = "10.1.2.3", Port = 9000, SSLEnabled = true });
+
+            MTASConfiguration.UpdateConfig("U1", "S1");
+
+            Assert.Equal(new object[] { IPAddress.Parse("10.1.2.3"), (short)9000, true, false },
+                new object[] { MTASConfiguration.mhostip, MTASConfiguration.mhostport, MTASConfiguration.mSSLtype, MTASConfiguration.mproxytype });
         }
     }
 }
