@@ -140,9 +140,8 @@ namespace FenbeNor.DataLayer
                         {
                             CopyStream(inMemoryStream, outZStream);
                             outZStream.finish();
-                            // Bytes above 127 become '?' under ASCII, so only ASCII text comes
-                            // back intact.
-                            outTemp = Encoding.ASCII.GetString(outMemoryStream.ToArray());
+                            // The text is read as UTF-8, the encoding the messages' text is packed in.
+                            outTemp = Encoding.UTF8.GetString(outMemoryStream.ToArray());
                         }
                     }
                 }

@@ -369,5 +369,15 @@ namespace FenbeNor.Tests
             Assert.Equal(new object[] { IPAddress.Parse("10.1.2.3"), (short)9000, true, false },
                 new object[] { MTASConfiguration.mhostip, MTASConfiguration.mhostport, MTASConfiguration.mSSLtype, MTASConfiguration.mproxytype });
         }
+
+        [Fact]
+        public void Decompressed_text_keeps_its_accented_letters()
+        {
+            byte[] packed;
+            new CompressionStramLib().CompressData(Encoding.UTF8.GetBytes("Soci\u00e9t\u00e9 G\u00e9n\u00e9rale"), out packed);
+            string text;
+            new CompressionStramLib().DecompressData(packed, out text);
+            Assert.Equal("Soci\u00e9t\u00e9 G\u00e9n\u00e9rale", text);
+        }
     }
 }
