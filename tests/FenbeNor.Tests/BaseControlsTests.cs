@@ -225,6 +225,16 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void Clearing_a_price_tells_the_subscribers()
+        {
+            int raised = 0;
+            PriceTextBox price = new PriceTextBox { EditValue = 12.5m };
+            price.EditValueChanged += delegate { raised++; };
+            price.EditValue = null;
+            Assert.Equal(1, raised);
+        }
+
+        [Fact]
         public void Closing_from_a_hosted_control_closes_its_window_and_leaves_the_owner_open()
         {
             using (Form owner = new Form())

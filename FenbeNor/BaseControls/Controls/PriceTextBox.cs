@@ -150,8 +150,8 @@ namespace FenbeNor.BaseControls.Controls
             try
             {
                 long price = 0;
-                // A null EditValue never reaches base.OnEditValueChanged, so clearing the box
-                // raises no EditValueChanged. Errors are swallowed.
+                // A null EditValue, as when the box is cleared, also raises EditValueChanged.
+                // Errors are swallowed.
                 if (this.EditValue != null)
                 {
                     // Text that is not a whole number, such as 12.5, fails TryParse and leaves
@@ -159,6 +159,10 @@ namespace FenbeNor.BaseControls.Controls
                     long.TryParse(this.EditValue.ToString(), out price);
                     if ((price * 1000) <= Int64.MaxValue)
                         base.OnEditValueChanged();
+                }
+                else
+                {
+                    base.OnEditValueChanged();
                 }
             }
             catch { }
