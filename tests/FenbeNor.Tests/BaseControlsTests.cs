@@ -225,13 +225,22 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
-        public void Clearing_a_price_tells_the_subscribers()
+        public void Clearing_a_price_or_a_fund_transaction_type_tells_the_subscribers()
         {
             int raised = 0;
             PriceTextBox price = new PriceTextBox { EditValue = 12.5m };
             price.EditValueChanged += delegate { raised++; };
             price.EditValue = null;
             Assert.Equal(1, raised);
+
+            TxMFTransactionTypeCombo type = new TxMFTransactionTypeCombo();
+            type.Properties.DataSource = new BindingList<FenbenorEnum> { Item("SIP") };
+            type.Properties.DisplayMember = type.Properties.ValueMember = Cache.DisplayString;
+            type.EditValue = "SIP";
+            type.EditValueChanged += delegate { raised++; };
+            type.EditValue = null;
+            Assert.Equal(2, raised);
+            Assert.Null(type.SelectedItem);
         }
 
         [Fact]

@@ -68,12 +68,9 @@ namespace FenbeNor.BaseControls.Controls
             {
                 //Get Selected Row
                 _selectedObject = GetSelectedDataRow() as FenbenorEnum;
-                // EditValueChanged reaches subscribers only when the value resolves to a bound
-                // row, so clearing the selection or entering an unmatched value raises no event.
-                if (_selectedObject != null)
-                {
-                    base.OnEditValueChanged();
-                }
+                // EditValueChanged reaches subscribers for every value, so clearing the selection
+                // or entering an unmatched value leaves SelectedItem null and says so.
+                base.OnEditValueChanged();
             }
             catch(Exception Ex)
             {
