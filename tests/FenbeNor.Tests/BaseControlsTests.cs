@@ -244,6 +244,25 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void An_instrument_combo_refuses_unknown_text_once_new_entries_are_turned_off()
+        {
+            ApplicationSettingsMaster oldSettings = Cache.ApplicationSettings;
+            try
+            {
+                Cache.ApplicationSettings = new ApplicationSettingsMaster();
+                TxScriptComboEx script = new TxScriptComboEx();
+                script.AllowNewObject = false;
+                script.Text = "ZZZ";
+                script.DoValidate();
+                Assert.Null(script.EditValue);
+            }
+            finally
+            {
+                Cache.ApplicationSettings = oldSettings;
+            }
+        }
+
+        [Fact]
         public void Closing_from_a_hosted_control_closes_its_window_and_leaves_the_owner_open()
         {
             using (Form owner = new Form())

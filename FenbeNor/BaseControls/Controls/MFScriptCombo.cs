@@ -187,10 +187,10 @@ namespace FenbeNor.BaseControls.Controls
         private void RegisterNewValueProcess()
         {
             // The handler is removed before it is added, so setting AllowNewObject to true several
-            // times still attaches it only once.
+            // times still attaches it only once, and setting it to false leaves none.
+            this.ProcessNewValue -= new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.Script_ProcessNewValue);
             if (this.m_IsAllowNewObject == true)
             {
-                this.ProcessNewValue -= new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.Script_ProcessNewValue);
                 this.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.Script_ProcessNewValue);
             }
         }

@@ -123,8 +123,8 @@ namespace FenbeNor.BaseControls.Controls
         public bool AllowNewObject
         {
             get { return m_IsAllowNewObject; }
-            // Setting false does not detach the handler already attached; only a true value
-            // changes the subscription.
+            // Setting false detaches the handler, so typed values that match no instrument are
+            // refused again.
             set { m_IsAllowNewObject = value; RegisterNewValueProcess(); }
         }
         /// <summary>
@@ -493,10 +493,10 @@ namespace FenbeNor.BaseControls.Controls
         private void RegisterNewValueProcess()
         {
             // Removing before adding keeps exactly one handler however many times AllowNewObject
-            // is set to true.
+            // is set to true, and none once it is set to false.
+            ProcessNewValue -= Script_ProcessNewValue;
             if (m_IsAllowNewObject)
             {
-                ProcessNewValue -= Script_ProcessNewValue;
                 ProcessNewValue += Script_ProcessNewValue;
             }
         }
