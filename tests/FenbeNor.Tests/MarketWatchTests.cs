@@ -175,6 +175,31 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The calculator's European call and put discount the price by the dividend yield alone (e^-qT), so that
+        /// with a rate of 8% and a yield of 2% they keep put-call parity.
+        /// </summary>
+        [Fact]
+        public void The_option_calculators_european_price_discounts_by_the_dividend_yield()
+        {
+            using (OptionCalc calc = new OptionCalc())
+            {
+                foreach (var input in new[] { new[] { "edtCurrentPrice", "106" }, new[] { "edtStrikePrice", "90" }, new[] { "edtIntRate", "8" }, new[] { "edtDividentYield", "2" }, new[] { "edtVolatility", "25" } })
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, input[0]).Text = input[1];
+                Field<DevExpress.XtraEditors.BaseEdit>(calc, "LookUpExerciseType").EditValue = "European";
+                Field<DevExpress.XtraEditors.BaseEdit>(calc, "dtValuation").EditValue = new System.DateTime(2026, 12, 15);
+                Field<DevExpress.XtraEditors.BaseEdit>(calc, "dtExercise").EditValue = new System.DateTime(2027, 3, 25);
+                var shown = new List<string>();
+                foreach (string type in new[] { "Call", "Put" })
+                {
+                    Field<DevExpress.XtraEditors.BaseEdit>(calc, "LookUpOptType").EditValue = type;
+                    calc.GetType().GetMethod("cmdCompute_Click_1", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calc, new object[] { null, System.EventArgs.Empty });
+                    shown.Add(Field<DevExpress.XtraEditors.BaseEdit>(calc, "edtOptionPrice").Text);
+                }
+                Assert.Equal(new[] { "17.85837", "0.48646" }, shown);
+            }
+        }
+
         static readonly FenbeNor.MessageFormatter.FieldList Swap = new FenbeNor.MessageFormatter.FieldList { IsSwapAllowed = "Y" };
 
         /// <summary>

@@ -329,12 +329,12 @@ namespace FenbeNor.BaseUI.Common
                 // decimals.
                 if (isCall == true)
                 {
-                    option_Option = Math.Round((curPrice * Math.Exp((dividend - intRate) * timeExpire) * CND(d1)) - (strkPrice * Math.Exp(-intRate * timeExpire) * CND(d2)), 5);
+                    option_Option = Math.Round((curPrice * Math.Exp(-dividend * timeExpire) * CND(d1)) - (strkPrice * Math.Exp(-intRate * timeExpire) * CND(d2)), 5);
                     return option_Option;
                 }
                 else
                 {
-                    ePower1 = Math.Exp((dividend - intRate) * timeExpire) * CND(-d1);
+                    ePower1 = Math.Exp(-dividend * timeExpire) * CND(-d1);
                     ePower2 = Math.Exp(-intRate * timeExpire) * CND(-d2);
                     callPUTValue = (strkPrice * ePower2) - (curPrice * ePower1);
                     option_Option = Math.Round(callPUTValue, 5);
