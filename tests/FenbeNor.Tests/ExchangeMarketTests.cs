@@ -296,5 +296,22 @@ namespace FenbeNor.Tests
                 Assert.Equal(13.35, System.Convert.ToDouble(Find<DevExpress.XtraEditors.BaseEdit>(detail, "edtStockPrice").EditValue), 2);
             }
         }
+
+        /// <summary>
+        /// A strategy of the finder priced from its CSE option picks the option's symbol, expiry and strike in the
+        /// pricing calculator's header while the header stands on another exchange (NSE).
+        /// </summary>
+        [Fact]
+        public void A_strategy_of_another_exchange_picks_its_symbol_in_the_option_pricing_header()
+        {
+            using (MainWindows windows = new MainWindows())
+            {
+                AcmeAndItsCall();
+                var header = new FenbeNor.BaseUI.Common.OptionPricingCalculatorlHeader();
+                Find<DevExpress.XtraEditors.BaseEdit>(header, "cmbExchange").EditValue = "NSE";
+                header.ImportDefaults(new FenbeNor.ObjectFactory.Strategies.StrategyFinderResponseSpreadout { Exchange = "CSE", USymbol = "ACME2703C90", ExpiryMonth = "2027-03-25", StrikePrice = 90 });
+                Assert.Equal(new object[] { "CSE", "ACME.N0000", "25Mar2027", "90.00" }, new[] { "cmbExchange", "cmbSymbol", "cmbExpiryDate", "cmbPrice" }.Select(box => Find<DevExpress.XtraEditors.BaseEdit>(header, box).EditValue));
+            }
+        }
     }
 }

@@ -146,6 +146,10 @@ namespace FenbeNor.BaseUI.Common
                     cmbProduct.BindControl(cmbExchange.Text, new System.String[] { Constants.PRODUCT_OPTSTK, Constants.PRODUCT_OPTIDX }, false);
                     cmbProduct.EditValue = cmbProduct.Properties.GetDataSourceValue(cmbProduct.Properties.ValueMember, 0);
                     StrategyFinderResponseSpreadout objResponse = data as StrategyFinderResponseSpreadout;
+                    // Assigning the exchange raises its change handler when the value differs, and
+                    // that handler clears product, symbol, expiry and strike, so it comes before the
+                    // symbol, expiry and strike are set.
+                    cmbExchange.EditValue = objResponse.Exchange;
                     // The key must match the instrument-master key format exactly: exchange, then
                     // "-13-", then the underlying symbol. If the key is not in the cache, the
                     // symbol is left as it is.
@@ -154,9 +158,6 @@ namespace FenbeNor.BaseUI.Common
                     {
                         cmbSymbol.EditValue = CacheManager.CacheManager.GetInstrumentMaster[strKey].StockItemData.ExchangeSymbol;
                     }
-                    // Assigning the exchange raises its change handler when the value differs, and
-                    // that handler clears product, symbol, expiry and strike.
-                    cmbExchange.EditValue = objResponse.Exchange;
                     // Convert.ToDateTime parses with the current culture. The result is
                     // reformatted as ddMMMyyyy, the same form SortDate treats as a date.
                     DateTime result = Convert.ToDateTime(objResponse.ExpiryMonth);
