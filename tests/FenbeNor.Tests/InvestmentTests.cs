@@ -138,6 +138,37 @@ namespace FenbeNor.Tests
                 Cache.LanguageResource = oldLanguage;
             }
         }
+
+        /// <summary>
+        /// A check that cannot show its message (a language file's message without its "~caption") still stops the
+        /// fund order.
+        /// </summary>
+        [Fact]
+        public void A_mutual_fund_order_whose_check_fails_on_a_message_without_its_caption_is_not_valid()
+        {
+            Manager oldLanguage = Cache.LanguageResource;
+            try
+            {
+                string folder = Path.Combine(Path.GetTempPath(), "inv" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+                Directory.CreateDirectory(folder);
+                using (ResourceWriter writer = new ResourceWriter(folder + "English.resources"))
+                    writer.AddResource("MF_VALIDATE_BANK", "Please Choose a Bank");
+                Cache.LanguageResource = new Manager();
+                Cache.LanguageResource.ResourceManager(ResourceTypes.GloballyDefined, "English", "en-US", folder);
+                MFOrderEntry entry = new MFOrderEntry();
+                TransactionDetail transaction = Part<TransactionDetail>(entry, "ObjTransactionDetail");
+                Part<SchemeDetails>(entry, "ObjSchemeDetails").ObjSchemeName.Text = "Growth Fund";
+                Part<FenbeNor.BaseControls.Controls.CheckBox>(entry, "chkTermsAndConditions").Checked = true;
+                transaction.ObjTxnType.Text = "Purchase";
+                transaction.ObjAmount.Text = "5000";
+                Part<DPDetails>(entry, "ObjDPDetails").ObjBankAccount.Text = "";
+                Assert.Equal("False:", Validate(entry.CheckValidation));
+            }
+            finally
+            {
+                Cache.LanguageResource = oldLanguage;
+            }
+        }
             [Fact]
         public void The_fund_modify_footer_offers_a_plans_frequency_day_and_instalments_only_with_the_plan_layout()
         {

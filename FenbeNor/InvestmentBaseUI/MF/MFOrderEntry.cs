@@ -1470,8 +1470,8 @@ namespace FenbeNor.InvestmentBaseUI.MF
         /// <summary>
         /// Checks run in a fixed order, and the first failure shows its message, focuses the field
         /// and returns false. Each message resource has the form "text~caption", and a resource
-        /// without '~' throws when the caption is read. An exception is logged, and IsValid is
-        /// still true at that point.
+        /// without '~' throws when the caption is read. An exception is logged and the order
+        /// counts as not valid.
         /// </summary>
         public virtual bool CheckValidation()
         {
@@ -1644,6 +1644,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
             catch (Exception Ex)
             {
                 Log4FenbeNor.LogError(Ex.ToString());
+                IsValid = false;
             }
             return IsValid;
         }
