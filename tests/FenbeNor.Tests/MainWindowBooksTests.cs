@@ -135,6 +135,49 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// Cancelled from the local book through its old cancel, an option order whose symbol is no instrument key is
+        /// found through its derived key (exchange, symbol, and the display symbol's eight characters after the
+        /// first), and its cancel is raised.
+        /// </summary>
+        [Fact]
+        public void The_old_cancel_of_the_local_book_raises_the_cancel_of_an_option_found_by_its_derived_key()
+        {
+            using (var terminal = new MenuDispatcherTests.Terminal())
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                Dictionary<string, InstrumentMaster> oldMaster = Cache.GetInstrumentMaster;
+                Orders oldSelected = Cache.TransactionLocalOrderBookSelectedItem;
+                try
+                {
+                    terminal.Click("MNU_LOCALORDERBOOK");
+                    var book = (TransactionBooks)terminal.Panels("LocalOrderBook").Single().ControlContainer.Controls[0];
+                    InstrumentMaster call = new InstrumentMaster();
+                    call.StockItemData.UniqueSymbol = call.StockItemData.UniqueSymbolAPI = "CSE-13-ACME2703C90";
+                    call.StockItemData.ExDestination = "CSE";
+                    call.StockItemData.Product = "OPTSTK";
+                    Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster> { { "CSE-13-ACME2703C90", call } };
+                    Cache.DerivativeCustomKey["CSEACME25MAR202"] = "CSE-13-ACME2703C90";
+                    Cache.TransactionLocalOrderBookSelectedItem = new Orders { OrderID = "1000004", ClientID = "INV001", ExDestination = "CSE", Product = "13", Symbol = "ACME", DisplaySymbol = "A25MAR2027C90", Side = "BUY", OrderStatus = "PENDING" };
+                    var sent = new List<Orders>();
+                    book.OperationCompleted += (item, type) => sent.Add((Orders)item);
+                    // The user answers Yes to the confirmation.
+                    user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => ((DevExpress.XtraEditors.SimpleButton)typeof(FenbeNor.BaseControls.Controls.TxXtraMessageBox).GetField("btn1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).PerformClick()); };
+                    user.Start();
+
+                    typeof(TransactionBooks).GetMethod("headerBookDetails1_OnCancelClicked_Old", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                    Orders cancel = Assert.Single(sent);
+                    Assert.Equal(new[] { "1000004", "13", "CSE-13-ACME2703C90" }, new[] { cancel.OrderID, cancel.Product, cancel.Symbol });
+                }
+                finally
+                {
+                    Cache.GetInstrumentMaster = oldMaster;
+                    Cache.TransactionLocalOrderBookSelectedItem = oldSelected;
+                    Cache.DerivativeCustomKey.Remove("CSEACME25MAR202");
+                }
+            }
+        }
+
+        /// <summary>
         /// Copy Order of the dealer book opens the order entry filled with the selected order: its symbol, side,
         /// quantity, price and investor.
         /// </summary>

@@ -66,11 +66,11 @@ namespace FenbeNor.BaseUI.Common
                                     string instrumenttoken = null;
                                     string keyorigin = null;
                                     InstrumentMaster instrument = null;
-                                    if (RequestType == "MNU_LOCALORDERBOOK")
+                                    if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol))
                                     {
                                         // The order's Symbol is used directly as the instrument
-                                        // master key. When it is absent, keyorigin stays null and
-                                        // the derived-key lookup below is what runs.
+                                        // master key. When it is absent, the derivation below
+                                        // builds the key for the derived-key lookup.
                                         if (CacheManager.CacheManager.GetInstrumentMaster.ContainsKey(CacheManager.CacheManager.TransactionLocalOrderBookSelectedItem.Symbol))
                                         {
 
