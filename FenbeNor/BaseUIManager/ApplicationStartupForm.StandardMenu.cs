@@ -663,7 +663,7 @@ namespace FenbeNor.BaseUIManager
                     var item = barManager.Items["MNU_STRATEGY"];
                     if (null != item)
                     {
-                        barManager.Items["MNU_STRATEGY"].Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                        barManager.Items["MNU_STRATEGY"].Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                     }
                 }
 

@@ -86,6 +86,35 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void The_standard_menu_shows_the_strategies_to_a_user_whose_products_allow_them()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "DataSource");
+            BesideTheProgram.Put(Path.Combine("Resources", "MenuSmallIcons.resources"));
+            string productMap = Cache.UserContext.ProductMap;
+            try
+            {
+                Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Path.Combine(data, "ApplicationSetings.xml"));
+                Cache.LoadEnumMasterDB(Path.Combine(data, "FenbeNorEnums.xml"));
+                Cache.LoadExchangeProductDB(Path.Combine(data, "ProductMap.xml"));
+                Cache.UserContext.ProductMap = "00-04"; // the CSE strategies
+                typeof(FenbeNor.Controller.AppController).GetMethod("ApplyProductMap", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                var menu = new Dictionary<string, FenbeNorMenuMaster>
+                {
+                    { "MNU_ANALYSIS", new FenbeNorMenuMaster { MenuID = "MNU_ANALYSIS", Text = "Analysis", MenuType = MenuTypes.SubTab } },
+                    { "MNU_STRATEGY", new FenbeNorMenuMaster { MenuID = "MNU_STRATEGY", Text = "Strategies", MenuType = MenuTypes.MenuAndSubItemGroup, ParentMenuID = "MNU_ANALYSIS" } },
+                };
+                ApplicationStartupForm main = windows.New();
+                main.LoadStandardMenu(menu);
+                var bars = (DevExpress.XtraBars.BarManager)typeof(ApplicationStartupForm).GetField("barManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.Equal(DevExpress.XtraBars.BarItemVisibility.Always, bars.Items["MNU_STRATEGY"].Visibility);
+            }
+            finally
+            {
+                Cache.UserContext.ProductMap = productMap;
+            }
+        }
+
+        [Fact]
         public void A_workspace_panel_gets_back_the_screen_saved_under_its_key()
         {
             ApplicationStartupForm main = windows.New();
