@@ -140,10 +140,20 @@ namespace FenbeNor.BaseUIManager
                         bT = this.barManager.Items["MNU_USER_DEFINED_MARKETS"] as BarSubItem;
                     }
 
-                    // The workspace submenu is created only when the root menu is empty. If other
-                    // workspaces already have submenus and this one does not, the loop below finds
-                    // no match and no entry is added.
-                    if (bT.ItemLinks.Count == 0)
+                    // The workspace submenu is created when none is named after this workspace
+                    // yet, as CreateWorkspaceMenu checks it, so the loop below finds it.
+                    bool blWSFound = false;
+                    foreach (BarItemLink it in bT.ItemLinks)
+                    {
+                        if (it.Item.Name == WorkspaceName)
+                        {
+                            blWSFound = true;
+
+                            break;
+                        }
+                    }
+
+                    if (blWSFound == false)
                     {
                         BarSubItem bsub = CreateBarSubMenuItem(WorkspaceName, "MNU_USER_DEFINED_MARKETS", 78);
 

@@ -115,6 +115,27 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_watch_panel_restored_into_a_workspace_that_has_no_submenu_yet_is_listed_under_its_own()
+        {
+            string cfg = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG");
+            BesideTheProgram.Put(Path.Combine("Resources", "MenuSmallIcons.resources"));
+            Cache.ApplicationSettings = Cache.LoadApplicationSettingsDB(Path.Combine(cfg, "DataSource", "ApplicationSetings.xml"));
+            Cache.ApplicationSettings.CreatePanelMarketwatch = true;
+            Cache.LoadMenuMasterDB(Path.Combine(cfg, "DataSource", "MenuMaster.xml"));
+            ApplicationStartupForm main = windows.New();
+            main.LoadRibbonMenu(Cache.MenuDB.Menu["INVESTOR"]);
+            // As workspaces WS1 and WS2, which the menu does not list yet, restore their saved watch panels in turn.
+            main.GetUIControl("MARKETWATCH", "BANKS", null, "WS1");
+            main.GetUIControl("MARKETWATCH", "METALS", null, "WS2");
+            RibbonControl ribbon = (RibbonControl)typeof(ApplicationStartupForm).GetField("ribbon", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            var markets = (DevExpress.XtraBars.BarSubItem)ribbon.Items["MNU_USER_DEFINED_MARKETS"];
+            Func<string, IEnumerable<string>> watches = ws => markets.ItemLinks.Where(l => l.Item.Name == ws)
+                .SelectMany(l => ((DevExpress.XtraBars.BarSubItem)l.Item).ItemLinks.Select(w => w.Item.Name));
+            Assert.Equal(new[] { "BANKS" }, watches("WS1"));
+            Assert.Equal(new[] { "METALS" }, watches("WS2"));
+        }
+
+        [Fact]
         public void A_workspace_panel_gets_back_the_screen_saved_under_its_key()
         {
             ApplicationStartupForm main = windows.New();
