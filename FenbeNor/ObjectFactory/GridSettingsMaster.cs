@@ -158,8 +158,10 @@ namespace FenbeNor.ObjectFactory
 
         ~GridSettingsMaster()
         {
-            // Dispose also disposes any Font passed to a constructor, so that font must not be
-            // used elsewhere after this object is finalized.
+            // The fonts come from the caller and may still be drawn with by a control, so the
+            // finalizer lets go of them without disposing them; only an explicit Dispose does.
+            GridFont = null;
+            GridHeaderFont = null;
             Dispose();
         }
         /// <summary>

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
+using System.Threading;
 using Dapfor.Net.Data;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
@@ -148,5 +150,22 @@ namespace FenbeNor.Tests
                 Cache.ExchangeProduct = oldProducts;
             }
         }
+
+        [Fact]
+        public void A_font_given_to_grid_settings_stays_usable_after_the_settings_are_collected()
+        {
+            using (Font font = new Font("Arial", 8f))
+            {
+                // Built on a thread of its own, so that no stack keeps the settings alive.
+                Thread build = new Thread(() => new GridSettingsMaster(font, font));
+                build.Start();
+                build.Join();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+
+                Assert.True(font.GetHeight() > 0);
+            }
+        }
+
     }
 }
