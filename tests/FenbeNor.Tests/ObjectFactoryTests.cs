@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Dapfor.Net.Data;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.DB_Layers;
+using FenbeNor.ObjectFactory.InvestmentMaster;
 using FenbeNor.ObjectFactory.MarketDetails;
 using Xunit;
 using Cache = FenbeNor.CacheManager.CacheManager;
@@ -167,5 +169,20 @@ namespace FenbeNor.Tests
             }
         }
 
+        [Fact]
+        public void Each_scheme_value_set_tells_a_bound_view_its_name()
+        {
+            PMFMaster scheme = new PMFMaster();
+            List<string> changed = new List<string>();
+            scheme.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            List<string> names = new List<string>();
+            foreach (PropertyInfo property in typeof(PMFMaster).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            {
+                property.SetValue(scheme, "Y", null);
+                names.Add(property.Name);
+            }
+
+            Assert.Equal(names, changed);
+        }
     }
 }

@@ -65,7 +65,7 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         public string PartId
         {
             get { return m_sPart_Id; }
-            set { m_sPart_Id = value; }
+            set { m_sPart_Id = value; Notify("PartId"); }
         }
         /// <summary>
         /// Public names keep their spelling as it stands, because callers and data bindings refer
@@ -76,7 +76,7 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         public string ExchnageID
         {
             get { return m_sExchnage_ID; }
-            set { m_sExchnage_ID = value; }
+            set { m_sExchnage_ID = value; Notify("ExchnageID"); }
         }
         /// <summary>
         /// The property name and its field name differ, but both hold the same value. Search for
@@ -86,62 +86,62 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         public string fenbeNorUniquesymbol
         {
             get { return m_sgoTX_Uniquesymbol; }
-            set { m_sgoTX_Uniquesymbol = value; }
+            set { m_sgoTX_Uniquesymbol = value; Notify("fenbeNorUniquesymbol"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PurchaseFromMargin
         {
             get { return m_sPurchase_from_Margin; }
-            set { m_sPurchase_from_Margin = value; }
+            set { m_sPurchase_from_Margin = value; Notify("PurchaseFromMargin"); }
         }
 
         [System.Xml.Serialization.XmlIgnore]
         public string PurchaseFromBankTransfer
         {
             get { return m_sPurchase_from_Bank_Transfer; }
-            set { m_sPurchase_from_Bank_Transfer = value; }
+            set { m_sPurchase_from_Bank_Transfer = value; Notify("PurchaseFromBankTransfer"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PurchaseFromCashInstruments
         {
             get { return m_sPurchase_thru_Cash_Instruments; }
-            set { m_sPurchase_thru_Cash_Instruments = value; }
+            set { m_sPurchase_thru_Cash_Instruments = value; Notify("PurchaseFromCashInstruments"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PurchaseFromExcrow
         {
             get { return m_sPurchase_thru_Excrow; }
-            set { m_sPurchase_thru_Excrow = value; }
+            set { m_sPurchase_thru_Excrow = value; Notify("PurchaseFromExcrow"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string EscrowBankName
         {
             get { return m_sEscrow_Bank_name; }
-            set { m_sEscrow_Bank_name = value; }
+            set { m_sEscrow_Bank_name = value; Notify("EscrowBankName"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string EscrowBankID
         {
             get { return m_sEscrow_Bank_ID; }
-            set { m_sEscrow_Bank_ID = value; }
+            set { m_sEscrow_Bank_ID = value; Notify("EscrowBankID"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string EscrowBankAccNo
         {
             get { return m_sEscrow_Bank_Acc_No; }
-            set { m_sEscrow_Bank_Acc_No = value; }
+            set { m_sEscrow_Bank_Acc_No = value; Notify("EscrowBankAccNo"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string EscrowBranchCode
         {
             get { return m_sEscrow_Branch_Code; }
-            set { m_sEscrow_Branch_Code = value; }
+            set { m_sEscrow_Branch_Code = value; Notify("EscrowBranchCode"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string OnlineBankDetails
         {
             get { return m_sOnline_Bank_Details; }
-            set { m_sOnline_Bank_Details = value; }
+            set { m_sOnline_Bank_Details = value; Notify("OnlineBankDetails"); }
         }
         /// <summary>
         /// The three cut-off times are stored separately in CutOffTime, CutOffTimeII and
@@ -151,61 +151,61 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         public string CutOffTime
         {
             get { return m_scut_off_time; }
-            set { m_scut_off_time = value; }
+            set { m_scut_off_time = value; Notify("CutOffTime"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PromOfferFlag
         {
             get { return m_sProm_offer_Flag; }
-            set { m_sProm_offer_Flag = value; }
+            set { m_sProm_offer_Flag = value; Notify("PromOfferFlag"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PromOfferText
         {
             get { return m_sProm_offer_Text; }
-            set { m_sProm_offer_Text = value; }
+            set { m_sProm_offer_Text = value; Notify("PromOfferText"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PromOfferLastDate
         {
             get { return m_sProm_Offer_Last_Date; }
-            set { m_sProm_Offer_Last_Date = value; }
+            set { m_sProm_Offer_Last_Date = value; Notify("PromOfferLastDate"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string PartRecFlag
         {
             get { return m_sPart_Rec_Flag; }
-            set { m_sPart_Rec_Flag = value; }
+            set { m_sPart_Rec_Flag = value; Notify("PartRecFlag"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string CutOffTimeII
         {
             get { return m_sCutOffTime_II; }
-            set { m_sCutOffTime_II = value; }
+            set { m_sCutOffTime_II = value; Notify("CutOffTimeII"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string CuttOffTimeIII
         {
             get { return m_sCuttOffTime_III; }
-            set { m_sCuttOffTime_III = value; }
+            set { m_sCuttOffTime_III = value; Notify("CuttOffTimeIII"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string OnlineAllowedFlag
         {
             get { return m_sOnline_Allowed_Flag; }
-            set { m_sOnline_Allowed_Flag = value; }
+            set { m_sOnline_Allowed_Flag = value; Notify("OnlineAllowedFlag"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string Symbol
         {
             get { return m_sSymbol; }
-            set { m_sSymbol = value; }
+            set { m_sSymbol = value; Notify("Symbol"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string Series
         {
             get { return m_sSeries; }
-            set { m_sSeries = value; }
+            set { m_sSeries = value; Notify("Series"); }
         }
         /// <summary>
         /// Held as text, so checking an order amount against this minimum needs a numeric parse
@@ -215,55 +215,55 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         public string MinSubAmount
         {
             get { return m_sMinSubAmount; }
-            set { m_sMinSubAmount = value; }
+            set { m_sMinSubAmount = value; Notify("MinSubAmount"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string MinIncrAmount
         {
             get { return m_sMinIncrAmount; }
-            set { m_sMinIncrAmount = value; }
+            set { m_sMinIncrAmount = value; Notify("MinIncrAmount"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsPurchaseAvailable
         {
             get { return m_sIsPurchaseAvailable; }
-            set { m_sIsPurchaseAvailable = value; }
+            set { m_sIsPurchaseAvailable = value; Notify("IsPurchaseAvailable"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsAddPurchaseAvailable
         {
             get { return m_sIsAddPurchaseAvailable; }
-            set { m_sIsAddPurchaseAvailable = value; }
+            set { m_sIsAddPurchaseAvailable = value; Notify("IsAddPurchaseAvailable"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsRedeemAvailable
         {
             get { return m_sIsRedeemAvailable; }
-            set { m_sIsRedeemAvailable = value; }
+            set { m_sIsRedeemAvailable = value; Notify("IsRedeemAvailable"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsSIPAvailable
         {
             get { return m_sIsSIPAvailable; }
-            set { m_sIsSIPAvailable = value; }
+            set { m_sIsSIPAvailable = value; Notify("IsSIPAvailable"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsSwitchAvailable
         {
             get { return m_sIsSwitchAvailable; }
-            set { m_sIsSwitchAvailable = value; }
+            set { m_sIsSwitchAvailable = value; Notify("IsSwitchAvailable"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsSTPAvailable
         {
             get { return m_sIsSTPAvailable; }
-            set { m_sIsSTPAvailable = value; }
+            set { m_sIsSTPAvailable = value; Notify("IsSTPAvailable"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string IsSWPAvailable
         {
             get { return m_sIsSWPAvailable; }
-            set { m_sIsSWPAvailable = value; }
+            set { m_sIsSWPAvailable = value; Notify("IsSWPAvailable"); }
         }
         /// <summary>
         /// The frequency and date strings for each systematic plan are set independently of the
@@ -274,49 +274,49 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         public string SIPFreq
         {
             get { return m_sSIPFreq; }
-            set { m_sSIPFreq = value; }
+            set { m_sSIPFreq = value; Notify("SIPFreq"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string SIPDates
         {
             get { return m_sSIPDates; }
-            set { m_sSIPDates = value; }
+            set { m_sSIPDates = value; Notify("SIPDates"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string SWPFreq
         {
             get { return m_sSWPFreq; }
-            set { m_sSWPFreq = value; }
+            set { m_sSWPFreq = value; Notify("SWPFreq"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string SWPDates
         {
             get { return m_sSWPDates; }
-            set { m_sSWPDates = value; }
+            set { m_sSWPDates = value; Notify("SWPDates"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string STPFreq
         {
             get { return m_sSTPFreq; }
-            set { m_sSTPFreq = value; }
+            set { m_sSTPFreq = value; Notify("STPFreq"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string STPDates
         {
             get { return m_sSTPDates; }
-            set { m_sSTPDates = value; }
+            set { m_sSTPDates = value; Notify("STPDates"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string SRD_Scheme_CPR_Ranking
         {
             get { return m_sSRD_Scheme_CPR_Ranking; }
-            set { m_sSRD_Scheme_CPR_Ranking = value; }
+            set { m_sSRD_Scheme_CPR_Ranking = value; Notify("SRD_Scheme_CPR_Ranking"); }
         }
         [System.Xml.Serialization.XmlIgnore]
         public string SRD_Catagory_Return
         {
             get { return m_sSRD_Catagory_Return; }
-            set { m_sSRD_Catagory_Return = value; }
+            set { m_sSRD_Catagory_Return = value; Notify("SRD_Catagory_Return"); }
         }
         #endregion
 
@@ -331,6 +331,14 @@ namespace FenbeNor.ObjectFactory.InvestmentMaster
         /// </summary>
         [field: NonSerialized]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+
+        void Notify(string property)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(property));
+            }
+        }
 
         #endregion
     }
