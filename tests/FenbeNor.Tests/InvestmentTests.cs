@@ -107,6 +107,40 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// On the IPO application, switching the client type hides the applicant details link shown for an
+        /// unregistered client and shows it again for a registered one.
+        /// </summary>
+        [Fact]
+        public void The_IPO_applications_applicant_details_link_follows_the_client_type()
+        {
+            InstrumentMaster oldIssue = Cache.IPOMarketWatchSelectedItem;
+            try
+            {
+                Cache.IPOMarketWatchSelectedItem = new InstrumentMaster { IPOStockInfo = new IPOStockInfo { IPOLotSize = 50, Series_Group = "EQ", IPOBookBuildingFlag = "Book Building" } };
+                using (Form form = new Form { Size = new System.Drawing.Size(800, 600) })
+                {
+                    IPOOrderEntry entry = new IPOOrderEntry { Dock = DockStyle.Fill };
+                    form.Controls.Add(entry);
+                    form.Show();
+                    // The details come back from the server and show the application's sections.
+                    Cache.FireServerDataRecived(null, "IPOORDP", "IPOOPERATIONS");
+                    Application.DoEvents();
+                    Control link = Part<IPOOrderEntryInvestorDetails>(entry, "InvestorDetails").ApplicantDetails;
+                    Assert.True(link.Visible);
+                    IPOOrderEntryHeader header = Part<IPOOrderEntryHeader>(entry, "OrderEntryHeader");
+                    header.ClientType.EditValue = "UnRegistered";
+                    Assert.False(link.Visible);
+                    header.ClientType.EditValue = "Registered";
+                    Assert.True(link.Visible);
+                }
+            }
+            finally
+            {
+                Cache.IPOMarketWatchSelectedItem = oldIssue;
+            }
+        }
+
         [Fact]
         public void A_mutual_fund_purchase_needs_an_amount_and_a_bank_and_a_redemption_units_or_an_amount()
         {

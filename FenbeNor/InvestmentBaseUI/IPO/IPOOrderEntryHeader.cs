@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using FenbeNor.BaseControls.Controls;
@@ -190,7 +191,9 @@ namespace FenbeNor.InvestmentBaseUI.IPO
             try
             {
                 
-                IPOOrderEntryInvestorDetails objIPOOrderEntryInvestorDetails = new IPOOrderEntryInvestorDetails(); 
+                // The applicant details shown are those of the investor details that stand beside
+                // this header in the order entry's layout.
+                IPOOrderEntryInvestorDetails objIPOOrderEntryInvestorDetails = this.Parent.Controls.OfType<IPOOrderEntryInvestorDetails>().First();
                 // Every value other than "Registered" takes the unregistered branch, including
                 // empty text.
                 if (cmbClientType.Text == "Registered")
