@@ -612,7 +612,7 @@ namespace FenbeNor.CacheManager
                         // A phase response moves the last index date and time markers, under the
                         // same lock the index updates use.
                         m_lLastIndexDate = ObjPhaseCache.LastRespDate;
-                        m_lLastIndexTime = ObjPhaseCache.LastRespDate;
+                        m_lLastIndexTime = ObjPhaseCache.LastRespTime;
                     }
                 }
             }

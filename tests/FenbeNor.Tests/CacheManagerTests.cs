@@ -194,6 +194,27 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A phase response moves the index poll's last index date and time to its own date and time.
+        /// </summary>
+        [Fact]
+        public void A_phase_response_marks_the_last_index_date_and_time_with_its_own()
+        {
+            long oldDate = Cache.m_lLastIndexDate, oldTime = Cache.m_lLastIndexTime;
+            try
+            {
+                Cache.UpdatePhaseCache(new PhaseInfo { LastRespDate = 20261217, LastRespTime = 101530000 });
+
+                Assert.Equal(20261217, Cache.m_lLastIndexDate);
+                Assert.Equal(101530000, Cache.m_lLastIndexTime);
+            }
+            finally
+            {
+                Cache.m_lLastIndexDate = oldDate;
+                Cache.m_lLastIndexTime = oldTime;
+            }
+        }
+
         [Fact]
         public void The_message_header_takes_the_field_that_PrepareAppHeaderHelper_names_for_the_request()
         {
