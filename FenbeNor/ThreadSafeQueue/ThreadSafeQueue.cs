@@ -61,13 +61,18 @@ namespace FenbeNor.ThreadSafeQueue
         {
             try
             {
-                ObjQueue.Enqueue(item);
-                if (bTmrEnabled)
-                    if (!tmrDispatch.Enabled)
-                    {
-                        tmrDispatch.Enabled = true;
-                        tmrDispatch.Start();
-                    }
+                // Under the lock Pop takes, so an empty Pop cannot stop the timer after this item is
+                // queued and the timer found running.
+                lock (lockObject)
+                {
+                    ObjQueue.Enqueue(item);
+                    if (bTmrEnabled)
+                        if (!tmrDispatch.Enabled)
+                        {
+                            tmrDispatch.Enabled = true;
+                            tmrDispatch.Start();
+                        }
+                }
 
                 Notify(QueueProperties.ObjectAdded.ToString());
             }
@@ -81,22 +86,25 @@ namespace FenbeNor.ThreadSafeQueue
             Object item = null;
             try
             {
-                if (ObjQueue.Count > 0)
+                lock (lockObject)
                 {
-                    // Another thread may take the item between the Count check and this call,
-                    // which leaves item null.
-                    ObjQueue.TryDequeue(out item);
-                }
-                else
-                {
-                    // An empty queue stops the timer so ticks do not fire while idle; Push starts
-                    // it again.
-                    if (bTmrEnabled)
-                        if (tmrDispatch.Enabled)
-                        {
-                            tmrDispatch.Enabled = false;
-                            tmrDispatch.Stop();
-                        }
+                    if (ObjQueue.Count > 0)
+                    {
+                        // Clear may swap in a new queue between the Count check and this call,
+                        // which leaves item null.
+                        ObjQueue.TryDequeue(out item);
+                    }
+                    else
+                    {
+                        // An empty queue stops the timer so ticks do not fire while idle; Push starts
+                        // it again.
+                        if (bTmrEnabled)
+                            if (tmrDispatch.Enabled)
+                            {
+                                tmrDispatch.Enabled = false;
+                                tmrDispatch.Stop();
+                            }
+                    }
                 }
             }
             catch { }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using FenbeNor.ObjectFactory;
 using FenbeNor.ObjectFactory.StockMasters;
 using FenbeNor.Utilities;
@@ -156,6 +157,31 @@ namespace FenbeNor.Tests
 
             Assert.False(File.Exists(old));
             Assert.True(File.Exists(recent));
+        }
+
+        /// <summary>
+        /// An item pushed while an empty dispatch tick stops the timer still finds the timer running afterwards, so it is
+        /// dispatched. The tick is played by a thread that pops as the item is pushed.
+        /// </summary>
+        [Fact]
+        public void An_item_pushed_as_an_empty_tick_stops_the_dispatch_timer_leaves_it_running()
+        {
+            FenbeNor.ThreadSafeQueue.ThreadSafeQueue queue = new FenbeNor.ThreadSafeQueue.ThreadSafeQueue(100000);
+            for (int run = 0; run < 500; run++)
+            {
+                using (Barrier start = new Barrier(2))
+                {
+                    Thread tick = new Thread(() => { start.SignalAndWait(); queue.Pop(); });
+                    tick.Start();
+                    start.SignalAndWait();
+                    queue.Push("order");
+                    tick.Join();
+                }
+                Assert.True(queue.Count == 0 || queue.EnableAutoDispatch);
+                queue.Pop();
+                queue.EnableAutoDispatch = true;
+            }
+            queue.EnableAutoDispatch = false;
         }
     }
 }
