@@ -101,11 +101,10 @@ namespace FenbeNor.BaseControls.Controls
         {
             try
             {
-                // The base change notification is raised only when the new value maps to a row, so
-                // clearing or setting an unknown value raises no change event.
+                // The base change notification is raised for every value, so clearing or setting an
+                // unknown value leaves the selected object null and says so.
                 _selectedObject = (FenbenorEnum)this.GetSelectedDataRow();
-                if (_selectedObject != null)
-                    base.OnEditValueChanged();
+                base.OnEditValueChanged();
             }
             catch (Exception e)
             {
