@@ -241,6 +241,14 @@ namespace FenbeNor.Tests
             type.EditValue = null;
             Assert.Equal(2, raised);
             Assert.Null(type.SelectedItem);
+
+            TxMFOrderStatusCombo status = new TxMFOrderStatusCombo();
+            status.Properties.DataSource = new BindingList<FenbenorEnum> { Item("Pending") };
+            status.Properties.DisplayMember = status.Properties.ValueMember = Cache.DisplayString;
+            status.EditValue = "Pending";
+            status.EditValueChanged += delegate { raised++; };
+            status.EditValue = null;
+            Assert.Equal(3, raised);
         }
 
         [Fact]
@@ -255,6 +263,13 @@ namespace FenbeNor.Tests
                 script.Text = "ZZZ";
                 script.DoValidate();
                 Assert.Null(script.EditValue);
+
+                MFSchemeplanCombo plan = new MFSchemeplanCombo();
+                plan.AllowNewObject = true;
+                plan.AllowNewObject = false;
+                plan.Text = "ZZZ";
+                plan.DoValidate();
+                Assert.Null(plan.EditValue);
             }
             finally
             {

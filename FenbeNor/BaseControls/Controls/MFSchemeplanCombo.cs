@@ -263,11 +263,11 @@ namespace FenbeNor.BaseControls.Controls
 
         private void RegisterNewValueProcess()
         {
+            // As in the scheme picker, the handler is detached before it is attached again, so
+            // repeated true assignments keep a single subscription and a false one leaves none.
+            this.ProcessNewValue -= new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.Script_ProcessNewValue);
             if (this.m_IsAllowNewObject == true)
             {
-                // As in the scheme picker, the handler is detached before it is attached again, so
-                // repeated true assignments keep a single subscription.
-                this.ProcessNewValue -= new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.Script_ProcessNewValue);
                 this.ProcessNewValue += new DevExpress.XtraEditors.Controls.ProcessNewValueEventHandler(this.Script_ProcessNewValue);
             }
         }
