@@ -318,16 +318,16 @@ namespace FenbeNor.MessageFormatter
             if (ObjField.m_IsSwapAllowed == "Y")
             {
 
-                // Swaps four bytes: this field is read as four bytes and widened to long.
-                SwapData(4);
+                // Swaps eight bytes: this field is read as the eight bytes PackLong writes.
+                SwapData(8);
             }
 
 
 
-            if ((m_dataStream.Length - m_StartPos) >= 4)
+            if ((m_dataStream.Length - m_StartPos) >= 8)
             {
-                lRet = BitConverter.ToInt32(m_dataStream, m_StartPos);
-                m_StartPos += 4;
+                lRet = BitConverter.ToInt64(m_dataStream, m_StartPos);
+                m_StartPos += 8;
             }
 
             return lRet;

@@ -215,14 +215,16 @@ namespace FenbeNor.Tests
             packer.PackShort(0x0102, swap);
             packer.PackInt(0x01020304, swap);
             packer.PackLongLong(0x0102030405060708, swap);
+            packer.PackLong(0x0102030405060708, swap);
             packer.PackInt(0x01020304, plain);
             byte[] wire = packer.DataStreamList.ToArray();
-            Assert.Equal(new byte[] { 1, 2, 1, 2, 3, 4, 1, 2, 3, 4, 5, 6, 7, 8, 4, 3, 2, 1 }, wire);
+            Assert.Equal(new byte[] { 1, 2, 1, 2, 3, 4, 1, 2, 3, 4, 5, 6, 7, 8, 1, 2, 3, 4, 5, 6, 7, 8, 4, 3, 2, 1 }, wire);
 
             DataPacker reader = new DataPacker { DataStream = wire };
             Assert.Equal(0x0102, reader.UnPackShort(swap));
             Assert.Equal(0x01020304, reader.UnPackInt(swap));
             Assert.Equal(0x0102030405060708, reader.UnPackLongLong(swap));
+            Assert.Equal(0x0102030405060708, reader.UnPackLong(swap));
             Assert.Equal(0x01020304, reader.UnPackInt(plain));
             // At the end of the buffer a number reads as 0 and the position stays.
             Assert.Equal(0, reader.UnPackInt(plain));
