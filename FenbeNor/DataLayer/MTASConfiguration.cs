@@ -24,16 +24,16 @@ namespace FenbeNor.DataLayer
         /// earlier values when an update fails partway.
         /// </summary>
         public static IPAddress mhostip;
-        public static short mhostport;
+        public static int mhostport;
         public static IPAddress mProxyip;
-        public static short mProxyport;
+        public static int mProxyport;
         public static string musercode;
         public static string msessioncontext;
         public static bool mproxytype;
         public static bool mSSLtype;
         public static bool mSessionType;
         public static IPAddress mStreamingIP;
-        public static short mStreamingPort;
+        public static int mStreamingPort;
 
         /// <summary>
         /// This method is used for updating the above mentioned properties.
@@ -208,13 +208,11 @@ namespace FenbeNor.DataLayer
                     mProxyip = System.Net.IPAddress.Parse(Proxyip);
                 }
 
-                // short.Parse accepts only values up to 32767; a port such as 50000 throws
-                // OverflowException and the remaining fields keep their old values.
                 if (StreamingPort != null)
-                    mStreamingPort = short.Parse(StreamingPort);
-                mhostport = short.Parse(hostport);
+                    mStreamingPort = int.Parse(StreamingPort);
+                mhostport = int.Parse(hostport);
                 if (Proxyport != null)
-                    mProxyport = short.Parse(Proxyport);
+                    mProxyport = int.Parse(Proxyport);
 
                 // The exact "YES" or any casing of "true" counts as enabled; everything else,
                 // including "yes", counts as disabled.

@@ -19,7 +19,7 @@ namespace FenbeNor.DataLayer
         /// <summary>
         /// To store the host port
         /// </summary>
-        public static short mhostport;
+        public static int mhostport;
 
         /// <summary>
         /// To store the proxy IP
@@ -29,7 +29,7 @@ namespace FenbeNor.DataLayer
         /// <summary>
         /// To store the proxy port
         /// </summary>
-        public static short mProxyport;
+        public static int mProxyport;
 
         /// <summary>
         /// To store the usercode from the login
@@ -153,12 +153,11 @@ namespace FenbeNor.DataLayer
 
                 }
                 mhostip = DefaultSernordistPreviousClient;
-                // Int16.Parse throws on a null port (no active, cached or supplied entry) and
-                // overflows above 32767; either way the catch only logs, leaving the host and user
-                // fields set but the later flags unchanged.
-                mhostport = Int16.Parse(DefaultSernordistPreviousPort);
+                // Int32.Parse throws on a null port (no active, cached or supplied entry); the catch
+                // only logs, leaving the host and user fields set but the later flags unchanged.
+                mhostport = Int32.Parse(DefaultSernordistPreviousPort);
                 mProxyip = DefaultProxyPreviousIP;
-                mProxyport = Int16.Parse(DefaultProxyPreviousPort);
+                mProxyport = Int32.Parse(DefaultProxyPreviousPort);
 
                 // The == "YES" test is case-sensitive while the other side lowercases, so "YES",
                 // "yes", "True" and "true" all enable the proxy, but "Yes" does not.

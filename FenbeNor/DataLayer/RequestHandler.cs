@@ -29,9 +29,9 @@ namespace FenbeNor.DataLayer
         private const int RETRYCOUNT = 1;
         
         public static string mhostip;
-        public static short mhostport;
+        public static int mhostport;
         public static string mProxyip;
-        public static short mProxyport;
+        public static int mProxyport;
         public static string musercode;
         public static string msessioncontext;
         public static bool mproxytype;

@@ -239,9 +239,9 @@ namespace FenbeNor.DataLayer
         public static ThreadSafeQueue.ThreadSafeQueue StreamInteractiveObjQueue = null;
         public static ClientPlug.ClientPlug ServerPlug = null;
         public static IPAddress mhostip = null;
-        public static short mhostport = 0;
+        public static int mhostport = 0;
         public static IPAddress mProxyip = null;
-        public static short mProxyport = 0;
+        public static int mProxyport = 0;
         public static string musercode = null;
         public static string msessioncontext = null;
         public static int ReqCount = -1;
@@ -268,10 +268,10 @@ namespace FenbeNor.DataLayer
                 SubcribeList = new Dictionary<string, string>();
                 MTASConfiguration.UpdateConfig(piusercode, pisession, HttpParams);
                 string lhostip = MTASConfiguration.mStreamingIP.ToString();
-                short lhostport = MTASConfiguration.mStreamingPort;
+                int lhostport = MTASConfiguration.mStreamingPort;
                 Boolean lproxytype = MTASConfiguration.mproxytype;
                 string lProxyip = MTASConfiguration.mProxyip.ToString();
-                short lProxyport = MTASConfiguration.mProxyport;
+                int lProxyport = MTASConfiguration.mProxyport;
                 Boolean lSSLtype = MTASConfiguration.mSSLtype;
                 Log4FenbeNor.InitializeLogs("11111");
                 index = lhostip.ToLower().IndexOf((".com").ToLower());

@@ -50,7 +50,7 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
-        /// The MTAS configuration keeps ports in a short, so the listener takes one below 32768.
+        /// The listener takes a free port on 127.0.0.1.
         /// </summary>
         static TcpListener Listen()
         {
@@ -366,8 +366,15 @@ namespace FenbeNor.Tests
 
             MTASConfiguration.UpdateConfig("U1", "S1");
 
-            Assert.Equal(new object[] { IPAddress.Parse("10.1.2.3"), (short)9000, true, false },
+            Assert.Equal(new object[] { IPAddress.Parse("10.1.2.3"), 9000, true, false },
                 new object[] { MTASConfiguration.mhostip, MTASConfiguration.mhostport, MTASConfiguration.mSSLtype, MTASConfiguration.mproxytype });
+
+            // Ports above 32767 are valid TCP ports.
+            Cache.ServerConfigMaster.MTASServerDetails["Main"].Port = 50000;
+            Cache.ServerConfigMaster.MTASStreamServerDetails.Add("Stream", new ServerConfig { ServerName = "Stream", IPAddress = "10.1.2.4", Port = 50001 });
+            MTASConfiguration.UpdateConfig("U1", "S1");
+            MTASHConfiguration.UpdateConfig("U1", "S1");
+            Assert.Equal(new[] { 50000, 50001, 50000 }, new[] { MTASConfiguration.mhostport, MTASConfiguration.mStreamingPort, MTASHConfiguration.mhostport });
         }
 
         [Fact]
