@@ -56,6 +56,7 @@ namespace FenbeNor.DataLayer
             int searchhostip = -1;
             int searchProxyip = -1;
             int searchStreamingIp = -1;
+            IPAddress literalip = null;
             
 
             try
@@ -167,7 +168,7 @@ namespace FenbeNor.DataLayer
 
                 // Without a streaming server the streaming address and port keep their values, and
                 // the main host, proxy, ports and flags below are still updated.
-                searchhostip = StreamingIP == null ? -1 : StreamingIP.ToLower().IndexOf((".com").ToLower());
+                searchhostip = StreamingIP == null || IPAddress.TryParse(StreamingIP, out literalip) ? -1 : 0;
 
                 if (searchhostip != -1) // if the host ip is a domain, get the IP
                 {
@@ -181,9 +182,9 @@ namespace FenbeNor.DataLayer
                     mStreamingIP = System.Net.IPAddress.Parse(StreamingIP);
                 }
 
-                // A null host ip, with no cache and no HttpParams, throws here and leaves the main
-                // and proxy fields unchanged.
-                searchhostip = hostip.ToLower().IndexOf((".com").ToLower());
+                // A null host ip, with no cache and no HttpParams, throws at the lookup below and
+                // leaves the main and proxy fields unchanged.
+                searchhostip = IPAddress.TryParse(hostip, out literalip) ? -1 : 0;
 
                 if (searchhostip != -1) // if the host ip is a domain, get the IP
                 {
@@ -196,7 +197,7 @@ namespace FenbeNor.DataLayer
                 }
 
                 // Without a proxy its address and port keep their values and the proxy is off.
-                searchProxyip = Proxyip == null ? -1 : Proxyip.ToLower().IndexOf((".com").ToLower());
+                searchProxyip = Proxyip == null || IPAddress.TryParse(Proxyip, out literalip) ? -1 : 0;
 
                 if (searchProxyip != -1) // if the Proxy ip is a domain, get the IP
                 {

@@ -375,6 +375,11 @@ namespace FenbeNor.Tests
             MTASConfiguration.UpdateConfig("U1", "S1");
             MTASHConfiguration.UpdateConfig("U1", "S1");
             Assert.Equal(new[] { 50000, 50001, 50000 }, new[] { MTASConfiguration.mhostport, MTASConfiguration.mStreamingPort, MTASHConfiguration.mhostport });
+
+            // A host name outside ".com" is looked up, not parsed as an address.
+            Cache.ServerConfigMaster.MTASServerDetails["Main"].IPAddress = "localhost";
+            MTASConfiguration.UpdateConfig("U1", "S1");
+            Assert.True(IPAddress.IsLoopback(MTASConfiguration.mhostip));
         }
 
         [Fact]
