@@ -157,11 +157,13 @@ namespace FenbeNor.DataLayer
                 // only logs, leaving the host and user fields set but the later flags unchanged.
                 mhostport = Int32.Parse(DefaultSernordistPreviousPort);
                 mProxyip = DefaultProxyPreviousIP;
-                mProxyport = Int32.Parse(DefaultProxyPreviousPort);
+                // Without a proxy its port keeps its value and the proxy is off.
+                if (DefaultProxyPreviousPort != null)
+                    mProxyport = Int32.Parse(DefaultProxyPreviousPort);
 
                 // The == "YES" test is case-sensitive while the other side lowercases, so "YES",
                 // "yes", "True" and "true" all enable the proxy, but "Yes" does not.
-                if (DefaultProxyPreviousEnabled == "YES" || DefaultProxyPreviousEnabled.ToLower() == "true")
+                if (DefaultProxyPreviousEnabled == "YES" || (DefaultProxyPreviousEnabled != null && DefaultProxyPreviousEnabled.ToLower() == "true"))
                 {
                     mproxytype = true;
                 }

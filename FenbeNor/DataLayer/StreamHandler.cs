@@ -270,7 +270,7 @@ namespace FenbeNor.DataLayer
                 string lhostip = MTASConfiguration.mStreamingIP.ToString();
                 int lhostport = MTASConfiguration.mStreamingPort;
                 Boolean lproxytype = MTASConfiguration.mproxytype;
-                string lProxyip = MTASConfiguration.mProxyip.ToString();
+                string lProxyip = Convert.ToString(MTASConfiguration.mProxyip);
                 int lProxyport = MTASConfiguration.mProxyport;
                 Boolean lSSLtype = MTASConfiguration.mSSLtype;
                 Log4FenbeNor.InitializeLogs("11111");

@@ -368,6 +368,9 @@ namespace FenbeNor.Tests
 
             Assert.Equal(new object[] { IPAddress.Parse("10.1.2.3"), 9000, true, false },
                 new object[] { MTASConfiguration.mhostip, MTASConfiguration.mhostport, MTASConfiguration.mSSLtype, MTASConfiguration.mproxytype });
+            MTASHConfiguration.UpdateConfig("U1", "S1");
+            Assert.Equal(new object[] { "10.1.2.3", 9000, true, false },
+                new object[] { MTASHConfiguration.mhostip, MTASHConfiguration.mhostport, MTASHConfiguration.mSSLtype, MTASHConfiguration.mproxytype });
 
             // Ports above 32767 are valid TCP ports.
             Cache.ServerConfigMaster.MTASServerDetails["Main"].Port = 50000;
@@ -380,6 +383,23 @@ namespace FenbeNor.Tests
             Cache.ServerConfigMaster.MTASServerDetails["Main"].IPAddress = "localhost";
             MTASConfiguration.UpdateConfig("U1", "S1");
             Assert.True(IPAddress.IsLoopback(MTASConfiguration.mhostip));
+
+            // The stream handler connects to the streaming server in a session that never had a proxy.
+            TcpListener streamListener = Listen();
+            Cache.ServerConfigMaster.MTASStreamServerDetails["Stream"].IPAddress = "127.0.0.1";
+            Cache.ServerConfigMaster.MTASStreamServerDetails["Stream"].Port = ((IPEndPoint)streamListener.LocalEndpoint).Port;
+            MTASConfiguration.mProxyip = null;
+            try
+            {
+                Assert.True(StreamHandler.initstreamHandler("U1", "S1"));
+            }
+            finally
+            {
+                if (StreamHandler.WebInteractiveContext != null)
+                    new FenbeNor.ClientPlug.ClientPlug().DisConnect(StreamHandler.WebInteractiveContext.Sender, false);
+                StreamHandler.WebInteractiveContext = null;
+                streamListener.Stop();
+            }
         }
 
         [Fact]
