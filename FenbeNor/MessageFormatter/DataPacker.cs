@@ -264,9 +264,8 @@ namespace FenbeNor.MessageFormatter
         public char UnPackChar()
         {
 
-            cRet = BitConverter.ToChar(m_dataStream, m_StartPos);
-            // The char is read from two bytes, but the position moves by only one, to match
-            // PackChar with Size 1.
+            // The char is read from the one byte that PackChar with Size 1 writes.
+            cRet = (char)m_dataStream[m_StartPos];
             m_StartPos += 1;
 
             return cRet;

@@ -240,14 +240,17 @@ namespace FenbeNor.Tests
             packer.PackString("GLOBEX", 4);
             packer.PackDynamicString("ABCDEF", dynamic);
             packer.PackDynamicString("", dynamic);
+            packer.PackChar('B', 1);
+            packer.PackChar('S', 1);
             byte[] wire = packer.DataStreamList.ToArray();
-            Assert.Equal(new byte[] { 78, 83, 69, 0, 71, 76, 79, 66, 0, 4, 65, 66, 67, 68, 0, 0 }, wire);
+            Assert.Equal(new byte[] { 78, 83, 69, 0, 71, 76, 79, 66, 0, 4, 65, 66, 67, 68, 0, 0, 66, 83 }, wire);
 
             DataPacker reader = new DataPacker { DataStream = wire };
             Assert.Equal("NSE", reader.UnPackString(4));
             Assert.Equal("GLOB", reader.UnPackString(4));
             Assert.Equal("ABCD", reader.UnPackDynamicString(dynamic));
             Assert.Null(reader.UnPackDynamicString(dynamic));
+            Assert.Equal(new[] { 'B', 'S' }, new[] { reader.UnPackChar(), reader.UnPackChar() });
             // A fixed string longer than what is left gives null and leaves the position alone.
             reader.StartPosition = 12;
             Assert.Null(reader.UnPackString(8));
