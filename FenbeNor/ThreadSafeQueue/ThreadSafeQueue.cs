@@ -12,7 +12,7 @@ namespace FenbeNor.ThreadSafeQueue
 
         public event Dispatch DataDispatched;
         /// <summary>
-        /// Set only by the constructor, and true only when tmrDispatch was created.
+        /// Set only by the constructor, and true only when it starts tmrDispatch.
         /// </summary>
         private readonly bool bTmrEnabled;
 
@@ -24,6 +24,10 @@ namespace FenbeNor.ThreadSafeQueue
         private double m_DispatchInterval = 5; //ms Default is 5ms.
         public ThreadSafeQueue()
         {
+            // The timer is made but left off, so DispatchInterval and EnableAutoDispatch can be used.
+            tmrDispatch = new System.Timers.Timer();
+            tmrDispatch.Interval = m_DispatchInterval;
+            tmrDispatch.Elapsed += new ElapsedEventHandler(tmrDispatch_Elapsed);
             bTmrEnabled = false;
         }
 

@@ -183,5 +183,23 @@ namespace FenbeNor.Tests
             }
             queue.EnableAutoDispatch = false;
         }
+
+        /// <summary>
+        /// A queue made without an interval dispatches its items at the interval set once auto dispatch is turned on.
+        /// </summary>
+        [Fact]
+        public void A_queue_made_without_an_interval_dispatches_once_auto_dispatch_is_turned_on()
+        {
+            FenbeNor.ThreadSafeQueue.ThreadSafeQueue queue = new FenbeNor.ThreadSafeQueue.ThreadSafeQueue();
+            using (ManualResetEventSlim dispatched = new ManualResetEventSlim())
+            {
+                queue.DataDispatched += item => dispatched.Set();
+                queue.DispatchInterval = 10;
+                queue.EnableAutoDispatch = true;
+                queue.Push("order");
+                Assert.True(dispatched.Wait(5000));
+                queue.EnableAutoDispatch = false;
+            }
+        }
     }
 }
