@@ -12,9 +12,10 @@ namespace FenbeNor.ThreadSafeQueue
 
         public event Dispatch DataDispatched;
         /// <summary>
-        /// Set only by the constructor, and true only when it starts tmrDispatch.
+        /// True while auto dispatch is on: set by the constructor that starts tmrDispatch and by
+        /// EnableAutoDispatch, so Push restarts only a timer that an empty Pop stopped.
         /// </summary>
-        private readonly bool bTmrEnabled;
+        private bool bTmrEnabled;
 
         public delegate void Dispatch(object item);
 
@@ -55,7 +56,14 @@ namespace FenbeNor.ThreadSafeQueue
         public bool EnableAutoDispatch
         {
             get { return this.tmrDispatch.Enabled; }
-            set { tmrDispatch.Enabled = value; }
+            set
+            {
+                lock (lockObject)
+                {
+                    bTmrEnabled = value;
+                    tmrDispatch.Enabled = value;
+                }
+            }
         }
         /// <summary>
         /// Enqueue an Item to the queue.

@@ -161,7 +161,8 @@ namespace FenbeNor.Tests
 
         /// <summary>
         /// An item pushed while an empty dispatch tick stops the timer still finds the timer running afterwards, so it is
-        /// dispatched. The tick is played by a thread that pops as the item is pushed.
+        /// dispatched. The tick is played by a thread that pops as the item is pushed. Once the caller turns auto dispatch
+        /// off, a push leaves it off.
         /// </summary>
         [Fact]
         public void An_item_pushed_as_an_empty_tick_stops_the_dispatch_timer_leaves_it_running()
@@ -182,6 +183,8 @@ namespace FenbeNor.Tests
                 queue.EnableAutoDispatch = true;
             }
             queue.EnableAutoDispatch = false;
+            queue.Push("order");
+            Assert.False(queue.EnableAutoDispatch);
         }
 
         /// <summary>
