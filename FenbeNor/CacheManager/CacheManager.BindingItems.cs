@@ -309,16 +309,18 @@ namespace FenbeNor.CacheManager
                             {
                                 if (mInstrument.StockItemData.Status != null)
                                 {
-                                    // When spot items are allowed, Board is not used as a filter
-                                    // in this overload at all. Only Status decides.
+                                    // Board is matched trimmed, and "ALL" takes every board. An
+                                    // instrument that carries no board, such as a spot, commodity
+                                    // or currency item, is held to none.
+                                    bool m_OnBoard = Board == "ALL" || mInstrument.StockItemData.BoardType == null || mInstrument.StockItemData.BoardType.Trim().Equals(Board);
                                     if (AllowSpotItems)
                                     {
-                                        if (mInstrument.StockItemData.Status.Equals(Status))
+                                        if (mInstrument.StockItemData.Status.Equals(Status) && m_OnBoard)
                                         {
                                             StkListBindings.Add(mInstrument.StockItemData);
                                         }
                                     }
-                                    else if (mInstrument.StockItemData.Status.Equals(Status) && mInstrument.StockItemData.InstrumentGroup != "SPOT")
+                                    else if (mInstrument.StockItemData.Status.Equals(Status) && m_OnBoard && mInstrument.StockItemData.InstrumentGroup != "SPOT")
                                     {
                                         StkListBindings.Add(mInstrument.StockItemData);
                                     }

@@ -195,6 +195,45 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// An exchange's instruments are listed for the board asked for, with spot items, which carry no board, only when
+        /// allowed; the board "ALL" lists every board.
+        /// </summary>
+        [Fact]
+        public void The_instruments_listed_for_a_board_are_that_boards_alone()
+        {
+            var old = new object[] { Cache.GetInstrumentMaster, Cache.ExchangeProdStockItems, Cache.ExchangeProdTradeItems };
+            try
+            {
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Cache.ExchangeProdStockItems = new ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>();
+                Cache.ExchangeProdTradeItems = new ThreadSafeDictionary<string, IList<string>>();
+                foreach (string[] fields in new[] { new[] { "CSE-5-ACME", "NR", null }, new[] { "CSE-5-ACMEOD", "OD", null }, new[] { "CSE-5-USD", null, "SPOT" } })
+                {
+                    InstrumentMaster script = new InstrumentMaster();
+                    script.StockItemData.UniqueSymbol = fields[0];
+                    script.StockItemData.Product = "EQUITY";
+                    script.StockItemData.Status = "A";
+                    script.StockItemData.BoardType = fields[1];
+                    script.StockItemData.InstrumentGroup = fields[2];
+                    Cache.AddInstrumentItemToExchangeProdBindingList("CSE_EQUITY", script);
+                    Cache.AddInstrumentItemToExchangeProdDictionary("CSE_EQUITY", script);
+                    Cache.GetInstrumentMaster.Add(fields[0], script);
+                }
+                Func<string, bool, string[]> listed = (board, spot) => Cache.GetStockBindingItems("CSE_EQUITY", "A", board, spot).Select(s => s.UniqueSymbol).ToArray();
+
+                Assert.Equal(new[] { "CSE-5-ACME" }, listed("NR", false));
+                Assert.Equal(new[] { "CSE-5-ACMEOD", "CSE-5-USD" }, listed("OD", true));
+                Assert.Equal(new[] { "CSE-5-ACME", "CSE-5-ACMEOD" }, listed("ALL", false));
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster = (Dictionary<string, InstrumentMaster>)old[0];
+                Cache.ExchangeProdStockItems = (ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>)old[1];
+                Cache.ExchangeProdTradeItems = (ThreadSafeDictionary<string, IList<string>>)old[2];
+            }
+        }
+
+        /// <summary>
         /// A phase response moves the index poll's last index date and time to its own date and time.
         /// </summary>
         [Fact]
