@@ -319,8 +319,8 @@ namespace FenbeNor.CacheManager{
                         m_TradeCheck = m_ObjLocalTradeBookItems.TryGetValue(tradeorder.TradeID.Trim().ToString(), out t_Order);
                         if (m_TradeCheck)
                         {
-                            // In the notification path the earlier-timestamp case is only logged,
-                            // and the property copy below still runs.
+                            // As in the Orders path, the update is skipped if its timestamp is
+                            // earlier than the stored one.
                             if (tradeorder.TransactionDate < t_Order.TransactionDate
                                         || (tradeorder.TransactionDate == t_Order.TransactionDate
                                             && tradeorder.TransactionTime < t_Order.TransactionTime))
@@ -328,16 +328,18 @@ namespace FenbeNor.CacheManager{
                                 Log4FenbeNor.LogError(string.Format("AddLocalTradeBookCache Skipped : Received TradeID {0} has EARLIER TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", tradeorder.TradeID, tradeorder.TransactionDate, tradeorder.TransactionTime, tradeorder.OrderStatus, tradeorder.OrderSubStatus));
                                 Log4FenbeNor.LogError(string.Format("AddLocalTradeBookCache Skipped : Existing TradeID {0} has ....... TransactionDate {1} TransactionTime [{2}] and OrderStatus {3} OrderSubStatus {4}", t_Order.TradeID, t_Order.TransactionDate, t_Order.TransactionTime, t_Order.OrderStatus, t_Order.OrderSubStatus));
                             }
-
-                            Type x = tradeorder.GetType();
-                            PropertyInfo[] propertiesInfo = x.GetProperties();
-                            foreach (PropertyInfo propertyInfo in propertiesInfo)
+                            else
                             {
-                                var finalValue = default(object);
-                                finalValue = propertyInfo.GetValue(tradeorder, null);
-                                if (finalValue != null && !finalValue.ToString().Equals("-9999999999") && propertyInfo.CanWrite)
+                                Type x = tradeorder.GetType();
+                                PropertyInfo[] propertiesInfo = x.GetProperties();
+                                foreach (PropertyInfo propertyInfo in propertiesInfo)
                                 {
-                                    propertyInfo.SetValue(t_Order, finalValue, null);
+                                    var finalValue = default(object);
+                                    finalValue = propertyInfo.GetValue(tradeorder, null);
+                                    if (finalValue != null && !finalValue.ToString().Equals("-9999999999") && propertyInfo.CanWrite)
+                                    {
+                                        propertyInfo.SetValue(t_Order, finalValue, null);
+                                    }
                                 }
                             }
                         }

@@ -337,7 +337,8 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
-        /// A known trade takes an update stamped on a later day, even when its time of day is earlier than the stored one.
+        /// A known trade takes an update stamped on a later day, even when its time of day is earlier than the stored one, and
+        /// keeps it against a notification stamped earlier.
         /// </summary>
         [Fact]
         public void A_known_trade_takes_an_update_from_a_later_day_with_an_earlier_time()
@@ -349,6 +350,9 @@ namespace FenbeNor.Tests
             {
                 Cache.AddLocalTradeBookCache(new Orders { TradeID = id, ExDestination = "CSE", Product = "EQUITY", Symbol = "ACME", Side = "BUY", Price = 12, OrderQty = 10, TradedQty = 10, OrderStatus = "FULLY EXECUTED", TransactionDate = 20261215, TransactionTime = 153000 });
                 Cache.AddLocalTradeBookCache(new Orders { TradeID = id, ExDestination = "CSE", Product = "EQUITY", Symbol = "ACME", Side = "BUY", Price = 12, OrderQty = 10, TradedQty = 10, OrderStatus = "CANCELLED", TransactionDate = 20261216, TransactionTime = 93000 });
+                NotificationHeader older = new NotificationHeader();
+                older.AddNotificationHeaderEntries(new NotificationHeaderEntries { Orders = new Orders { TradeID = id, ExDestination = "CSE", Product = "EQUITY", Symbol = "ACME", Side = "BUY", Price = 12, OrderQty = 10, TradedQty = 10, OrderStatus = "FULLY EXECUTED", TransactionDate = 20261215, TransactionTime = 160000 } });
+                Cache.AddLocalTradeBookCache(older);
 
                 Orders trade = Cache.GetLocalTradeBookCache.Single(t => t.TradeID == id);
                 Assert.Equal(new object[] { "CANCELLED", 20261216L, 93000L }, new object[] { trade.OrderStatus, trade.TransactionDate, trade.TransactionTime });
