@@ -203,6 +203,53 @@ namespace FenbeNor.Tests
                 Cache.LanguageResource = oldLanguage;
             }
         }
+        /// <summary>
+        /// A fund purchase into a new folio, accepted with the "Select a New Bank" row still chosen, is stopped with
+        /// the bank message and keeps what was typed, so the user only has to choose the bank.
+        /// </summary>
+        [Fact]
+        public void A_new_folio_fund_purchase_stopped_for_its_bank_keeps_what_was_typed()
+        {
+            Manager oldLanguage = Cache.LanguageResource;
+            var oldSchemes = Cache.ExchangeAMCSymbolDictonary;
+            var oldTypes = Cache.MFTransactionType;
+            try
+            {
+                Cache.LanguageResource = Messages("MF_VALIDATE_BANK");
+                Cache.ExchangeAMCSymbolDictonary = new Dictionary<string, Dapfor.Net.Data.ThreadSafeBindingList<string>> { { "__Growth Fund", new Dapfor.Net.Data.ThreadSafeBindingList<string> { "NSE" } } };
+                Cache.MFTransactionType = new System.ComponentModel.BindingList<FenbenorEnum>(new[] { "Purchase", "PurchaseAdditional", "Reedem", "SIP" }.Select(t => new FenbenorEnum { DisplayString = t, APIValue = t, Active = true }).ToList());
+                MFOrderEntry entry = new MFOrderEntry();
+                var investor = new FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo { FirstApplicantName = "Investor One" };
+                investor.InvBankDetailsList.Add(new FenbeNor.ObjectFactory.InvestorInfo.BankDetailInfo { DisplayBankName = "SB 1001" });
+                Cache.FireServerDataRecived(investor, "DTLQRYRP", "MFOPERATIONS");
+                SchemeDetails scheme = Part<SchemeDetails>(entry, "ObjSchemeDetails");
+                scheme.ObjOption.Text = "Scheme Name";
+                scheme.ObjSchemeName.Properties.DataSource = new List<FenbeNor.ObjectFactory.InvestmentMaster.MFMaster> { new FenbeNor.ObjectFactory.InvestmentMaster.MFMaster { SchemeName = "Growth Fund" } };
+                scheme.ObjSchemeName.Properties.DisplayMember = "SchemeName";
+                scheme.ObjSchemeName.Properties.ValueMember = "SchemeName";
+                scheme.ObjSchemeName.EditValue = "Growth Fund";
+                TransactionDetail transaction = Part<TransactionDetail>(entry, "ObjTransactionDetail");
+                transaction.ObjTxnType.Text = "Purchase";
+                transaction.ObjAmount.Text = "5000";
+                DPDetails dp = Part<DPDetails>(entry, "ObjDPDetails");
+                dp.PerformDeliveryChange("Physical", null);
+                Assert.Equal("NEW", dp.ObjFolioAcNo.Text);
+                Assert.Equal("Select a New Bank", dp.ObjBankAccount.Text);
+                Part<FenbeNor.BaseControls.Controls.CheckBox>(entry, "chkTermsAndConditions").Checked = true;
+
+                MethodInfo accept = typeof(MFOrderEntry).GetMethod("ObjIOrderApplyFooter_OnAcceptClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("True:MF_VALIDATE_BANK", Validate(() => { accept.Invoke(entry, new object[] { null, EventArgs.Empty }); return true; }));
+                Assert.Equal("Growth Fund", scheme.ObjSchemeName.EditValue);
+                Assert.Equal("5000", transaction.ObjAmount.Text);
+            }
+            finally
+            {
+                Cache.LanguageResource = oldLanguage;
+                Cache.ExchangeAMCSymbolDictonary = oldSchemes;
+                Cache.MFTransactionType = oldTypes;
+            }
+        }
+
             [Fact]
         public void The_fund_modify_footer_offers_a_plans_frequency_day_and_instalments_only_with_the_plan_layout()
         {

@@ -779,11 +779,14 @@ namespace FenbeNor.InvestmentBaseUI.MF
         private void ObjIOrderApplyFooter_OnAcceptClick(object sender, EventArgs e)
         {
             // The order is built and sent only after CheckValidation passes. The fields are then
-            // cleared, which also resets the shared transaction type and frequency flags.
+            // cleared, which also resets the shared transaction type and frequency flags. An order
+            // that ValidateMFOrderAdd stops with a message keeps what the user entered.
             if (CheckValidation())
             {
-                ValidateMFOrderAdd();
-                ClearFields();
+                if (ValidateMFOrderAdd())
+                {
+                    ClearFields();
+                }
             }
         }
 
@@ -834,12 +837,13 @@ namespace FenbeNor.InvestmentBaseUI.MF
             }
         }
 
-        private void ValidateMFOrderAdd()
+        private bool ValidateMFOrderAdd()
         {
             // Builds the "MFCKREQ" request from the screen and the investor details last loaded by
             // "DTLQRYRP". ObjInvInfo must already be set, or the first dereference throws. The
             // request is sent through OperationCompleted, which therefore needs at least one
-            // subscriber.
+            // subscriber. Returns false when the order is stopped with a message and nothing is
+            // sent.
             InvestMaster ObjOrder = new InvestMaster();
             string strExchange = null;
             ObjOrder.OrdersInfo.DescriptionRequiredFlag = "Y";
@@ -1175,7 +1179,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                         sArrData = sData.Split('~');
                         XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.ObjDPDetails.ObjBankAccount.Focus();
-                        return;
+                        return false;
                     }
                 }
                 else if (this.ObjDPDetails.ObjFolioAcNo.Enabled && this.ObjDPDetails.ObjFolioAcNo.Text != "NEW")
@@ -1227,7 +1231,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                         sArrData = sData.Split('~');
                         XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.ObjDPDetails.ObjBankAccount.Focus();
-                        return;
+                        return false;
                     }
                 }
                 else if (this.ObjDPDetails.ObjFolioAcNo.Enabled && this.ObjDPDetails.ObjFolioAcNo.Text != "NEW")
@@ -1275,7 +1279,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                         sArrData = sData.Split('~');
                         XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.ObjDPDetails.ObjBankAccount.Focus();
-                        return;
+                        return false;
                     }
                 }
                 else if (this.ObjDPDetails.ObjFolioAcNo.Enabled && this.ObjDPDetails.ObjFolioAcNo.Text != "NEW")
@@ -1335,7 +1339,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
                         sArrData = sData.Split('~');
                         XtraMessageBox.Show(CacheManager.CacheManager.UIManagerForm, sArrData[0], sArrData[1], MessageBoxButtons.OK, MessageBoxIcon.Information);
                         this.ObjDPDetails.ObjBankAccount.Focus();
-                        return;
+                        return false;
                     }
                 }
                 else if (this.ObjDPDetails.ObjFolioAcNo.Enabled && this.ObjDPDetails.ObjFolioAcNo.Text != "NEW")
@@ -1379,6 +1383,7 @@ namespace FenbeNor.InvestmentBaseUI.MF
             MessageBuilder.MFMessageConstruction(strMessage, MessageType.Request, ObjOrder.OrdersInfo, null);
             OnOperationCompleted(ObjUIManager, "Send CheckAPI MF Order");
             ObjUIManager = null;
+            return true;
         }
 
         private void ObjTransactionDetail_OnGetDetailsClick(object sender, EventArgs e)
