@@ -250,6 +250,33 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// The investor details reply comes from the connection's thread; the fund order fills its mode of holding
+        /// from the second holder on its own screen's thread.
+        /// </summary>
+        [Fact]
+        public void A_fund_order_fills_its_mode_of_holding_on_the_screens_thread_from_a_reply_on_another()
+        {
+            using (Form form = new Form { Size = new System.Drawing.Size(900, 700) })
+            {
+                MFOrderEntry entry = new MFOrderEntry { Dock = DockStyle.Fill };
+                form.Controls.Add(entry);
+                form.Show();
+                DPDetails dp = Part<DPDetails>(entry, "ObjDPDetails");
+                System.Threading.Thread screen = System.Threading.Thread.CurrentThread;
+                List<string> writers = new List<string>();
+                dp.ObjMOH.TextChanged += delegate { writers.Add(System.Threading.Thread.CurrentThread == screen ? "screen" : "other"); };
+                var investor = new FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo { FirstApplicantName = "Investor One" };
+                investor.InvDPDetailsList.Add(new FenbeNor.ObjectFactory.InvestorInfo.DPDetailInfo { InvPrimAccHoldName = "Investor One", InvSecAccHoldName = "Second Holder" });
+                System.Threading.Thread reply = new System.Threading.Thread(() => Cache.FireServerDataRecived(investor, "DTLQRYRP", "MFOPERATIONS"));
+                reply.Start();
+                while (reply.IsAlive)
+                    Application.DoEvents();
+                Assert.Equal("Joint", dp.ObjMOH.Text);
+                Assert.DoesNotContain("other", writers);
+            }
+        }
+
             [Fact]
         public void The_fund_modify_footer_offers_a_plans_frequency_day_and_instalments_only_with_the_plan_layout()
         {

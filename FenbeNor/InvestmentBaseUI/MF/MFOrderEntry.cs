@@ -1734,7 +1734,21 @@ namespace FenbeNor.InvestmentBaseUI.MF
                             // above: any name gives "Joint", and a blank name gives "Single".
                             // ValidateMFOrderAdd later maps these to AccountHoldingType "2" and
                             // "1".
-                            if (this.jointDetails1.ObjSecondaryHolderName.Text.Trim() != "")
+                            if (this.InvokeRequired)
+                            {
+                                this.Invoke(new MethodInvoker(delegate
+                                {
+                                    if (this.jointDetails1.ObjSecondaryHolderName.Text.Trim() != "")
+                                    {
+                                        this.ObjDPDetails.ObjMOH.Text = "Joint";
+                                    }
+                                    else
+                                    {
+                                        this.ObjDPDetails.ObjMOH.Text = "Single";
+                                    }
+                                }));
+                            }
+                            else if (this.jointDetails1.ObjSecondaryHolderName.Text.Trim() != "")
                             {
                                 this.ObjDPDetails.ObjMOH.Text = "Joint";
                             }
