@@ -50,7 +50,7 @@ namespace FenbeNor.InvestmentBaseUI
         }
         /// <summary>
         /// This overload builds the controls through InitControls, so header buttons and grid
-        /// clicks are wired, and it stores WatchName.
+        /// clicks are wired, and it stores WatchName and loads that watch's saved layout.
         /// </summary>
         public MFMarketWatch(string WatchName)
         {
@@ -60,6 +60,7 @@ namespace FenbeNor.InvestmentBaseUI
                 InitControls();
 
                 MarketWatchGrid.DataSource = ObjSymbol;
+                LoadMarketWatch();
             }
             catch (Exception ex)
             {
@@ -92,10 +93,12 @@ namespace FenbeNor.InvestmentBaseUI
             try
             {
                 _watchName = WatchName;
-                // InitControls runs before ObjItems is stored, and the grid is not rebound to
-                // ObjItems.
+                // InitControls runs before ObjItems is stored; the grid is then bound to ObjItems
+                // and the saved layout of this watch is loaded.
                 InitControls();
                 ObjSymbol = ObjItems;
+                MarketWatchGrid.DataSource = ObjSymbol;
+                LoadMarketWatch();
             }
             catch (Exception ex)
             {

@@ -436,6 +436,24 @@ namespace FenbeNor.Tests
                 Assert.Equal("400", Part<Control>(depth, "lblTotalBuyQty").Text);
             }
         }
+
+        /// <summary>
+        /// A fund watch opened with its funds and its name shows those funds; opened with a name, with or without
+        /// funds, it loads its layout, which keeps the selection to a single fund.
+        /// </summary>
+        [Fact]
+        public void A_fund_watch_opened_with_a_name_loads_its_layout_and_shows_the_funds_it_was_given()
+        {
+            var funds = new Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.MFInstrumentMaster> { new FenbeNor.ObjectFactory.MFInstrumentMaster(), new FenbeNor.ObjectFactory.MFInstrumentMaster() };
+            using (var watch = new FenbeNor.InvestmentBaseUI.MFMarketWatch(funds, "W1"))
+            {
+                var grid = Part<FenbeNor.BaseControls.Controls.TxGrid>(watch, "MarketWatchGrid");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.False(grid.Selection.MultipleEnabled);
+            }
+            using (var watch = new FenbeNor.InvestmentBaseUI.MFMarketWatch("W1"))
+                Assert.False(Part<FenbeNor.BaseControls.Controls.TxGrid>(watch, "MarketWatchGrid").Selection.MultipleEnabled);
+        }
     }
 
     public partial class ControllerTests
