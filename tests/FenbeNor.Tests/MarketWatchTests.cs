@@ -112,6 +112,16 @@ namespace FenbeNor.Tests
                 Assert.Equal(new[] { 101, 102.5 }, new[] { chart.GetValue("ABC.close", 1), chart.GetValue("ABC.close", 2) });
                 Assert.Equal(new[] { 10.0, 5 }, new[] { chart.GetValue("ABC.volume", 1), chart.GetValue("ABC.volume", 2) });
                 Assert.True(chart.GetJDate("ABC.close", 1) < chart.GetJDate("ABC.close", 2));
+
+                // A live trade that comes while the graph is hidden, as on a tab behind another, is dated by its time.
+                graph.Visible = false;
+                TradeInfo live = Cache.GetInstrumentMaster["CSE-5-ABC"].MarketItemData.TradeInfo;
+                live.MarketTradePrice = 103;
+                live.MarketTradeQty = 2;
+                live.MarketLastTradeTime = 100900;
+                live.MarketNetChangePercentage = 1;
+                Assert.Equal(103, chart.GetValue("ABC.close", 3));
+                Assert.True(chart.GetJDate("ABC.close", 2) < chart.GetJDate("ABC.close", 3));
             }
             finally
             {

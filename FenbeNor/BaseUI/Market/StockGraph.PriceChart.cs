@@ -744,10 +744,14 @@ namespace FenbeNor.BaseUI.Market
                 }
                 
                 // The chart conversion is used only while the control is live and visible.
-                // Otherwise d stays -1, and the bar is appended with that date.
+                // Otherwise the date is computed by JulianDate.JD, as when the conversion throws.
                 if (!this.IsDisposed && base.Visible == true)
                 {
                     d = AxChart.ToJulianDate(dtTradeTime.Year, dtTradeTime.Month, dtTradeTime.Day, iHour, iMin, iSec);
+                }
+                else
+                {
+                    d = JulianDate.JD(dtTradeTime);
                 }
             }
             catch
