@@ -149,6 +149,12 @@ namespace FenbeNor.Tests
                 Dapfor.Net.Ui.Grid trades = Field<Dapfor.Net.Ui.Grid>(sales, "txgTradesHistory");
                 Assert.NotEqual(System.Drawing.Color.Turquoise, trades.Rows[0].Appearance.BackColor);
                 Assert.Equal(System.Drawing.Color.Turquoise, trades.Rows[1].Appearance.BackColor);
+
+                // A trade that comes while the book is hidden, as on a tab behind another, is charted at its time.
+                sales.Visible = false;
+                asked[0].DataBinding.Add(new TradeInfo { BoardID = "Normal", MarketLastTradeTime = 100900, MarketTradePrice = 103, MarketTradeQty = 2 });
+                Assert.Equal(103, chart.GetValue("ABC.close", 3));
+                Assert.True(chart.GetJDate("ABC.close", 2) < chart.GetJDate("ABC.close", 3));
             }
             finally
             {

@@ -1643,8 +1643,8 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         }
 
         /// <summary>
-        /// Returns -1 when the control is disposed or hidden, because the chart's own conversion is
-        /// skipped then. If the chart call throws, the managed JD calculation is used instead.
+        /// The managed JD calculation is used when the control is disposed or hidden, because the
+        /// chart's own conversion is skipped then, and when the chart call throws.
         /// </summary>
         private double GetJDateTime(DateTime szDate, ref AxSTOCKCHARTXLib.AxStockChartX AxChart)
         {
@@ -1669,6 +1669,10 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 if (!this.IsDisposed && this.Visible)
                 {
                     jDT = AxChart.ToJulianDate(tDate.Year, tDate.Month, tDate.Day, Hour, Minute, Second);
+                }
+                else
+                {
+                    jDT = JD(tDate);
                 }
             }
             catch
