@@ -61,6 +61,23 @@ namespace FenbeNor.Tests
         }
 
         [Fact]
+        public void A_save_that_fails_before_replacing_the_preference_file_keeps_it()
+        {
+            // A file from before the FitWholeChart setting: the save can't write that column.
+            string old = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CFG", "Workspace", "Default", "UserPref.Xml"));
+            old = System.Text.RegularExpressions.Regex.Replace(old, @"\s*<[^<]*FitWholeChart[^>]*>(false</FitWholeChart>)?", "");
+            File.WriteAllText(Preferences.PREF_FILE_NAME_PATH, old);
+            using (var user = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                // The user closes the error box.
+                user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => box.Close()); };
+                user.Start();
+                Assert.False(Preferences.WriteUserPref());
+            }
+            Assert.Equal(old, File.ReadAllText(Preferences.PREF_FILE_NAME_PATH));
+        }
+
+        [Fact]
         public void A_workspace_reopens_its_charts_whose_product_is_active()
         {
             Environment.CurrentDirectory = dir;

@@ -823,6 +823,7 @@ namespace FenbeNor.Graph.Utilities
         {
             if (File.Exists(PREF_FILE_NAME))
             {
+                bool blnReplacing = false;
                 try
                 {
                     fs = new FileStream(PREF_FILE_NAME, FileMode.Open);
@@ -927,6 +928,7 @@ namespace FenbeNor.Graph.Utilities
                     // properties are carried over unchanged, for example FileDownloadParams, Ticks
                     // and Intervals.
                     File.Delete(PREF_FILE_NAME);
+                    blnReplacing = true;
                     
                     fs = new FileStream(PREF_FILE_NAME, FileMode.Create);
                     
@@ -948,10 +950,10 @@ namespace FenbeNor.Graph.Utilities
                     if (ds != null)
                         ds.Dispose();
 
-                    // When a save fails, the file is deleted. This can happen after the old file
-                    // was already removed and the new one only partly written. In either case, no
-                    // preferences file remains afterwards.
-                    if (File.Exists(PREF_FILE_NAME))
+                    // When a save fails after the old file was removed, the partly written new
+                    // one is deleted, so no preferences file remains. A save that fails before
+                    // that leaves the old file as it was.
+                    if (blnReplacing && File.Exists(PREF_FILE_NAME))
                         File.Delete(PREF_FILE_NAME);
 
                     return false;
