@@ -159,6 +159,39 @@ namespace FenbeNor.Tests
             return price.Properties.Increment;
         }
 
+        /// <summary>
+        /// A price box held to its range takes a price within it, and any price of a spread contract, whose
+        /// limits of zero to zero set no range, and tells the subscribers of the change.
+        /// </summary>
+        [Fact]
+        public void A_price_held_to_its_range_takes_a_spread_price_and_tells_the_subscribers()
+        {
+            Dictionary<string, InstrumentMaster> oldMaster = Cache.GetInstrumentMaster;
+            LanguageMaster oldLanguage = Cache.ActiveLanguage;
+            try
+            {
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Cache.ActiveLanguage = new LanguageMaster { NumberFormat = "n2", CurrencyFormat = "n4" };
+                Instrument("CSE-5-COMB", "EQUITY", 1, 0.25m);
+                Instrument("CSE-9-SPRD", "FUTSPD", 1, 0.25m).StockItemData.IsSpreadContract = true;
+                foreach (string uniqueSymbol in new[] { "CSE-5-COMB", "CSE-9-SPRD" })
+                {
+                    int raised = 0;
+                    PriceTextBox price = new PriceTextBox { ForcePriceRange = true };
+                    price.SetLimits("CSE_EQUITY", uniqueSymbol);
+                    price.EditValueChanging += delegate { raised++; };
+                    price.EditValue = 12.5m;
+                    Assert.Equal(12.5m, price.EditValue);
+                    Assert.Equal(1, raised);
+                }
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster = oldMaster;
+                Cache.ActiveLanguage = oldLanguage;
+            }
+        }
+
         static FenbenorEnum Item(string text, bool active = true)
         {
             return new FenbenorEnum { DisplayString = text, APIValue = text, Active = active };

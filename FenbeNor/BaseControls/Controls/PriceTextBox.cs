@@ -281,12 +281,15 @@ namespace FenbeNor.BaseControls.Controls
         protected override void OnEditValueChanging(ChangingEventArgs e)
         {
                 // With ForcePriceRange set, a value outside MinValue..MaxValue is cancelled and
-                // base handling is skipped. Convert.ToDecimal turns a null NewValue into 0, which
+                // base handling is skipped; limits of zero to zero, as SetLimits gives a spread
+                // contract, set no range. Convert.ToDecimal turns a null NewValue into 0, which
                 // is then range-checked.
-                if (ForcePriceRange)
+                if (ForcePriceRange && (this.Properties.MinValue != 0 || this.Properties.MaxValue != 0))
                 {
                     decimal v =Convert.ToDecimal(e.NewValue);
                     e.Cancel = (v > this.Properties.MaxValue) || (v < this.Properties.MinValue);
+                    if (!e.Cancel)
+                        base.OnEditValueChanging(e);
                 }
                 else
                 {
