@@ -60,6 +60,49 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// A symbol picker bound to products lists the shares of those products, even after a picker bound to other
+        /// products has loaded its rows (as the CSE/DSE depth after another).
+        /// </summary>
+        [Fact]
+        public void A_symbol_picker_bound_to_products_lists_their_shares_after_another_picker_loaded_its_own()
+        {
+            Dictionary<string, InstrumentMaster> oldMaster = Cache.GetInstrumentMaster;
+            ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>> oldStocks = Cache.ExchangeProdStockItems;
+            ThreadSafeDictionary<string, IList<string>> oldTrades = Cache.ExchangeProdTradeItems;
+            try
+            {
+                Cache.GetInstrumentMaster = new Dictionary<string, InstrumentMaster>();
+                Cache.ExchangeProdStockItems = new ThreadSafeDictionary<string, ThreadSafeDictionary<string, string>>();
+                Cache.ExchangeProdTradeItems = new ThreadSafeDictionary<string, IList<string>>();
+                foreach (string exchange in new[] { "CSE", "DSE" })
+                {
+                    InstrumentMaster share = new InstrumentMaster();
+                    share.StockItemData.UniqueSymbol = exchange + "-5-COMB";
+                    share.StockItemData.Exchange_Product = exchange + "_EQUITY";
+                    share.StockItemData.Product = "EQUITY";
+                    share.StockItemData.Status = "A";
+                    share.StockItemData.BoardType = "NR";
+                    Cache.AddInstrumentItemToExchangeProdBindingList(exchange + "_EQUITY", share);
+                    Cache.AddInstrumentItemToExchangeProdDictionary(exchange + "_EQUITY", share);
+                    Cache.GetInstrumentMaster.Add(share.StockItemData.UniqueSymbol, share);
+                }
+
+                TxNSEBSEScriptSearch cse = new TxNSEBSEScriptSearch();
+                cse.BindControl(new[] { "CSE_EQUITY" });
+                TxNSEBSEScriptSearch dse = new TxNSEBSEScriptSearch();
+                dse.BindControl(new[] { "DSE_EQUITY" });
+                Assert.Equal(new[] { "CSE-5-COMB" }, ((IEnumerable<FenbeNor.ObjectFactory.StockMasters.StockInfo>)cse.Properties.DataSource).Select(s => s.UniqueSymbol).ToArray());
+                Assert.Equal(new[] { "DSE-5-COMB" }, ((IEnumerable<FenbeNor.ObjectFactory.StockMasters.StockInfo>)dse.Properties.DataSource).Select(s => s.UniqueSymbol).ToArray());
+            }
+            finally
+            {
+                Cache.GetInstrumentMaster = oldMaster;
+                Cache.ExchangeProdStockItems = oldStocks;
+                Cache.ExchangeProdTradeItems = oldTrades;
+            }
+        }
+
+        /// <summary>
         /// A market of a routed order's snapshot lists its price levels: the snapshot grid has its columns (price,
         /// quantity) named after the side the order took, and a row per level.
         /// </summary>

@@ -17,7 +17,7 @@ namespace FenbeNor.BaseControls.Controls
    /// </summary>
    public class TxNSEBSEScriptSearch : SearchLookUpEdit
     {
-        // One instance of this collection is going to be passed between all TxNSEBSEScriptSearch editors 
+        // One instance of this collection is going to be passed between all TxNSEBSEScriptSearch editors bound without a product list
         // The purpose is to enhance performance
         static private ThreadSafeBindingList<StockInfo> m_DataBinding = new ThreadSafeBindingList<StockInfo>();
         GridView m_View;
@@ -81,30 +81,23 @@ namespace FenbeNor.BaseControls.Controls
             const string DISPLAYMEMBER = "DisplayName";
             const string VALUEMEMBER = "UniqueSymbol";
             string Ex_Prod = string.Empty;
-            // Same shared-list rule as the parameterless overload: if any rows are already loaded,
-            // the products passed here are ignored and the existing rows are bound.
-            if (m_DataBinding.Count <= 0)
+            // Unlike the parameterless overload, the rows of the products passed here go into a
+            // list of this editor's own, so editors bound to other products keep their rows.
+            ThreadSafeBindingList<StockInfo> dataBinding = new ThreadSafeBindingList<StockInfo>();
+            foreach (string st in Exch_Prod)
             {
-                foreach (string st in Exch_Prod)
+                Ex_Prod = st;
+                ThreadSafeBindingList<StockInfo> bd = null;
+                bd = FenbeNor.CacheManager.CacheManager.GetStockBindingItems(Ex_Prod, "A", "NR");
+                
+                // A null result for any product throws here and stops the loop.
+                foreach (StockInfo sinfo in bd)
                 {
-                    Ex_Prod = st;
-                    ThreadSafeBindingList<StockInfo> bd = null;
-                    bd = FenbeNor.CacheManager.CacheManager.GetStockBindingItems(Ex_Prod, "A", "NR");
-                    
-                    if (m_DataBinding == null)
-                    {
-                        m_DataBinding = new ThreadSafeBindingList<StockInfo>();
-                    }
-                    // A null result for any product throws here and stops the loop, leaving the
-                    // rows added so far in the shared list.
-                    foreach (StockInfo sinfo in bd)
-                    {
-                        m_DataBinding.Add(sinfo);
-                    }
+                    dataBinding.Add(sinfo);
                 }
             }
            
-            base.Properties.DataSource = m_DataBinding;
+            base.Properties.DataSource = dataBinding;
             base.Properties.DisplayMember = DISPLAYMEMBER;
             base.Properties.ValueMember = VALUEMEMBER;
         }
