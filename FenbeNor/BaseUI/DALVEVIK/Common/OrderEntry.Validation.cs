@@ -454,11 +454,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 }
 
                 // This is a soft check. With an alert of 5% and a close of 200, prices outside 190
-                // to 210 ask the user to confirm. A setting of 0 or less turns the check off.
-                // _SelectedScript is not null-checked here, so a missing script is caught and
-                // logged as a failure.
+                // to 210 ask the user to confirm. A setting of 0 or less turns the check off, and
+                // with no selected script there is no close price, so the check is skipped, as
+                // the price checks above allow.
                 double dblAlertPrice = CacheManager.CacheManager.ApplicationSettings.AlertPrice;
-                if (dblAlertPrice > 0)
+                if (dblAlertPrice > 0 && _SelectedScript != null)
                 {
                     double dblLTP = _SelectedScript.MarketItemData.CloseInfo.ClosePrice;
                     double dblPlus = dblLTP + (dblLTP * dblAlertPrice) / 100;
@@ -485,11 +485,11 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 }
 
                 // The quantity alert is counted in lots. With AlertQty 10 and lot size 100,
-                // quantities above 1000 need confirmation. A setting of 0 or less turns the check
-                // off.
+                // quantities above 1000 need confirmation. A setting of 0 or less, or no selected
+                // script to give the lot size, turns the check off.
                 int nAlertQty = CacheManager.CacheManager.ApplicationSettings.AlertQty;
 
-                if (nAlertQty > 0)
+                if (nAlertQty > 0 && _SelectedScript != null)
                 {
                     long lStockQty = _SelectedScript.StockItemData.LotSize;
                     double dblMarketQty = nAlertQty * lStockQty;
