@@ -70,6 +70,55 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A user who declines, when the data are reset, to keep the columns changed in a watch gets the
+        /// watch's saved columns back, in the market watch, the split one and the other boards' one.
+        /// </summary>
+        [Fact]
+        public void Declining_to_keep_a_changed_layout_on_reset_puts_back_the_watchs_saved_columns()
+        {
+            var old = new object[] { Cache.LoggedInUser, Cache.ActiveWSName };
+            Form form = new Form();
+            Timer user = new Timer { Interval = 50 };
+            // The user answers No to keeping the changed layout.
+            user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => Field<DevExpress.XtraEditors.SimpleButton>(box, "btn2").PerformClick()); };
+            try
+            {
+                Cache.LoggedInUser = "mwtest" + System.Guid.NewGuid().ToString("N");
+                Cache.ActiveWSName = "WS1";
+                string folder = System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", Cache.LoggedInUser);
+                user.Start();
+                // Each watch with the file its columns were last saved to.
+                foreach (var saved in new Dictionary<Control, string> {
+                    { new MarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), "W1"), System.IO.Path.Combine(folder, "Marketwatches", "WS1", "W1_Marketwatch_Grid.xml") },
+                    { new SplitMarketWatch(new ThreadSafeBindingList<InstrumentMaster>(), "W2"), System.IO.Path.Combine(folder, "Marketwatches", "WS1", "W2_Marketwatch_Grid.xml") },
+                    { new FenbeNor.BaseUI.DALVEVIK.Common.OtherBoardMarketWatch(), System.IO.Path.Combine(folder, "Layouts", "WS1", "Grid_Watch_Oddlot.xml") } })
+                {
+                    form.Controls.Add(saved.Key);
+                    FenbeNor.BaseControls.Controls.TxGrid grid = Field<FenbeNor.BaseControls.Controls.TxGrid>(saved.Key, "MarketWatchGrid");
+                    grid.Headers.Clear();
+                    grid.Headers.Add(new Dapfor.Net.Ui.Header());
+                    grid.Headers[0].Columns.Add(new Dapfor.Net.Ui.Column("Symbol", "Symbol"));
+                    grid.Headers[0].Columns.Add(new Dapfor.Net.Ui.Column("LTP", "LTP"));
+                    grid.SaveLayout(saved.Value);
+                    grid.Headers[0]["LTP"].Visible = false;
+                    grid.LayoutChanged = true;
+
+                    ((FenbeNor.Interfaces.IPersistentWidget)saved.Key).ResetData();
+                    Assert.True(grid.Headers[0]["LTP"].Visible, saved.Key.GetType().Name);
+                    Assert.False(grid.LayoutChanged);
+                }
+            }
+            finally
+            {
+                user.Dispose();
+                form.Dispose();
+                System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", Cache.LoggedInUser), true);
+                Cache.LoggedInUser = (string)old[0];
+                Cache.ActiveWSName = (string)old[1];
+            }
+        }
+
         [Fact]
         public void The_watch_menu_puts_a_submenu_and_an_item_after_it_on_the_popup_and_a_child_in_its_submenu()
         {

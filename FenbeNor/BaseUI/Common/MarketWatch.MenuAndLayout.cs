@@ -499,7 +499,7 @@ namespace FenbeNor.BaseUI.Common
                     // The flag is cleared before the reload so the reload does not count as an
                     // unsaved change.
                     MarketWatchGrid.LayoutChanged = false;
-                    RestoreLayout();
+                    MarketWatchGrid.RestoreLayout(CacheManager.GetMarketwatchLayoutFileName(_watchName), null);
 
                 }
             }

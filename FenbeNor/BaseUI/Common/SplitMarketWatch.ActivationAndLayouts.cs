@@ -583,10 +583,11 @@ namespace FenbeNor.BaseUI.Common
                 }
                 else
                 {
-                    // The flag is cleared before restoring. After that, a later save writes only
-                    // if the layout changes again or the workspace changes.
+                    // The grid's column events mark the restore as a change, so the flag is
+                    // cleared after it. After that, a later save writes only if the layout
+                    // changes again or the workspace changes.
+                    this.MarketWatchGrid.RestoreLayout(CacheManager.CacheManager.GetMarketwatchLayoutFileName(_watchName), null);
                     this.MarketWatchGrid.LayoutChanged = false;
-                    this.RestoreLayout("");
                 }
             }
             else

@@ -816,7 +816,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
 
         /// <summary>
         /// Prompts when the layout changed, and also on every first-time login. Yes keeps the
-        /// current layout. No clears the flag and reloads the layout-control file.
+        /// current layout. No clears the flag and reloads the grid's saved layout.
         /// </summary>
         public void ResetData()
         {
@@ -838,7 +838,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                 else
                 {
                     MarketWatchGrid.LayoutChanged = false;
-                    RestoreLayout();
+                    MarketWatchGrid.RestoreLayout(CacheManager.CacheManager.GetLayoutFileName(@"Grid_Watch_Oddlot.xml"));
                 }
             }
         }
