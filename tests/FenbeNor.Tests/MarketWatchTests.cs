@@ -119,6 +119,48 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// A user who keeps, when the data are reset, the columns changed in the other boards' watch finds them
+        /// in the file the watch reads its columns from.
+        /// </summary>
+        [Fact]
+        public void Keeping_a_changed_layout_on_reset_saves_the_other_boards_watch_columns()
+        {
+            var old = new object[] { Cache.LoggedInUser, Cache.ActiveWSName };
+            Timer user = new Timer { Interval = 50 };
+            // The user answers Yes to keeping the changed layout.
+            user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => Field<DevExpress.XtraEditors.SimpleButton>(box, "btn1").PerformClick()); };
+            try
+            {
+                Cache.LoggedInUser = "mwtest" + System.Guid.NewGuid().ToString("N");
+                Cache.ActiveWSName = "WS1";
+                using (var watch = new FenbeNor.BaseUI.DALVEVIK.Common.OtherBoardMarketWatch { WorkspaceName = "WS1" })
+                {
+                    FenbeNor.BaseControls.Controls.TxGrid grid = Field<FenbeNor.BaseControls.Controls.TxGrid>(watch, "MarketWatchGrid");
+                    grid.Headers.Clear();
+                    grid.Headers.Add(new Dapfor.Net.Ui.Header());
+                    grid.Headers[0].Columns.Add(new Dapfor.Net.Ui.Column("Symbol", "Symbol"));
+                    grid.Headers[0].Columns.Add(new Dapfor.Net.Ui.Column("LTP", "LTP"));
+                    grid.Headers[0]["LTP"].Visible = false;
+                    grid.LayoutChanged = true;
+                    user.Start();
+
+                    watch.ResetData();
+                    grid.Headers[0]["LTP"].Visible = true;
+                    grid.RestoreLayout(Cache.GetLayoutFileName("Grid_Watch_Oddlot.xml"));
+                    Assert.False(grid.Headers[0]["LTP"].Visible);
+                }
+            }
+            finally
+            {
+                user.Dispose();
+                if (System.IO.Directory.Exists(System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", Cache.LoggedInUser)))
+                    System.IO.Directory.Delete(System.IO.Path.Combine(Application.StartupPath, "CFG", "Workspace", Cache.LoggedInUser), true);
+                Cache.LoggedInUser = (string)old[0];
+                Cache.ActiveWSName = (string)old[1];
+            }
+        }
+
         [Fact]
         public void The_watch_menu_puts_a_submenu_and_an_item_after_it_on_the_popup_and_a_child_in_its_submenu()
         {

@@ -815,7 +815,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
         }
 
         /// <summary>
-        /// Prompts when the layout changed, and also on every first-time login. Yes keeps the
+        /// Prompts when the layout changed, and also on every first-time login. Yes saves the
         /// current layout. No clears the flag and reloads the grid's saved layout.
         /// </summary>
         public void ResetData()
@@ -855,6 +855,7 @@ namespace FenbeNor.BaseUI.DALVEVIK.Common
                     {
                         Directory.CreateDirectory(CacheManager.CacheManager.GetSaveWSLayoutPath(WorkspaceName));
                     }
+                    MarketWatchGrid.SaveLayout(CacheManager.CacheManager.GetSaveWSLayoutPath(WorkspaceName) + @"Grid_Watch_Oddlot.xml");
                 }
                 // The flag is cleared even when no folder work was needed, so a later ResetData
                 // does not prompt for this change.
