@@ -137,7 +137,8 @@ namespace FenbeNor.Tests
         /// <summary>
         /// Cancelled from the local book through its old cancel, an option order whose symbol is no instrument key is
         /// found through its derived key (exchange, symbol, and the display symbol's eight characters after the
-        /// first), and its cancel is raised.
+        /// first), and its cancel is raised; one with a display symbol too short for that key, or whose key is unknown,
+        /// is not sent and the user is told so.
         /// </summary>
         [Fact]
         public void The_old_cancel_of_the_local_book_raises_the_cancel_of_an_option_found_by_its_derived_key()
@@ -160,13 +161,23 @@ namespace FenbeNor.Tests
                     Cache.TransactionLocalOrderBookSelectedItem = new Orders { OrderID = "1000004", ClientID = "INV001", ExDestination = "CSE", Product = "13", Symbol = "ACME", DisplaySymbol = "A25MAR2027C90", Side = "BUY", OrderStatus = "PENDING" };
                     var sent = new List<Orders>();
                     book.OperationCompleted += (item, type) => sent.Add((Orders)item);
-                    // The user answers Yes to the confirmation.
-                    user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => ((DevExpress.XtraEditors.SimpleButton)typeof(FenbeNor.BaseControls.Controls.TxXtraMessageBox).GetField("btn1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).PerformClick()); };
+                    var told = new List<string>();
+                    // The user answers Yes to the confirmation, and OK to an error.
+                    user.Tick += delegate { Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxXtraMessageBox>().ToList().ForEach(box => { told.Add(box.Text); ((DevExpress.XtraEditors.SimpleButton)typeof(FenbeNor.BaseControls.Controls.TxXtraMessageBox).GetField("btn1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)).PerformClick(); }); };
                     user.Start();
 
                     typeof(TransactionBooks).GetMethod("headerBookDetails1_OnCancelClicked_Old", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
                     Orders cancel = Assert.Single(sent);
                     Assert.Equal(new[] { "1000004", "13", "CSE-13-ACME2703C90" }, new[] { cancel.OrderID, cancel.Product, cancel.Symbol });
+
+                    foreach (string display in new[] { "A25MAR", "A26APR2027C90" })
+                    {
+                        told.Clear();
+                        Cache.TransactionLocalOrderBookSelectedItem.DisplaySymbol = display;
+                        typeof(TransactionBooks).GetMethod("headerBookDetails1_OnCancelClicked_Old", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(book, new object[] { null, EventArgs.Empty });
+                        Assert.Single(sent);
+                        Assert.Equal(new[] { "Order Cancel", "Error" }, told);
+                    }
                 }
                 finally
                 {

@@ -36,8 +36,8 @@ namespace FenbeNor.BaseUI.Common
          /// </summary>
          private void headerBookDetails1_OnCancelClicked_Old(object sender, EventArgs e)
         {
-            // Any exception thrown while resolving the instrument or building the request is only
-            // logged in the catch below. The user sees no message, and OperationCompleted is not
+            // Any exception thrown while resolving the instrument or building the request is logged
+            // in the catch below and shown to the user as an error, and OperationCompleted is not
             // raised for that click.
             try
             {
@@ -160,8 +160,8 @@ namespace FenbeNor.BaseUI.Common
                                     }
                                     // This is a two-step resolution: the derived key gives an
                                     // instrument token, and the token gives the instrument master
-                                    // entry. If either step misses, no request is raised and the
-                                    // user gets no message.
+                                    // entry. If either step misses, no request is raised; a missed
+                                    // key shows the user an error.
                                     if (CacheManager.CacheManager.DerivativeCustomKey.ContainsKey(keyorigin))
                                     {
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
@@ -208,6 +208,10 @@ namespace FenbeNor.BaseUI.Common
                                                 operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
+                                    }
+                                    else
+                                    {
+                                        CacheManager.CacheManager.CustomMessageBox.Show(this, "Error Processing Cancel Request, kindly contact your vendor for further details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                                 else
@@ -349,7 +353,7 @@ namespace FenbeNor.BaseUI.Common
                                         keyorigin = keyorigin.ToUpper();
                                     }
                                     // If the key does not resolve to an instrument, the spread
-                                    // cancel ends silently.
+                                    // cancel ends with an error message.
                                     if (CacheManager.CacheManager.DerivativeCustomKey.ContainsKey(keyorigin))
                                     {
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
@@ -391,6 +395,10 @@ namespace FenbeNor.BaseUI.Common
                                                 operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
+                                    }
+                                    else
+                                    {
+                                        CacheManager.CacheManager.CustomMessageBox.Show(this, "Error Processing Cancel Request, kindly contact your vendor for further details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                                 else
@@ -546,7 +554,8 @@ namespace FenbeNor.BaseUI.Common
 
                                     // The lookup is the same two-step one: the derived key gives a
                                     // token, and the token gives the instrument master entry. A
-                                    // miss at either step raises nothing.
+                                    // miss at either step raises nothing; a missed key shows an
+                                    // error.
                                     if (CacheManager.CacheManager.DerivativeCustomKey.ContainsKey(keyorigin))
                                     {
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
@@ -592,6 +601,10 @@ namespace FenbeNor.BaseUI.Common
                                                 operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
+                                    }
+                                    else
+                                    {
+                                        CacheManager.CacheManager.CustomMessageBox.Show(this, "Error Processing Cancel Request, kindly contact your vendor for further details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                                 else
@@ -729,7 +742,7 @@ namespace FenbeNor.BaseUI.Common
                                         keyorigin = keyorigin.ToUpper();
                                     }
                                     // If either step of the token resolution misses, the handler
-                                    // ends with no request and no message.
+                                    // ends with no request; a missed key shows an error.
                                     if (CacheManager.CacheManager.DerivativeCustomKey.ContainsKey(keyorigin))
                                     {
                                         instrumenttoken = CacheManager.CacheManager.DerivativeCustomKey[keyorigin];
@@ -771,6 +784,10 @@ namespace FenbeNor.BaseUI.Common
                                                 operationCompleted(cancelorder, "Order Cancellation Requested ");
                                             }
                                         }
+                                    }
+                                    else
+                                    {
+                                        CacheManager.CacheManager.CustomMessageBox.Show(this, "Error Processing Cancel Request, kindly contact your vendor for further details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     }
                                 }
                                 else
@@ -837,9 +854,10 @@ namespace FenbeNor.BaseUI.Common
             }
             catch (Exception err1)
             {
-                // The full exception text is logged. Nothing is shown to the user and nothing is
-                // rethrown.
+                // The full exception text is logged and the user is told the cancel was not sent.
+                // Nothing is rethrown.
                 Log4FenbeNor.LogError(err1.ToString());
+                CacheManager.CacheManager.CustomMessageBox.Show(this, "Error Processing Cancel Request, kindly contact your vendor for further details", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
