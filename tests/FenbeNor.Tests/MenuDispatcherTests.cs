@@ -820,6 +820,33 @@ namespace FenbeNor.Tests
             }
         }
 
+        /// <summary>
+        /// With two batch windows open, a skipped and then a placed order of one batch removes that placed order from
+        /// its window: the other window's count of skipped rows is its own.
+        /// </summary>
+        [Fact]
+        public void A_batch_placed_beside_another_batch_window_removes_its_placed_order()
+        {
+            var windows = new[] { new FenbeNor.BaseUI.Common.BulkOrder(), new FenbeNor.BaseUI.Common.BulkOrder() };
+            try
+            {
+                var rows = (Dapfor.Net.Data.ThreadSafeBindingList<FenbeNor.ObjectFactory.Transactional.Orders>)typeof(FenbeNor.BaseUI.Common.BulkOrder).GetField("m_Bind", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(windows[0]);
+                foreach (string id in new[] { "1", "2", "3" })
+                    rows.Add(new FenbeNor.ObjectFactory.Transactional.Orders { OrderID = id });
+                Cache.FireBatchOrderStatusChanged(0, "SKIPPED");
+                Cache.FireBatchOrderStatusChanged(1, "PLACED");
+                Assert.Equal(new[] { "1", "3" }, rows.Select(order => order.OrderID));
+            }
+            finally
+            {
+                foreach (var window in windows)
+                {
+                    window.UnsbscribeEvents();
+                    window.Dispose();
+                }
+            }
+        }
+
         [Fact]
         public void The_basket_screens_open_and_the_basket_order_checks_its_margin_and_places_its_orders_through_the_controller()
         {

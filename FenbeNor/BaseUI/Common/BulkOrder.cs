@@ -1773,10 +1773,9 @@ namespace FenbeNor.BaseUI.Common
         private Row ObjGridSelected;
         private bool _isEditMode = false;
         /// <summary>
-        /// Static, so every BulkOrder instance shares one skip counter; it is reset when a batch is
-        /// placed.
+        /// Each BulkOrder instance keeps its own skip counter; it is reset when a batch is placed.
         /// </summary>
-        private static int _RemoveCount;
+        private int _RemoveCount;
         private long ExecutedCount = 0;
         private bool _IsFileSaved;
         private bool _IsOrderModifyMode;
