@@ -205,14 +205,18 @@ namespace FenbeNor.CacheManager
                                         insList.Add(insMaster.MFItemData.SubCategory);
                                         SubCategoryDictonary.Add(_sKeyForSubCategory, insList);
                                     }
-                                    // This list takes the instrument on every matching PMF entry
-                                    // without a membership check. An instrument with two NSE PMF
-                                    // entries is therefore listed twice under its key.
+                                    // This list and the recommended one below take the instrument
+                                    // only if it is not already listed under its key, so an
+                                    // instrument with several NSE PMF entries, or a second rebuild,
+                                    // lists it once.
                                     string _sKeyForFundCategoryMap = sSegment + "_" + insMaster.MFItemData.Fund_Name +
                                        "_" + insMaster.MFItemData.SchemeCategory + "_" + insMaster.MFItemData.SubCategory;
                                     if (FundCategoryMap.ContainsKey(_sKeyForFundCategoryMap))
                                     {
-                                        FundCategoryMap[_sKeyForFundCategoryMap].Add(insMaster);
+                                        if (!FundCategoryMap[_sKeyForFundCategoryMap].Contains(insMaster))
+                                        {
+                                            FundCategoryMap[_sKeyForFundCategoryMap].Add(insMaster);
+                                        }
                                     }
                                     else
                                     {
@@ -231,7 +235,8 @@ namespace FenbeNor.CacheManager
                                     if (RecommendedFundCategoryMap.ContainsKey(_sKeyForFundRecomMap))
                                     {
                                         if ((insMaster.PMFItemData != null) && (insMaster.PMFItemData.PartRecFlag != null)
-                                            && (insMaster.PMFItemData.PartRecFlag == "Y"))
+                                            && (insMaster.PMFItemData.PartRecFlag == "Y")
+                                            && (!RecommendedFundCategoryMap[_sKeyForFundRecomMap].Contains(insMaster)))
                                             RecommendedFundCategoryMap[_sKeyForFundRecomMap].Add(insMaster);
                                     }
                                     else if ((insMaster.PMFItemData != null) && (insMaster.PMFItemData.PartRecFlag != null)

@@ -234,6 +234,40 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// A recommended fund with two NSE entries, its lookups built twice, is listed once under its fund, category
+        /// and sub-category, with all funds and with the recommended ones.
+        /// </summary>
+        [Fact]
+        public void A_fund_is_listed_once_in_its_category_whatever_its_NSE_entries_and_rebuilds()
+        {
+            var old = new object[] { Cache.GetMFInsrumentMaster, Cache.FundCategoryMap, Cache.RecommendedFundCategoryMap };
+            try
+            {
+                MFInstrumentMaster fund = new MFInstrumentMaster { key = "NSE_1" };
+                fund.MFItemData.Fund_Name = "Fund" + Guid.NewGuid().ToString("N");
+                fund.MFItemData.SchemeCategory = "Equity";
+                fund.MFItemData.SubCategory = "Large Cap";
+                fund.GetPMFInsrumentMaster.Add("NSE_1", new FenbeNor.ObjectFactory.InvestmentMaster.PMFMaster { PartRecFlag = "Y" });
+                fund.GetPMFInsrumentMaster.Add("NSE_2", new FenbeNor.ObjectFactory.InvestmentMaster.PMFMaster());
+                Cache.GetMFInsrumentMaster = new Dictionary<string, MFInstrumentMaster> { { "1", fund } };
+                Cache.FundCategoryMap = new Dictionary<string, Dapfor.Net.Data.ThreadSafeBindingList<MFInstrumentMaster>>();
+                Cache.RecommendedFundCategoryMap = new Dictionary<string, Dapfor.Net.Data.ThreadSafeBindingList<MFInstrumentMaster>>();
+                Cache.UpdateMFDictonary();
+                Cache.UpdateMFDictonary();
+
+                string key = "NSE_" + fund.MFItemData.Fund_Name + "_Equity_Large Cap";
+                Assert.Equal(new[] { fund }, Cache.FundCategoryMap[key]);
+                Assert.Equal(new[] { fund }, Cache.RecommendedFundCategoryMap[key]);
+            }
+            finally
+            {
+                Cache.GetMFInsrumentMaster = (Dictionary<string, MFInstrumentMaster>)old[0];
+                Cache.FundCategoryMap = (Dictionary<string, Dapfor.Net.Data.ThreadSafeBindingList<MFInstrumentMaster>>)old[1];
+                Cache.RecommendedFundCategoryMap = (Dictionary<string, Dapfor.Net.Data.ThreadSafeBindingList<MFInstrumentMaster>>)old[2];
+            }
+        }
+
+        /// <summary>
         /// A phase response moves the index poll's last index date and time to its own date and time.
         /// </summary>
         [Fact]
