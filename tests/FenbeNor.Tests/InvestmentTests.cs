@@ -252,14 +252,15 @@ namespace FenbeNor.Tests
 
         /// <summary>
         /// The investor details reply comes from the connection's thread; the fund order fills its mode of holding
-        /// from the second holder on its own screen's thread.
+        /// from the second holder on its own screen's thread. Once closed, it takes no more replies.
         /// </summary>
         [Fact]
         public void A_fund_order_fills_its_mode_of_holding_on_the_screens_thread_from_a_reply_on_another()
         {
+            MFOrderEntry entry;
             using (Form form = new Form { Size = new System.Drawing.Size(900, 700) })
             {
-                MFOrderEntry entry = new MFOrderEntry { Dock = DockStyle.Fill };
+                entry = new MFOrderEntry { Dock = DockStyle.Fill };
                 form.Controls.Add(entry);
                 form.Show();
                 DPDetails dp = Part<DPDetails>(entry, "ObjDPDetails");
@@ -275,6 +276,8 @@ namespace FenbeNor.Tests
                 Assert.Equal("Joint", dp.ObjMOH.Text);
                 Assert.DoesNotContain("other", writers);
             }
+            Cache.FireServerDataRecived(new FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo { FirstApplicantName = "Investor Two" }, "DTLQRYRP", "MFOPERATIONS");
+            Assert.Equal("Investor One", Part<FenbeNor.ObjectFactory.InvestorInfo.InvestorDetailInfo>(entry, "ObjInvInfo").FirstApplicantName);
         }
 
             [Fact]

@@ -84,6 +84,10 @@ namespace FenbeNor.InvestmentBaseUI.MF
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                CacheManager.CacheManager.ServerDataRecived -= CacheManager_ServerDataRecived;
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
