@@ -6,6 +6,10 @@ namespace FenbeNor.InvestmentBaseUI
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FenbeNor.CacheManager.CacheManager.ServerDataRecived -= new FenbeNor.ObjectFactory.ServerDataRecivedCompleted(CacheManager_ServerDataRecived);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -398,7 +398,8 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
-        /// The fund holdings' refresh sends the book's request, with the zero holdings flag, to the controller.
+        /// The fund holdings' refresh sends the book's request, with the zero holdings flag, to the controller. Closed,
+        /// the book's header takes no more replies.
         /// </summary>
         [Fact]
         public void The_fund_holdings_refresh_sends_the_books_request()
@@ -419,6 +420,9 @@ namespace FenbeNor.Tests
             {
                 book.Dispose();
             }
+            var header = Part<FenbeNor.InvestmentBaseUI.MFTransactionBookHeader>(book, "objMFOrderBookHeader");
+            var handlers = (Delegate)typeof(Cache).GetField("ServerDataRecived", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Assert.True(handlers == null || handlers.GetInvocationList().All(h => h.Target != header));
         }
 
         /// <summary>
