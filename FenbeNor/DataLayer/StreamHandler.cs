@@ -318,7 +318,7 @@ namespace FenbeNor.DataLayer
             {
                 WebInteractiveContext = ServerPlug.Connect(ConnectionType.Streaming, mhostip.ToString() ,
                     mhostport,
-                    ref StreamInteractiveObjQueue, LayerType.Application, false,"", 0,"");
+                    ref StreamInteractiveObjQueue, LayerType.Application, mproxytype, Convert.ToString(mProxyip), mProxyport,"");
                 if (WebInteractiveContext == null || WebInteractiveContext.Sender.SenderSocket.SocketState == State.SckNotInitialized) // Socket is not initialized
                     return false;
             }

@@ -385,13 +385,38 @@ namespace FenbeNor.Tests
             Assert.True(IPAddress.IsLoopback(MTASConfiguration.mhostip));
 
             // The stream handler connects to the streaming server in a session that never had a proxy.
-            TcpListener streamListener = Listen();
+            TcpListener streamListener = Listen(), proxyListener = Listen();
             Cache.ServerConfigMaster.MTASStreamServerDetails["Stream"].IPAddress = "127.0.0.1";
             Cache.ServerConfigMaster.MTASStreamServerDetails["Stream"].Port = ((IPEndPoint)streamListener.LocalEndpoint).Port;
             MTASConfiguration.mProxyip = null;
             try
             {
                 Assert.True(StreamHandler.initstreamHandler("U1", "S1"));
+
+                // With a proxy enabled it asks the proxy to connect it to the streaming server.
+                new FenbeNor.ClientPlug.ClientPlug().DisConnect(StreamHandler.WebInteractiveContext.Sender, false);
+                StreamHandler.WebInteractiveContext = null;
+                Cache.ServerConfigMaster.ProxyServerDetails.Add("Proxy", new ServerConfig { ServerName = "Proxy", IPAddress = "127.0.0.1", Port = ((IPEndPoint)proxyListener.LocalEndpoint).Port, IsEnabled = true });
+                BlockingCollection<string> asked = new BlockingCollection<string>();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        using (TcpClient client = proxyListener.AcceptTcpClient())
+                        {
+                            Stream stream = client.GetStream();
+                            asked.Add(ReadHeader(stream));
+                            byte[] answer = Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n");
+                            stream.Write(answer, 0, answer.Length);
+                            stream.ReadByte();
+                        }
+                    }
+                    catch (SocketException) { }
+                }) { IsBackground = true }.Start();
+                Assert.True(StreamHandler.initstreamHandler("U1", "S1"));
+                string connect;
+                Assert.True(asked.TryTake(out connect, 10000), "the stream did not go through the proxy");
+                Assert.StartsWith("CONNECT 127.0.0.1:" + ((IPEndPoint)streamListener.LocalEndpoint).Port + " ", connect);
             }
             finally
             {
@@ -399,6 +424,7 @@ namespace FenbeNor.Tests
                     new FenbeNor.ClientPlug.ClientPlug().DisConnect(StreamHandler.WebInteractiveContext.Sender, false);
                 StreamHandler.WebInteractiveContext = null;
                 streamListener.Stop();
+                proxyListener.Stop();
             }
         }
 
