@@ -402,6 +402,45 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// With no level selected, a buy from the split watch's depth or the depth strip is filled at the best
+        /// offer and a sell at the best bid, the top rows, when the ladder fills with several levels.
+        /// </summary>
+        [Fact]
+        public void The_depth_fills_orders_at_the_top_level_of_a_ladder_of_several_levels()
+        {
+            var old = Cache.ApplicationSettings;
+            try
+            {
+                Cache.ApplicationSettings = new FenbeNor.ObjectFactory.DB_Layers.ApplicationSettingsMaster();
+                InstrumentMaster acme = new InstrumentMaster();
+                var prices = new List<object>();
+                ItemClickEventHandler order = (sender, e) => prices.Add(((InstrumentMaster)e.Item.Tag).MarketItemData.ParamObject);
+                using (MarketWatchSplit split = new MarketWatchSplit())
+                using (StripMarketDepth strip = new StripMarketDepth(acme))
+                {
+                    split.FillSelectedRow(acme);
+                    Field<Dapfor.Net.Ui.Grid>(strip, "grdBuy").DataSource = acme.MarketItemData.BidInfo.m_BidInfoList;
+                    Field<Dapfor.Net.Ui.Grid>(strip, "grdSell").DataSource = acme.MarketItemData.OfferInfo.m_OfferInfoList;
+                    split.TransactionOrderClicked += order;
+                    strip.TransactionOrderClicked += order;
+                    foreach (double level in new[] { 0.0, 0.25, 0.5 })
+                    {
+                        acme.MarketItemData.OfferInfo.m_OfferInfoList.Add(new OfferPriceInfo { MDEntryOfferPx = 101 + level, MDEntryOfferSize = 10 });
+                        acme.MarketItemData.BidInfo.m_BidInfoList.Add(new BidPriceInfo { MDEntryBidPx = 100 - level, MDEntryBidSize = 10 });
+                    }
+                    foreach (Control depth in new Control[] { split, strip })
+                        foreach (string side in new[] { "ProcessBuyGrid", "ProcessSellGrid" })
+                            depth.GetType().GetMethod(side, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(depth, null);
+                    Assert.Equal(new object[] { 101.0.ToString(), 100.0.ToString(), 101.0.ToString(), 100.0.ToString() }, prices);
+                }
+            }
+            finally
+            {
+                Cache.ApplicationSettings = old;
+            }
+        }
+
+        /// <summary>
         /// General Settings offers both tickers (the shipped layout of its other settings) and stores the choice as
         /// the main window reads it: Normal Ticker the simple (table) ticker, Rolling Ticker the rolling one.
         /// </summary>

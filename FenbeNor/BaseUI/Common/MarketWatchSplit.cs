@@ -1953,8 +1953,8 @@ namespace FenbeNor.BaseUI.Common
         #region Sell Grid Row Control
 
         /// <summary>
-        /// Tracks the offer of each newly added row, not the selected one. After a batch of
-        /// additions, the last row added is the cached offer.
+        /// Keeps the cached offer on the selected row, or on row 0 when no row is selected, as
+        /// levels are added.
         /// </summary>
         private void grdSell_RowAdded(object sender, GridRowEventArgs e)
         {
@@ -1966,7 +1966,7 @@ namespace FenbeNor.BaseUI.Common
                     grdSell.Rows[0].EnsureVisible();
                     if (grdSell.Rows[0].DataObject != null)
                     {
-                        _marketDepthOfferItem = (OfferPriceInfo)e.Row.DataObject;
+                        _marketDepthOfferItem = (OfferPriceInfo)grdSell.Rows[0].DataObject;
                     }
                 }
                 else
@@ -1974,7 +1974,7 @@ namespace FenbeNor.BaseUI.Common
                     rowCollection[0].EnsureVisible();
                     if (rowCollection[0].DataObject != null)
                     {
-                        _marketDepthOfferItem = (OfferPriceInfo)e.Row.DataObject;
+                        _marketDepthOfferItem = (OfferPriceInfo)rowCollection[0].DataObject;
                     }
                 }
             }
@@ -1985,8 +1985,8 @@ namespace FenbeNor.BaseUI.Common
         #region Buy Grid Row Control
 
         /// <summary>
-        /// Tracks the bid of each newly added row, not the selected one. After a batch of
-        /// additions, the last row added is the cached bid.
+        /// Keeps the cached bid on the selected row, or on row 0 when no row is selected, as
+        /// levels are added.
         /// </summary>
         private void grdBuy_RowAdded(object sender, GridRowEventArgs e)
         {
@@ -1998,7 +1998,7 @@ namespace FenbeNor.BaseUI.Common
                     grdBuy.Rows[0].EnsureVisible();
                     if (grdBuy.Rows[0].DataObject != null)
                     {
-                        _marketDepthBidItem = (BidPriceInfo)e.Row.DataObject;
+                        _marketDepthBidItem = (BidPriceInfo)grdBuy.Rows[0].DataObject;
                     }
                 }
                 else
@@ -2006,7 +2006,7 @@ namespace FenbeNor.BaseUI.Common
                     rowCollection[0].EnsureVisible();
                     if (rowCollection[0].DataObject != null)
                     {
-                        _marketDepthBidItem = (BidPriceInfo)e.Row.DataObject;
+                        _marketDepthBidItem = (BidPriceInfo)rowCollection[0].DataObject;
                     }
                 }
                 rowCollection = null;

@@ -393,9 +393,8 @@ namespace FenbeNor.BaseUI.Common {
                     grdSell.Rows[0].EnsureVisible();
                     if (grdSell.Rows[0].DataObject != null)
                     {
-                        // The cached offer item comes from the newly added row passed in the event
-                        // arguments.
-                        _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(e.Row.DataObject);
+                        // The cached offer item is the top row while none is selected.
+                        _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(grdSell.Rows[0].DataObject);
                     }
                 }
                 else
@@ -403,7 +402,7 @@ namespace FenbeNor.BaseUI.Common {
                     selectedRows[0].EnsureVisible();
                     if (selectedRows[0].DataObject != null)
                     {
-                        _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(e.Row.DataObject);
+                        _marketDepthOfferItem = (MarketDetails.OfferPriceInfo)(selectedRows[0].DataObject);
                     }
                 }
             }
@@ -423,9 +422,8 @@ namespace FenbeNor.BaseUI.Common {
                     grdBuy.Rows[0].EnsureVisible();
                     if (grdBuy.Rows[0].DataObject != null)
                     {
-                        // The cached bid item comes from the newly added row passed in the event
-                        // arguments.
-                        _marketDepthBidItem = (MarketDetails.BidPriceInfo)(e.Row.DataObject);
+                        // The cached bid item is the top row while none is selected.
+                        _marketDepthBidItem = (MarketDetails.BidPriceInfo)(grdBuy.Rows[0].DataObject);
                     }
                 }
                 else
@@ -433,7 +431,7 @@ namespace FenbeNor.BaseUI.Common {
                     selectedRows[0].EnsureVisible();
                     if (selectedRows[0].DataObject != null)
                     {
-                        _marketDepthBidItem = (MarketDetails.BidPriceInfo)(e.Row.DataObject);
+                        _marketDepthBidItem = (MarketDetails.BidPriceInfo)(selectedRows[0].DataObject);
                     }
                 }
                 selectedRows = null;
