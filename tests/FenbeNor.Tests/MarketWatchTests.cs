@@ -402,6 +402,36 @@ namespace FenbeNor.Tests
         }
 
         /// <summary>
+        /// The theme editor item of the currency watch's menu opens the theme editor.
+        /// </summary>
+        [Fact]
+        public void The_currency_watchs_theme_editor_item_opens_the_theme_editor()
+        {
+            var old = Cache.LoggedInUser;
+            bool opened = false;
+            Timer user = new Timer { Interval = 50 };
+            user.Tick += delegate { foreach (Form open in Application.OpenForms.OfType<FenbeNor.BaseControls.Controls.TxForm>().ToList()) { opened |= open.Controls.OfType<MarketWatchSettings>().Any(); open.Close(); } };
+            try
+            {
+                // A user with no workspace gets the shipped watch columns.
+                Cache.LoggedInUser = "mwtest" + System.Guid.NewGuid().ToString("N");
+                BesideTheProgram.Put(System.IO.Path.Combine("Layout", "Marketwatch_Grid.xml"));
+                using (CurrencyMarketWatch watch = new CurrencyMarketWatch())
+                {
+                    user.Start();
+                    ItemClickEventArgs click = new ItemClickEventArgs(new BarButtonItem { Name = "MNU_THEMEEDITOR" }, null);
+                    typeof(CurrencyMarketWatch).GetMethod("ContextMenuItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(watch, new object[] { null, click });
+                    Assert.True(opened);
+                }
+            }
+            finally
+            {
+                user.Dispose();
+                Cache.LoggedInUser = old;
+            }
+        }
+
+        /// <summary>
         /// With no level selected, a buy from the split watch's depth or the depth strip is filled at the best
         /// offer and a sell at the best bid, the top rows, when the ladder fills with several levels.
         /// </summary>

@@ -966,11 +966,10 @@ namespace FenbeNor.BaseUI.Common
                         MarketWatchMenuClicked(sender, e);
                     }
                 }
-                // The theme editor is opened on the active watch when it is a MarketWatch.
+                // The theme editor is opened on this watch.
                 if (e.Item.Name == "MNU_THEMEEDITOR")
                 {
-                    if (CacheManager.CacheManager.ActiveMarketwatch is MarketWatch)
-                        (CacheManager.CacheManager.ActiveMarketwatch as MarketWatch).ShowThemEditor();
+                    ShowThemEditor();
 
                 }
                 if (e.Item.Name == "MNU_EMPTYROW")
@@ -1165,6 +1164,29 @@ namespace FenbeNor.BaseUI.Common
             {
                 Log4FenbeNor.LogError(exc.ToString());
             }
+        }
+
+        /// <summary>
+        /// Opens the theme editor modally; a user theme applied there is put on grdWatch, and any
+        /// other name is kept as "Default".
+        /// </summary>
+        private void ShowThemEditor()
+        {
+            MarketWatchSettings themeEditor = new MarketWatchSettings(_themeName, ObjSymbol);
+            themeEditor.OnApplyButtonClicked += (s, e) =>
+            {
+                _themeName = CacheManager.CacheManager.MarketWatchThemes.ThemeMaster.ContainsKey(s.ToString()) ? s.ToString() : "Default";
+                if (_themeName != "Default")
+                    grdWatch.ApplyUserDefinedTheme(CacheManager.CacheManager.MarketWatchThemes.ThemeMaster[_themeName]);
+            };
+            Form objForm = new TxForm();
+            objForm.Size = new Size(themeEditor.Size.Width + 25, themeEditor.Size.Height + 25);
+            objForm.Controls.Add(themeEditor);
+            themeEditor.Dock = DockStyle.Fill;
+            objForm.FormBorderStyle = FormBorderStyle.FixedDialog;
+            objForm.StartPosition = FormStartPosition.CenterScreen;
+            objForm.Text = CacheManager.CacheManager.LanguageResource.GetString("TITLE_THEMEEDITOR") ?? "Theme Editor";
+            objForm.ShowDialog(this);
         }
 
         /// <summary>
